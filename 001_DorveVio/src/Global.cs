@@ -1,0 +1,159 @@
+using System;
+using System.Linq;
+using System.Data;
+using DevExpress.UserSkins;
+using DevExpress.Skins;
+using DevExpress.LookAndFeel;
+using HazelnutLib2;
+using System.Collections;
+using System.Data.SqlClient;
+
+namespace DorveVio
+{
+  /// <summary>
+  /// A container for data that is shared across all DorveVio forms.
+  /// </summary>
+  public static partial class Global
+  {
+    #region Properties
+    /// <summary>
+    /// Static events keep their subscribers alive for the lifetime of the application; forms that
+    /// subscribe need to unsubscribe when they close.
+    /// </summary>
+    public static event HazelnutDatabaseListRefreshedEventHandler DatabaseConnectionsRefreshed;
+    public static event HazelnutDatabaseListRefreshedEventHandler E3ServiceDatabaseConnectionsRefreshed;
+    public static event HazelnutDeviceRegistryRefreshedEventHandler DeviceRegistryRefreshed;
+
+    public static string getApplicationVersion()
+    {
+      return APPLICATION_VERSION;
+    }
+    /// <summary>
+    /// Returns the stored array itself, not a copy; writing into it changes the supported versions
+    /// for every caller.
+    /// </summary>
+    public static int[] getLatestFirmwareVersions()
+    {
+      return _supportedVersions;
+    }
+    /// <summary>
+    /// Replaces the whole array rather than changing it in place, so an array returned earlier by
+    /// getLatestFirmwareVersions keeps the old values.
+    /// </summary>
+    public static void setLatestFirmwareVersions(int firstGen, int secondGen, int thirdGen)
+    {
+      _supportedVersions = new int[] { firstGen, secondGen, thirdGen };
+    }
+    public static int getHighestSupportedFirmwareVersion()
+    {
+      // Assumes the array holds at least three entries, ordered by generation, so the
+      // third-generation value counts as the highest. setLatestFirmwareVersions always builds
+      // exactly three.
+      return getLatestFirmwareVersions()[2];
+    }
+    public static bool isInternalVersion()
+    {
+      // The match is case-sensitive and only checks the end of the version string, so a suffix
+      // such as "internal" or "INTERNAL-1" is not treated as internal.
+      if (getApplicationVersion().EndsWith("INTERNAL"))
+        return true;
+      return false;
+    }
+
+    public static bool TartarosDetected
+    {
+      get
+      {
+        return Global._tartaros;
+      }
+      set
+      {
+        Global._tartaros = value;
+      }
+    }
+    public static bool NoFlea
+    {
+      get
+      {
+        return _noFlea;
+      }
+      set
+      {
+        _noFlea = value;
+      }
+    }
+    public static object PopupBanner
+    {
+      get
+      {
+        return Global._popupBanner;
+      }
+      set
+      {
+        Global._popupBanner = value;
+      }
+    }
+    /// <summary>
+    /// Hands out the stored array itself, so callers share and can change the same bytes.
+    /// </summary>
+    public static byte[] SpanishFleaSong
+    {
+      get
+      {
+        return Global._spanishFleaSong;
+      }
+      set
+      {
+        Global._spanishFleaSong = value;
+      }
+    }
+    public static object MarchingBandManager
+    {
+      get
+      {
+        return Global._marchingBandManager;
+      }
+      set
+      {
+        Global._marchingBandManager = value;
+      }
+    }
+    #endregion Properties
+
+    #region Private Member Variables
+    // Things that are in flux.
+    private static DevExpress.Skins.Skin _skin;
+    private static frmMain _mainForm;
+    private static HazelnutDeviceCentral _central;
+    private static System.Collections.ArrayList _masterDisplays;
+
+    // Data analysis display forms.
+    private static ArrayList _cycleAnalyses;
+    private static ArrayList _timeSpanAnalyses;
+    private static ArrayList _chpPlantAnalyses;
+    private static ArrayList _chpPlantAnalyses2;
+    private static ArrayList _chartScreens;
+
+    // Various system globals.
+    private static Hashtable _abortFormCreation;
+
+    // Data transmitted from one place to another.
+    private static HazelnutDatabaseConnectionPlus[] _databaseConnections;
+    private static HazelnutDatabaseConnectionPlus[] _e3ServiceDatabaseConnections;
+    private static HazelnutDatabaseConnectionPlus _lastDbConnection;
+    private static HazelnutRecentFilePlus[] _recentEthernetUrls;
+    private static HazelnutRecentEthernetAddress[] _bloatwareEthernetUrls;
+    private static WatchlistItemReference _copiedWatchlistItem;
+    private static DataTable _deviceRegistry;
+    private static DataTable _signalPoolTable;
+
+    // Easter egg variables
+    private static object _popupBanner;
+    private static byte[] _spanishFleaSong;
+    private static object _marchingBandManager;
+
+    // Application Data
+    private static string _workspacePath;
+    #endregion Private Member Variables
+  }
+}

@@ -1,0 +1,204 @@
+namespace DorveVio
+{
+    partial class frmMasterDisplay
+    {
+
+        private System.ComponentModel.IContainer components =  null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose( bool disposing )
+        {
+            if ( disposing  && components != null )
+            {
+                components.Dispose();
+            }
+            base.Dispose( disposing );
+        }
+
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
+        private DevExpress.XtraBars.Ribbon.RibbonPage rbpMasterDisplay;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgSettings;
+        private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar;
+        private DevExpress.XtraEditors.PanelControl clientPanel;
+        private DevExpress.XtraEditors.XtraScrollableControl xtraScrollableControl1;
+        private DevExpress.XtraBars.Docking.DockManager dockManager1;
+        private DevExpress.XtraBars.Docking.DockPanel dockPanel1;
+        private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container;
+        private DevExpress.XtraTreeList.TreeList trlHotWatchItems;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcSerial;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcValueId;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcHotListItemObject;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent2;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent2;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent3;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent2;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcDeviceCaption;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcValueCaption;
+        private DevExpress.XtraBars.BarEditItem beiControls;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgSelectControl;
+        private DevExpress.XtraBars.BarButtonItem bbiDeleteControl;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgAddControl;
+        private DevExpress.XtraBars.Docking.DockPanel dpnProperties;
+        private DevExpress.XtraBars.Docking.ControlContainer dockPanel2_Container;
+        private DevExpress.Utils.ImageCollection imcImages;
+        private DevExpress.Utils.ImageCollection iclLarge;
+        private DevExpress.XtraBars.Ribbon.RibbonPageCategory rpcMasterDisplay;
+        private DevExpress.XtraBars.BarEditItem beiMasterDisplayTitle;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit riteMasterDisplayTitle;
+        private DevExpress.XtraBars.BarEditItem beiBackgroundPicture;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit ribeBackgroundPicture;
+        private DevExpress.XtraEditors.PanelControl pnlScrollArea;
+        private DevExpress.XtraGauges.Win.GaugeControl templateCircularGauge;
+        private DevExpress.XtraGauges.Win.GaugeControl templateDigitalGauge;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleBackgroundLayerComponent linearScaleBackgroundLayerComponent1;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleComponent linearScaleComponent1;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent7;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent8;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleLevelComponent linearScaleLevelComponent1;
+        private DevExpress.XtraGauges.Win.GaugeControl templateQuarterCircularGauge;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent4;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent4;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent4;
+        private DevExpress.XtraGauges.Win.GaugeControl templateThreeFourthCircularGauge;
+        private DevExpress.XtraBars.BarEditItem beiControlType;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox2;
+        private DevExpress.XtraBars.BarButtonItem bbiAddNewGauge;
+        private DevExpress.XtraEditors.Repository.RepositoryItemImageComboBox repositoryItemImageComboBox1;
+        private DevExpress.XtraBars.BarButtonItem bbiSaveMDProfile;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgProfile;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent7;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent7;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent7;
+        private DevExpress.XtraGauges.Win.GaugeControl templateHalfCircularGauge;
+        private DevExpress.XtraBars.BarButtonItem bbiLockWorkspace;
+        private DevExpress.XtraBars.BarButtonItem bbiRefreshDataSource;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgDatasource;
+        private DevExpress.XtraBars.BarButtonItem bbiRebindItems;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgMode;
+        private DevExpress.XtraBars.BarButtonItem bbiRemoveValue;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgValues;
+        private DevExpress.XtraGauges.Win.GaugeControl templateQuarterCircularGaugeLeft;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit repositoryItemSpinEdit1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit repositoryItemSpinEdit2;
+        private DevExpress.XtraBars.BarEditItem beiWidth;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit repositoryItemSpinEdit3;
+        private DevExpress.XtraBars.BarEditItem beiHeight;
+        private DevExpress.XtraEditors.Repository.RepositoryItemSpinEdit repositoryItemSpinEdit4;
+        private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgDimensions;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent12;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent11;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent10;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent1;
+        private DevExpress.XtraGauges.Win.GaugeControl templateWideCircularGauge;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent23;
+        private DevExpress.XtraEditors.LabelControl lblCustomCaption;
+        private DevExpress.XtraEditors.TextEdit txtCustomCaption;
+        private DevExpress.XtraEditors.LabelControl lblUpperLimit;
+        private DevExpress.XtraEditors.LabelControl lblLowerLimt;
+        private DevExpress.XtraEditors.LabelControl lblCustomUnitCaption;
+        private DevExpress.XtraEditors.LabelControl lblYCoordinate;
+        private DevExpress.XtraEditors.LabelControl lblXCoordinate;
+        private DevExpress.XtraEditors.LabelControl lblZoom;
+        private DevExpress.XtraEditors.TextEdit txtCustomUnitCaption;
+        private DevExpress.XtraEditors.PanelControl pnlDoNotDisappearAgain;
+        private DevExpress.CustomEditors.ModifiedCalcEdit mceZoom;
+        private DevExpress.CustomEditors.ModifiedCalcEdit mceYCoordinate;
+        private DevExpress.CustomEditors.ModifiedCalcEdit mceXCoordinate;
+        private DevExpress.CustomEditors.ModifiedCalcEdit mceUpperLimit;
+        private DevExpress.CustomEditors.ModifiedCalcEdit mceLowerLimit;
+        private System.Windows.Forms.Timer timer1;
+        private DevExpress.XtraBars.BarButtonItem bbiAddDatabaseValue;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge6;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent9;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent9;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent20;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent21;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent26;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent9;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge2;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent8;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent8;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent18;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent19;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent27;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent8;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge5;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent6;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent6;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent14;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent15;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent28;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent6;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge3;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent3;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent3;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent6;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent24;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent25;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent3;
+        private DevExpress.XtraGauges.Win.Gauges.Digital.DigitalGauge digitalGauge1;
+        private DevExpress.XtraGauges.Win.Gauges.Digital.DigitalBackgroundLayerComponent digitalBackgroundLayerComponent1;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent5;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent9;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent29;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge4;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent5;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent5;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent13;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent22;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent31;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent5;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleBackgroundLayerComponent linearScaleBackgroundLayerComponent2;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleComponent linearScaleComponent2;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent16;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent17;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent30;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleLevelComponent linearScaleLevelComponent2;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge1;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleBackgroundLayerComponent arcScaleBackgroundLayerComponent1;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleComponent arcScaleComponent1;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent2;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent4;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent32;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.ArcScaleNeedleComponent arcScaleNeedleComponent1;
+        private DevExpress.XtraEditors.CheckEdit chkShowTimeStamp;
+        private DevExpress.XtraBars.BarButtonItem bbiChangeGaugeType;
+        private DevExpress.XtraBars.BarButtonItem bbiCopyControl;
+        private DevExpress.XtraBars.BarButtonItem bbiPasteControl;
+        private DevExpress.XtraBars.PopupMenu pumGaugeContext;
+        private DevExpress.XtraBars.BarButtonItem bbiPasteControl2;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcDatabaseCaption;
+        private DevExpress.XtraEditors.LabelControl lblBackgroundColor;
+        private DevExpress.XtraEditors.ColorEdit clrBackgroundColor;
+        private DevExpress.XtraEditors.LabelControl lblTextColor;
+        private DevExpress.XtraEditors.ColorEdit clrTextColor;
+        private DevExpress.CustomEditors.ModifiedCalcEdit mceAlphaCorrection;
+        private DevExpress.XtraEditors.LabelControl lblAlphaCorrection;
+        private DevExpress.XtraEditors.TrackBarControl tbcZoom;
+        private DevExpress.XtraBars.BarButtonItem bbiAddTextField;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleBackgroundLayerComponent linearScaleBackgroundLayerComponent3;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleComponent linearScaleComponent3;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent33;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent34;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleLevelComponent linearScaleLevelComponent3;
+        private DevExpress.XtraGauges.Win.GaugeControl templateLinearScaleGauge;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearGauge linearGauge1;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleBackgroundLayerComponent linearScaleBackgroundLayerComponent4;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleComponent linearScaleComponent4;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent35;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent36;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent37;
+        private DevExpress.XtraGauges.Win.Gauges.Linear.LinearScaleLevelComponent linearScaleLevelComponent4;
+        private DevExpress.XtraBars.BarButtonItem bbiFitScreenSize;
+        private DevExpress.XtraEditors.TrackBarControl tbcAlphaCorrection;
+        private DevExpress.XtraGauges.Win.GaugeControl templateMasterDisplayLabelGauge;
+        private DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge circularGauge7;
+        private DevExpress.XtraGauges.Win.Base.LabelComponent labelComponent38;
+        private DevExpress.XtraEditors.XtraScrollableControl xtraScrollableControl2;
+        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcId;
+    }
+}

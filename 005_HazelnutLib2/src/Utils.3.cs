@@ -1,0 +1,415 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace HazelnutLib2
+{
+	public static partial class Utils
+	{
+		/// <summary>
+		/// Remaps parameter numbers for the given firmware and drops watches it does not support.
+		/// Entries are changed in place, and the same Hashtable is returned rather than a copy.
+		/// </summary>
+		public static Hashtable updateDeviceWatchlist(Hashtable watchlist, int firmwareVersion)
+		{
+			Hashtable newWatchlist = new Hashtable();
+			
+			// A null value throws here on GetType. Values of any other type pass through
+			// untouched.
+			foreach (string key in watchlist.Keys)
+			{
+				if (watchlist[key].GetType() == typeof(HazelnutParameterData))
+				{
+					HazelnutParameterData data = (HazelnutParameterData)watchlist[key];
+					if (!data.SystemParameter)
+					{
+						if (firmwareVersion >= 300)
+						{
+							// Convert.ToInt32 throws FormatException if ParameterIndex is not
+							// numeric.
+							switch (Convert.ToInt32(data.ParameterIndex))
+							{
+								// At firmware 300 and above, 3650..3657 map down to 3608..3615.
+								// The else branch maps them back, so calling this again with the
+								// other version restores the original numbers.
+								case 3650:
+									data.ParameterIndex = "3608";
+									break;
+								case 3651:
+									data.ParameterIndex = "3609";
+									break;
+								case 3652:
+									data.ParameterIndex = "3610";
+									break;
+								case 3653:
+									data.ParameterIndex = "3611";
+									break;
+								case 3654:
+									data.ParameterIndex = "3612";
+									break;
+								case 3655:
+									data.ParameterIndex = "3613";
+									break;
+								case 3656:
+									data.ParameterIndex = "3614";
+									break;
+								case 3657:
+									data.ParameterIndex = "3615";
+									break;
+								// newWatchlist only collects keys to delete. Its values are never
+								// read.
+								case 5500:
+									newWatchlist.Add(key, "");
+									break;
+								case 5510:
+									newWatchlist.Add(key, "");
+									break;
+								case 5231:
+									// 5231 is dropped only from firmware 321. For 300..320 it is
+									// kept.
+									if (firmwareVersion >= 321)
+									{
+										newWatchlist.Add(key, "");
+									}
+									break;
+							}
+						}
+						else
+						{
+							switch (Convert.ToInt32(data.ParameterIndex))
+							{
+								case 3608:
+									data.ParameterIndex = "3650";
+									break;
+								case 3609:
+									data.ParameterIndex = "3651";
+									break;
+								case 3610:
+									data.ParameterIndex = "3652";
+									break;
+								case 3611:
+									data.ParameterIndex = "3653";
+									break;
+								case 3612:
+									data.ParameterIndex = "3654";
+									break;
+								case 3613:
+									data.ParameterIndex = "3655";
+									break;
+								case 3614:
+									data.ParameterIndex = "3656";
+									break;
+								case 3615:
+									data.ParameterIndex = "3657";
+									break;
+							}
+						}
+					}
+				}
+			}
+			// Removal happens after the scan because changing a Hashtable while enumerating it
+			// throws InvalidOperationException.
+			foreach (string key in newWatchlist.Keys)
+			{
+				watchlist.Remove(key);
+			}
+			
+			return watchlist;
+		}
+
+		public static bool changeRequiresReset(string id)
+		{
+			// A null id fails every equality test and then throws on StartsWith.
+			if ((id == "GAS_ANALYSER_EXTRA_A") ||
+			    (id == "ANYBUS_NODE_ADDRESS_A") ||
+				(id == "CANBUS_SEND_ID_A") ||
+				(id == "CANBUS_RECEIVE_ID_A") ||
+				(id == "CANBUS_MODE_A") ||
+				(id == "DISPLAY_DEFAULT_A") ||
+				(id == "VOLUMETRIC_FLOW_CALCULATION_UNIT_A") ||
+				(id == "CARRIER_CLEARANCE_POWER_MAX_A") ||
+				(id == "CHP_PLANT_POWER_MAX_A") ||
+				(id == "VOLUMETRIC_FLOW_CALCULATION_UNIT_B") ||
+				(id == "VOLUMETRIC_FLOW_PRECISION_A") ||
+				(id == "VOLUMETRIC_FLOW_PRECISION_B") ||
+				(id == "VOLUMETRIC_FLOW_AVERAGER_A") ||
+				(id == "VOLUMETRIC_FLOW_AVERAGER_B") ||
+				(id.StartsWith("IOCARD") && id.EndsWith("_INTEGRATOR_ENABLED_A")))
+			{
+				return true;
+			}
+			return false;
+		}
+
+		/// <summary>
+		/// Both null gives false, and exactly one null gives true. Otherwise the two sets of active
+		/// entries are compared. An entry is active when it is non-null and its code is neither
+		/// "00000000" nor "xxxxxxxx".
+		/// </summary>
+		public static bool dataLoggerEntriesDifferent(HazelnutDataLoggerEntries entries1, HazelnutDataLoggerEntries entries2)
+		{
+			Hashtable e1 = new Hashtable();
+			Hashtable e2 = new Hashtable();
+			bool different = false;
+
+			if ((entries1 != null) && (entries2 != null))
+			{
+				if (entries1.DataLoggerEntries != null)
+				{
+					foreach (HazelnutDataLoggerEntry d in entries1.DataLoggerEntries)
+					{
+						if (d != null && d.SignalCode != "00000000" && d.SignalCode != "xxxxxxxx")
+						{
+							// Entries are keyed by signal code and track, and only the first
+							// duplicate counts. For example, "1234ABCD" on track 2 gives
+							// "1234ABCD_2".
+							if (!e1.ContainsKey(d.SignalCode + "_" + d.Track.ToString()))
+							{
+								e1.Add(d.SignalCode + "_" + d.Track.ToString(), d);
+							}
+						}
+					}
+				}
+				if (entries2.DataLoggerEntries != null)
+				{
+					foreach (HazelnutDataLoggerEntry d in entries2.DataLoggerEntries)
+					{
+						if (d != null && d.SignalCode != "00000000" && d.SignalCode != "xxxxxxxx")
+						{
+							if (!e2.ContainsKey(d.SignalCode + "_" + d.Track.ToString()))
+							{
+								e2.Add(d.SignalCode + "_" + d.Track.ToString(), d);
+							}
+						}
+					}
+				}
+				// This pass finds keys missing from e1 or differing in settings. The pass below
+				// finds keys present only in e1.
+				foreach (string key in e2.Keys)
+				{
+					HazelnutDataLoggerEntry entry2 = (HazelnutDataLoggerEntry)e2[key];
+
+					if (e1.ContainsKey(key))
+					{
+						HazelnutDataLoggerEntry entry1 = (HazelnutDataLoggerEntry)e1[key];
+
+						if (entry2.Interval != entry1.Interval)
+						{
+							different = true;
+							break;
+						}
+						else if (entry2.Differential != entry1.Differential)
+						{
+							different = true;
+							break;
+						}
+						else if (entry2.EventBased != entry1.EventBased)
+						{
+							different = true;
+							break;
+						}
+						else if (entry2.Track != entry1.Track)
+						{
+							different = true;
+							break;
+						}
+					}
+					else
+					{
+						different = true;
+						break;
+					}
+				}
+
+				if (!different)
+				{
+					foreach (string key in e1.Keys)
+					{
+						if (!e2.ContainsKey(key))
+						{
+							different = true;
+							break;
+						}
+					}
+				}
+				return different;
+			}
+			else if ((entries1 == null) && (entries2 == null))
+			{
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Duplicates are added back, so the result equals the number of active entries, not the
+		/// number of distinct keys. Null input gives 0.
+		/// </summary>
+		public static int countActiveDataLoggerEntries(HazelnutDataLoggerEntries entries)
+		{
+			Hashtable e = new Hashtable();
+			int duplicates = 0;
+
+			if (entries != null)
+			{
+				if (entries.DataLoggerEntries != null)
+				{
+					foreach (HazelnutDataLoggerEntry d in entries.DataLoggerEntries)
+					{
+						if (d != null && d.SignalCode != "00000000" && d.SignalCode != "xxxxxxxx")
+						{
+							if (!e.ContainsKey(d.SignalCode + "_" + d.Track.ToString()))
+							{
+								e.Add(d.SignalCode + "_" + d.Track.ToString(), d);
+							}
+							else
+							{
+								duplicates++;
+							}
+						}
+					}
+				}
+				return (duplicates + e.Count);
+			}
+			return 0;
+		}
+		public static bool fieldBusEntriesDifferent(HazelnutFieldBusEntries entries1, HazelnutFieldBusEntries entries2)
+		{
+			Hashtable e1 = new Hashtable();
+			Hashtable e2 = new Hashtable();
+			bool different = false;
+
+			if ((entries1 != null) && (entries2 != null))
+			{
+				if (entries1.FieldBusEntries != null)
+				{
+					foreach (HazelnutFieldBusEntry fb in entries1.FieldBusEntries)
+					{
+						// Only "00000000" is skipped here, so "xxxxxxxx" entries are compared. A
+						// repeated code and Index pair throws ArgumentException from Add.
+						if (fb != null && fb.SignalCode != "00000000")
+						{
+							e1.Add(fb.SignalCode + "_" + fb.Index, fb);
+						}
+					}
+				}
+				if (entries2.FieldBusEntries != null)
+				{
+					foreach (HazelnutFieldBusEntry fb in entries2.FieldBusEntries)
+					{
+						if (fb != null && fb.SignalCode != "00000000")
+						{
+							e2.Add(fb.SignalCode + "_" + fb.Index, fb);
+						}
+					}
+				}
+
+				if (!different)
+				{
+					foreach (string key in e1.Keys)
+					{
+						if (!e2.ContainsKey(key))
+						{
+							different = true;
+							break;
+						}
+						HazelnutFieldBusEntry fb1 = (HazelnutFieldBusEntry)e1[key];
+						HazelnutFieldBusEntry fb2 = (HazelnutFieldBusEntry)e2[key];
+						if ((fb1.Index != fb2.Index) || (fb1.SignalCode != fb2.SignalCode))
+						{
+							different = true;
+							break;
+						}
+					}
+					
+					// Every e1 key was found in e2, so a larger e2 can only be detected by its
+					// count.
+					if (e1.Count != e2.Count)
+					{
+						different = true;
+					}
+				}
+				return different;
+			}
+			else if ((entries1 == null) && (entries2 == null))
+			{
+				return false;
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Combines the active entries of both lists into a new list, padded to 128 entries.
+		/// </summary>
+		public static HazelnutDataLoggerEntries MergeDataLoggerEntries(HazelnutDataLoggerEntries entries1, HazelnutDataLoggerEntries entries2)
+		{
+			// If only one list is usable, that same instance is returned unpadded and
+			// unrenumbered. If neither is usable, the result is null.
+			if (entries1 == null || entries1.DataLoggerEntries == null)
+			{
+				if (entries2 != null && entries2.DataLoggerEntries != null)
+					return entries2;
+			}
+			if (entries2 == null || entries2.DataLoggerEntries == null)
+			{
+				if (entries1 != null && entries1.DataLoggerEntries != null)
+					return entries1;
+			}
+			if (entries1 == null || entries1.DataLoggerEntries == null)
+			{
+				if (entries2 == null || entries2.DataLoggerEntries == null)
+					return null;
+			}
+			ArrayList a = new ArrayList();
+			int index = 0;
+			for (int i = 0; i < entries1.DataLoggerEntries.Length; i++)
+			{
+				if (entries1.DataLoggerEntries[i] != null && entries1.DataLoggerEntries[i].SignalCode != "00000000")
+				{
+					// Entries are cloned so renumbering leaves the input lists unchanged. Unlike
+					// the comparisons, "xxxxxxxx" entries are kept.
+					HazelnutDataLoggerEntry tmp = (HazelnutDataLoggerEntry)entries1.DataLoggerEntries[i].Clone();
+					tmp.Index = index;
+					a.Add(tmp);
+					index++;
+				}
+			}
+			for (int i = 0; i < entries2.DataLoggerEntries.Length; i++)
+			{
+				if (entries2.DataLoggerEntries[i] != null && entries2.DataLoggerEntries[i].SignalCode != "00000000")
+				{
+					HazelnutDataLoggerEntry tmp = (HazelnutDataLoggerEntry)entries2.DataLoggerEntries[i].Clone();
+					tmp.Index = index;
+					a.Add(tmp);
+					index++;
+				}
+			}
+			//fill remaining array entries because copy doesn't work correctly with arrays later on
+			if (a.Count != 128)
+			{
+				for (int i = a.Count; i < 128; i++)
+				{
+					a.Add(new HazelnutDataLoggerEntry(index, 0, "00000000"));
+					index++;
+				}
+			}
+
+			// The refresh interval always comes from entries1.
+			HazelnutDataLoggerEntries d = new HazelnutDataLoggerEntries(entries1.RefreshInterval);
+			d.DataLoggerEntries = (HazelnutDataLoggerEntry[])a.ToArray(typeof(HazelnutDataLoggerEntry));
+			return (d);
+		}
+
+		public static void processSignalValue(int signalCode, long signalValue, out string signalId, out double outValue)
+		{
+			// Uses blueBox false and null for the third argument.
+			processSignalValue(signalCode, false, null, signalValue, out signalId, out outValue);
+		}
+
+		public static void processSignalValue(int signalCode, bool blueBox, long signalValue, out string signalId, out double outValue)
+		{
+			processSignalValue(signalCode, blueBox, null, signalValue, out signalId, out outValue);
+		}
+	}
+}
