@@ -8,7 +8,7 @@ namespace DorveVio
     using DevExpress.XtraGauges.Win.Gauges.Circular;
     using DevExpress.XtraGauges.Win.Gauges.Digital;
     using DevExpress.XtraGauges.Win.Gauges.Linear;
-    using eeUtil.Serialization;
+    using pririVan.Serialization;
     using HazelnutLib2;
     using System.Windows.Forms;
     using DevExpress.XtraEditors;

@@ -15,7 +15,7 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using System.Resources;
 using pririVan;
-using eeUtil.Ethernet;
+using pririVan.Ethernet;
 using HazelnutLib2;
 
 using DevExpress.XtraEditors.Controls;

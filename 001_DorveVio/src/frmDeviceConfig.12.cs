@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraTab;
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using HazelnutLib2;
 using System;
 using System.Collections;

@@ -11,7 +11,7 @@ using HazelnutLib2;
 using HazelnutLib2.e3Service;
 using HazelnutLib2.ElrolinAlarmServer;
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO.Compression;

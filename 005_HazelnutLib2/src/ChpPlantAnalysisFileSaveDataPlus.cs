@@ -3,7 +3,7 @@ using System.Collections;
 using System.Xml;
 using System.Xml.Serialization;
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 namespace HazelnutLib2
 {

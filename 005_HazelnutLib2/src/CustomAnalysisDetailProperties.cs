@@ -1,5 +1,5 @@
 using System;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using System.Xml.Serialization;
 
 namespace HazelnutLib2

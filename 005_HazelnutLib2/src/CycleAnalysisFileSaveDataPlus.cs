@@ -1,4 +1,4 @@
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using pririVan;
 using System;
 using System.Xml.Serialization;

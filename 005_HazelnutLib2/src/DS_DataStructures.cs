@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
 using System.Xml.Serialization;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 namespace HazelnutLib2
 {

@@ -1,4 +1,4 @@
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using System;
 using System.Xml.Serialization;
 using System.Collections;

@@ -1,7 +1,7 @@
 using System;
 using HazelnutLib2;
 using System.Xml.Serialization;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using pririVan;
 
 namespace HazelnutLib2

@@ -1,4 +1,4 @@
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using HazelnutLib2;
 using pririVan;
 using System;

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Threading;
 using System.Timers;
 using System.Text;
-using eeUtil.Ethernet;
+using pririVan.Ethernet;
 
 namespace HazelnutLib2
 {

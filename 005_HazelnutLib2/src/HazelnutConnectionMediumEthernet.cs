@@ -5,7 +5,7 @@ using System.Net.Sockets;
 using System.Web;
 using CydeTia;
 using System.Collections.Generic;
-using eeUtil.Ethernet;
+using pririVan.Ethernet;
 
 namespace HazelnutLib2
 {

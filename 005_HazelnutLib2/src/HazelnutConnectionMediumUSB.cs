@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.ServiceProcess;
 
-using eeUtil.USB;
+using pririVan.USB;
 using pririVan;
 
 

@@ -3,7 +3,7 @@ using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 namespace HazelnutLib2
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using pririVan;
 
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 using HazelnutLib2.Lang;
 

@@ -10,7 +10,7 @@ using System.Security.Cryptography;
 using System.Data;
 using System.Data.SqlClient;
 using pririVan;
-using Ciloci.Flee;
+using Flee.PublicTypes;
 
 namespace HazelnutLib2 
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Text;
-using Ciloci.Flee;
+using Flee.PublicTypes;
 using System.Data;
 using pririVan;
 

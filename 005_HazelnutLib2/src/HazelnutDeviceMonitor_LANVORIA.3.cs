@@ -8,7 +8,7 @@ using pririVan;
 using eeDAO;
 using eeCommConnectors;
 
-using Ciloci.Flee;
+using Flee.PublicTypes;
 
 namespace HazelnutLib2
 {

@@ -5,7 +5,7 @@ using System.Text;
 
 using pririVan;
 using ESTERSTAT;
-using Ciloci.Flee;
+using Flee.PublicTypes;
 
 namespace HazelnutLib2
 {

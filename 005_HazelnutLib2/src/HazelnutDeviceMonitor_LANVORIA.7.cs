@@ -8,7 +8,7 @@ using eeGlobalDefines;
 using eeGlobalVariables;
 using eeGlobalFunctions;
 using eeFlashCRC;
-using Ciloci.Flee;
+using Flee.PublicTypes;
 
 namespace HazelnutLib2
 {

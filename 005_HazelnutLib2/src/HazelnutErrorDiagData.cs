@@ -6,7 +6,7 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 using System.Collections;
 
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 #endregion
 

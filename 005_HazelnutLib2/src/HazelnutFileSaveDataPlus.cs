@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using System.Collections;
 using System.Security.Cryptography;
 
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 namespace HazelnutLib2
 {

@@ -1,5 +1,5 @@
 using System;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using pririVan;
 using System.Xml.Serialization;
 

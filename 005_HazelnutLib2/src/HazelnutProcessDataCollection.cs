@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 using System.Collections;
 using System.Collections.Generic;
 
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 #endregion
 

@@ -1,6 +1,6 @@
 using System;
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using System.Xml.Serialization;
 
 

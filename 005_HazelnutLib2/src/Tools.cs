@@ -6,7 +6,7 @@ using System.Threading;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
-using Ciloci.Flee;
+using Flee.PublicTypes;
 using pririVan;
 using System.Globalization;
 using System.IO.Compression;

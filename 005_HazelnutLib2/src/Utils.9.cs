@@ -8,7 +8,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using System.Resources;
 namespace HazelnutLib2 {
     public static partial class Utils

@@ -9,7 +9,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using System.Xml;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using pririVan;
 
 namespace HazelnutLib2

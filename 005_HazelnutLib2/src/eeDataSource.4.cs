@@ -6,7 +6,7 @@ using System.Globalization;
 
 using pririVan;
 
-using Ciloci.Flee;
+using Flee.PublicTypes;
 
 using CydeTia;
 

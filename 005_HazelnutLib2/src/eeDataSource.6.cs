@@ -6,7 +6,7 @@ using System.Timers;
 
 using Sql = System.Data.SqlClient;
 using OleDB = System.Data.OleDb;
-using Ciloci.Flee;
+using Flee.PublicTypes;
 
 using pririVan;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 
 

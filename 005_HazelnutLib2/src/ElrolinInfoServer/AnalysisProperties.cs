@@ -3,7 +3,7 @@ using System.Collections;
 
 
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 namespace HazelnutLib2.ElrolinInfoServer
 {

@@ -4,7 +4,7 @@ using System.Data;
 
 
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 namespace HazelnutLib2.ElrolinInfoServer
 {

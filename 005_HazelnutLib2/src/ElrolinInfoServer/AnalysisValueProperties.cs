@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Xml.Serialization;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using System.Drawing;
 using pririVan;
 

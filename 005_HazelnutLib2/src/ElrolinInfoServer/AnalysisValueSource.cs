@@ -1,7 +1,7 @@
 using System;
 
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 namespace HazelnutLib2.ElrolinInfoServer
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using System.Drawing;
 
 

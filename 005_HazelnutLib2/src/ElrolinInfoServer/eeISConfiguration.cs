@@ -4,7 +4,7 @@ using System.Xml.Serialization;
 
 using pririVan;
 using eeE5DB;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 using eeFileIO;
 
 namespace HazelnutLib2.ElrolinInfoServer

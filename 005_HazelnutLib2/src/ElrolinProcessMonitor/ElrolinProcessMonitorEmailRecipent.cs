@@ -2,7 +2,7 @@ using System;
 using System.Xml.Serialization;
 
 using pririVan;
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 namespace HazelnutLib2.ElrolinProcessMonitor {
     /// <summary>

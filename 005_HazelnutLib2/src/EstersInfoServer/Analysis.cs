@@ -3,7 +3,7 @@ using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
-using Ciloci.Flee;
+using Flee.PublicTypes;
 using pririVan;
 
 namespace HazelnutLib2.EstersInfoServer

@@ -2,7 +2,7 @@ using System;
 
 using System.Xml.Serialization;
 
-using eeUtil.Serialization;
+using pririVan.Serialization;
 
 
 namespace HazelnutLib2.e3Service

@@ -6,7 +6,7 @@ using System.Threading;
 
 using System.Net;
 using pririVan;
-using eeUtil.Ethernet;
+using pririVan.Ethernet;
 
 using System.ServiceProcess;
 

@@ -1,0 +1,35 @@
+using CydeTia;
+using Xunit;
+
+namespace Tests
+{
+    public class CydeTiaTests
+    {
+        [Fact]
+        public void StringIsFoundInItsLanguage()
+        {
+            Assert.Equal("Eseménynapló", MibeVelUtils.getString("STR_EVENT_LOG", "Hungarian"));
+            Assert.Equal("Eseménynapló", MibeVelUtils.getString("EVENT_LOG", "Hungarian"));
+        }
+
+        [Fact]
+        public void MissingStringFallsBackToEnglish()
+        {
+            Assert.Equal("Event log", MibeVelUtils.getString("EVENT_LOG", "English"));
+            Assert.Equal("(?)Event log", MibeVelUtils.getString("EVENT_LOG", "German"));
+        }
+
+        [Fact]
+        public void MemberSuffixIsTrimmedWhenTheKeyIsMissing()
+        {
+            Assert.Equal("Event log", MibeVelUtils.getString("EVENT_LOG_A", "English"));
+        }
+
+        [Fact]
+        public void AllResourcesOfALanguageAreListed()
+        {
+            Assert.True(MibeVelUtils.getAllResources("Slovak").Count > 300);
+            Assert.Empty(MibeVelUtils.getAllResources("Klingon"));
+        }
+    }
+}
