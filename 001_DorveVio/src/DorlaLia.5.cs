@@ -13,7 +13,7 @@ using DevExpress.XtraCharts.Native;
 
 namespace DorveVio
 {
-    public static class DorlaLia
+    public static partial class DorlaLia
     {
         /// <summary>
         /// Looks up a logged signal by its numeric id and builds a localized caption, adding the

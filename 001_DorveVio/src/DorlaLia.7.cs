@@ -12,7 +12,6 @@ using DevExpress.CustomEditors;
 using System.Collections;
 using System.ServiceProcess;
 
-using MenuAndPasswordStore;
 
 using pririVan;
 using HazelnutLib2;

@@ -9,10 +9,9 @@ using DevExpress.Utils.Drawing;
 using HazelnutLib2;
 
 namespace DorveVio{
-    public static class DorlaLia
+    public static partial class DorlaLia
     {
         #region Image Cache
-        static Hashtable _imageCache;
         #region Functions
         /// <summary>
         /// Sets range, increment and edit/display mask of a spin editor. spinType 3 and 4 use fixed

@@ -16,7 +16,7 @@ namespace DorveVio
 	/// Static holder for application-wide settings, open window lists, database connection lists
 	/// and the device registry; all state is process-wide and shared by every caller.
 	/// </summary>
-	public static class Global
+	public static partial class Global
 	{
 		// Check OEM version
 		private static bool OEM_VERSION = false;

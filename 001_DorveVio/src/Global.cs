@@ -20,9 +20,9 @@ namespace DorveVio
     /// Static events keep their subscribers alive for the lifetime of the application; forms that
     /// subscribe need to unsubscribe when they close.
     /// </summary>
-    public static event HazelnutDatabaseListRefreshedEventHandler DatabaseConnectionsRefreshed;
-    public static event HazelnutDatabaseListRefreshedEventHandler E3ServiceDatabaseConnectionsRefreshed;
-    public static event HazelnutDeviceRegistryRefreshedEventHandler DeviceRegistryRefreshed;
+    public static event HazelnutDatabaseListRefreshedEventHandler DatabaseConnectionsRefreshed { add { DatabaseConnectionsRefreshedEvent += value; } remove { DatabaseConnectionsRefreshedEvent -= value; } }
+    public static event HazelnutDatabaseListRefreshedEventHandler E3ServiceDatabaseConnectionsRefreshed { add { E3ServiceDatabaseConnectionsRefreshedEvent += value; } remove { E3ServiceDatabaseConnectionsRefreshedEvent -= value; } }
+    public static event HazelnutDeviceRegistryRefreshedEventHandler DeviceRegistryRefreshed { add { DeviceRegistryRefreshedEvent += value; } remove { DeviceRegistryRefreshedEvent -= value; } }
 
     public static string getApplicationVersion()
     {
@@ -121,39 +121,11 @@ namespace DorveVio
     #endregion Properties
 
     #region Private Member Variables
-    // Things that are in flux.
-    private static DevExpress.Skins.Skin _skin;
-    private static frmMain _mainForm;
-    private static HazelnutDeviceCentral _central;
-    private static System.Collections.ArrayList _masterDisplays;
-
-    // Data analysis display forms.
-    private static ArrayList _cycleAnalyses;
-    private static ArrayList _timeSpanAnalyses;
-    private static ArrayList _chpPlantAnalyses;
-    private static ArrayList _chpPlantAnalyses2;
-    private static ArrayList _chartScreens;
-
-    // Various system globals.
-    private static Hashtable _abortFormCreation;
-
-    // Data transmitted from one place to another.
-    private static HazelnutDatabaseConnectionPlus[] _databaseConnections;
-    private static HazelnutDatabaseConnectionPlus[] _e3ServiceDatabaseConnections;
-    private static HazelnutDatabaseConnectionPlus _lastDbConnection;
-    private static HazelnutRecentFilePlus[] _recentEthernetUrls;
-    private static HazelnutRecentEthernetAddress[] _bloatwareEthernetUrls;
-    private static WatchlistItemReference _copiedWatchlistItem;
-    private static DataTable _deviceRegistry;
-    private static DataTable _signalPoolTable;
-
     // Easter egg variables
     private static object _popupBanner;
     private static byte[] _spanishFleaSong;
     private static object _marchingBandManager;
 
-    // Application Data
-    private static string _workspacePath;
     #endregion Private Member Variables
   }
 }

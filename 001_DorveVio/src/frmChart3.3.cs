@@ -18,7 +18,6 @@ using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraCharts.Designer;
 using HazelnutLib2;
-using HazelnutLib2.States;
 using System.Xml.Serialization;
 
 namespace DorveVio

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack.Shell;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
@@ -17,12 +16,6 @@ using HazelnutLib2;
 
 namespace DorveVio
 {
-    public delegate void DelegateProcessImportedData(string signalId, BasicDataChartSet bdcs, DataTable dt);
-    public delegate void DelegateUpdateLog(DateTime timestamp, string caption);
-    public delegate void DelegateRefreshData();
-    public delegate void DelegateTimerTick(bool forced);
-    public delegate void DelegateDeviceRegistryRefreshed(object sender, EventArgs e);
-
     public partial class frmChart3 : RibbonForm
     {
         #region AXIS SUPPORT

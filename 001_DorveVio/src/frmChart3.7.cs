@@ -2,14 +2,9 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using BraveTia.Charts;
 using HazelnutLib2;
-using BraveTia;
 using DevExpress.XtraCharts;
-using HazelnutLib2.Utility.StandardChart;
 using CydeTia;
-using CydeTia.Windows;
-using StringResources;
 
 namespace DorveVio
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using DevExpress.XtraTreeList;
 using System.IO.Ports;
 using System.Windows.Forms;
-using Elrolin;
 using HazelnutLib2;
 
 using DevExpress.XtraCharts;

@@ -10,10 +10,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using System.Data.Common;
 
-using SelvaTia;
-using CysaTix;
-using ObvaNo;
-using VA.Database;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
 using DevExpress.Charts.Drawing;

@@ -28,7 +28,6 @@ using DevExpress.XtraPrinting;
 using System.Threading;
 using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraCharts.Designer;
-using ALRITRO.BusinessLogic;
 using System.Runtime.InteropServices;
 
 namespace DorveVio

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.Data.Filtering;
-using Microsoft.WindowsAPICodePack.Shell;
 using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraGauges.Core.Presentation;
 using DevExpress.XtraGauges.Win.Gauges.Digital;

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
-using EsterDoseGlobals;
 
 using HazelnutLib2;
 

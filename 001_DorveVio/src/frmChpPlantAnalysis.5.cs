@@ -15,15 +15,6 @@ namespace DorveVio
 {
     public partial class frmChpPlantAnalysis : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        /// <summary>
-        /// This delegate is what Invoke uses to re-enter Global_DeviceRegistryRefreshed on the UI
-        /// thread, so it must be set before a refresh can arrive off that thread.
-        /// </summary>
-        public DelegateDeviceRegistryRefreshed DeviceRegistryRefreshed;
-        private Hashtable _definedScales;
-        private Hashtable _dataSets;
-        private Hashtable _visibleSeries;
-        private DevExpress.XtraCharts.ChartControl chartControl1;
 
 
         #region Private Methods

@@ -19,7 +19,6 @@ using DevExpress.XtraScheduler;
 using System.ServiceProcess;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraCharts;
-using WindowsFormsApplication3;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Controls;
@@ -31,7 +30,6 @@ using DevExpress.XtraGauges.Win;
 using DevExpress.XtraGauges.Win.Gauges.Linear;
 using DevExpress.XtraGauges.Core.Drawing;
 using HazelnutLib2;
-using Microsoft.WindowsAPICodePack.Shell;
 
 namespace DorveVio
 {

@@ -31,36 +31,6 @@ namespace DorveVio
 {
     public partial class frmChpPlantAnalysis2 : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        private frmWaiting _waitForm;
-
-        // Data
-        ////////
-        private DataSet _rawData;
-        private DataTable _rawDataTable;
-        private DataTable _filteredDataTable;
-        private DataTable _consolidatedDataTable;
-        private DataTable _gridTable;
-
-        // Variables per memoritzar l'estat / cataleg de cel·les
-        private ChpPlantAnalysis2FileSaveDataPlus _fsd;
-
-        // Chart
-        private ChartControl chartControl1;
-
-        // UI
-        private DevExpress.XtraGrid.Views.Grid.GridView gvUnits;
-        private ModifiedDateNavigator dtnDateNavigator;
-        private DevExpress.XtraBars.BarEditItem beiLimitThreshold;
-        private DevExpress.XtraBars.BarEditItem beiThreshold;
-        private DevExpress.XtraBars.PopupMenu pumShowInChart;
-        private DevExpress.XtraBars.PopupMenu pumCalendarContextMenu;
-        private BarButtonItem bbiReplaceSelection;
-        private BarSubItem bsiShowInChart;
-        private BarButtonItem bbiAddSelection;
-        private DevExpress.XtraGrid.GridControl gcCurrentDataUnit;
-
-        private int _groupingMode;
-
         private void prepareSeriesPoints()
         {
             if (_rawDataTable != null)

@@ -21,7 +21,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
 using HazelnutLib2;
 using pririVan;
-using Microsoft.WindowsAPICodePack.Shell;
 
 
 namespace DorveVio

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.ServiceProcess;
 using System.Collections;
-using Microsoft.WindowsAPICodePack.Shell;
 
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
@@ -32,7 +31,6 @@ using DevExpress.Utils.Win;
 using DevExpress.XtraScheduler;
 using DevExpress.Utils.Menu;
 
-using ElrolinTools;
 
 using System.Runtime.InteropServices;
 

@@ -30,41 +30,7 @@ namespace DorveVio
 {
     public partial class frmCycleAnalysis : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        public DelegateDeviceRegistryRefreshed DeviceRegistryRefreshed;
         private bool _randomlyGenerateGateValueDecimal = false;
-        private Hashtable _definedScales;
-        private Hashtable _dataSets;
-        private int SCALE_COUNT;
-        private bool _autoMode;
-        private int anlToggle;
-        private bool anlWinAuth;
-        private frmPrintPreview _printPreview;
-        private DevExpress.XtraGrid.GridControl gcCycles;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvCycles;
-        private DevExpress.XtraCharts.ChartControl chartControl1;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbcCycles;
-        private DevExpress.XtraEditors.CheckedListBoxControl clbcWatchedValues;
-        private DevExpress.XtraTreeList.TreeList trlDefinedScales;
-        private DevExpress.XtraTreeList.Columns.TreeListColumn tlcAxisID;
-        private DevExpress.XtraEditors.DateEdit dteFromDate;
-        private DevExpress.XtraEditors.DateEdit dteToDate;
-        private DevExpress.XtraEditors.TimeEdit tedToTime;
-        private DevExpress.XtraEditors.TimeEdit tedFromTime;
-        private String dtResultsTempFile;
-        private Boolean _showLegend;
-        private int anlGroup;
-        private int anlPosition;
-        private int anlValue;
-        private int anlUnit;
-        private String anlServer;
-        private String anlInstance;
-        private String anlDatabase;
-        private String anlUser;
-        private String anlPassword;
-        private DateTime anlMinDate;
-        private DateTime anlMaxDate;
-
-        private String _title;
 
         public String Title
         {

@@ -6,7 +6,6 @@ using System.Data;
 using HazelnutLib2;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
-using Microsoft.WindowsAPICodePack.Taskbar;
 using DevExpress.XtraCharts.Native;
 using DevExpress.XtraCharts;
 using DevExpress.XtraTreeList.Nodes;

@@ -33,7 +33,6 @@ namespace DorveVio
 
         #region Private Class Members
 
-        private bool _randomlyGenerateGateValueDecimal;
         /// <summary>
         /// The non-generic Hashtables are untyped, so keys and values need casts when read. Each
         /// one stays null until assigned.

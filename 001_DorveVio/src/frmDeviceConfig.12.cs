@@ -17,7 +17,6 @@ using System.Data;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.WindowsAPICodePack.Shell;
 using System.IO.Ports;
 
 using System.Media;
@@ -32,20 +31,6 @@ namespace DorveVio
 {
     public partial class frmDeviceConfig : DevExpress.XtraBars.Ribbon.RibbonForm
     {
-        #region Private Variables
-
-        private HazelnutDisplayAgent _agent;
-        private frmWaiting _waitFormFirmwareUpdate;
-
-        private Hashtable _controlsReference;
-
-        private string _firmwareFile;
-        #endregion
-
-        #region Public Properties
-        public Boolean DatabaseMonitoring { get; set; }
-        #endregion
-
         #region Localization
 
 

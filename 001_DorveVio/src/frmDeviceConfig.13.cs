@@ -35,6 +35,40 @@ namespace DorveVio
         #region Common: Handlers
 
         /// <summary>
+        /// Saves every page of the channel tabs, and of the tabs nested in them, as a PNG picture
+        /// named serial_page.png into a folder the user picks (Ctrl+Alt+S in the main window).
+        /// </summary>
+        public void exportTabAsImages()
+        {
+            FolderBrowserDialog fbd = new FolderBrowserDialog();
+            fbd.SelectedPath = Global.LastPath;
+            if (fbd.ShowDialog() == DialogResult.OK)
+            {
+                exportTabPagesAsImages(xtcChannels, fbd.SelectedPath);
+            }
+            fbd.Dispose();
+        }
+
+        private void exportTabPagesAsImages(XtraTabControl tbc, string folder)
+        {
+            XtraTabPage selected = tbc.SelectedTabPage;
+            foreach (XtraTabPage tp in tbc.TabPages)
+            {
+                tbc.SelectedTabPage = tp;
+                using (Bitmap bmp = new Bitmap(tbc.Width, tbc.Height))
+                {
+                    tbc.DrawToBitmap(bmp, new Rectangle(0, 0, bmp.Width, bmp.Height));
+                    bmp.Save(System.IO.Path.Combine(folder, _agent.ParentMonitor.Serial + "_" + tp.Name + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+                }
+                if ((tp.Controls.Count > 0) && (tp.Controls[0] is XtraTabControl))
+                {
+                    exportTabPagesAsImages((XtraTabControl)tp.Controls[0], folder);
+                }
+            }
+            tbc.SelectedTabPage = selected;
+        }
+
+        /// <summary>
         /// Rebuilds the tab order for a tab control. For chan 0 or 1 it shows the channel pages,
         /// with suffix _A or _B; for -1 it shows the device pages. Pages that are not listed keep
         /// their Hashtable order and are appended at the end. Any other chan value takes the device

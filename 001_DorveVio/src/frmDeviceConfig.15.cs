@@ -14,7 +14,6 @@ using DevExpress.XtraEditors.Repository;
 
 using HazelnutLib2;
 using pririVan;
-using EstersStrings;
 using System.ServiceProcess;
 using System.Collections.Generic;
 

@@ -37,9 +37,6 @@ using DevExpress.XtraTab.Drawing;
 using DevExpress.XtraGauges;
 using HazelnutLib2;
 using CydeTia;
-using DorveVio.Dialogs;
-using DorveVio.Layouts;
-using DorveVio.Controls;
 
 namespace DorveVio
 {	

@@ -11,8 +11,6 @@ using DevExpress.Utils;
 using DevExpress.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraPrinting.Preview;
-using HazelnutLib2.Properties;
-using HazelnutLib2.Protocol.MODBUS;
 using System.IO;
 using DevExpress.Utils.Frames;
 

@@ -16,9 +16,6 @@ using System.Xml;  // XmlWriter
 using DevExpress.XtraNavBar;
 using System.Drawing.Printing;  // PaperKind
 
-using ZendedorUtilLib;
-using ES = ElrolinSupport;
-using PK = ParameterKeys;
 
 namespace DorveVio
 {

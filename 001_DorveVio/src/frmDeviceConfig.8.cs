@@ -21,26 +21,9 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList;
 using HazelnutLib2;
-using HazelnutLib2.Core;
-using HazelnutLib2.Definitions;
 
 namespace DorveVio {
     public partial class frmDeviceConfig : RibbonForm {
-        private HazelnutDisplayAgent _agent;
-        private Hashtable _channelDataDisplayGroups;
-        private Hashtable _controlsReference;
-
-        private RepositoryItemButtonEdit ribeFieldBusIndex;
-        private RepositoryItemButtonEdit ribeSelectSignal;
-
-        private RepositoryItemButtonEdit ribeFieldBusIndex2;
-        private RepositoryItemButtonEdit ribeSelectSignal2;
-
-        private RepositoryItemLookUpEdit rileInterval;
-        private RepositoryItemLookUpEdit rileInterval01;
-        private RepositoryItemLookUpEdit rileInterval15;
-        private RepositoryItemLookUpEdit rileInterval60;
-
         /// <summary>
         /// Sets up the local data-logger grid each time its data source changes: hidden key
         /// columns, read-only caption and group, and an interval lookup column. A new lookup editor

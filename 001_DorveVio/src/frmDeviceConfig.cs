@@ -30,7 +30,6 @@ using DevExpress.XtraTreeList.ViewInfo;
 using HazelnutLib2;
 using System.Drawing.Design;
 using CydeTia;
-using DorveVio.Commands;
 
 namespace DorveVio
 {

@@ -10,7 +10,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using pririVan;
 using HazelnutLib2;
-using HazelnutDisplayAgentSM;
 
 namespace DorveVio
 {

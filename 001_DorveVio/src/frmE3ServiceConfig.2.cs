@@ -16,10 +16,8 @@ namespace DorveVio
   using DevExpress.XtraGrid.Columns;
   using DevExpress.XtraGrid;
   using DevExpress.XtraGrid.Views.Grid;
-  using ForceDataSetLib130.DataSetTableAdapters;
   using System.Windows.Forms.Design;
   using System.ServiceProcess;
-  using Microsoft.WindowsAPICodePack.Shell;
 
   using DevExpress.Data;
   using DevExpress.Data.Filtering;
@@ -29,10 +27,7 @@ namespace DorveVio
   using DevExpress.XtraScheduler;
   using DevExpress.XtraTreeList;
   using HazelnutLib2;
-  using HazelnutLib2.Primitives;
-  using ForceDataSetLib130;
 
-  using E3ServiceControl;
 
   public partial class frmE3ServiceConfig : DevExpress.XtraBars.Ribbon.RibbonForm
   {

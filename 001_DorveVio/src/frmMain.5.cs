@@ -10,9 +10,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraTabbedMdi;
 using HazelnutLib2;
 using pririVan;
-using Microsoft.WindowsAPICodePack.Taskbar;
-using E3DM;
-using DorveVio.Datasource;
 
 namespace DorveVio
 {

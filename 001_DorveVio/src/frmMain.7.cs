@@ -22,8 +22,6 @@ using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors.Popup;
 using DevExpress.Printing;
 using DevExpress.XtraScheduler;
-using Microsoft.WindowsAPICodePack.Shell;
-using Microsoft.WindowsAPICodePack.Shell.PropertySystem;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraCharts.Printing;
 using DevExpress.XtraPrinting.Drawing;

@@ -35,7 +35,6 @@ using System.ServiceProcess;
 using DevExpress.XtraTabbedMdi;
 
 using System.Text.RegularExpressions;
-using Microsoft.WindowsAPICodePack.Shell;
 
 namespace DorveVio
 {

@@ -13,10 +13,8 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTabbedMdi;
 using DevExpress.XtraTreeList.Nodes;
-using DorveVio.Forms;
 using pririVan;
 using HazelnutLib2;
-using Microsoft.WindowsAPICodePack.Shell;
 using Microsoft.Win32;
 
 namespace DorveVio

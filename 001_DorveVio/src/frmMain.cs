@@ -15,10 +15,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
-using DorveVio.DeviceCentral;
 using CydeTia;
 using HazelnutLib2;
-using Microsoft.WindowsAPICodePack.Shell;
 using libZPlay;
 using System.ServiceProcess;
 #pragma warning disable CAC001
@@ -151,13 +149,12 @@ namespace DorveVio
         /// </summary>
         public delegate void DelegateDeviceCentralRefresh();
         public event DelegateDeviceCentralRefresh RefreshDeviceCentral;
-        public delegate void DelegateOpenConfigScreen(HazelnutDevice device);
         public event DelegateOpenConfigScreen OpenConfigScreen;
 
         public delegate void DelegateDeviceListRefresh();
         public event DelegateDeviceListRefresh DeviceListRefresh;
         /// <summary>
-        /// The delegate type for this event comes from DorveVio.DeviceCentral, not from the
+        /// The delegate type for this event comes from DorveVio_Misc.cs, not from the
         /// declarations above.
         /// </summary>
         public event DelegateDeviceCentralNewDeviceConnected NewDeviceConnectedToDeviceCentral;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using HazelnutLib2;
 using libZPlay;
-using Microsoft.WindowsAPICodePack.Taskbar;
 using System.IO.Compression;
 using System.Text.RegularExpressions;
 using System.Reflection;

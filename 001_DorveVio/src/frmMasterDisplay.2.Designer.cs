@@ -2,11 +2,6 @@ namespace DorveVio
 {
     partial class frmMasterDisplay
     {
-        /// <summary>
-        /// Required designer variable.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
         #region Windows Form Designer generated code
 
         /// <summary>

@@ -12,9 +12,7 @@ using System.Runtime.InteropServices;
 
 using HazelnutLib2;
 
-using WelviRix;
 
-using ZendedorGauges;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;

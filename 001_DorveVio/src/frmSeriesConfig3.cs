@@ -6,8 +6,6 @@ using HazelnutLib2;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
 using DevExpress.XtraBars.Localization;
-using eeUtils;
-using eeInterfaces;
 using CydeTia;
 
 namespace DorveVio

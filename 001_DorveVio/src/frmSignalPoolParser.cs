@@ -25,7 +25,6 @@ using HazelnutLib2;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGauges.Core.Base;
-using Microsoft.WindowsAPICodePack.Shell;
 namespace DorveVio
 {
     /// <summary>

@@ -26,7 +26,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.Utils.Menu;
-using Terminal;
 
 namespace DorveVio
 {

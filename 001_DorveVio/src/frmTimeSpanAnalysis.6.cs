@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SelviBex.Repositories;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraCharts;
@@ -13,9 +12,7 @@ using System.Collections.Generic;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
-using ZalraNor.Configuration;
 using pririVan;
-using SelviBexToXML;
 
 namespace DorveVio
 {

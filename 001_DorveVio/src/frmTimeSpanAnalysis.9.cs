@@ -14,7 +14,6 @@ using DevExpress.XtraScheduler.Printing;
 using HazelnutLib2;
 using pririVan;
 using DorveVio;
-using ElrolinStrings;
 using DevExpress.XtraBars.Ribbon;
 
 namespace DorveVio

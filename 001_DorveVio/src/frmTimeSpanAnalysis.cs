@@ -25,7 +25,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraNavBar;
 using Microsoft;
 using Microsoft.WindowsAPICodePack.Dialogs;
-using Microsoft.WindowsAPICodePack.Shell;
 using HazelnutLib2;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts.Printing;
@@ -131,7 +130,6 @@ namespace DorveVio {
       DateTime dbMaxDate = new DateTime(1700, 01, 01);
       #endregion
       #region controls
-      private System.ComponentModel.IContainer components;
       private DevExpress.XtraBars.Ribbon.RibbonControl ribbon;
       private DevExpress.XtraBars.Ribbon.RibbonPage rbpComparator;
       private DevExpress.XtraBars.Ribbon.RibbonPageGroup rpgAnalysis;

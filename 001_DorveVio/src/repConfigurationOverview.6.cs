@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 
-using HazelnutSetting;
 using pririVan;
 using DevExpress.XtraPrinting;
 

@@ -1,4 +1,3 @@
-using Em3ConfigTool;
 using System.ComponentModel;
 using DevExpress.XtraReports.UI;
 using System.Windows.Forms;

@@ -902,7 +902,7 @@ namespace e3service2
                                                         {
                                                             if (_deviceThreads[strIpAddress + "|" + intPort.ToString() + "|" + intTrack.ToString()] != null)
                                                             {
-                                                                if (_deviceThreads[strIpAddress + "|" + intPort.ToString() + "|" + intTrack.ToString()].GetType() == typeof(e3serviceDeviceMonitor))
+                                                                if (_deviceThreads[strIpAddress + "|" + intPort.ToString() + "|" + intTrack.ToString()].GetType() == typeof(ActiveDeviceInfo))
                                                                 {
                                                                     /* thread is active */
                                                                     dbMain = adInfo.Monitor.DataLogger;
@@ -930,7 +930,7 @@ namespace e3service2
                                                             }
                                                             if (drDevice["E3-Storage.DB-Passwort"] != null)
                                                             {
-                                                                strXDataPassword = Convert.ToString(drDevice["E3-Storage.DB-Passwort"]).Crypt();
+                                                                strXDataPassword = Encryption.Crypt(Convert.ToString(drDevice["E3-Storage.DB-Passwort"]), "ENCRYPTION_KEY_PLACEHOLDER", false);
                                                             }
 
                                                             bool blWindowsAuthentication = true;
@@ -1047,7 +1047,7 @@ namespace e3service2
                                                         mn.BroadcastPort = drDevice["Broadcast-Port."].NotNullInt();
                                                         mn.Connection = conn;
                                                         mn.DatabaseId = drDevice["Unit."].NotNullInt();
-                                                        mn.DataLogger.initDatabaseConnection(drDevice["E3-Storage-DB-Id."].NotNullInt(), drDevice["E3-Storage.Server"].NotNull(), drDevice["E3-Storage.Serverinstanz"].NotNull(), drDevice["E3-Storage.DB-User"].NotNull(), (drDevice["E3-Storage.DB-Passwort"] != null ? Convert.ToString(drDevice["E3-Storage.DB-Passwort"]).Crypt() : ""), drDevice["E3-Storage.DB-Name"].NotNull(), (drDevice["E3-Storage.DB-User"] != null ? false : true));
+                                                        mn.DataLogger.initDatabaseConnection(drDevice["E3-Storage-DB-Id."].NotNullInt(), drDevice["E3-Storage.Server"].NotNull(), drDevice["E3-Storage.Serverinstanz"].NotNull(), drDevice["E3-Storage.DB-User"].NotNull(), (drDevice["E3-Storage.DB-Passwort"] != null ? Encryption.Crypt(Convert.ToString(drDevice["E3-Storage.DB-Passwort"]), "ENCRYPTION_KEY_PLACEHOLDER", false) : ""), drDevice["E3-Storage.DB-Name"].NotNull(), (drDevice["E3-Storage.DB-User"] != null ? false : true));
 
                                                         mn.Start();
 

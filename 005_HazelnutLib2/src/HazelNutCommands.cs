@@ -119,6 +119,10 @@ namespace HazelnutLib2
             ADVANCED_INSTRUCTION_NEW = 193,
             /// <summary>order instruction</summary>
             GAS_ANALYSATION = 16,
+            /// <summary>system service 0x03: reset the device</summary>
+            DEVICE_RESET = 10,
+            /// <summary>advanced instruction 0x1D: device code and equipment features</summary>
+            DEVICE_EQUIPMENT_FEATURES = 192,
         }
 
         /// <summary>

@@ -9,17 +9,6 @@ using pririVan.Ethernet;
 
 namespace HazelnutLib2
 {
-    #region Helper classes
-    /// <summary>
-    /// static volatile wrapper class needed to supress false "use the Threading.Interlocked
-    /// methods to read or write this field" warnings 
-    /// </summary>
-    class timerWorking_State
-    {
-        public bool value;
-    }
-    #endregion
-
     public class HazelnutConnectionMediumEthernet: HazelnutConnectionMedium
     {
         #region Member variables and init

@@ -1,7 +1,6 @@
 #define DEBGGINGOUTPUT
 
 using System; 
-using Elrolin.Core.Hazelnut.WebServices.DataAccessWebService;
 
 namespace HazelnutLib2
 {

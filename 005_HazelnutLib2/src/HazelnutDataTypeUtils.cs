@@ -4,7 +4,6 @@ using pririVan;
 
 using pririVan.Serialization;
 
-using HazelnutLib2.Lang;
 
 namespace HazelnutLib2
 {

@@ -51,13 +51,13 @@ namespace HazelnutLib2
 
         public HazelnutDeviceCentral(bool initialRefresh, bool noUsb)
         {
+            _noUsb = noUsb;
             init();
             if (initialRefresh)
             {
                 ConnectionMedium_DeviceListRefresh(this, new EventArgs());
 
             }
-            _noUsb = noUsb;
         }
 
         private void init()
@@ -165,7 +165,7 @@ namespace HazelnutLib2
             HazelnutConnection c;
 
             // Works on a copy of the table so the medium may change it while it is being iterated.
-            temp = (Hashtable)_medUSB.OpenConnections.Clone();
+            temp = (_medUSB != null) ? (Hashtable)_medUSB.OpenConnections.Clone() : new Hashtable();
             foreach(string key in temp.Keys)
             {
                 c = _medUSB.GetConnection(key);
@@ -231,7 +231,7 @@ namespace HazelnutLib2
             }
 
             // This copy is overwritten at once; inactive USB connections are never processed.
-            temp = (Hashtable)_medUSB.InactiveConnections.Clone();
+            temp = (_medUSB != null) ? (Hashtable)_medUSB.InactiveConnections.Clone() : new Hashtable();
 
             temp = (Hashtable)_medEth.OpenConnections.Clone();
             foreach (string key in temp.Keys)

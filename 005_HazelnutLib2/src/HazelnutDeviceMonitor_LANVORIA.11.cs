@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Threading;
-using HazelnutLib2.External;
 
 namespace HazelnutLib2
 {

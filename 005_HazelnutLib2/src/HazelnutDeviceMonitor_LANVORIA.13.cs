@@ -3,17 +3,7 @@ using System.Linq;
 
 using System.Timers;
 
-using RenewableEnergy.EnergyInformation;
-using TextMessageGateways;
-using eeGlobals;
 using pririVan;
-using ESTER;
-using SystemManager;
-using EstersPortal;
-using TModbus;
-using EstersTimer;
-using HazelnutLib2.EsterObjRepository;
-using HazelnutLib2.WCFAIR;
 
 namespace HazelnutLib2
 {

@@ -21,22 +21,6 @@ namespace HazelnutLib2
 			#region Fields (14)
 
 
-			DataLoggerInfo dli;
-
-			byte[] convNbr;
-			int blockCounter;
-			DateTime hundredStart;
-			DateTime thousandStart;
-
-			byte[] data;
-			byte[] retVal;
-			int startBlock;
-			int endBlock;
-			int lastBlock;
-
-            int blocksTotal;
-            int blocksDone;
-
 			/// <summary>
 			/// A value of -1 means reading starts at startBlock. Any other value makes level 2
 			/// carry on from that block.
@@ -46,7 +30,6 @@ namespace HazelnutLib2
 				get { return lastBlock; }
 				set { lastBlock = value; }
 			}
-			protected DigitalIntegratorCounters _dic;
 
             
 			

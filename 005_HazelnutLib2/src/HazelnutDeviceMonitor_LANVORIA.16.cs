@@ -1,6 +1,4 @@
 using System;
-using ESTERS.HardwareComms;
-using EsterData;
 namespace HazelnutLib2
 {
     public partial class HazelnutDeviceMonitor_LANVORIA: HazelnutDeviceMonitor

@@ -173,7 +173,7 @@ namespace HazelnutLib2
                                         {
                                             is3010 = true;
                                         }
-                                        pririVan.HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+                                        HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
                                         // The decoded value is not used in this stage. Only the
                                         // timestamp matters.
                                         Utils.processSignalValue(BitConverter.ToInt32(codeBa, 0), is3010, (cardA != null) ? pririVan.Misc.NotNull(cardA.CurrentValue) : null, (long)BitConverter.ToInt32(valueBa, 0), out aktVersstr, out val);
@@ -267,7 +267,7 @@ namespace HazelnutLib2
                                         {
                                             is3010 = true;
                                         }
-                                        pririVan.HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+                                        HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
                                         Utils.processSignalValue(BitConverter.ToInt32(codeBa, 0), is3010, (cardA != null) ? pririVan.Misc.NotNull(cardA.CurrentValue) : null, (long)BitConverter.ToInt32(valueBa, 0), out aktVersstr, out val);
 
                                         DateTime stampTime = new DateTime(1, 1, 1);
@@ -660,7 +660,7 @@ namespace HazelnutLib2
                                                                         cBa[5] = dcounter.HiValue[1];
                                                                         cBa[6] = dcounter.HiValue[2];
                                                                         cBa[7] = dcounter.HiValue[3];
-                                                                        pririVan.HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+                                                                        HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
                                                                         Utils.processSignalValue(BitConverter.ToInt32(codeBa, 0), is3010, (cardA != null) ? pririVan.Misc.NotNull(cardA.CurrentValue) : null, BitConverter.ToInt64(cBa, 0), out aktVersstr, out val3);
                                                                     }
                                                                     // The low half is kept so that a later high half
@@ -712,7 +712,7 @@ namespace HazelnutLib2
                                                                         {
                                                                             signB[0] = (int)ANALOG_SIGNAL_TYPES.INTEGRAL_COUNT;
                                                                         }
-                                                                        pririVan.HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+                                                                        HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
                                                                         Utils.processSignalValue(BitConverter.ToInt32(signB, 0), is3010, (cardA != null) ? pririVan.Misc.NotNull(cardA.CurrentValue) : null, BitConverter.ToInt64(cBa, 0), out aktVersstr, out val3);
                                                                     }
                                                                     dcounter.HiStamp = stampTime;
@@ -729,7 +729,7 @@ namespace HazelnutLib2
 
                                                         if (isSingle == true)
                                                         {
-                                                            pririVan.HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+                                                            HazelnutParameterData cardA = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
                                                             Utils.processSignalValue(aktCode, is3010, (cardA != null) ? pririVan.Misc.NotNull(cardA.CurrentValue) : null, (long)BitConverter.ToInt32(valueBa, 0), out aktVersstr, out val3);
                                                         }
 

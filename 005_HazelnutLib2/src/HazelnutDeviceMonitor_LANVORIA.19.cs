@@ -6,7 +6,6 @@ using System.Data;
 using System.Timers;
 
 using pririVan;
-using Ata.EE.Device.Hazelnut;
 namespace HazelnutLib2
 {
     public partial class HazelnutDeviceMonitor_LANVORIA : HazelnutDeviceMonitor

@@ -341,7 +341,7 @@ namespace HazelnutLib2
                                                     Buffer.BlockCopy(data_, indexStart + 28, val3, 0, 4);
 
                                                     int value = BitConverter.ToInt32(val, 0);
-                                                    DateTime timeValue = timeStamp.bcdStampToDateTime(0, 0);
+                                                    DateTime timeValue = Misc.bcdStampToDateTime(timeStamp, 0, 0);
                                                     // Records with an empty time (year 1) or code 0 are
                                                     // skipped as unused slots.
                                                     if ((timeValue.Year > 1) && (value != 0))
@@ -519,7 +519,7 @@ namespace HazelnutLib2
                                                 Buffer.BlockCopy(data_, index + 28, val3, 0, 4);
                                                 dataLen -= 32;
                                                 int value = BitConverter.ToInt32(val, 0);
-                                                DateTime timeValue = timeStamp.bcdStampToDateTime(0, 0);
+                                                DateTime timeValue = Misc.bcdStampToDateTime(timeStamp, 0, 0);
                                                 if ((timeValue.Year > 1) && (value != 0))
                                                 {
                                                     _monitor.DataLogger.addLoggerValue(
@@ -671,7 +671,7 @@ namespace HazelnutLib2
                                                 Buffer.BlockCopy(data_, index + 12, val2, 0, 4);
                                                 Buffer.BlockCopy(data_, index + 28, val3, 0, 4);
                                                 int value = BitConverter.ToInt32(val, 0);
-                                                DateTime timeValue = timeStamp.bcdStampToDateTime(0, 0);
+                                                DateTime timeValue = Misc.bcdStampToDateTime(timeStamp, 0, 0);
                                                 if ((timeValue.Year > 1) && (value != 0))
                                                 {
                                                     _monitor.DataLogger.addLoggerValue(

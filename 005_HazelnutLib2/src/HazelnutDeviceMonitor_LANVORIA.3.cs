@@ -5,8 +5,6 @@ using System.Threading;
 using System.Xml.Serialization;
 
 using pririVan;
-using eeDAO;
-using eeCommConnectors;
 
 using Flee.PublicTypes;
 

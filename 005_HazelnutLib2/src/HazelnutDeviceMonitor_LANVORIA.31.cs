@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using EsterTools;
-using EsterStr;
 
 namespace HazelnutLib2
 {

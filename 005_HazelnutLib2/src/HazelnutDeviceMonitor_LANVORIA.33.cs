@@ -1,7 +1,5 @@
 using System;
 using System.Text;
-using Esters.Util;
-using Esters.Logging;
 using System.Data;
 
 using System.Web;

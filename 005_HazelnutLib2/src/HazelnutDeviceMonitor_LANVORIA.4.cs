@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 
 using pririVan;
-using ESTERSTAT;
 using Flee.PublicTypes;
 
 namespace HazelnutLib2

@@ -2,12 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using pririVan;
-using eeUtilCurveFit;
-using eeDateTime;
-using eeGlobalDefines;
-using eeGlobalVariables;
-using eeGlobalFunctions;
-using eeFlashCRC;
 using Flee.PublicTypes;
 
 namespace HazelnutLib2

@@ -1,11 +1,6 @@
 using System;
-using ProtocolBox;
 using System.Data.SqlClient;
-using DataLoggerLib;
-using HazelnutLink;
 using pririVan;
-using EEUtilityStrings;
-using EsLib;
 using System.Windows.Forms;
 
 namespace HazelnutLib2

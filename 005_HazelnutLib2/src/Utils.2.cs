@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Text;
 using pririVan;
-using StringRepository;
 
 namespace HazelnutLib2
 {

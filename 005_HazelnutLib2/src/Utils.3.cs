@@ -8,6 +8,32 @@ namespace HazelnutLib2
 	public static partial class Utils
 	{
 		/// <summary>
+		/// Creates the watchlist of a device: the system parameters the monitor polls through its
+		/// own tasks (keyed by ParameterIndex), the data logger switch for devices with an SD card
+		/// and the Ethernet block for devices with Ethernet. all adds every optional entry.
+		/// </summary>
+		public static Hashtable initDeviceWatchlist(int devCode, int eqpCode, HazelnutEquipmentOptionBits optBits, bool all)
+		{
+			Hashtable watchlist = new Hashtable();
+			watchlist.Add("NICKNAME_A", new HazelnutParameterData("NICK", "NICKNAME", "", 300000, "", true));
+			watchlist.Add("FIRMWARE_VERSION_A", new HazelnutParameterData("FIRMWARE", "FIRMWARE", "", 300000, "", true));
+			watchlist.Add("SERVICE_PIN_A", new HazelnutParameterData("SRVPIN", "SERVICE_PIN", "", 300000, "", true));
+			watchlist.Add("OEM_PIN_A", new HazelnutParameterData("OEMPIN", "OEM_PIN", "", 300000, "", true));
+			if (all || optBits.SDCard)
+			{
+				watchlist.Add("DATA_LOGGER_ENABLED_A", new HazelnutParameterData("DATA_LOGGER_ENABLED_A", "DATA_LOGGER_ENABLED", "", 60000, "", true));
+			}
+			if (all || optBits.Ethernet)
+			{
+				// Only ETHERNET_IP schedules the block read, which fills the other entries too.
+				watchlist.Add("ETHERNET_IP_A", new HazelnutParameterData("ETHERNET_IP", "ETHERNET_IP", "", 60000, "", true));
+				watchlist.Add("ETHERNET_SUBNET_A", new HazelnutParameterData("ETHERNET_SUBNET", "ETHERNET_SUBNET", "", 60000, "", true));
+				watchlist.Add("ETHERNET_GATEWAY_A", new HazelnutParameterData("ETHERNET_GATEWAY", "ETHERNET_GATEWAY", "", 60000, "", true));
+			}
+			return watchlist;
+		}
+
+		/// <summary>
 		/// Remaps parameter numbers for the given firmware and drops watches it does not support.
 		/// Entries are changed in place, and the same Hashtable is returned rather than a copy.
 		/// </summary>

@@ -1,4 +1,6 @@
+using System;
 using System.Collections;
+using System.Data;
 
 namespace HazelnutLib2
 {
@@ -308,6 +310,51 @@ namespace HazelnutLib2
 			// Values are hexadecimal address strings rather than numbers, so callers must parse
 			// them.
 			return loggedValues;
+		}
+
+		/**
+		* The logged values of OLDgetLoggedSdCardValues as a table: VALUE_ID, VALUE_SD_ID ("0x" plus
+		* eight hex digits), VALUE_CATEGORY (IOCARDn for card values, else GENERAL) and
+		* VALUE_DECIMAL_PLACES (from the scale processSignalValue applies). uniqueSdIds keeps one row
+		* per VALUE_SD_ID and makes it the primary key, so Rows.Find works on it. category "*" keeps
+		* every category, any other value only that one.
+		***********************************************************************/
+		public static DataTable getLoggedSdCardValues(int devCode, int eqpCode, HazelnutEquipmentOptionBits optBits, bool all, bool blueBoxFilter, bool uniqueSdIds, string category)
+		{
+			DataTable table = new DataTable();
+			table.Columns.Add("VALUE_ID", typeof(string));
+			table.Columns.Add("VALUE_SD_ID", typeof(string));
+			table.Columns.Add("VALUE_CATEGORY", typeof(string));
+			table.Columns.Add("VALUE_DECIMAL_PLACES", typeof(int));
+			if (uniqueSdIds)
+			{
+				table.PrimaryKey = new DataColumn[] { table.Columns["VALUE_SD_ID"] };
+			}
+
+			Hashtable loggedValues = OLDgetLoggedSdCardValues(devCode, eqpCode, optBits, all, blueBoxFilter);
+			ArrayList keys = new ArrayList(loggedValues.Keys);
+			keys.Sort();
+			foreach (string valueId in keys)
+			{
+				string sdId = "0x" + loggedValues[valueId].ToString().Substring(2).ToUpper();
+				string valueCategory = "GENERAL";
+				System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(valueId, "^IOCARD[0-9]+");
+				if (m.Success)
+				{
+					valueCategory = m.Value;
+				}
+				if ((category != "*" && category != valueCategory) || (uniqueSdIds && table.Rows.Find(sdId) != null))
+				{
+					continue;
+				}
+
+				string signalId;
+				double multiplier;
+				processSignalValue(Convert.ToInt32(sdId, 16), 1, out signalId, out multiplier);
+				int decimalPlaces = (multiplier > 0 && multiplier < 1) ? (int)Math.Round(-Math.Log10(multiplier)) : 0;
+				table.Rows.Add(valueId, sdId, valueCategory, decimalPlaces);
+			}
+			return table;
 		}
 
         #endregion

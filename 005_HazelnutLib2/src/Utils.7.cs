@@ -7,7 +7,6 @@ using System.Data;
 using System.Drawing;
 using System.Collections;
 using System.Collections.Concurrent;
-using esters.rep.util;
 using System.Runtime.Serialization.Formatters.Binary;
 using HazelnutLib2;
 
@@ -38,6 +37,19 @@ namespace HazelnutLib2
                 return -1;
         }
         
+        /// <summary>
+        /// The signal pool parseSignalPoolFile read last. Before any pool is read it is an empty
+        /// pool with the same columns.
+        /// </summary>
+        public static DataTable getSignalPoolTable()
+        {
+            if (_signalPoolTable == null)
+            {
+                return parseSignalPoolFile("FileType=<HCT_SignalSourceDefinition>");
+            }
+            return _signalPoolTable;
+        }
+
         /// <summary>
         /// Parse the content string of HazelnutSigna pool file. Returns a data table comprising all signal
         /// definitions of the file.
@@ -237,6 +249,7 @@ namespace HazelnutLib2
                             }
                         }
                         
+                        _signalPoolTable = tabSignalPool;
                         return tabSignalPool;
                     }
                     else

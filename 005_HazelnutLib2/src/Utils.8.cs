@@ -9,8 +9,6 @@ namespace HazelnutLib2
 {
     public static partial class Utils
     {
-        private static Hashtable _cache;
-
         /// <summary>
         /// Gets the default scaleproperties: min, max, color
         /// </summary>

@@ -19,6 +19,7 @@ namespace HazelnutLib2 {
                 }
 
                 LANGUAGE = value;
+                Localization.Language = value;
 
                 // Covers the first assignment when the value equals the current language, so the
                 // cache exists after any set.

@@ -16,15 +16,6 @@ namespace HazelnutLib2
             return (value != null) ? value.Replace("'", "''") : value;
         }
 
-        /// <summary>
-        /// Doubles closing brackets so a name can sit inside [...] as a SQL Server delimited
-        /// identifier.
-        /// </summary>
-        private static string escapeSqlIdentifier(string value)
-        {
-            return (value != null) ? value.Replace("]", "]]") : value;
-        }
-
         #region Analysis
 
         /// <summary>
@@ -143,7 +134,7 @@ namespace HazelnutLib2
                                                             escapeSqlString(System.Convert.ToString(srtAnalysis.Results.Rows[0]["ANL_PROPERTIES"]).ToString()) + "'," +
                                                             System.Convert.ToInt32(srtAnalysis.Results.Rows[0]["ANL_ANT_ID"]).ToString() + "," +
                                                             System.Convert.ToInt32(srtAnalysis.Results.Rows[0]["ANL_ACTIVE"]).ToString() + ",'" +
-                                                            escapeSqlString((new HazelnutLib2.EstersInfoServer.ManualAnalysisTriggerProperties()).Serialize()) + "','" +
+                                                            escapeSqlString((new HazelnutLib2.ElrolinInfoServer.ManualAnalysisTriggerProperties()).Serialize()) + "','" +
                                                             escapeSqlString(System.Convert.ToString(srtAnalysis.Results.Rows[0]["ANL_SHORTINFO"])) + "','" +
                                                             escapeSqlString(System.Convert.ToString(srtAnalysis.Results.Rows[0]["ANL_LONGINFO"])) + "')";
                         // newId ties the copied recipients to the new analysis, so this insert
@@ -230,7 +221,7 @@ namespace HazelnutLib2
         /// stored as an empty string. A null description or header throws on ToString and is
         /// reported as false through the inner catch.
         /// </summary>
-        public bool addLogEntry(DateTime timestamp, string description, string header, string attachment, int type)
+        public bool addLogEntry(DateTime timestamp, string description, string header, string attachment, int type = 0)
         {
             if (_conn && _dbtExt.isConnected())
             {
@@ -285,7 +276,7 @@ namespace HazelnutLib2
         /// Returns the new ANT_ID, or -1 when not connected or on any failure. properties must not
         /// be null, because Serialize is called on it.
         /// </summary>
-        public int addEISAnalysisType(string description, EstersInfoServer.AnalysisTypeProperties properties)
+        public int addEISAnalysisType(string description, ElrolinInfoServer.AnalysisTypeProperties properties)
         {
             if (_conn && _dbtExt.isConnected())
             {
@@ -331,7 +322,7 @@ namespace HazelnutLib2
         /// Returns false when the id does not exist or the statement fails. The stored properties
         /// are read and deserialized, but the update writes the passed-in properties as they are.
         /// </summary>
-        public bool updateEISAnalysisType(int id, string description, EstersInfoServer.AnalysisTypeProperties properties)
+        public bool updateEISAnalysisType(int id, string description, ElrolinInfoServer.AnalysisTypeProperties properties)
         {
             if (_conn && _dbtExt.isConnected())
             {
@@ -352,8 +343,8 @@ namespace HazelnutLib2
                         {
                             // Rows[0] is read without checking the row count. An unknown id throws
                             // here, and the inner catch turns that into false with a logged error.
-                            EstersInfoServer.AnalysisTypeProperties at = pririVan.Serialization.SerializationBase<EstersInfoServer.AnalysisTypeProperties>.Deserialize(Convert.ToString(srtAnalysisType.Results.Rows[0]["ANT_PROPERTIES"]));
-                            EstersInfoServer.AnalysisTypeProperties p = properties.Clone();
+                            ElrolinInfoServer.AnalysisTypeProperties at = pririVan.Serialization.SerializationBase<ElrolinInfoServer.AnalysisTypeProperties>.Deserialize(Convert.ToString(srtAnalysisType.Results.Rows[0]["ANT_PROPERTIES"]));
+                            ElrolinInfoServer.AnalysisTypeProperties p = properties.Clone();
 
                             query = "UPDATE ANALYSE_TYPES SET ANT_DESCRIPTION='" + escapeSqlString(description) + 
                                                             "',ANT_PROPERTIES='" + escapeSqlString(properties.Serialize()) + 

@@ -463,7 +463,7 @@ execute (@Command) ";
             _bulk = true;
             _bulkCount = 0;
             _lastBulkWrite = DateTime.Now;
-            bulkConn = _dbtExt.getConnection();
+            bulkConn = (DbConnection)_dbtExt.getConnection();
             // Closing before opening makes Open succeed even if the returned connection is already
             // open.
             bulkConn.Close();
@@ -542,7 +542,7 @@ execute (@Command) ";
                         // afterwards.
                         bulkTrans.Commit();
                         _lastBulkWrite = DateTime.Now;
-                        bulkConn = _dbtExt.getConnection();
+                        bulkConn = (DbConnection)_dbtExt.getConnection();
                         bulkConn.Open();
 
 

@@ -893,15 +893,6 @@ namespace HazelnutLib2
 
             return _dbtExt.sqlInsert(sqlString);
         }
-
-        /// <summary>
-        /// Doubles single quotes so that the value stays inside one SQL string literal. This is
-        /// only correct when the result is placed between single quotes.
-        /// </summary>
-        private static string escapeSqlLiteral(string value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
         #endregion Comments
     }
 }

@@ -232,10 +232,10 @@ namespace HazelnutLib2.ElrolinAlarmServer
         {
             // NotNull guards against null strings loaded from XML before cloning.
             ElrolinAlarmServerConfigurationDatabaseProperties oReturn = new 
-                ElrolinAlarmServerConfigurationDatabaseProperties(_server.NotNull().Clone().NotNull(), 
-                _instance.NotNull().Clone().NotNull(),
-                _user.NotNull().Clone().NotNull(),
-                "", _db.NotNull().Clone().NotNull(), _winAuth);
+                ElrolinAlarmServerConfigurationDatabaseProperties(Misc.NotNull(Misc.NotNull(_server).Clone()), 
+                Misc.NotNull(Misc.NotNull(_instance).Clone()),
+                Misc.NotNull(Misc.NotNull(_user).Clone()),
+                "", Misc.NotNull(Misc.NotNull(_db).Clone()), _winAuth);
 
             oReturn.setPassword(getPassword());
             oReturn.LastFragmentationCheck = LastFragmentationCheck;

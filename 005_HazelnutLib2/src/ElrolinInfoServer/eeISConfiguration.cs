@@ -3,9 +3,7 @@ using System;
 using System.Xml.Serialization;
 
 using pririVan;
-using eeE5DB;
 using pririVan.Serialization;
-using eeFileIO;
 
 namespace HazelnutLib2.ElrolinInfoServer
 {

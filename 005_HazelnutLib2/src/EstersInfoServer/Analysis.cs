@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using Flee.PublicTypes;
 using pririVan;
+using HazelnutLib2.ElrolinInfoServer;
 
 namespace HazelnutLib2.EstersInfoServer
 {

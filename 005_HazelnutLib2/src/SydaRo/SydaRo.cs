@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using pririVan.Serialization;
-using eeUtil.Ftp;
 namespace HazelnutLib2.SydaRo
 {
     /// <summary>

@@ -6,7 +6,6 @@ using System.Diagnostics;
 
 using pririVan;
 
-using EsterSockets;
 
 namespace HazelnutLib2.e3Service
 {

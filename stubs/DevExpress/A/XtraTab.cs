@@ -1,0 +1,338 @@
+// Stand-in for DevExpress.XtraTab (+ .ViewInfo) and DevExpress.XtraTabbedMdi of the DevExpress WinForms libraries
+// (not served by any registry). Written from the calls of 001_DorveVio only. A tab control is a plain TabControl; the
+// tabbed MDI manager shows the MDI children of its form as maximized child windows with a strip of tabs above them.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraTab.ViewInfo;
+
+namespace DevExpress.XtraTab
+{
+    public enum TabHeaderLocation { Top, Bottom, Left, Right }
+    public enum TabOrientation { Default, Horizontal, Vertical }
+    public enum TabButtonShowMode { Default, Always, Never, WhenNeeded }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader }
+
+    public interface IXtraTabPage
+    {
+        string Text { get; }
+        int ImageIndex { get; }
+    }
+
+    public class TabPageChangedEventArgs : EventArgs
+    {
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        public XtraTabPage PrevPage { get; private set; }
+        public XtraTabPage Page { get; private set; }
+    }
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+
+    public class TabPageChangingEventArgs : TabPageChangedEventArgs
+    {
+        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
+        public bool Cancel { get; set; }
+    }
+    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
+
+    public class PageAppearance
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+
+    public class XtraTabPage : TabPage, IXtraTabPage
+    {
+        private bool _pageVisible = true;
+        private XtraTabControl _hiddenFrom;
+
+        public XtraTabPage()
+        {
+            UseVisualStyleBackColor = true;
+            Appearance.PageClient.Changed += (s, e) => { if (!Appearance.PageClient.BackColor.IsEmpty) BackColor = Appearance.PageClient.BackColor; };
+        }
+
+        public PageAppearance Appearance { get; } = new PageAppearance();
+        public Image Image { get; set; }
+        public string Tooltip { get; set; }
+        public DefaultBoolean ShowCloseButton { get; set; }
+        public XtraTabControl TabControl { get { return Parent as XtraTabControl ?? _hiddenFrom; } }
+
+        /// <summary>Whether the page's header shows; a hidden page leaves the tab control until shown again.</summary>
+        public bool PageVisible
+        {
+            get { return _pageVisible; }
+            set
+            {
+                if (_pageVisible == value) return;
+                _pageVisible = value;
+                if (!value && Parent is XtraTabControl) { _hiddenFrom = (XtraTabControl)Parent; _hiddenFrom.TabPages.Remove(this); }
+                else if (value && _hiddenFrom != null) { _hiddenFrom.TabPages.Add(this); _hiddenFrom = null; }
+            }
+        }
+
+        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
+    }
+
+    public class XtraTabControl : TabControl
+    {
+        private TabPage _lastPage;
+        private DefaultBoolean _showTabHeader = DefaultBoolean.Default;
+        private TabHeaderLocation _headerLocation;
+
+        public event TabPageChangedEventHandler SelectedPageChanged;
+        public event TabPageChangingEventHandler SelectedPageChanging;
+        public event EventHandler CloseButtonClick;
+
+        public PageAppearance AppearancePage { get; } = new PageAppearance();
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public TabOrientation HeaderOrientation { get; set; }
+        public object Images { get { return _images; } set { _images = value; ImageList = ToImageList(value); } }
+        private object _images;
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+
+        public XtraTabControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+
+        private static ImageList ToImageList(object images)
+        {
+            ImageList il = images as ImageList;
+            ImageCollection ic = images as ImageCollection;
+            if (il != null || ic == null) return il;
+            il = new ImageList { ImageSize = ic.ImageSize, ColorDepth = ColorDepth.Depth32Bit };
+            foreach (Image i in ic.Images) il.Images.Add(i);
+            return il;
+        }
+
+        public XtraTabPage SelectedTabPage
+        {
+            get { return SelectedTab as XtraTabPage; }
+            set { SelectedTab = value; }
+        }
+
+        public int SelectedTabPageIndex { get { return SelectedIndex; } set { SelectedIndex = value; } }
+
+        public TabHeaderLocation HeaderLocation
+        {
+            get { return _headerLocation; }
+            set
+            {
+                _headerLocation = value;
+                Alignment = value == TabHeaderLocation.Bottom ? TabAlignment.Bottom : value == TabHeaderLocation.Left ? TabAlignment.Left : value == TabHeaderLocation.Right ? TabAlignment.Right : TabAlignment.Top;
+            }
+        }
+
+        /// <summary>False hides the page headers (the pages are then switched from code).</summary>
+        public DefaultBoolean ShowTabHeader
+        {
+            get { return _showTabHeader; }
+            set
+            {
+                _showTabHeader = value;
+                if (value == DefaultBoolean.False) { Appearance2 = TabAppearance.FlatButtons; ItemSize = new Size(0, 1); SizeMode = TabSizeMode.Fixed; }
+                else { Appearance2 = TabAppearance.Normal; SizeMode = TabSizeMode.Normal; ItemSize = Size.Empty; }
+            }
+        }
+
+        private TabAppearance Appearance2 { get { return base.Appearance; } set { base.Appearance = value; } }
+
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            base.OnSelecting(e);
+            if (SelectedPageChanging == null) return;
+            TabPageChangingEventArgs c = new TabPageChangingEventArgs(_lastPage as XtraTabPage, e.TabPage as XtraTabPage);
+            SelectedPageChanging(this, c);
+            e.Cancel = c.Cancel;
+        }
+
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            TabPage prev = _lastPage;
+            _lastPage = SelectedTab;
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev as XtraTabPage, SelectedTab as XtraTabPage));
+        }
+
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (_lastPage == null) _lastPage = SelectedTab;
+        }
+
+        public BaseTabHitInfo CalcHitInfo(Point pt)
+        {
+            BaseTabHitInfo hi = new BaseTabHitInfo();
+            for (int i = 0; i < TabCount; i++)
+                if (GetTabRect(i).Contains(pt)) { hi.Page = TabPages[i] as IXtraTabPage; hi.HitTest = XtraTabHitTest.PageHeader; }
+            return hi;
+        }
+    }
+
+    namespace ViewInfo
+    {
+        public enum XtraTabHitTest { None, PageHeader, PageHeaderButtons, PageClient }
+
+        public class BaseTabHitInfo
+        {
+            public IXtraTabPage Page { get; set; }
+            public XtraTabHitTest HitTest { get; set; }
+            public Point HitPoint { get; set; }
+            public bool IsValid { get; set; } = true;
+        }
+    }
+}
+
+namespace DevExpress.XtraTabbedMdi
+{
+    using DevExpress.XtraTab;
+
+    /// <summary>The tab of one MDI child.</summary>
+    public class XtraMdiTabPage : IXtraTabPage
+    {
+        internal XtraMdiTabPage(Form child) { MdiChild = child; }
+        public Form MdiChild { get; private set; }
+        public string Text { get { return MdiChild.Text; } set { MdiChild.Text = value; } }
+        public int ImageIndex { get; set; } = -1;
+        public Image Image { get; set; }
+        public string Name { get { return MdiChild.Name; } }
+        public object Tag { get; set; }
+        public string Tooltip { get; set; }
+        public bool ShowCloseButton { get; set; } = true;
+    }
+
+    public class XtraMdiTabPageCollection : List<XtraMdiTabPage>
+    {
+        public XtraMdiTabPage this[Form child] { get { return Find(p => p.MdiChild == child); } }
+    }
+
+    public class MdiTabPageEventArgs : EventArgs
+    {
+        public MdiTabPageEventArgs(XtraMdiTabPage page) { Page = page; }
+        public XtraMdiTabPage Page { get; private set; }
+    }
+    public delegate void MdiTabPageEventHandler(object sender, MdiTabPageEventArgs e);
+
+    /// <summary>Shows the MDI children of MdiParent maximized, each with a tab in a strip above them.</summary>
+    public class XtraTabbedMdiManager : Component, ISupportInitialize
+    {
+        private Form _parent;
+        private readonly TabControl _strip = new TabControl();
+        private XtraMdiTabPage _selected;
+        private bool _syncing;
+
+        public event EventHandler SelectedPageChanged;
+        public event MdiTabPageEventHandler PageAdded;
+        public event MdiTabPageEventHandler PageRemoved;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+
+        public XtraTabbedMdiManager()
+        {
+            _strip.Dock = DockStyle.Top;
+            _strip.Height = 24;
+            _strip.Visible = false;
+            _strip.SelectedIndexChanged += (s, e) =>
+            {
+                if (_syncing || _strip.SelectedIndex < 0 || _strip.SelectedIndex >= Pages.Count) return;
+                SelectedPage = Pages[_strip.SelectedIndex];
+            };
+            _strip.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
+            _strip.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
+        }
+
+        public XtraTabbedMdiManager(IContainer container) : this() { container?.Add(this); }
+
+        public XtraMdiTabPageCollection Pages { get; } = new XtraMdiTabPageCollection();
+        public object Images { get; set; }
+        public TabHeaderLocation HeaderLocation { get; set; }
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public DevExpress.Utils.DefaultBoolean ShowHeaderFocus { get; set; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+
+        public Form MdiParent
+        {
+            get { return _parent; }
+            set
+            {
+                if (_parent != null) _parent.MdiChildActivate -= OnMdiChildActivate;
+                _parent = value;
+                if (_parent == null) return;
+                _parent.MdiChildActivate += OnMdiChildActivate;
+                _parent.Controls.Add(_strip);
+            }
+        }
+
+        public XtraMdiTabPage SelectedPage
+        {
+            get { return _selected; }
+            set
+            {
+                if (value == null || value == _selected) return;
+                value.MdiChild.Activate();
+                if (value.MdiChild.WindowState != FormWindowState.Maximized) value.MdiChild.WindowState = FormWindowState.Maximized;
+                SetSelected(value);
+            }
+        }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        private void SetSelected(XtraMdiTabPage page)
+        {
+            if (page == _selected) return;
+            _selected = page;
+            _syncing = true;
+            _strip.SelectedIndex = Pages.IndexOf(page);
+            _syncing = false;
+            SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Adds a tab for each new child and selects the active one's.</summary>
+        private void OnMdiChildActivate(object sender, EventArgs e)
+        {
+            Form active = _parent.ActiveMdiChild;
+            if (active == null) return;
+            XtraMdiTabPage page = Pages[active];
+            if (page == null)
+            {
+                page = new XtraMdiTabPage(active);
+                Pages.Add(page);
+                TabPage tp = new TabPage(active.Text);
+                _strip.TabPages.Add(tp);
+                active.TextChanged += (s, a) => tp.Text = active.Text;
+                active.FormClosed += (s, a) => RemovePage(page, tp);
+                _strip.Visible = true;
+                _strip.BringToFront();
+                if (active.WindowState != FormWindowState.Maximized) active.WindowState = FormWindowState.Maximized;
+                PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
+            }
+            SetSelected(page);
+        }
+
+        private void RemovePage(XtraMdiTabPage page, TabPage tp)
+        {
+            _syncing = true;
+            Pages.Remove(page);
+            _strip.TabPages.Remove(tp);
+            _syncing = false;
+            _strip.Visible = Pages.Count > 0;
+            if (_selected == page) _selected = null;
+            PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
+            if (_selected == null && Pages.Count > 0) SelectedPage = Pages[Pages.Count - 1];
+            else if (_selected == null) SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>What lies under a point of the tab strip: a page's header or nothing.</summary>
+        public object CalcHitInfo(Point pt)
+        {
+            DevExpress.XtraTab.ViewInfo.BaseTabHitInfo hi = new DevExpress.XtraTab.ViewInfo.BaseTabHitInfo();
+            hi.HitPoint = pt;
+            for (int i = 0; i < _strip.TabCount && i < Pages.Count; i++)
+                if (_strip.GetTabRect(i).Contains(pt)) { hi.Page = Pages[i]; hi.HitTest = DevExpress.XtraTab.ViewInfo.XtraTabHitTest.PageHeader; }
+            return hi;
+        }
+    }
+}

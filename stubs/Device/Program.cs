@@ -1,0 +1,62 @@
+// Stand-in for the data-logging device: starts DeviceStandIn.Device with the settings given as
+// arguments and runs until stopped.
+using System;
+using System.Threading;
+
+namespace DeviceStandIn
+{
+    public static class Program
+    {
+        private const string USAGE = "Device [--address 127.0.0.1] [--port 1500] [--discovery-port 30303] [--serial SN000001] [--nickname NAME]\n"
+            + "       [--firmware F05.40] [--old] [--device-code 1404] [--options 15] [--equipment 1] [--service-pin 1111] [--oem-pin 2222] [--verbose]\n"
+            + "--old: short telegrams and the older commands; give the firmware as Vxx.yy then. --verbose: print each telegram received.";
+
+        public static int Main(string[] args)
+        {
+            Device device = new Device();
+            try
+            {
+                for (int i = 0; i < args.Length; i++)
+                {
+                    string name = args[i];
+                    if (name == "--old")
+                    {
+                        device.NewTelegrams = false;
+                        continue;
+                    }
+                    if (name == "--verbose")
+                    {
+                        device.Log = Console.Out;
+                        continue;
+                    }
+                    string value = args[++i];
+                    switch (name)
+                    {
+                        case "--address": device.Address = value; break;
+                        case "--port": device.Port = Convert.ToInt32(value); break;
+                        case "--discovery-port": device.DiscoveryPort = Convert.ToInt32(value); break;
+                        case "--serial": device.Serial = value; break;
+                        case "--nickname": device.Nickname = value; break;
+                        case "--firmware": device.Firmware = value; break;
+                        case "--device-code": device.DeviceCode = Convert.ToInt32(value); break;
+                        case "--options": device.Options = Convert.ToInt32(value); break;
+                        case "--equipment": device.Equipment = Convert.ToInt32(value); break;
+                        case "--service-pin": device.ServicePin = Convert.ToInt32(value); break;
+                        case "--oem-pin": device.OemPin = Convert.ToInt32(value); break;
+                        default: throw new ArgumentException(name);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                Console.Error.WriteLine(USAGE);
+                return 2;
+            }
+
+            device.Start();
+            Console.WriteLine("Device " + device.Serial + " on " + device.Address + ":" + device.Port + ", discovery on UDP " + device.DiscoveryPort);
+            Thread.Sleep(Timeout.Infinite);
+            return 0;
+        }
+    }
+}

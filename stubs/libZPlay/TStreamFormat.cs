@@ -1,0 +1,8 @@
+// Stand-in for libZPlay's stream format enum: the one format DorveVio opens.
+namespace libZPlay
+{
+	public enum TStreamFormat
+	{
+		sfOgg
+	}
+}
