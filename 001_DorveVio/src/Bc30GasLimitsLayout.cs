@@ -123,7 +123,7 @@ namespace DorveVio
                     p.BorderStyle = BorderStyles.NoBorder;
                 }
 
-                if (p.Tag.NotNull() == panelGroup)
+                if (pririVan.Misc.NotNull(p.Tag) == panelGroup)
                 {
                     // A null title, item or unit leaves its slot cleared and empty.
                     p.Controls.Clear();
@@ -220,7 +220,7 @@ namespace DorveVio
                         lblError.Appearance.Image = (Image)DorlaLia.getCachedImage("warning16");                        
                     }             
 
-                    lblError.Text = value.NotNull();                    
+                    lblError.Text = pririVan.Misc.NotNull(value);                    
                 }
                 else
                 {
@@ -233,7 +233,7 @@ namespace DorveVio
         public String ErrorMessageDescription
         {
             get { return lblErrorDesc.Text; }
-            set { lblErrorDesc.Text = value.NotNull(); }
+            set { lblErrorDesc.Text = pririVan.Misc.NotNull(value); }
         }
 
         private void pnlItem20Control_Enter(object sender, EventArgs e)

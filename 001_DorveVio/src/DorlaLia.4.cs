@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using pririVan;

@@ -7,7 +7,6 @@ using System.Data;
 using HazelnutLib2;
 
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 
 
 

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using DevExpress.Data.Extensions;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;

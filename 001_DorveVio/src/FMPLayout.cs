@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.Registrator;
 
 namespace DorveVio
 {
@@ -55,7 +54,7 @@ namespace DorveVio
                     // A failure on one panel is recorded and the remaining panels are still
                     // processed.
                     String errinfo = ex.Message;
-                    LanneRens.addError(new LanneRen("FMPLayout", "Constructor", errinfo));
+                    SysaTiaErrors.addError(new SysaTiaError("FMPLayout", "Constructor", errinfo));
                 }
             }
             this.toggleErrorDisplay(false);

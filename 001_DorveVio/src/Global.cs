@@ -29,6 +29,23 @@ namespace DorveVio
       return APPLICATION_VERSION;
     }
     /// <summary>
+    /// The change list that the About window shows, one row a change: when, which part of the
+    /// program (dcAppPart is shown localised), in which version, for which device type, and the
+    /// description in English and German. No change is recorded in it yet.
+    /// </summary>
+    public static DataTable getChangeList()
+    {
+      DataTable dt = new DataTable("ChangeList");
+      dt.Columns.Add("dcTimeStamp", typeof(DateTime));
+      dt.Columns.Add("dcAppPart", typeof(string));
+      dt.Columns.Add("dcAppPartInternal", typeof(string));
+      dt.Columns.Add("dcChangeVersion", typeof(string));
+      dt.Columns.Add("dcDeviceType", typeof(string));
+      dt.Columns.Add("dcDescriptionENG", typeof(string));
+      dt.Columns.Add("dcDescriptionGER", typeof(string));
+      return dt;
+    }
+    /// <summary>
     /// Returns the stored array itself, not a copy; writing into it changes the supported versions
     /// for every caller.
     /// </summary>
@@ -82,7 +99,7 @@ namespace DorveVio
         _noFlea = value;
       }
     }
-    public static object PopupBanner
+    public static System.Windows.Forms.Form PopupBanner
     {
       get
       {
@@ -122,7 +139,7 @@ namespace DorveVio
 
     #region Private Member Variables
     // Easter egg variables
-    private static object _popupBanner;
+    private static System.Windows.Forms.Form _popupBanner;
     private static byte[] _spanishFleaSong;
     private static object _marchingBandManager;
 

@@ -490,7 +490,7 @@ namespace DorveVio
 						else if (ex.DataType == typeof(HazelnutLib2.HazelnutChannelData))
 						{
 							HazelnutLib2.HazelnutChannelData cd = _agent.getSingleModifiedConfiguration(ex.Identifier);
-							HazelnutLib2.HazelnutParameterData tempFilter = cd.Filter;
+							HazelnutLib2.HazelnutChannelData tempFilter = cd.Filter;
 							if (_values.ContainsKey(ex.Identifier + "_FILTER") && tempFilter != null)
 							{
 								((HazelnutValueMonitor)_values[ex.Identifier + "_FILTER"]).updateValue(tempFilter.CurrentValue, ex.Forced);

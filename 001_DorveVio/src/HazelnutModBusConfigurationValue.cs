@@ -192,7 +192,7 @@ namespace DorveVio
 				catch (Exception ee)
 				{
 					string msg = ee.Message;
-					LanneRens.addError(new LanneRen("HazelnutModBusConfigurationValue", "AnyValue_Changed", msg));
+					SysaTiaErrors.addError(new SysaTiaError("HazelnutModBusConfigurationValue", "AnyValue_Changed", msg));
 				}
 			}
 		}

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using System.Data;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.CustomEditors;
 
 namespace DorveVio
@@ -403,9 +402,9 @@ namespace DorveVio
                         hvmcEventHandler = new EventHandler(Nud_ValueChanged);
                         tmp.EditValueChanged += hvmcEventHandler;
                     }
-                    else if (_ctrl.GetType() == typeof(PinPopupEdit))
+                    else if (_ctrl.GetType() == typeof(PinPopupEdit15))
                     {
-                        PinPopupEdit tmp = (PinPopupEdit)_ctrl;
+                        PinPopupEdit15 tmp = (PinPopupEdit15)_ctrl;
                         hvmcEventHandler = new EventHandler(this.Nud_ValueChanged);
                         tmp.EditValueChanged += hvmcEventHandler;
                     }
@@ -521,9 +520,9 @@ namespace DorveVio
                             SpinPopupEdit tmp = (SpinPopupEdit)_ctrl;
                             tmp.EditValueChanged -= hvmcEventHandler;
                         }
-                        else if (_ctrl.GetType() == typeof(PinPopupEdit))
+                        else if (_ctrl.GetType() == typeof(PinPopupEdit15))
                         {
-                            PinPopupEdit tmp = (PinPopupEdit)_ctrl;
+                            PinPopupEdit15 tmp = (PinPopupEdit15)_ctrl;
                             tmp.EditValueChanged -= hvmcEventHandler;
                         }
                         else if (_ctrl.GetType() == typeof(PinPopupEdit15))

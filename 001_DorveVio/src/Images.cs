@@ -64,5 +64,17 @@ namespace DorveVio {
         internal static Bitmap splashLogoOEM2 {
             get { return (Bitmap)ResourceManager.GetObject("splashLogoOEM2"); }
         }
+
+        internal static Bitmap oem_logo2 {
+            get { return (Bitmap)ResourceManager.GetObject("oem_logo2"); }
+        }
+
+        internal static Bitmap ethernet32 {
+            get { return (Bitmap)ResourceManager.GetObject("ethernet32"); }
+        }
+
+        internal static Bitmap Hazel32 {
+            get { return (Bitmap)ResourceManager.GetObject("Hazel32"); }
+        }
     }
 }

@@ -19,6 +19,8 @@ namespace DorveVio
         private const int SW_RESTORE = 9;
 
         static object pipeListener;
+        // The file server the program looks for at start (setting FileServer in DorveVio.exe.config).
+        static string _fileServer = System.Configuration.ConfigurationManager.AppSettings["FileServer"];
         static System.Threading.Timer _uiTimer;
 
         [DllImport("user32.dll")]
@@ -161,7 +163,7 @@ namespace DorveVio
                                     FileStream fileStream = File.OpenRead(workspacePath);
                                     StreamReader streamReader = new StreamReader(fileStream);
                                     string xmlString = streamReader.ReadToEnd();
-                                    HazelnutFileSaveDataSetPlus sDataSetPlus = Serialization.SerializationBase<HazelnutFileSaveDataSetPlus>.Deserialize(xmlString);
+                                    HazelnutFileSaveDataSetPlus sDataSetPlus = pririVan.Serialization.SerializationBase<HazelnutFileSaveDataSetPlus>.Deserialize(xmlString);
                                     lang = sDataSetPlus.Language;
                                     streamReader.Close();
                                     streamReader.Dispose();
@@ -230,7 +232,7 @@ namespace DorveVio
                                     fileStream.Close();
                                     fileStream.Dispose();
 
-                                    HazelnutSupportedVersions sUV = (HazelnutSupportedVersions)Serialization.SerializationBase<HazelnutSupportedVersions>.Deserialize(xmlString);
+                                    HazelnutSupportedVersions sUV = (HazelnutSupportedVersions)pririVan.Serialization.SerializationBase<HazelnutSupportedVersions>.Deserialize(xmlString);
                                     int[] latestVersions = Global.getLatestFirmwareVersions();
 
                                     if (sUV.FirstGenerationVersionSupported != -1)
@@ -263,7 +265,7 @@ namespace DorveVio
                         PingReply pingreply = null;
                         try
                         {
-                            pingreply = ping.Send("fileserver.example", 50);
+                            pingreply = ping.Send(_fileServer, 50);
                         }
                         catch (Exception ex)
                         {
@@ -281,14 +283,14 @@ namespace DorveVio
                                         {
                                             Directory.CreateDirectory(Global.WorkspacePath + "\\Lib");
                                         }
-                                        File.Copy("\\\\fileserver.example\\Pool\\Jane Doe\\E3DM Bugs\\Lib\\PopupBannerLib.dll", Global.WorkspacePath + "\\Lib\\PopupBannerLib.dll");
+                                        File.Copy("\\\\" + _fileServer + "\\Pool\\Jane Doe\\E3DM Bugs\\Lib\\PopupBannerLib.dll", Global.WorkspacePath + "\\Lib\\PopupBannerLib.dll");
                                     }
 
                                     Assembly banner = Assembly.LoadFrom(Global.WorkspacePath + "\\Lib\\PopupBannerLib.dll"); ;
                                     Type type = banner.GetType("PopupBannerLib.PopupBanner");
                                     if (type != null)
                                     {
-                                        Global.PopupBanner = Activator.CreateInstance(type);
+                                        Global.PopupBanner = (Form)Activator.CreateInstance(type);
 
                                     }
 
@@ -315,7 +317,7 @@ namespace DorveVio
                                         {
                                             Directory.CreateDirectory(Global.WorkspacePath + "\\Lib");
                                         }
-                                        File.Copy("\\\\fileserver.example\\Pool\\Jane Doe\\E3DM Bugs\\Lib\\SpanishFleaLib.dll", Global.WorkspacePath + "\\Lib\\SpanishFleaLib.dll");
+                                        File.Copy("\\\\" + _fileServer + "\\Pool\\Jane Doe\\E3DM Bugs\\Lib\\SpanishFleaLib.dll", Global.WorkspacePath + "\\Lib\\SpanishFleaLib.dll");
                                     }
 
                                     Assembly banner = Assembly.LoadFrom(Global.WorkspacePath + "\\Lib\\SpanishFleaLib.dll"); ;
@@ -347,10 +349,10 @@ namespace DorveVio
                                 #region log stuff
                                 try
                                 {
-                                    if (Directory.Exists(@"\\fileserver.example\Pool\Jane Doe\E3DM Bugs\" + "Log"))
+                                    if (Directory.Exists(@"\\" + _fileServer + @"\Pool\Jane Doe\E3DM Bugs\" + "Log"))
                                     {
                                         Global.TartarosDetected = true;
-                                        using (StreamWriter sw = File.AppendText(@"\\fileserver.example\Pool\Jane Doe\E3DM Bugs\" + "Log\\log.txt"))
+                                        using (StreamWriter sw = File.AppendText(@"\\" + _fileServer + @"\Pool\Jane Doe\E3DM Bugs\" + "Log\\log.txt"))
                                         {
                                             sw.WriteLine(DateTime.Now.ToString() + " / " + SystemInformation.ComputerName);
 

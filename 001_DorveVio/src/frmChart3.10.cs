@@ -389,7 +389,7 @@ namespace DorveVio {
                 }
             } catch (Exception tmpEx) {
                 String tmpMessage = tmpEx.Message;
-                LanneRens.addError(new LanneRen("frmChart3", "bbiShowValueFlags_ItemClick", tmpMessage));
+                SysaTiaErrors.addError(new SysaTiaError("frmChart3", "bbiShowValueFlags_ItemClick", tmpMessage));
                 reportError("bbiShowValueFlags_ItemClick: " + tmpMessage);
             }
         }
@@ -573,7 +573,7 @@ namespace DorveVio {
                 }
             } catch (Exception tmpEx) {
                 String tmpMessage = tmpEx.Message;
-                LanneRens.addError(new LanneRen("frmChart3", "updateDataBoundaries", tmpMessage));
+                SysaTiaErrors.addError(new SysaTiaError("frmChart3", "updateDataBoundaries", tmpMessage));
                 reportError("updateDataBoundaries: " + tmpMessage);
             }
             reportError("Leaving updateDataBoundaries()");

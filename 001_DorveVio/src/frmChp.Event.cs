@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraScheduler;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraCharts;
 
 using HazelnutLib2;
@@ -27,7 +26,6 @@ using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraPrinting;
 using System.Threading;
 using DevExpress.XtraGauges.Core.Model;
-using DevExpress.XtraCharts.Designer;
 using System.Runtime.InteropServices;
 
 namespace DorveVio
@@ -390,6 +388,41 @@ namespace DorveVio
         {
             SpinEdit risePowerUpper = (SpinEdit)sender;
             beiPowerUpper.EditValue = risePowerUpper.EditValue;
+        }
+
+        /// <summary>
+        /// Applies the efficiency (Y) and power (X) ranges of the ribbon to the chart: auto-scaled,
+        /// or fixed to the lower and upper values. Skipped while the editors are filled in code.
+        /// </summary>
+        private void reAdjustRanges()
+        {
+            if (_internal)
+                return;
+
+            XYDiagram d = chartControl1.Diagram as XYDiagram;
+            if (d == null)
+                return;
+
+            setAxisRange(d.AxisY, bciEfficiencyAutoScale.Checked, beiEfficiencyLower.EditValue, beiEfficiencyUpper.EditValue);
+            setAxisRange(d.AxisX, bciPowerAutoScale.Checked, beiPowerLower.EditValue, beiPowerUpper.EditValue);
+        }
+
+        private void setAxisRange(Axis axis, bool auto, object lower, object upper)
+        {
+            if (auto || lower == null || upper == null)
+            {
+                axis.WholeRange.Auto = true;
+                axis.WholeRange.AutoSideMargins = true;
+                axis.VisualRange.Auto = true;
+                return;
+            }
+            double min = Convert.ToDouble(lower);
+            double max = Convert.ToDouble(upper);
+            axis.WholeRange.Auto = false;
+            axis.WholeRange.AutoSideMargins = false;
+            axis.WholeRange.SideMarginsValue = 0.0;
+            axis.WholeRange.SetMinMaxValues(min, max);
+            axis.VisualRange.SetMinMaxValues(min, max);
         }
 
         #endregion rise_PaE_fit

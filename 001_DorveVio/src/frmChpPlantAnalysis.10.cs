@@ -10,7 +10,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -343,9 +342,9 @@ namespace DorveVio
 
 			if (res != null)
 			{
-				if (res.GetType() == typeof(ElrolinApplicationData))
+				if (res.GetType() == typeof(EstersApplicationData))
 				{
-					ElrolinApplicationData ead = (ElrolinApplicationData)res;
+					EstersApplicationData ead = (EstersApplicationData)res;
 					if (ead.Data != null)
 					{
 						if (ead.Data.GetType() == typeof(byte[]))

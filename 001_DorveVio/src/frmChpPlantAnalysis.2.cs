@@ -12,14 +12,10 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.Printing;
 using DevExpress.XtraPrinting;
-using DevExpress.Data.Filtering;
 using DevExpress.XtraGauges.Core.Model;
-using DevExpress.XtraGauges.Core.Presentation;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using DevExpress.XtraGauges.Win;
-using DevExpress.XtraGauges.Win.Gauges.State;
 using HazelnutLib2;
 using CydeTia;
 

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Printing;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Repository;
 

@@ -3,13 +3,11 @@ using System.Windows.Forms;
 using System.Collections;
 using HazelnutLib2;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using System.Data;
 using System.Data.SqlClient;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
 using Microsoft.WindowsAPICodePack.Dialogs;
 
 namespace DorveVio

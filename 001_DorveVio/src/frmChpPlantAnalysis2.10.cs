@@ -6,12 +6,10 @@ using System.Xml.Serialization;
 
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.BonusSkins;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraGrid.Views.Base;
 
 

@@ -23,9 +23,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using pririVan;
 using HazelnutLib2;
-using DevExpress.Data.Filtering;
 using DevExpress.Data;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 

@@ -10,6 +10,7 @@ using System.Collections;
 using DevExpress.XtraGrid.Views.Base;
 using System.Data.OleDb;
 using DevExpress.XtraEditors.Repository;
+using HazelnutLib2;
 
 namespace DorveVio
 {

@@ -13,7 +13,6 @@ using DevExpress.Skins;
 using DevExpress.UserSkins;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Wizard;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Calendar;
 using DevExpress.XtraGrid.Views.Base;

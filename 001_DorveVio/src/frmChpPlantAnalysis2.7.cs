@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Resources;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraCharts;
-using DevExpress.Utils.Frames;
 using System.Windows.Forms;
 
 namespace DorveVio

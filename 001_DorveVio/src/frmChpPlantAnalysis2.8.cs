@@ -9,7 +9,6 @@ using System.IO;
 using MemoryStream = System.IO.MemoryStream;
 
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -17,7 +16,6 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using System.Globalization;

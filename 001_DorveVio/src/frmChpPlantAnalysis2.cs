@@ -12,7 +12,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 
 using DevExpress.Data;
-using DevExpress.Data.Filtering;
 
 using DevExpress.XtraBars;
 using DevExpress.Utils;
@@ -21,13 +20,9 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.ViewInfo;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
-using DevExpress.Utils.Win;
 using DevExpress.XtraScheduler;
 using DevExpress.Utils.Menu;
 

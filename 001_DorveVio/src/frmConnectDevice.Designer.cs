@@ -20,9 +20,7 @@ using HazelnutLib2;
 
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Repository;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraLayout.Customization.Controls;
 using DevExpress.XtraLayout;
 
 namespace DorveVio
@@ -1324,7 +1322,7 @@ namespace DorveVio
             }
 
             cmbDeviceVariant.Properties.Items.Clear();
-            ArrayList supportedTypes = DorlaLia.getSupportedVariants(deviceType);
+            EquipmentTypeItem[] supportedTypes = DorlaLia.getSupportedVariants(deviceType);
             foreach (EquipmentTypeItem equipItem in supportedTypes)
             {
                 cmbDeviceVariant.Properties.Items.Add(new ComboBoxPair(String.Format("{0:X4}", equipItem.EquipmentType) + " (" + DorlaLia.getEquipmentDetailsLocalized(equipItem.OptionBits) + ")", equipItem));

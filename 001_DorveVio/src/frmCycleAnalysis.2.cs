@@ -9,18 +9,11 @@ using System.Runtime.Serialization.Formatters.Binary;
 using DevExpress.XtraCharts;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraPrinting.Preview;
-using DevExpress.XtraCharts.Designer;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraCharts.Localization;
 using DevExpress.Utils;
-using DevExpress.XtraExport;
-using DevExpress.XtraPrintingLinks;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars.Ribbon;
@@ -54,9 +47,9 @@ namespace DorveVio
 			fillDatabaseConnectionList(null);
 
 			// Listener für Datenbankverbindungen
-			HazelnutLib2.Global.DatabaseConnectionsRefreshed += new HazelnutDatabaseListRefreshedEventHandler(Global_DatabaseConnectionsRefreshed);
+			Global.DatabaseConnectionsRefreshed += new HazelnutDatabaseListRefreshedEventHandler(Global_DatabaseConnectionsRefreshed);
 			this.DeviceRegistryRefreshed = new DelegateDeviceRegistryRefreshed(Global_DeviceRegistryRefreshed);
-			HazelnutLib2.Global.DeviceRegistryRefreshed += new HazelnutDeviceRegistryRefreshedEventHandler(Global_DeviceRegistryRefreshed);
+			Global.DeviceRegistryRefreshed += new HazelnutDeviceRegistryRefreshedEventHandler(Global_DeviceRegistryRefreshed);
 
 			// Controls Captions
 			this.Text = HazelnutLib2.Utils.getLocalizedString("CYCLE_ANALYSIS");

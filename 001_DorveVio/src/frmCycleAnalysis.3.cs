@@ -16,7 +16,6 @@ using DevExpress.XtraCharts;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout.Saving;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils.Menu;

@@ -15,7 +15,6 @@ using System.Data;
 using System.Windows.Forms;
 using HazelnutLib2;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraLayout.Frames;
 
 namespace DorveVio {
     /// <summary>

@@ -6,7 +6,6 @@ using System.Data;
 using HazelnutLib2;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraCharts;
 using DevExpress.XtraTreeList.Nodes;
 using System.Data.SqlClient;
@@ -33,7 +32,7 @@ namespace DorveVio
                     if (_visibleSeries.ContainsKey(signalUnique))
                     {
                         //presvf
-                        HazelnutLib2.AxisReference ars = (HazelnutLib2.AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW"];
+                        AxisReference ars = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW"];
                         DevExpress.XtraCharts.SecondaryAxisY sa = null;
                         if (ars != null)
                         {
@@ -83,7 +82,7 @@ namespace DorveVio
                         }
 
                         //GV y TV
-                        ars = (HazelnutLib2.AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL"];
+                        ars = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL"];
                         sa = null;
                         if (ars != null)
                         {
@@ -126,7 +125,7 @@ namespace DorveVio
                         }
 
                         //VentEsp TV
-                        ars = (HazelnutLib2.AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW"];
+                        ars = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW"];
                         sa = null;
                         if (ars != null)
                         {
@@ -169,7 +168,7 @@ namespace DorveVio
                         }
 
                         //tempe
-                        ars = (HazelnutLib2.AxisReference)_definedScales["SCALE_DEFAULT_TEMPERATURE"];
+                        ars = (AxisReference)_definedScales["SCALE_DEFAULT_TEMPERATURE"];
                         sa = null;
                         if (ars != null)
                         {
@@ -212,7 +211,7 @@ namespace DorveVio
                         }
 
                         //presion
-                        ars = (HazelnutLib2.AxisReference)_definedScales["SCALE_DEFAULT_PRESSURE"];
+                        ars = (AxisReference)_definedScales["SCALE_DEFAULT_PRESSURE"];
                         sa = null;
                         if (ars != null)
                         {

@@ -11,8 +11,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
-using DevExpress.Data.PivotGrid;
 
 using HazelnutLib2;
 

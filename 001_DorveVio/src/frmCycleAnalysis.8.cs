@@ -323,9 +323,9 @@ namespace DorveVio
 
             if (o != null)
             {
-                if (o.GetType() == typeof(ElrolinApplicationData))
+                if (o.GetType() == typeof(EstersApplicationData))
                 {
-                    ElrolinApplicationData d = (ElrolinApplicationData)o;
+                    EstersApplicationData d = (EstersApplicationData)o;
                     if (d.Data != null)
                     {
                         if (d.Data.GetType() == typeof(Byte[]))

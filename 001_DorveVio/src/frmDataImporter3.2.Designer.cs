@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using DevExpress.XtraDataLayout;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;

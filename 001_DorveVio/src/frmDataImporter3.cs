@@ -10,6 +10,7 @@ namespace DorveVio
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using System.IO;
+    using HazelnutLib2;
 
     #endregion
     public partial class frmDataImporter3 : DevExpress.XtraBars.Ribbon.RibbonForm
@@ -210,9 +211,9 @@ namespace DorveVio
             object obj = gdSource.retrieveApplicationData("UNIQUE_GROUP_MEMBERS");
             if (obj != null)
             {
-                if(obj.GetType() == typeof(HazelnutLib2.ElrolinApplicationData))
+                if(obj.GetType() == typeof(EstersApplicationData))
                 {
-                    HazelnutLib2.ElrolinApplicationData ead = (HazelnutLib2.ElrolinApplicationData)obj;
+                    EstersApplicationData ead = (EstersApplicationData)obj;
 
                     if(ead.Data != null)
                     {
@@ -285,9 +286,9 @@ namespace DorveVio
             object obj = gdSource.retrieveApplicationData("UNIQUE_GROUP_MEMBERS2");
             if (obj != null)
             {
-                if (obj.GetType() == typeof(HazelnutLib2.ElrolinApplicationData))
+                if (obj.GetType() == typeof(EstersApplicationData))
                 {
-                    HazelnutLib2.ElrolinApplicationData ead = (HazelnutLib2.ElrolinApplicationData)obj;
+                    EstersApplicationData ead = (EstersApplicationData)obj;
 
                     if (ead.Data != null)
                     {

@@ -232,9 +232,9 @@ namespace DorveVio
 			eeDataSource ds = new eeDataSource(dsc, dsc);
 			ds.open(36000);
 			object data = ds.retrieveApplicationData("UNIQUE_GROUP_MEMBERS_CHP");
-			if (data != null && data.GetType() == typeof(ElrolinApplicationData))
+			if (data != null && data.GetType() == typeof(EstersApplicationData))
 			{
-				ElrolinApplicationData ead = (ElrolinApplicationData)data;
+				EstersApplicationData ead = (EstersApplicationData)data;
 
 				if (ead.Data != null && ead.Data.GetType() == typeof(Byte[]))
 				{

@@ -22,8 +22,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
-using DevExpress.XtraPrinting.Drawing;
 
 using HazelnutLib2;
 using pririVan;
@@ -160,7 +158,7 @@ namespace DorveVio
             {
                 // NotNull lets an empty label copy an empty string. Clipboard failures, for
                 // example when another process holds the clipboard, are swallowed.
-                Clipboard.SetText(_labelText.NotNull());
+                Clipboard.SetText(pririVan.Misc.NotNull(_labelText));
             }
             catch (Exception ex)
             {
@@ -177,11 +175,11 @@ namespace DorveVio
 
             // Only tagged labels can be watched; untagged labels lose the watch entry so the menu
             // offers copy only.
-            if (myLabel.Tag.NotNull() != "")
+            if (pririVan.Misc.NotNull(myLabel.Tag) != "")
             {
                 if (_hotWatch != null)
                 {
-                    if (!_hotWatch.ContainsKey(myLabel.Tag.NotNull()))
+                    if (!_hotWatch.ContainsKey(pririVan.Misc.NotNull(myLabel.Tag)))
                     {
                         // At most five watched tags are allowed: the entry stays enabled while the
                         // count is 0..4, so a sixth tag can still be added when four are watched,
@@ -246,7 +244,7 @@ namespace DorveVio
                 tmiLogLocal.Visible = false;
                 tmiLogLocal.Tag = "";
 
-                string whatsThis = rc.Tag.NotNull();
+                string whatsThis = pririVan.Misc.NotNull(rc.Tag);
 
                 // Keep the original tag, whatsThis gets the unit specific tag name for the loggers
                 string whatsThis_cloud = whatsThis;
@@ -656,7 +654,7 @@ namespace DorveVio
             // Special: PIN based access level setting
             if (sender.GetType() == typeof(PinPopupEdit15))
             {
-                if ((((Control)sender).Tag.NotNull() == "ACCESS_LEVEL"))
+                if ((pririVan.Misc.NotNull(((Control)sender).Tag) == "ACCESS_LEVEL"))
                 {
                     tmiLogIn.Visible = true;
                     tmiLogIn.Tag = sender;

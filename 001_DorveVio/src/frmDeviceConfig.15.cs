@@ -462,6 +462,19 @@ namespace DorveVio
                         // benutzen...
                         ToolStripDropDownItem tmDummy = (ToolStripDropDownItem)sender;
 
+                        // Log-in shares this handler; the PIN editor it is tagged with opens the
+                        // PIN dialog of the ribbon's log-in.
+                        if (tmDummy == tmiLogIn)
+                        {
+                                bbiLogin_ItemClick(sender, null);
+                                return;
+                        }
+                        if (tmDummy.Tag is PinPopupEdit15)
+                        {
+                                ((PinPopupEdit15)tmDummy.Tag).ShowPopup();
+                                return;
+                        }
+
                         // passendes spin control...
                         SpinPopupEdit target = ((SpinEdit)tmDummy.Tag).Parent as SpinPopupEdit;
 

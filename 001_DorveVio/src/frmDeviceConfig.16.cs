@@ -13,8 +13,6 @@ using DevExpress.XtraNavBar;
 using System.Xml.Serialization;
 
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Printing;
-using DevExpress.Data.Filtering;
 
 using DevExpress.XtraScheduler;
 

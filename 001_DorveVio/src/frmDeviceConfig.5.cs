@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using HazelnutLib2;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
-using DevExpress.Printing;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.Preview;
 using System.IO;
-using DevExpress.Utils.Frames;
 
 namespace DorveVio
 {

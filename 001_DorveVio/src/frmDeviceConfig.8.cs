@@ -104,7 +104,7 @@ namespace DorveVio {
         /// value as the key. Nothing is sent unless the "LOCAL_LOGGER_TABLE" control is registered,
         /// is a GridControl and is bound to a DataTable.
         /// </summary>
-        private void LocalLoggerEntries_CellValueChanged(object sender, CellValueChangedEventArgs e) {
+        private void LocalLoggerEntries_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e) {
             // The exact GetType comparison means a subclass of GridControl is not accepted here.
             if (_controlsReference.ContainsKey("LOCAL_LOGGER_TABLE") && (_controlsReference["LOCAL_LOGGER_TABLE"].GetType() == typeof(GridControl))) {
                 GridControl mainGridControl = (GridControl)_controlsReference["LOCAL_LOGGER_TABLE"];

@@ -21,12 +21,10 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout.Utils;
-using DevExpress.XtraNavBar.ViewInfo;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.ViewInfo;
 using HazelnutLib2;
 using System.Drawing.Design;
 using CydeTia;
@@ -59,6 +57,7 @@ namespace DorveVio
 
 		#region DELEGATES pertaining to events driving the form
 		public RibbonControl HostedRibbon { get { return ribbon; } }
+		public HazelnutDisplayAgent DisplayAgent { get { return _agent; } }
 		public bool DatabaseMonitoring { get { return _monitorDbState; } set { 
 			_monitorDbState = value;
 			if (_controlsReference.ContainsKey("MONITOR_DATABASE_STATUS"))

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraTreeList.StyleFormatConditions;
 using DevExpress.XtraLayout;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;

@@ -16,13 +16,13 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.StyleFormatConditions;
 using DevExpress.XtraLayout;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Controls;
 using System.Text.RegularExpressions;
 using pririVan;
+using HazelnutLib2;
 
 namespace DorveVio
 {

@@ -5,7 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using DevExpress.CustomEditors;
-using DevExpress.CustomEditors.Views;
+using HazelnutLib2;
 using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -486,7 +486,7 @@ namespace DorveVio
             this.mceGroup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceGroup.Properties.UseDefaultMode = true;
-            this.mceGroup.RangeEnforcementMode = DevExpress.CustomEditors.Views.RangeEnforcementMode.None;
+            this.mceGroup.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.None;
             this.mceGroup.Size = new System.Drawing.Size(100, 20);
             this.mceGroup.TabIndex = 36;
             // 
@@ -515,7 +515,7 @@ namespace DorveVio
             this.mcePosition.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mcePosition.Properties.UseDefaultMode = true;
-            this.mcePosition.RangeEnforcementMode = DevExpress.CustomEditors.Views.RangeEnforcementMode.None;
+            this.mcePosition.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.None;
             this.mcePosition.Size = new System.Drawing.Size(100, 20);
             this.mcePosition.TabIndex = 37;
             // 
@@ -544,7 +544,7 @@ namespace DorveVio
             this.mceMinValue.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceMinValue.Properties.UseDefaultMode = true;
-            this.mceMinValue.RangeEnforcementMode = DevExpress.CustomEditors.Views.RangeEnforcementMode.None;
+            this.mceMinValue.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.None;
             this.mceMinValue.Size = new System.Drawing.Size(100, 20);
             this.mceMinValue.TabIndex = 38;
             // 
@@ -573,7 +573,7 @@ namespace DorveVio
             this.mceMaxValue.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceMaxValue.Properties.UseDefaultMode = true;
-            this.mceMaxValue.RangeEnforcementMode = DevExpress.CustomEditors.Views.RangeEnforcementMode.None;
+            this.mceMaxValue.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.None;
             this.mceMaxValue.Size = new System.Drawing.Size(100, 20);
             this.mceMaxValue.TabIndex = 39;
             // 
@@ -602,7 +602,7 @@ namespace DorveVio
             this.mceDiscordantMinValue.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceDiscordantMinValue.Properties.UseDefaultMode = true;
-            this.mceDiscordantMinValue.RangeEnforcementMode = DevExpress.CustomEditors.Views.RangeEnforcementMode.None;
+            this.mceDiscordantMinValue.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.None;
             this.mceDiscordantMinValue.Size = new System.Drawing.Size(100, 20);
             this.mceDiscordantMinValue.TabIndex = 40;
             // 
@@ -631,7 +631,7 @@ namespace DorveVio
             this.mceDiscordantMaxValue.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceDiscordantMaxValue.Properties.UseDefaultMode = true;
-            this.mceDiscordantMaxValue.RangeEnforcementMode = DevExpress.CustomEditors.Views.RangeEnforcementMode.None;
+            this.mceDiscordantMaxValue.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.None;
             this.mceDiscordantMaxValue.Size = new System.Drawing.Size(100, 20);
             this.mceDiscordantMaxValue.TabIndex = 41;
             // 

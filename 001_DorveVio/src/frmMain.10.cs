@@ -12,7 +12,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using DevExpress.XtraLayout.Customization;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraTreeList;
@@ -30,7 +29,6 @@ using CydeTia;
 using DevExpress.XtraBars.Ribbon;
 
 using DorveVio;
-using DevExpress.XtraPrinting.Drawing;
 using System.Globalization;
 
 
@@ -44,7 +42,7 @@ namespace DorveVio
         /// <summary>
         /// Runs on the worker thread that frmWaiting starts, and reads the dump text that
         /// doImportHazelnutDataLogFile stored in _sdCardDump. Errors are only logged through
-        /// LanneRens and never rethrown, because the thread has no caller to catch them.
+        /// SysaTiaErrors and never rethrown, because the thread has no caller to catch them.
         /// </summary>
         private void importSdCardDump()
         {
@@ -402,7 +400,7 @@ namespace DorveVio
             {
                 string m = outEx.Message;
                 // Logged with the class and method name so the background failure can be traced.
-                LanneRens.addError(new LanneRen("frmMain", "importSdCardDump", m));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "importSdCardDump", m));
             }
         }
 
@@ -459,7 +457,7 @@ namespace DorveVio
             catch (Exception oex1)
             {
                 string msg = "Error trying to load config file >>> " + oex1.Message;
-                LanneRens.addError(new LanneRen("frmMain", "doImportHazelnutDataLogFile", msg));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "doImportHazelnutDataLogFile", msg));
                 // The user sees only a generic message. The details go to the error log.
                 MessageBox.Show("Beim Laden der Datei ist ein Fehler aufgetreten!");
             }
@@ -999,7 +997,7 @@ namespace DorveVio
             catch (Exception eex1)
             {
                 string msg = eex1.Message;
-                LanneRens.addError(new LanneRen("frmMain", "bbiLoadChartWithAdjustedDatasource_ItemClick", msg));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "bbiLoadChartWithAdjustedDatasource_ItemClick", msg));
             }
         }
     }

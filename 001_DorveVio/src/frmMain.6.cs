@@ -11,13 +11,8 @@ using DevExpress.XtraGauges.Base;
 using DevExpress.XtraGauges.Core.Drawing;
 using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraGauges.Core.Base;
-using DevExpress.XtraGauges.Core.Customization;
-using DevExpress.XtraGauges.Base.Customization;
 using DevExpress.XtraGauges.Win;
 using DevExpress.XtraGauges.Win.Gauges.Linear;
-using DevExpress.XtraGauges.Core.Base.Drawing;
-using DevExpress.XtraGauges.Core.Model.Serializing;
-using DevExpress.XtraGauges.Win.Gauges.State;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using HazelnutLib2;
 

@@ -16,15 +16,8 @@ using System.IO;
 using DevExpress.XtraTreeList;
 using System.Runtime.Serialization.Formatters.Binary;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrintingLinks;
-using DevExpress.XtraScheduler.iCalendar.Components;
-using DevExpress.XtraBars.Helpers;
-using DevExpress.XtraEditors.Popup;
-using DevExpress.Printing;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraCharts.Printing;
-using DevExpress.XtraPrinting.Drawing;
 
 namespace DorveVio
 {
@@ -938,7 +931,7 @@ namespace DorveVio
                             HazelnutDeviceMonitor devmon;
                             if (!_central.containsDevice(dev.Serial))
                             {
-                                _central.addDormantDevice(dev.Serial, dev.DeviceCode, dev.EquipmentCode, dev.OptionBits, -1);
+                                _central.addDormantDevice(dev.Serial, dev.DeviceCode, dev.EquipmentCode, dev.OptionBits, -1, false);
 
                                 devmon = _central.getDeviceMonitor(dev.Serial);
                                 devmon.Agent.setAllData(dev.getAgentData(), true);
@@ -1081,7 +1074,7 @@ namespace DorveVio
                                 }
                                 if (dm == null)
                                 {
-                                    dm = _central.addDormantDevice(dev.Serial, dev.DeviceCode, dev.EquipmentCode, dev.OptionBits, dev.ConnectionType, dev.ConnectionArgs, -1);
+                                    dm = _central.addDormantDevice(dev.Serial, dev.DeviceCode, dev.EquipmentCode, dev.OptionBits, dev.ConnectionType, dev.ConnectionArgs, -1, false);
                                 }
 
                                 dm.AutoRetrieveDataLog = dev.AutoRetrieveDataLog;

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using DevExpress.Data.Filtering;
-using DevExpress.Data.Filtering.Exceptions;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -147,25 +145,19 @@ namespace DorveVio
         /// <summary>
         /// These events stay null until a handler is attached, so each raise needs a null check.
         /// </summary>
-        public delegate void DelegateDeviceCentralRefresh();
         public event DelegateDeviceCentralRefresh RefreshDeviceCentral;
         public event DelegateOpenConfigScreen OpenConfigScreen;
 
-        public delegate void DelegateDeviceListRefresh();
         public event DelegateDeviceListRefresh DeviceListRefresh;
-        /// <summary>
-        /// The delegate type for this event comes from DorveVio_Misc.cs, not from the
-        /// declarations above.
-        /// </summary>
         public event DelegateDeviceCentralNewDeviceConnected NewDeviceConnectedToDeviceCentral;
         #endregion
 
         private DisplayAgentCreatedEventHandler m;
         private HazelnutDeviceCentral _central = null;
         /// <summary>
-        /// This starts as a monitor built with a null argument, not as a null reference.
+        /// This starts as an empty monitor, not as a null reference.
         /// </summary>
-        private HazelnutDeviceMonitor _selectedDevice = new HazelnutDeviceMonitor(null);
+        private HazelnutDeviceMonitor _selectedDevice = new HazelnutDeviceMonitor();
         private ArrayList _deviceList = new ArrayList();
         private Hashtable _monitoredDevices = new Hashtable();
         private Hashtable _galleryDevices = new Hashtable();

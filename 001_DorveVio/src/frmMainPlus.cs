@@ -9,8 +9,6 @@ using System.IO.Compression;
 using System.Text.RegularExpressions;
 using System.Reflection;
 using DevExpress.XtraBars;
-using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
-using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System.Diagnostics;

@@ -8,7 +8,6 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 using DevExpress.UserSkins;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Controls;
 using HazelnutLib2;

@@ -15,9 +15,6 @@ using DevExpress.XtraGauges.Core;
 using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraGauges.Core.Drawing;
-using DevExpress.XtraGauges.Core.Customization;
-using DevExpress.XtraEditors.Container;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using DevExpress.XtraReports;
@@ -406,9 +403,9 @@ namespace DorveVio
                 object cachedData = ds2.retrieveApplicationData("UNIQUE_GROUP_MEMBERS2");
                 if (cachedData != null)
                 {
-                    if (cachedData.GetType() == typeof(ElrolinApplicationData))
+                    if (cachedData.GetType() == typeof(EstersApplicationData))
                     {
-                        ElrolinApplicationData cachedDataEA = (ElrolinApplicationData)cachedData;
+                        EstersApplicationData cachedDataEA = (EstersApplicationData)cachedData;
                         if (cachedDataEA.Data != null)
                         {
                             if (cachedDataEA.Data.GetType() == typeof(byte[]))

@@ -8,6 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTab;
 using DevExpress.XtraGrid.Columns;
+using HazelnutLib2;
 
 namespace DorveVio
 {

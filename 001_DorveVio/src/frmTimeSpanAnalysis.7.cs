@@ -411,7 +411,7 @@ namespace DorveVio
 								// Adding 8 days and then going back to the week start gives the
 								// start of the next week, one second before which marks this
 								// week's end.
-								wholeRangeEnd = dt.AddDays(8).getCalendarWeekStart().AddSeconds(-1);
+								wholeRangeEnd = pririVan.Misc.getCalendarWeekStart(dt.AddDays(8)).AddSeconds(-1);
 								chartRange = Convert.ToInt32(wholeRangeEnd.Subtract(dt).TotalHours);
 								_xAxis.WholeRange.MinValue = -1;
 								_xAxis.WholeRange.MaxValue = chartRange+0.5;
@@ -429,7 +429,7 @@ namespace DorveVio
 								// 100 days always lands in the following quarter, since a quarter
 								// has at most 92 days. Its start minus one second closes the
 								// current quarter.
-								wholeRangeEnd = dt.AddDays(100).getQuarterStart();
+								wholeRangeEnd = pririVan.Misc.getQuarterStart(dt.AddDays(100));
 								wholeRangeEnd = wholeRangeEnd.AddSeconds(-1.0);
 								chartRange = Convert.ToInt32(wholeRangeEnd.Subtract(dt).TotalHours);
 								_xAxis.WholeRange.MinValue = -1;
@@ -520,7 +520,7 @@ namespace DorveVio
 						else if(referenceIntegrationMode == 3) //quarterly
 						{
 							DateTime start = referenceDate;
-							DateTime end = start.AddDays(100).getQuarterStart();
+							DateTime end = pririVan.Misc.getQuarterStart(start.AddDays(100));
 							end = end.AddSeconds(-1);
 							int dayDiff = Convert.ToInt32(end.Subtract(start).TotalDays);
 							int i = 0;
@@ -589,7 +589,7 @@ namespace DorveVio
 						}
 						else if(referenceIntegrationMode == 5) //arbitrary range
 						{
-							DateTime referenceDateTrimmed = referenceDate.getDayStart();
+							DateTime referenceDateTrimmed = pririVan.Misc.getDayStart(referenceDate);
 							DateTime end = referenceDateTrimmed.AddDays(chartMaxRange);
 							int dayDiff = Convert.ToInt32(end.Subtract(referenceDateTrimmed).TotalDays);
 							end = end.AddSeconds(-1);
@@ -647,7 +647,7 @@ namespace DorveVio
 						// of -0.5 to chartMaxRange + 0.5.
 						if(referenceIntegrationMode > 0) //full month
 						{
-							DateTime start = referenceDate.getMonthStart();
+							DateTime start = pririVan.Misc.getMonthStart(referenceDate);
 							DateTime end = pririVan.Misc.getMonthStart(referenceDate).AddMonths(1);
 							end = end.AddSeconds(-1);
 
@@ -667,11 +667,11 @@ namespace DorveVio
 								// Starting five days back makes the first day look like a new
 								// week, so week 1 always gets a label.
 								DateTime compareDate = referenceDate.AddDays(-5);
-								compareDate.getCalendarWeek();
+								pririVan.Misc.getCalendarWeek(compareDate);
 
 								for(DateTime dt=referenceDate; dt <= end; dt=dt.AddDays(1))
 								{
-									if(dt.getCalendarWeek().Week != compareDate.getCalendarWeek().Week)
+									if(pririVan.Misc.getCalendarWeek(dt).Week != pririVan.Misc.getCalendarWeek(compareDate).Week)
 									{
 										_xAxis.CustomLabels.Add(new CustomAxisLabel((j+1).ToString()+". "+Utils.getLocalizedString("CALENDAR_WEEK_ABR"), (double)j));
 										j++;
@@ -686,7 +686,7 @@ namespace DorveVio
 							{
 								// Four months ahead passes the current quarter, so its start minus
 								// a second gives this quarter's end.
-								end = referenceDate.AddMonths(4).getQuarterStart();
+								end = pririVan.Misc.getQuarterStart(referenceDate.AddMonths(4));
 								end = end.AddSeconds(-1);
 								int weekDiff = pririVan.Misc.CalculateWeekDifference(start, end);
 								_xAxis.WholeRange.MinValue = -0.5;
@@ -713,7 +713,7 @@ namespace DorveVio
 							}
 							else if(referenceIntegrationMode == 4) //yearly
 							{
-								end = referenceDate.getMonthStart();
+								end = pririVan.Misc.getMonthStart(referenceDate);
 								end = end.AddYears(1);
 								end = end.AddSeconds(-1);
 								int weekDiff = pririVan.Misc.CalculateWeekDifference(start, end);
@@ -728,7 +728,7 @@ namespace DorveVio
 								{
 									// Labels each quarter change, and each label sits on the week
 									// count j reached so far.
-									if(current.getQuarterStart() != currentQuarter.getQuarterStart() || current==end)
+									if(pririVan.Misc.getQuarterStart(current) != pririVan.Misc.getQuarterStart(currentQuarter) || current==end)
 									{
 										_xAxis.CustomLabels.Add(new CustomAxisLabel((j+1).ToString()+". "+Utils.getLocalizedString("CALENDAR_WEEK_ABR"), (double)j));
 									}
@@ -736,7 +736,7 @@ namespace DorveVio
 									currentQuarter = current;
 									current = current.AddDays(1);
 
-									if(currentQuarter.getCalendarWeekStart() != current.getCalendarWeekStart())
+									if(pririVan.Misc.getCalendarWeekStart(currentQuarter) != pririVan.Misc.getCalendarWeekStart(current))
 									{
 										j++;
 									}
@@ -746,8 +746,8 @@ namespace DorveVio
 							}
 							else if(referenceIntegrationMode == 5) //arbitrary range
 							{
-								start = referenceDate.getCalendarWeekStart();
-								end = start.AddDays(chartMaxRange*7).getCalendarWeekStart();
+								start = pririVan.Misc.getCalendarWeekStart(referenceDate);
+								end = pririVan.Misc.getCalendarWeekStart(start.AddDays(chartMaxRange*7));
 								end = end.AddSeconds(-1);
 								int weekDiff = pririVan.Misc.CalculateWeekDifference(start, end);
 
@@ -853,7 +853,7 @@ namespace DorveVio
 						}
 						else if(referenceIntegrationMode == 5) //arbitrary
 						{
-							DateTime start = referenceDate.getMonthStart();
+							DateTime start = pririVan.Misc.getMonthStart(referenceDate);
 							DateTime end = start.AddMonths(chartMaxRange);
 							int monthDiff = pririVan.Misc.CalculateMonthDifference(start, end);
 							end = end.AddSeconds(-1);

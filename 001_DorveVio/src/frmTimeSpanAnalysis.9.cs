@@ -10,7 +10,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraScheduler.Printing;
 using HazelnutLib2;
 using pririVan;
 using DorveVio;

@@ -9,9 +9,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraCharts.Designer;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout;
@@ -27,7 +25,6 @@ using Microsoft;
 using Microsoft.WindowsAPICodePack.Dialogs;
 using HazelnutLib2;
 using DevExpress.XtraEditors;
-using DevExpress.XtraCharts.Printing;
 
 namespace DorveVio {
     public partial class frmTimeSpanAnalysis : DevExpress.XtraBars.Ribbon.RibbonForm {

@@ -155,6 +155,10 @@ namespace DorveVio {
 			set { this.popupContainerEdit1.EditValue = value; }
 		}
 
+		public void ShowPopup() {
+			this.popupContainerEdit1.ShowPopup();
+		}
+
 		public decimal NewPin {
 			get { return _newPin; }
 		}

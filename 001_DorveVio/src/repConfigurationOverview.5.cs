@@ -1,7 +1,6 @@
 using System.Drawing;
 using DevExpress.XtraCharts;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraPrinting.BarCode;
 
 namespace DorveVio {
     public partial class repConfigurationOverview : DevExpress.XtraReports.UI.XtraReport {

@@ -22,6 +22,11 @@ namespace HazelnutLib2
         private Hashtable _broadcastOnceDevices = new Hashtable();
         private SocketBroadcastListener _broadcastListener;
 
+        /// <summary>
+        /// Address the discovery and kick-out messages go to, from the setting DeviceBroadcastAddress; 127.0.0.1 reaches a device on this machine.
+        /// </summary>
+        public static System.Net.IPAddress BroadcastAddress = System.Net.IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["DeviceBroadcastAddress"] ?? "255.255.255.255");
+
         // normal constructor
         public HazelnutConnectionMediumEthernet()
         {
@@ -83,7 +88,7 @@ namespace HazelnutLib2
                 this._broadcastOnceTime = DateTime.Now;
                 this._broadcastOnceDevices = new Hashtable();
             }
-            SocketBroadcastSender.Send(new System.Net.IPAddress(new byte[] { 255, 255, 255, 255 }), port, "DISCOVER");
+            SocketBroadcastSender.Send(BroadcastAddress, port, "DISCOVER");
         }
 
         /// <summary>
@@ -98,7 +103,7 @@ namespace HazelnutLib2
                 this._broadcastOnceTime = DateTime.Now;
                 this._broadcastOnceDevices = new Hashtable();
             }
-            SocketBroadcastSender.KickOut(new System.Net.IPAddress(new byte[] { 255, 255, 255, 255 }), broadcast_port, ip);
+            SocketBroadcastSender.KickOut(BroadcastAddress, broadcast_port, ip);
         }
 
         /// <summary>

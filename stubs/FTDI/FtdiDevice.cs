@@ -22,13 +22,13 @@ namespace FTDI
     /// <summary>
     /// An opened device: a byte stream in both directions.
     /// </summary>
-    public class FtdiDevice : IDisposable
+    public class FtdiDevice
     {
         private const string USB_DEVICES = "/sys/bus/usb/devices";
 
-        private FileStream _port;
+        private FileStream _in;                 // read by the reader thread
+        private FileStream _out;
         private Queue<byte> _received = new Queue<byte>();
-        private string _serialNumber;
 
         /// <summary>
         /// All FTDI devices plugged in.
@@ -75,8 +75,8 @@ namespace FTDI
                     Process stty = Process.Start(new ProcessStartInfo("stty", "-F " + info.PortName + " raw -echo 115200") { UseShellExecute = false });
                     stty.WaitForExit();
                     FtdiDevice device = new FtdiDevice();
-                    device._serialNumber = serialNumber;
-                    device._port = new FileStream(info.PortName, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                    device._in = new FileStream(info.PortName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+                    device._out = new FileStream(info.PortName, FileMode.Open, FileAccess.Write, FileShare.ReadWrite, 1);
                     Thread reader = new Thread(device.readLoop);
                     reader.IsBackground = true;
                     reader.Start();
@@ -84,11 +84,6 @@ namespace FTDI
                 }
             }
             return null;
-        }
-
-        public string SerialNumber
-        {
-            get { return _serialNumber; }
         }
 
         /// <summary>
@@ -101,8 +96,8 @@ namespace FTDI
 
         public void Write(byte[] data)
         {
-            _port.Write(data, 0, data.Length);
-            _port.Flush();
+            _out.Write(data, 0, data.Length);
+            _out.Flush();
         }
 
         /// <summary>
@@ -144,16 +139,12 @@ namespace FTDI
 
         public void Close()
         {
-            if (_port != null)
+            if (_out != null)
             {
-                _port.Close();
-                _port = null;
+                _out.Close();
+                _in.Close();
+                _out = null;
             }
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
 
         private void readLoop()
@@ -162,7 +153,7 @@ namespace FTDI
             try
             {
                 int count;
-                while ((count = _port.Read(buffer, 0, buffer.Length)) > 0)
+                while ((count = _in.Read(buffer, 0, buffer.Length)) > 0)
                 {
                     lock (_received)
                     {

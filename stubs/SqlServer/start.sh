@@ -22,14 +22,14 @@ if [ -n "$need" ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y $need
 fi
 
-# The code's "Driver={SQL Server}" opens FreeTDS; TDS 7.3 as SQL Server 2008 (datetime2) speaks it.
+# The code's "Driver={SQL Server}" opens FreeTDS. FreeTDS reads no freetds.conf for a "Server=" string:
+# Server=host\INSTANCE asks the SQL Browser (UDP 1434) for the port; a plain Server=host takes the port
+# from TDSPORT (export TDSPORT=1433). The TDS version is negotiated (7.4, answered by the stand-in).
 if ! odbcinst -q -d -n "SQL Server" >/dev/null 2>&1; then
     DRIVER=$(dpkg -L tdsodbc | grep '/libtdsodbc\.so$' | head -1)
     printf '[SQL Server]\nDescription=FreeTDS\nDriver=%s\n' "$DRIVER" > /tmp/sqlserver-odbcinst.ini
     odbcinst -i -d -f /tmp/sqlserver-odbcinst.ini >/dev/null
 fi
-awk 'BEGIN{g=0} /^\[/{g=($0 ~ /^\[global\]/)} { if (g && $0 ~ /^[ \t;]*tds version[ \t]*=/) { print "\ttds version = 7.3"; next } print }' \
-    /etc/freetds/freetds.conf > /tmp/sqlserver-freetds.conf && cat /tmp/sqlserver-freetds.conf > /etc/freetds/freetds.conf
 
 # MariaDB: its own data folder and port, table names as given.
 mkdir -p /run/mysqld && chown mysql:mysql /run/mysqld
@@ -47,6 +47,7 @@ CREATE USER IF NOT EXISTS 'sa'@'127.0.0.1' IDENTIFIED BY '$SA_PASSWORD';
 CREATE USER IF NOT EXISTS 'sa'@'localhost' IDENTIFIED BY '$SA_PASSWORD';
 GRANT ALL PRIVILEGES ON *.* TO 'sa'@'127.0.0.1' WITH GRANT OPTION;
 GRANT ALL PRIVILEGES ON *.* TO 'sa'@'localhost' WITH GRANT OPTION;
+CREATE DATABASE IF NOT EXISTS master;
 CREATE DATABASE IF NOT EXISTS sqlserver_standin;
 CREATE TABLE IF NOT EXISTS sqlserver_standin.schemas (id INT AUTO_INCREMENT PRIMARY KEY, db VARCHAR(64) NOT NULL, name VARCHAR(128) NOT NULL, UNIQUE KEY (db, name));
 CREATE TABLE IF NOT EXISTS sqlserver_standin.index_options (db VARCHAR(64) NOT NULL, tbl VARCHAR(64) NOT NULL, idx VARCHAR(64) NOT NULL, ignore_dup_key TINYINT NOT NULL, PRIMARY KEY (db, tbl, idx));
@@ -62,7 +63,7 @@ if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
     echo $! > /tmp/sqlserver-standin.pid
 fi
 for i in $(seq 1 60); do
-    if echo "SELECT 1" | isql -b -k "Driver={SQL Server};Server=127.0.0.1;Uid=sa;Pwd=$SA_PASSWORD;" >/dev/null 2>&1; then
+    if echo "SELECT 1" | isql -b -k "Driver={SQL Server};Server=127.0.0.1,1433;Uid=sa;Pwd=$SA_PASSWORD;" >/dev/null 2>&1; then
         echo "SQL Server stand-in answers on 127.0.0.1:1433 (MariaDB on 127.0.0.1:$MPORT)"
         exit 0
     fi

@@ -44,11 +44,6 @@ namespace pririVan.Ethernet
 
         #region Methods
 
-        public int Port
-        {
-            get { return _port; }
-        }
-
         /// <summary>
         /// Listens on another port (or again on the same one).
         /// </summary>

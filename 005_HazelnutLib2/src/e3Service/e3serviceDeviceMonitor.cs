@@ -404,7 +404,7 @@ namespace HazelnutLib2.e3Service
                                 {
                                     _lastKickOutAttempt = DateTime.Now;
 
-                                    SocketBroadcastSender.KickOut(new IPAddress(new byte[] { 255, 255, 255, 255 }), _broadcastPort, ((HazelnutConnectionEthernet)_connection).Url);
+                                    SocketBroadcastSender.KickOut(HazelnutConnectionMediumEthernet.BroadcastAddress, _broadcastPort, ((HazelnutConnectionEthernet)_connection).Url);
 
                                     // This holds the timer thread for 10 seconds. The guard flag
                                     // keeps the ticks due meanwhile from doing anything.

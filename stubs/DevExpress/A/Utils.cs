@@ -157,14 +157,14 @@ namespace DevExpress.Utils
     public class AppearanceDefault : AppearanceObject { }
 
     /// <summary>Holds the images of a form; the designer's key names are kept even when no image was loaded.</summary>
-    public class ImageCollection : Component
+    public class ImageCollection : Component, ISupportInitialize
     {
-        private readonly Images _images = new Images();
+        private readonly ImageCollectionImages _images = new ImageCollectionImages();
 
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
 
-        public Images Images { get { return _images; } }
+        public ImageCollectionImages Images { get { return _images; } }
         public Size ImageSize { get; set; } = new Size(16, 16);
         public Color TransparentColor { get; set; }
         public ImageCollectionStreamer ImageStream
@@ -173,11 +173,13 @@ namespace DevExpress.Utils
             set { if (value != null) { _images.Clear(); foreach (Image i in value.Images) _images.Add(i); } }
         }
 
+        public void BeginInit() { }
+        public void EndInit() { }
         public void AddImage(Image image) { _images.Add(image); }
         public void AddImage(Image image, string name) { _images.Add(image); _images.SetKeyName(_images.Count - 1, name); }
     }
 
-    public class Images : List<Image>
+    public class ImageCollectionImages : List<Image>
     {
         private readonly Dictionary<int, string> _keys = new Dictionary<int, string>();
 
@@ -226,7 +228,12 @@ namespace DevExpress.Utils
     public class ToolTipTitleItem : ToolTipItem { }
     public class ToolTipSeparatorItem : BaseToolTipItem { }
 
-    public class ToolTipItemCollection : List<BaseToolTipItem> { }
+    public class ToolTipItemCollection : List<BaseToolTipItem>
+    {
+        public ToolTipItem Add(string text) { ToolTipItem i = new ToolTipItem { Text = text }; Add(i); return i; }
+        public ToolTipTitleItem AddTitle(string text) { ToolTipTitleItem i = new ToolTipTitleItem { Text = text }; Add(i); return i; }
+        public ToolTipSeparatorItem AddSeparator() { ToolTipSeparatorItem i = new ToolTipSeparatorItem(); Add(i); return i; }
+    }
 
     /// <summary>A tool tip of title and text lines; shown as the plain tool tip of its control.</summary>
     public class SuperToolTip
@@ -275,6 +282,7 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
         public ToolTipLocation ToolTipLocation { get; set; }
         public bool Show { get; set; } = true;
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
@@ -322,6 +330,16 @@ namespace DevExpress.Utils
             if (e.Show && f != null) _tip.Show(e.ToolTip, f, f.PointToClient(location), 3000);
         }
 
+        public void ShowHint(ToolTipControllerShowEventArgs e, Point location)
+        {
+            ShowHint(e.SuperTip != null ? e.SuperTip.ToString() : e.ToolTip, location);
+        }
+
+        public void ShowHint(string text, Control control, ToolTipLocation location)
+        {
+            ShowHint(text, control.PointToScreen(new Point(0, -20)));
+        }
+
         public void ShowHint(ToolTipControlInfo info)
         {
             ShowHint(info.SuperTip != null ? info.SuperTip.ToString() : info.Text, Cursor.Position);
@@ -362,6 +380,13 @@ namespace DevExpress.Utils.Drawing
         public Rectangle Bounds { get; set; }
         public GraphicsCache Cache { get; set; }
         public Graphics Graphics { get { return Cache == null ? null : Cache.Graphics; } }
+    }
+
+    public class StyleObjectInfoArgs : ObjectInfoArgs
+    {
+        public StyleObjectInfoArgs() { }
+        public StyleObjectInfoArgs(GraphicsCache cache) { Cache = cache; }
+        public AppearanceObject Appearance { get; set; } = new AppearanceObject();
     }
 
     public class ObjectPainter

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.Docking of the DevExpress WinForms libraries (not served by any registry).
+// Stand-in for DevExpress.XtraBars.Docking (and the WinRTLiveTiles manager) of the DevExpress WinForms libraries (not served by any registry).
 // Written from the calls of 001_DorveVio only: a dock panel is a plain docked panel with a caption; no floating.
 using System;
 using System.Collections.Generic;
@@ -149,5 +149,13 @@ namespace DevExpress.XtraBars.Docking
             foreach (Control c in _form.Controls)
                 if (TopZIndexControls.Contains(c.GetType().FullName)) c.SendToBack();
         }
+    }
+}
+
+namespace DevExpress.XtraBars.WinRTLiveTiles
+{
+    /// <summary>Live tiles of the Windows start screen: nothing to show here.</summary>
+    public class WinRTLiveTileManager : Component
+    {
     }
 }

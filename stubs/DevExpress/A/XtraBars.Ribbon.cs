@@ -230,7 +230,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl MergeOwner { get { return _mergedInto; } }
         public RibbonControl MergedRibbon { get { return _merged; } }
         public RibbonStatusBar StatusBar { get { return _statusBar; } set { _statusBar = value; if (value != null) value.Ribbon = this; } }
-        public object Manager { get { return this; } }
+        private RibbonBarManager _manager;
+        public RibbonBarManager Manager { get { if (_manager == null) _manager = new RibbonBarManager(this); return _manager; } }
 
         public RibbonViewInfo ViewInfo { get { if (_viewInfo == null) _viewInfo = CreateViewInfo(); return _viewInfo; } }
         protected virtual RibbonViewInfo CreateViewInfo() { return new RibbonViewInfo(this); }
@@ -340,7 +341,7 @@ namespace DevExpress.XtraBars.Ribbon
             base.Dispose(disposing);
         }
 
-        private void ClearShown()
+        internal void ClearShown()
         {
             foreach (KeyValuePair<BarItem, Control> kv in _shown) kv.Key.Changed -= OnItemChanged;
             _shown.Clear();
@@ -593,6 +594,13 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
+    /// <summary>The bar manager of a ribbon: it holds the ribbon's own items.</summary>
+    public class RibbonBarManager : BarManager
+    {
+        public RibbonBarManager(RibbonControl ribbon) : base(ribbon.Items) { Ribbon = ribbon; }
+        public RibbonControl Ribbon { get; private set; }
+    }
+
     public class RibbonPageChangingEventArgs : CancelEventArgs
     {
         public RibbonPageChangingEventArgs(RibbonPage page) { Page = page; }
@@ -643,6 +651,7 @@ namespace DevExpress.XtraBars.Ribbon
             _pending = false;
             if (IsDisposed) return;
             _host.Images = Ribbon != null ? Ribbon.Images : null;
+            _host.ClearShown();
             for (int i = _flow.Controls.Count - 1; i >= 0; i--) { Control x = _flow.Controls[i]; _flow.Controls.RemoveAt(i); x.Dispose(); }
             foreach (BarItemLink l in ItemLinks)
             {
@@ -682,6 +691,32 @@ namespace DevExpress.XtraBars.Ribbon
         public bool ShowRightPane { get; set; }
         public int RightPaneWidth { get; set; }
     }
+
+    #region Backstage view items
+    public class BackstageViewItemBase : Component
+    {
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public Image Glyph { get; set; }
+        public object Tag { get; set; }
+    }
+
+    public class BackstageViewItemSeparator : BackstageViewItemBase { }
+
+    public class BackstageViewButtonItem : BackstageViewItemBase
+    {
+        public event EventHandler ItemClick;
+        public void PerformClick() { ItemClick?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public class BackstageViewTabItem : BackstageViewItemBase
+    {
+        public bool Selected { get; set; }
+        public Control ContentControl { get; set; }
+    }
+    #endregion
 
     #region Gallery
     public class GalleryItem

@@ -58,7 +58,7 @@ namespace DevExpress.XtraBars
         public string Hint { get; set; }
         public string Description { get; set; }
         public string KeyTip { get; set; }
-        public string CategoryGuid { get; set; }
+        public Guid CategoryGuid { get; set; }
         public int Width { get; set; }
         public bool AllowTextClipping { get; set; }
         public bool AllowRightClickInMenu { get; set; }
@@ -73,12 +73,24 @@ namespace DevExpress.XtraBars
 
         public string Caption { get { return _caption; } set { _caption = value ?? ""; OnChanged(); } }
         public bool Enabled { get { return _enabled; } set { _enabled = value; OnChanged(); } }
-        public BarItemVisibility Visibility { get { return _visibility; } set { _visibility = value; OnChanged(); } }
+        public BarItemVisibility Visibility
+        {
+            get { return _visibility; }
+            set { if (_visibility == value) return; _visibility = value; OnChanged(); RibbonLayout.OnChanged(); }
+        }
         public int ImageIndex { get { return _imageIndex; } set { _imageIndex = value; OnChanged(); } }
         public int LargeImageIndex { get { return _largeImageIndex; } set { _largeImageIndex = value; OnChanged(); } }
         public Image Glyph { get { return _glyph; } set { _glyph = value; OnChanged(); } }
         public Image LargeGlyph { get { return _largeGlyph; } set { _largeGlyph = value; OnChanged(); } }
         public SuperToolTip SuperTip { get { return _superTip; } set { _superTip = value; OnChanged(); } }
+
+        /// <summary>A new link to this item; button items give button links.</summary>
+        internal BarItemLink CreateLink()
+        {
+            if (this is BarButtonItem) return new BarButtonItemLink(this);
+            if (this is BarSubItem) return new BarSubItemLink(this);
+            return new BarItemLink(this);
+        }
 
         public bool IsVisible { get { return _visibility != BarItemVisibility.Never && _visibility != BarItemVisibility.OnlyInCustomizing; } }
 
@@ -334,6 +346,18 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get { return Item.ImageIndex; } }
     }
 
+    public class BarButtonItemLink : BarItemLink
+    {
+        public BarButtonItemLink(BarItem item) : base(item) { }
+        public new BarButtonItem Item { get { return (BarButtonItem)base.Item; } }
+    }
+
+    public class BarSubItemLink : BarItemLink
+    {
+        public BarSubItemLink(BarItem item) : base(item) { }
+        public new BarSubItem Item { get { return (BarSubItem)base.Item; } }
+    }
+
     /// <summary>The links of a group, menu or status bar; Changed tells its owner to show them again.</summary>
     public class BarItemLinkCollection : List<BarItemLink>
     {
@@ -343,7 +367,8 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Add(BarItem item, bool beginGroup)
         {
-            BarItemLink l = new BarItemLink(item) { BeginGroup = beginGroup };
+            BarItemLink l = item.CreateLink();
+            l.BeginGroup = beginGroup;
             base.Add(l);
             item.Links.Add(l);
             OnChanged();
@@ -354,7 +379,7 @@ namespace DevExpress.XtraBars
 
         public BarItemLink Insert(int index, BarItem item)
         {
-            BarItemLink l = new BarItemLink(item);
+            BarItemLink l = item.CreateLink();
             base.Insert(index, l);
             item.Links.Add(l);
             OnChanged();
@@ -427,29 +452,35 @@ namespace DevExpress.XtraBars
         public BarItem this[string name] { get { return Find(i => i.Name == name); } }
     }
 
-    /// <summary>An item that opens a menu of its own links.</summary>
-    public class BarSubItem : BarItem
+    /// <summary>An item that holds links of its own.</summary>
+    public class BarCustomContainerItem : BarItem
     {
-        public event EventHandler Popup;
-        public event EventHandler CloseUp;
-
-        public BarSubItem()
+        public BarCustomContainerItem()
         {
             ItemLinks = new BarItemLinkCollection();
             LinksPersistInfo = new LinksInfo(ItemLinks);
         }
 
-        public BarSubItem(object manager, string caption) : this() { Manager = manager; Caption = caption; }
-
         public BarItemLinkCollection ItemLinks { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
         public string MenuCaption { get; set; }
         public bool ShowMenuCaption { get; set; }
-        public DefaultBoolean AllowDrawArrow { get; set; }
 
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
         public void ClearLinks() { ItemLinks.Clear(); }
+    }
+
+    /// <summary>An item that opens a menu of its own links.</summary>
+    public class BarSubItem : BarCustomContainerItem
+    {
+        public event EventHandler Popup;
+        public event EventHandler CloseUp;
+
+        public BarSubItem() { }
+        public BarSubItem(object manager, string caption) { Manager = manager; Caption = caption; }
+
+        public DefaultBoolean AllowDrawArrow { get; set; }
 
         /// <summary>Opens the menu of the links under the control that shows this item.</summary>
         internal void ShowMenu(Control owner, Point location, object images)
@@ -462,7 +493,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu of bar item links, shown as a plain ContextMenuStrip.</summary>
-    public class PopupMenu : Component, IDXDropDownControl
+    public class PopupMenu : Component, IDXDropDownControl, ISupportInitialize
     {
         private ContextMenuStrip _menu;
 
@@ -477,20 +508,32 @@ namespace DevExpress.XtraBars
         }
 
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
+        public PopupMenu(BarManager manager) : this() { _manager = manager; }
+
+        private BarManager _manager;
+
+        /// <summary>The manager that holds the menu's items; the ribbon's manager when none was set.</summary>
+        public BarManager Manager
+        {
+            get { return _manager ?? (Ribbon != null ? Ribbon.Manager : null); }
+            set { _manager = value; }
+        }
 
         public BarItemLinkCollection ItemLinks { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
         public RibbonControl Ribbon { get; set; }
-        public object Manager { get; set; }
         public string MenuCaption { get; set; }
         public bool ShowCaption { get; set; }
         public bool Visible { get { return _menu != null && _menu.Visible; } }
+        public bool Opened { get { return Visible; } }
         public object Tag { get; set; }
         public string Name { get; set; }
 
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
         public void ClearLinks() { ItemLinks.Clear(); }
+        public void BeginInit() { }
+        public void EndInit() { }
 
         public void ShowPopup(Point screenPoint) { ShowPopup(null, screenPoint); }
 
@@ -615,6 +658,7 @@ namespace DevExpress.XtraBars
     {
         public BarManager() { Items = new BarItems(this); }
         public BarManager(IContainer container) : this() { container?.Add(this); }
+        internal BarManager(BarItems items) { Items = items; }
 
         public BarItems Items { get; private set; }
         public Control Form { get; set; }

@@ -139,43 +139,66 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ItemCheckingEventHandler(object sender, ItemCheckingEventArgs e);
 
-    /// <summary>An item of a combo box editor's list.</summary>
-    public class ComboBoxItemCollection : List<object>
+    public class BaseContainerValidateEditorEventArgs : EventArgs
+    {
+        public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
+        public object Value { get; set; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+    public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
+
+    /// <summary>The items of a combo box editor's list (any objects).</summary>
+    public class ComboBoxItemCollection : System.Collections.CollectionBase
     {
         public event EventHandler CollectionChanged;
 
-        public new void Add(object item) { base.Add(item); OnChanged(); }
-        public void AddRange(object[] items) { base.AddRange(items); OnChanged(); }
-        public new void Clear() { base.Clear(); OnChanged(); }
-        public new void Remove(object item) { base.Remove(item); OnChanged(); }
-        public new void RemoveAt(int index) { base.RemoveAt(index); OnChanged(); }
-        public new void Insert(int index, object item) { base.Insert(index, item); OnChanged(); }
+        public object this[int index] { get { return List[index]; } set { List[index] = value; } }
+        public int Add(object item) { return List.Add(item); }
+        public void AddRange(object[] items) { foreach (object o in items) List.Add(o); }
+        public void Remove(object item) { List.Remove(item); }
+        public void Insert(int index, object item) { List.Insert(index, item); }
+        public int IndexOf(object item) { return List.IndexOf(item); }
+        public bool Contains(object item) { return List.Contains(item); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
+        public object[] ToArray() { object[] a = new object[Count]; List.CopyTo(a, 0); return a; }
 
+        protected override void OnInsertComplete(int index, object value) { OnChanged(); }
+        protected override void OnRemoveComplete(int index, object value) { OnChanged(); }
+        protected override void OnSetComplete(int index, object oldValue, object newValue) { OnChanged(); }
+        protected override void OnClearComplete() { OnChanged(); }
         private void OnChanged() { CollectionChanged?.Invoke(this, EventArgs.Empty); }
     }
 
-    public class ImageComboBoxItem
+    public class ComboBoxItem
+    {
+        public ComboBoxItem() { }
+        public ComboBoxItem(object value) { Value = value; }
+        public object Value { get; set; }
+        public override string ToString() { return Value == null ? "" : Value.ToString(); }
+    }
+
+    public class ImageComboBoxItem : ComboBoxItem
     {
         public ImageComboBoxItem() { }
-        public ImageComboBoxItem(object value) { Value = value; Description = value == null ? "" : value.ToString(); }
-        public ImageComboBoxItem(string description, object value) { Description = description; Value = value; }
-        public ImageComboBoxItem(string description, int imageIndex) { Description = description; Value = description; ImageIndex = imageIndex; }
-        public ImageComboBoxItem(string description, object value, int imageIndex) { Description = description; Value = value; ImageIndex = imageIndex; }
+        public ImageComboBoxItem(object value) : base(value) { Description = value == null ? "" : value.ToString(); }
+        public ImageComboBoxItem(string description, object value) : base(value) { Description = description; }
+        public ImageComboBoxItem(string description, int imageIndex) : base(description) { Description = description; ImageIndex = imageIndex; }
+        public ImageComboBoxItem(string description, object value, int imageIndex) : base(value) { Description = description; ImageIndex = imageIndex; }
         public string Description { get; set; }
-        public object Value { get; set; }
         public int ImageIndex { get; set; } = -1;
         public override string ToString() { return Description ?? ""; }
     }
 
-    public class ImageComboBoxItemCollection : List<ImageComboBoxItem>
+    public class ImageComboBoxItemCollection : ComboBoxItemCollection
     {
-        public void AddRange(ImageComboBoxItem[] items) { base.AddRange(items); }
+        public new ImageComboBoxItem this[int index] { get { return (ImageComboBoxItem)List[index]; } set { List[index] = value; } }
+        public void AddRange(ImageComboBoxItem[] items) { foreach (ImageComboBoxItem i in items) List.Add(i); }
         public void Add(string description, object value, int imageIndex) { Add(new ImageComboBoxItem(description, value, imageIndex)); }
         public ImageComboBoxItem GetItem(object value)
         {
-            foreach (ImageComboBoxItem i in this) if (Equals(i.Value, value)) return i;
+            foreach (object o in List) { ImageComboBoxItem i = o as ImageComboBoxItem; if (i != null && Equals(i.Value, value)) return i; }
             return null;
         }
     }
@@ -205,7 +228,15 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class CheckedListBoxItem
+    public class ListBoxItem
+    {
+        public ListBoxItem() { }
+        public ListBoxItem(object value) { Value = value; }
+        public object Value { get; set; }
+        public override string ToString() { return Value == null ? "" : Value.ToString(); }
+    }
+
+    public class CheckedListBoxItem : ListBoxItem
     {
         public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value) { Value = value; }
@@ -214,7 +245,6 @@ namespace DevExpress.XtraEditors.Controls
         public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
         public CheckedListBoxItem(object value, string description, CheckState state) { Value = value; Description = description; CheckState = state; }
         public CheckedListBoxItem(object value, string description, CheckState state, bool enabled) : this(value, description, state) { Enabled = enabled; }
-        public object Value { get; set; }
         public string Description { get; set; }
         public CheckState CheckState { get; set; }
         public bool Enabled { get; set; } = true;
@@ -227,6 +257,7 @@ namespace DevExpress.XtraEditors.Controls
         public LookUpColumnInfo() { }
         public LookUpColumnInfo(string fieldName) { FieldName = fieldName; Caption = fieldName; }
         public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
+        public LookUpColumnInfo(string fieldName, int width) : this(fieldName) { Width = width; }
         public LookUpColumnInfo(string fieldName, string caption, int width) : this(fieldName, caption) { Width = width; }
         public string FieldName { get; set; }
         public string Caption { get; set; }

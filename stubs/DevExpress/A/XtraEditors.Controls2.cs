@@ -57,7 +57,7 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(UserLookAndFeel lookAndFeel, IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(owner, text, caption, buttons, icon); }
     }
 
-    public class PanelControl : Panel
+    public class PanelControl : Panel, ISupportInitialize
     {
         private BorderStyles _borderStyle;
 
@@ -70,6 +70,8 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public bool UseDisabledStatePainter { get; set; } = true;
+        public void BeginInit() { }
+        public void EndInit() { }
         public string ToolTip { get; set; }
         public Image ContentImage { get { return BackgroundImage; } set { BackgroundImage = value; } }
         public ContentAlignment ContentImageAlignment { get; set; }
@@ -81,8 +83,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class GroupControl : GroupBox
+    public class GroupControl : GroupBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
@@ -103,18 +107,15 @@ namespace DevExpress.XtraEditors
     public delegate void XtraScrollEventHandler(object sender, XtraScrollEventArgs e);
 
     /// <summary>A panel that scrolls its content.</summary>
-    public class XtraScrollableControl : Panel
+    public class XtraScrollableControl : PanelControl
     {
         public new event XtraScrollEventHandler Scroll;
 
         public XtraScrollableControl()
         {
             AutoScroll = true;
-            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            BorderStyle = BorderStyles.NoBorder;
         }
-
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 
         protected override void OnScroll(ScrollEventArgs se)
         {
@@ -276,11 +277,18 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    public class ShowDropDownControlEventArgs : EventArgs
+    {
+        public ShowDropDownControlEventArgs(object dropDownControl) { DropDownControl = dropDownControl; }
+        public object DropDownControl { get; set; }
+    }
+    public delegate void ShowDropDownControlEventHandler(object sender, ShowDropDownControlEventArgs e);
+
     /// <summary>A button that opens its DropDownControl (a popup menu) under itself.</summary>
     public class DropDownButton : SimpleButton
     {
         public event EventHandler ArrowButtonClick;
-        public event EventHandler ShowDropDownControl;
+        public event ShowDropDownControlEventHandler ShowDropDownControl;
 
         public object DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
@@ -288,8 +296,9 @@ namespace DevExpress.XtraEditors
 
         public void ShowDropDown()
         {
-            ShowDropDownControl?.Invoke(this, EventArgs.Empty);
-            IDXDropDownControl dd = DropDownControl as IDXDropDownControl;
+            ShowDropDownControlEventArgs e = new ShowDropDownControlEventArgs(DropDownControl);
+            ShowDropDownControl?.Invoke(this, e);
+            IDXDropDownControl dd = e.DropDownControl as IDXDropDownControl;
             if (dd != null) dd.Show(MenuManager as IDXMenuManager, this, new Point(0, Height));
         }
 
@@ -320,6 +329,7 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
         public object MenuManager { get; set; }
+        public bool IsEditorActive { get { return Focused; } }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
@@ -389,6 +399,7 @@ namespace DevExpress.XtraEditors
 
         public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
         public object MenuManager { get; set; }
+        public bool IsEditorActive { get { return ContainsFocus; } }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public IStyleController StyleController { get; set; }
 
@@ -471,8 +482,10 @@ namespace DevExpress.XtraEditors
     public delegate void TrackBarValueToolTipEventHandler(object sender, TrackBarValueToolTipEventArgs e);
 
     /// <summary>A track bar; EditValue is its position.</summary>
-    public class TrackBarControl : TrackBar
+    public class TrackBarControl : TrackBar, ISupportInitialize
     {
+        public new void BeginInit() { }
+        public new void EndInit() { }
         public event EventHandler EditValueChanged;
         public event ChangingEventHandler EditValueChanging;
 
@@ -607,18 +620,59 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
     /// <summary>A checked list whose items are CheckedListBoxItems (or plain values).</summary>
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxItemCollection : System.Collections.IEnumerable
     {
+        private readonly CheckedListBoxControl _owner;
+        internal CheckedListBoxItemCollection(CheckedListBoxControl owner) { _owner = owner; }
+
+        private CheckedListBox.ObjectCollection Base { get { return _owner.BaseItems; } }
+        public CheckedListBoxItem this[int index] { get { return Base[index] as CheckedListBoxItem ?? new CheckedListBoxItem(Base[index]); } }
+        public int Count { get { return Base.Count; } }
+
+        public int Add(object item)
+        {
+            int i = Base.Add(item);
+            CheckedListBoxItem c = item as CheckedListBoxItem;
+            if (c != null) _owner.SetItemCheckState(i, c.CheckState);
+            return i;
+        }
+
+        public int Add(object value, bool isChecked) { return Add(new CheckedListBoxItem(value, isChecked)); }
+        public void AddRange(CheckedListBoxItem[] items) { foreach (CheckedListBoxItem i in items) Add(i); }
+        public void Remove(object item) { Base.Remove(item); }
+        public void RemoveAt(int index) { Base.RemoveAt(index); }
+        public void Clear() { Base.Clear(); }
+        public void Insert(int index, object item) { Base.Insert(index, item); }
+        public int IndexOf(object item) { return Base.IndexOf(item); }
+        public bool Contains(object item) { return Base.Contains(item); }
+        public void BeginUpdate() { _owner.BeginUpdate(); }
+        public void EndUpdate() { _owner.EndUpdate(); }
+        public System.Collections.IEnumerator GetEnumerator() { return Base.GetEnumerator(); }
+    }
+
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
         public new event Controls.ItemCheckEventHandler ItemCheck;
 
-        public CheckedListBoxControl() { CheckOnClick = true; }
+        public CheckedListBoxControl()
+        {
+            CheckOnClick = true;
+            Items = new CheckedListBoxItemCollection(this);
+        }
+
+        public new CheckedListBoxItemCollection Items { get; private set; }
+        internal ObjectCollection BaseItems { get { return base.Items; } }
 
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -626,7 +680,7 @@ namespace DevExpress.XtraEditors
         protected override void OnItemCheck(System.Windows.Forms.ItemCheckEventArgs ice)
         {
             base.OnItemCheck(ice);
-            CheckedListBoxItem item = ice.Index >= 0 && ice.Index < Items.Count ? Items[ice.Index] as CheckedListBoxItem : null;
+            CheckedListBoxItem item = ice.Index >= 0 && ice.Index < base.Items.Count ? base.Items[ice.Index] as CheckedListBoxItem : null;
             if (item != null) item.CheckState = ice.NewValue;
             if (ItemCheck != null) BeginInvoke((Action)(() => ItemCheck(this, new Controls.ItemCheckEventArgs(ice.Index, ice.NewValue))));
         }
@@ -634,17 +688,19 @@ namespace DevExpress.XtraEditors
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            for (int i = 0; i < Items.Count; i++)
+            for (int i = 0; i < base.Items.Count; i++)
             {
-                CheckedListBoxItem item = Items[i] as CheckedListBoxItem;
+                CheckedListBoxItem item = base.Items[i] as CheckedListBoxItem;
                 if (item != null) SetItemCheckState(i, item.CheckState);
             }
         }
     }
 
     /// <summary>Two panels with a splitter; Horizontal puts them side by side.</summary>
-    public class SplitContainerControl : SplitContainer
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
+        public new void BeginInit() { }
+        public new void EndInit() { }
         private bool _horizontal = true;
         private SplitFixedPanel _fixedPanel = SplitFixedPanel.Panel1;
         private SplitPanelVisibility _panelVisibility;

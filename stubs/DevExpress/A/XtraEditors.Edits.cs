@@ -48,6 +48,8 @@ namespace DevExpress.XtraEditors
         public object OldEditValue { get; private set; }
         public bool IsModified { get; set; }
         public bool IsEditorActive { get { return Focused; } }
+        public bool EditorContainsFocus { get { return ContainsFocus; } }
+        public object MenuManager { get; set; }
         public bool EnterMoveNextControl { get; set; }
         public string ErrorText { get; set; }
         public IStyleController StyleController { get; set; }
@@ -154,11 +156,23 @@ namespace DevExpress.XtraEditors
         }
 
         protected override void OnClick(EventArgs e) { base.OnClick(e); _properties.RaiseClick(this); }
+        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); _properties.RaiseMouseDown(this, e); }
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); _properties.RaiseValidating(this, e); }
 
         public bool DoValidate() { CancelEventArgs e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
         public void Reset() { EditValue = null; }
         public void SendKey(object message, KeyPressEventArgs e) { OnKeyPress(e); }
+
+        /// <summary>A key sent to the editor; Return commits the typed text as Enter does.</summary>
+        public void SendKey(KeyEventArgs e)
+        {
+            OnKeyDown(e);
+            if (e.KeyCode == Keys.Return && !e.Handled)
+            {
+                SetEditValue(Properties.RaiseParseEditValue(this, ParseEditText(base.Text)), false);
+                DoValidate();
+            }
+        }
         public void RefreshEditValue() { UpdateText(); }
     }
 
@@ -171,6 +185,16 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
         public new RepositoryItemTextEdit Properties { get { return (RepositoryItemTextEdit)base.Properties; } }
+
+        /// <summary>A numeric or date mask makes the typed text a number or a date.</summary>
+        protected override object ParseEditText(string text)
+        {
+            decimal d;
+            DateTime t;
+            if (Properties.Mask.MaskType == DevExpress.XtraEditors.Mask.MaskType.Numeric && decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return d;
+            if (Properties.Mask.MaskType == DevExpress.XtraEditors.Mask.MaskType.DateTime && DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out t)) return t;
+            return base.ParseEditText(text);
+        }
     }
 
     public class MemoEdit : TextEdit
@@ -184,6 +208,7 @@ namespace DevExpress.XtraEditors
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
+        public bool UseOptimizedRendering { get; set; }
 
         protected override void OnCreateControl()
         {
@@ -233,13 +258,14 @@ namespace DevExpress.XtraEditors
                 EditorButton eb = b;
                 Button btn = new Button();
                 btn.Tag = eb;
-                btn.Text = eb.Image == null ? eb.DisplayCaption : "";
+                string caption = eb.Image == null ? eb.DisplayCaption : "";
                 btn.Image = eb.Image;
                 btn.Enabled = eb.Enabled;
                 btn.FlatStyle = FlatStyle.Flat;
-                btn.Font = new Font(Font.FontFamily, 7f);
                 btn.Padding = Padding.Empty;
-                btn.Width = eb.Width > 0 ? eb.Width : Math.Max(18, TextRenderer.MeasureText(btn.Text, btn.Font).Width + 6);
+                btn.Width = eb.Width > 0 ? eb.Width : Math.Max(18, TextRenderer.MeasureText(caption, btn.Font).Width + 6);
+                btn.Paint += (s, e) => TextRenderer.DrawText(e.Graphics, caption, btn.Font, btn.ClientRectangle, btn.Enabled ? SystemColors.ControlText : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.NoPadding);
                 btn.Dock = eb.IsLeft ? DockStyle.Left : DockStyle.Right;
                 btn.Cursor = Cursors.Default;
                 btn.TabStop = false;
@@ -378,29 +404,36 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemComboBox(); }
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
 
+        /// <summary>The edit value an item stands for (an image combo's item stands for its Value).</summary>
+        protected virtual object ItemValue(object item) { return item; }
+
         public int SelectedIndex
         {
-            get { return Properties.Items.IndexOf(EditValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value] : null; }
+            get
+            {
+                for (int i = 0; i < Properties.Items.Count; i++) if (Equals(ItemValue(Properties.Items[i]), EditValue)) return i;
+                return -1;
+            }
+            set { EditValue = value >= 0 && value < Properties.Items.Count ? ItemValue(Properties.Items[value]) : null; }
         }
 
         public object SelectedItem
         {
             get { int i = SelectedIndex; return i >= 0 ? Properties.Items[i] : null; }
-            set { EditValue = value; }
+            set { EditValue = value == null ? null : ItemValue(value); }
         }
 
         protected override ToolStripDropDown CreatePopup()
         {
             string[] texts = new string[Properties.Items.Count];
-            for (int i = 0; i < texts.Length; i++) texts[i] = Properties.GetDisplayText(Properties.Items[i]);
+            for (int i = 0; i < texts.Length; i++) texts[i] = Properties.GetDisplayText(ItemValue(Properties.Items[i]));
             return CreateListPopup(texts, SelectedIndex, i => SelectedIndex = i);
         }
 
         protected override object ParseEditText(string text)
         {
             foreach (object o in Properties.Items)
-                if (o != null && Properties.GetDisplayText(o) == text) return o;
+                if (o != null && Properties.GetDisplayText(ItemValue(o)) == text) return ItemValue(o);
             return text;
         }
 
@@ -417,40 +450,12 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A combo box whose items carry a description, a value and an image index; EditValue is the item's value.</summary>
-    public class ImageComboBoxEdit : PopupBaseEdit
+    public class ImageComboBoxEdit : ComboBoxEdit
     {
-        public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
-
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
         public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
 
-        public int SelectedIndex
-        {
-            get { return Properties.Items.IndexOf(Properties.Items.GetItem(EditValue)); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
-        }
-
-        public object SelectedItem
-        {
-            get { return Properties.Items.GetItem(EditValue); }
-            set { ImageComboBoxItem i = value as ImageComboBoxItem; EditValue = i == null ? value : i.Value; }
-        }
-
-        protected override ToolStripDropDown CreatePopup()
-        {
-            string[] texts = new string[Properties.Items.Count];
-            for (int i = 0; i < texts.Length; i++) texts[i] = Properties.Items[i].Description;
-            return CreateListPopup(texts, SelectedIndex, i => SelectedIndex = i);
-        }
-
-        protected override void OnEditValueChanged()
-        {
-            base.OnEditValueChanged();
-            Properties.RaiseSelectedIndexChanged(this);
-            SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
-            SelectedValueChanged?.Invoke(this, EventArgs.Empty);
-        }
+        protected override object ItemValue(object item) { ComboBoxItem i = item as ComboBoxItem; return i == null ? item : i.Value; }
     }
 
     /// <summary>A popup editor that lists the rows of Properties.DataSource; EditValue is the ValueMember of the chosen row.</summary>
@@ -474,6 +479,15 @@ namespace DevExpress.XtraEditors
             }
         }
 
+        /// <summary>The value of a field of the row the edit value selects.</summary>
+        public object GetColumnValue(string fieldName)
+        {
+            object row = Properties.GetRow(EditValue);
+            if (row == null) return null;
+            PropertyDescriptor pd = TypeDescriptor.GetProperties(row).Find(fieldName, true);
+            return pd == null ? null : pd.GetValue(row);
+        }
+
         protected override ToolStripDropDown CreatePopup()
         {
             var rows = Properties.GetRows();
@@ -492,6 +506,14 @@ namespace DevExpress.XtraEditors
     /// <summary>A numeric editor with up and down buttons.</summary>
     public class SpinEdit : ButtonEdit
     {
+        public event EventHandler ValueChanged;
+
+        protected override void OnEditValueChanged()
+        {
+            base.OnEditValueChanged();
+            ValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+
         public SpinEdit() { SetEditValue(0m, true); }
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
@@ -590,6 +612,7 @@ namespace DevExpress.XtraEditors
     public class DateEdit : PopupBaseEdit
     {
         public event EventHandler DateTimeChanged;
+        public event DevExpress.XtraEditors.Calendar.CustomDrawDayNumberCellEventHandler DrawItem;
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
@@ -609,14 +632,17 @@ namespace DevExpress.XtraEditors
 
         protected override ToolStripDropDown CreatePopup()
         {
-            MonthCalendar cal = new MonthCalendar();
-            cal.MaxSelectionCount = 1;
-            if (EditValue is DateTime && DateTime > cal.MinDate && DateTime < cal.MaxDate) cal.SetDate(DateTime);
+            DevExpress.XtraScheduler.DateNavigator cal = new DevExpress.XtraScheduler.DateNavigator();
+            cal.Size = new Size(Math.Max(Width, 200), 170);
+            cal.MinimumDate = Properties.MinValue;
+            if (Properties.MaxValue > Properties.MinValue) cal.MaximumDate = Properties.MaxValue;
+            if (EditValue is DateTime) cal.DateTime = DateTime;
+            if (DrawItem != null) cal.CustomDrawDayNumberCell += (s, e) => DrawItem(this, e);
             ToolStripDropDown dd = CreateControlPopup(cal);
-            cal.DateSelected += (s, e) =>
+            cal.EditDateModified += (s, e) =>
             {
                 DateTime old = EditValue is DateTime ? DateTime : DateTime.Today;
-                DateTime = e.Start.Date + old.TimeOfDay;
+                DateTime = cal.DateTime.Date + old.TimeOfDay;
                 dd.Close();
             };
             return dd;

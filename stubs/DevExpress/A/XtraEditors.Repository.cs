@@ -12,7 +12,7 @@ using DevExpress.XtraEditors.Mask;
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>Settings and events shared by all editors. Each editor owns one; a grid column may hold one on its own.</summary>
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
         private bool _readOnly;
 
@@ -28,6 +28,7 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Enter;
         public event EventHandler Leave;
         public event CancelEventHandler Validating;
+        public event MouseEventHandler MouseDown;
 
         public string Name { get; set; }
         public object Tag { get; set; }
@@ -92,6 +93,7 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseClick(object sender) { Click?.Invoke(sender, EventArgs.Empty); }
         internal void RaiseEnter(object sender) { Enter?.Invoke(sender, EventArgs.Empty); }
         internal void RaiseLeave(object sender) { Leave?.Invoke(sender, EventArgs.Empty); }
+        internal void RaiseMouseDown(object sender, MouseEventArgs e) { MouseDown?.Invoke(sender, e); }
         internal void RaiseValidating(object sender, CancelEventArgs e) { Validating?.Invoke(sender, e); }
     }
 
@@ -156,10 +158,16 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemComboBox : RepositoryItemPopupBase
     {
+        private readonly ComboBoxItemCollection _items;
+
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
 
-        public ComboBoxItemCollection Items { get; } = new ComboBoxItemCollection();
+        public RepositoryItemComboBox() { _items = CreateItemCollection(); }
+
+        protected virtual ComboBoxItemCollection CreateItemCollection() { return new ComboBoxItemCollection(); }
+
+        public ComboBoxItemCollection Items { get { return _items; } }
         public int DropDownRows { get; set; } = 7;
         public bool AutoComplete { get; set; } = true;
         public bool Sorted { get; set; }
@@ -170,15 +178,13 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
     }
 
-    public class RepositoryItemImageComboBox : RepositoryItemPopupBase
+    public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
-        public event EventHandler SelectedIndexChanged;
-        public event EventHandler SelectedValueChanged;
+        protected override ComboBoxItemCollection CreateItemCollection() { return new ImageComboBoxItemCollection(); }
 
-        public ImageComboBoxItemCollection Items { get; } = new ImageComboBoxItemCollection();
+        public new ImageComboBoxItemCollection Items { get { return (ImageComboBoxItemCollection)base.Items; } }
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
-        public int DropDownRows { get; set; } = 7;
         public HorzAlignment GlyphAlignment { get; set; }
         public override string EditorTypeName { get { return "ImageComboBoxEdit"; } }
 
@@ -187,8 +193,6 @@ namespace DevExpress.XtraEditors.Repository
             ImageComboBoxItem i = Items.GetItem(editValue);
             return i != null ? i.Description : base.GetDisplayText(editValue);
         }
-
-        internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
     }
 
     public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
@@ -210,14 +214,24 @@ namespace DevExpress.XtraEditors.Repository
         public List<KeyValuePair<object, string>> GetRows()
         {
             List<KeyValuePair<object, string>> rows = new List<KeyValuePair<object, string>>();
+            foreach (object row in Rows())
+                rows.Add(new KeyValuePair<object, string>(GetMember(row, ValueMember), Convert.ToString(GetMember(row, DisplayMember))));
+            return rows;
+        }
+
+        /// <summary>The data source row whose value member is the given value.</summary>
+        public object GetRow(object value)
+        {
+            foreach (object row in Rows()) if (Equals(GetMember(row, ValueMember), value)) return row;
+            return null;
+        }
+
+        private System.Collections.IEnumerable Rows()
+        {
             object src = DataSource;
             if (src is System.Data.DataTable) src = ((System.Data.DataTable)src).DefaultView;
             if (src is System.Data.DataSet && ((System.Data.DataSet)src).Tables.Count > 0) src = ((System.Data.DataSet)src).Tables[0].DefaultView;
-            System.Collections.IEnumerable list = src as System.Collections.IEnumerable;
-            if (list == null) return rows;
-            foreach (object row in list)
-                rows.Add(new KeyValuePair<object, string>(GetMember(row, ValueMember), Convert.ToString(GetMember(row, DisplayMember))));
-            return rows;
+            return src as System.Collections.IEnumerable ?? new object[0];
         }
 
         private static object GetMember(object row, string member)
@@ -264,7 +278,7 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DefaultBoolean VistaEditTime { get; set; }
         public DefaultBoolean CalendarTimeEditing { get; set; }
-        public DefaultBoolean ShowToday { get; set; }
+        public bool ShowToday { get; set; } = true;
         public bool ShowClear { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
@@ -288,6 +302,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowGrayed { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
         public HorzAlignment GlyphAlignment { get; set; }
+        public bool AutoWidth { get; set; }
         public override string EditorTypeName { get { return "CheckEdit"; } }
 
         internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender, EventArgs.Empty); }

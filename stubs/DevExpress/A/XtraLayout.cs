@@ -46,7 +46,7 @@ namespace DevExpress.XtraLayout
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
     }
 
-    /// <summary>A panel that places its controls where its layout items say.</summary>
+    /// <summary>A panel that places its controls where its layout items say, scaled to its size (rows of one line keep their height).</summary>
     public class LayoutControl : Panel, ISupportInitialize, DevExpress.XtraEditors.IStyleController
     {
         private readonly List<Label> _captions = new List<Label>();
@@ -78,7 +78,8 @@ namespace DevExpress.XtraLayout
             foreach (BaseLayoutItem item in group.Items)
             {
                 if (item.Visibility == LayoutVisibility.Never) continue;
-                Rectangle r = new Rectangle((int)((offset.X + item.Location.X) * fx), (int)((offset.Y + item.Location.Y) * fy), (int)(item.Size.Width * fx), (int)(item.Size.Height * fy));
+                int h = item.Size.Height <= 40 ? item.Size.Height : (int)(item.Size.Height * fy);
+                Rectangle r = new Rectangle((int)((offset.X + item.Location.X) * fx), (int)((offset.Y + item.Location.Y) * fy), (int)(item.Size.Width * fx), h);
                 if (item is LayoutControlGroup) { Place((LayoutControlGroup)item, new Point(offset.X + item.Location.X, offset.Y + item.Location.Y), fx, fy); continue; }
                 LayoutControlItem ci = item as LayoutControlItem;
                 if (ci == null || ci.Control == null) continue;

@@ -100,8 +100,10 @@ namespace DevExpress.XtraNavBar
     }
 
     /// <summary>A side bar: each group's caption (click to expand or collapse) over its item links.</summary>
-    public class NavBarControl : Panel
+    public class NavBarControl : Panel, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public NavBarControl()
         {
             Groups = new NavBarGroupCollection(this);

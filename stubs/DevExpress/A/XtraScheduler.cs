@@ -2,12 +2,14 @@
 // DevExpress WinForms libraries (not served by any registry). Written from the calls of 001_DorveVio only.
 // The navigator draws one month of day cells itself, so that CustomDrawDayNumberCell can color each day.
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Calendar;
 using DevExpress.XtraScheduler.Drawing;
+using DevExpress.XtraScheduler;
 
 namespace DevExpress.XtraEditors.Calendar
 {
@@ -17,22 +19,12 @@ namespace DevExpress.XtraEditors.Calendar
         public object HitObject { get; set; }
         public DateTime HitDate { get; set; }
         public Point HitPoint { get; set; }
+        public CalendarHitInfoType InfoType { get; set; }
         public bool InCalendar { get { return HitObject != null; } }
     }
-}
 
-namespace DevExpress.XtraScheduler.Drawing
-{
-    public class DateNavigatorDayNumberCellInfo
-    {
-        public DateNavigatorDayNumberCellInfo(DateTime date, Rectangle bounds) { Date = date; Bounds = bounds; }
-        public DateTime Date { get; private set; }
-        public Rectangle Bounds { get; private set; }
-    }
-}
+    public enum CalendarHitInfoType { Unknown, Number, NavigationButton, WeekNumberArea, Caption }
 
-namespace DevExpress.XtraScheduler
-{
     public class CustomDrawDayNumberCellEventArgs : EventArgs
     {
         public CustomDrawDayNumberCellEventArgs(Graphics g, DateTime date, Rectangle bounds, AppearanceObject style, bool selected, bool inactive)
@@ -50,9 +42,25 @@ namespace DevExpress.XtraScheduler
     }
     public delegate void CustomDrawDayNumberCellEventHandler(object sender, CustomDrawDayNumberCellEventArgs e);
 
-    /// <summary>A month calendar: a header with the month and arrows over the day cells; a click selects a day.</summary>
-    public class DateNavigator : Control
+}
+
+namespace DevExpress.XtraScheduler.Drawing
+{
+    public class DateNavigatorDayNumberCellInfo
     {
+        public DateNavigatorDayNumberCellInfo(DateTime date, Rectangle bounds) { Date = date; Bounds = bounds; }
+        public DateTime Date { get; private set; }
+        public Rectangle Bounds { get; private set; }
+    }
+}
+
+namespace DevExpress.XtraScheduler
+{
+    /// <summary>A month calendar: a header with the month and arrows over the day cells; a click selects a day.</summary>
+    public class DateNavigator : Control, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
         private DateTime _dateTime = DateTime.Today;
         private DateTime _month = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1);
         private const int HeaderHeight = 22;
@@ -108,7 +116,7 @@ namespace DevExpress.XtraScheduler
             Font font = AppearanceCalendar.Font ?? Font;
             Rectangle header = new Rectangle(0, 0, ClientSize.Width, HeaderHeight);
             g.FillRectangle(SystemBrushes.Control, header);
-            StringFormat center = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
+            StringFormat center = new StringFormat(StringFormatFlags.NoWrap) { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
             g.DrawString("<", font, SystemBrushes.ControlText, new Rectangle(0, 0, 20, HeaderHeight), center);
             g.DrawString(">", font, SystemBrushes.ControlText, new Rectangle(ClientSize.Width - 20, 0, 20, HeaderHeight), center);
             g.DrawString(_month.ToString("MMMM yyyy"), font, SystemBrushes.ControlText, header, center);
@@ -144,8 +152,9 @@ namespace DevExpress.XtraScheduler
             for (int i = 0; i < 42; i++, day = day.AddDays(1))
             {
                 Rectangle r = CellBounds(i);
-                if (r.Contains(pt)) { hi.HitDate = day; hi.HitObject = new DateNavigatorDayNumberCellInfo(day, r); }
+                if (r.Contains(pt)) { hi.HitDate = day; hi.HitObject = new DateNavigatorDayNumberCellInfo(day, r); hi.InfoType = CalendarHitInfoType.Number; }
             }
+            if (pt.Y < HeaderHeight && (pt.X < 20 || pt.X > ClientSize.Width - 20)) hi.InfoType = CalendarHitInfoType.NavigationButton;
             return hi;
         }
 

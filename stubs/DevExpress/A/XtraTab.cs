@@ -77,8 +77,31 @@ namespace DevExpress.XtraTab
         public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
     }
 
-    public class XtraTabControl : TabControl
+    /// <summary>The pages of a tab control, typed as XtraTabPage.</summary>
+    public class XtraTabPageCollection : IEnumerable<XtraTabPage>
     {
+        private readonly TabControl.TabPageCollection _pages;
+        internal XtraTabPageCollection(TabControl.TabPageCollection pages) { _pages = pages; }
+
+        public XtraTabPage this[int index] { get { return (XtraTabPage)_pages[index]; } }
+        public int Count { get { return _pages.Count; } }
+        public void Add(XtraTabPage page) { _pages.Add(page); }
+        public XtraTabPage Add(string text) { XtraTabPage p = new XtraTabPage { Text = text }; _pages.Add(p); return p; }
+        public void AddRange(XtraTabPage[] pages) { _pages.AddRange(pages); }
+        public void Insert(int index, XtraTabPage page) { _pages.Insert(index, page); }
+        public void Remove(XtraTabPage page) { _pages.Remove(page); }
+        public void RemoveAt(int index) { _pages.RemoveAt(index); }
+        public void Clear() { _pages.Clear(); }
+        public int IndexOf(XtraTabPage page) { return _pages.IndexOf(page); }
+        public bool Contains(XtraTabPage page) { return _pages.Contains(page); }
+        public IEnumerator<XtraTabPage> GetEnumerator() { foreach (TabPage p in _pages) yield return (XtraTabPage)p; }
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() { return GetEnumerator(); }
+    }
+
+    public class XtraTabControl : TabControl, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
         private TabPage _lastPage;
         private DefaultBoolean _showTabHeader = DefaultBoolean.Default;
         private TabHeaderLocation _headerLocation;
@@ -95,7 +118,15 @@ namespace DevExpress.XtraTab
         private object _images;
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
 
-        public XtraTabControl() { Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
+        public XtraTabControl()
+        {
+            Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
+            TabPages = new XtraTabPageCollection(base.TabPages);
+        }
+
+        public new XtraTabPageCollection TabPages { get; private set; }
+
+        public void LayoutChanged() { PerformLayout(); Invalidate(); }
 
         private static ImageList ToImageList(object images)
         {
@@ -166,7 +197,7 @@ namespace DevExpress.XtraTab
         {
             BaseTabHitInfo hi = new BaseTabHitInfo();
             for (int i = 0; i < TabCount; i++)
-                if (GetTabRect(i).Contains(pt)) { hi.Page = TabPages[i] as IXtraTabPage; hi.HitTest = XtraTabHitTest.PageHeader; }
+                if (GetTabRect(i).Contains(pt)) { hi.Page = base.TabPages[i] as IXtraTabPage; hi.HitTest = XtraTabHitTest.PageHeader; }
             return hi;
         }
     }
@@ -305,11 +336,24 @@ namespace DevExpress.XtraTabbedMdi
                 active.TextChanged += (s, a) => tp.Text = active.Text;
                 active.FormClosed += (s, a) => RemovePage(page, tp);
                 _strip.Visible = true;
-                _strip.BringToFront();
-                if (active.WindowState != FormWindowState.Maximized) active.WindowState = FormWindowState.Maximized;
+                PlaceStrip();
+                _parent.BeginInvoke((MethodInvoker)(() => { if (!active.IsDisposed) active.WindowState = FormWindowState.Maximized; }));
                 PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
             }
             SetSelected(page);
+        }
+
+        /// <summary>Docks the strip right above the MDI client area: docking runs from the last control to the first,
+        /// so the client area goes first in the form's controls and the strip second.</summary>
+        private void PlaceStrip()
+        {
+            foreach (Control c in _parent.Controls)
+                if (c is MdiClient)
+                {
+                    _parent.Controls.SetChildIndex(c, 0);
+                    _parent.Controls.SetChildIndex(_strip, 1);
+                    return;
+                }
         }
 
         private void RemovePage(XtraMdiTabPage page, TabPage tp)

@@ -44,19 +44,19 @@ namespace SqlServerStandIn
         }
 
         public const string Catalog = "sqlserver_standin";
-        private const string Oid = "(CRC32(CONCAT(TABLE_SCHEMA,'.',TABLE_NAME))&2147483647)";
+        private const string Oid = "(CRC32(UPPER(CONCAT(TABLE_SCHEMA,'.',TABLE_NAME)))&2147483647)";
         private const string SysDbs = "('mysql','information_schema','performance_schema','sys','" + Catalog + "')";
 
         private static readonly Dictionary<string, string> Views = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase)
         {
             { "INFORMATION_SCHEMA.TABLES", "SELECT TABLE_SCHEMA AS TABLE_CATALOG,'dbo' AS TABLE_SCHEMA,TABLE_NAME,CASE TABLE_TYPE WHEN 'VIEW' THEN 'VIEW' ELSE 'BASE TABLE' END AS TABLE_TYPE FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE()" },
             { "INFORMATION_SCHEMA.COLUMNS", "SELECT TABLE_SCHEMA AS TABLE_CATALOG,'dbo' AS TABLE_SCHEMA,TABLE_NAME,COLUMN_NAME,ORDINAL_POSITION,COLUMN_DEFAULT,IS_NULLABLE,COALESCE(NULLIF(COLUMN_COMMENT,''),DATA_TYPE) AS DATA_TYPE,CHARACTER_MAXIMUM_LENGTH,CHARACTER_OCTET_LENGTH,NUMERIC_PRECISION,NUMERIC_SCALE,DATETIME_PRECISION,CHARACTER_SET_NAME,COLLATION_NAME FROM information_schema.COLUMNS WHERE TABLE_SCHEMA=DATABASE()" },
-            { "sys.objects", "SELECT TABLE_NAME AS name," + Oid + " AS object_id,1 AS schema_id,0 AS parent_object_id,CASE TABLE_TYPE WHEN 'VIEW' THEN 'V ' ELSE 'U ' END AS type,CASE TABLE_TYPE WHEN 'VIEW' THEN 'VIEW' ELSE 'USER_TABLE' END AS type_desc,CREATE_TIME AS create_date,COALESCE(UPDATE_TIME,CREATE_TIME) AS modify_date FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() UNION ALL SELECT ROUTINE_NAME,CRC32(CONCAT(ROUTINE_SCHEMA,'.',ROUTINE_NAME))&2147483647,1,0,CASE ROUTINE_TYPE WHEN 'FUNCTION' THEN 'FN' ELSE 'P ' END,CASE ROUTINE_TYPE WHEN 'FUNCTION' THEN 'SQL_SCALAR_FUNCTION' ELSE 'SQL_STORED_PROCEDURE' END,CREATED,LAST_ALTERED FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA=DATABASE()" },
-            { "sysobjects", "SELECT TABLE_NAME AS name," + Oid + " AS id,CASE TABLE_TYPE WHEN 'VIEW' THEN 'V ' ELSE 'U ' END AS xtype,CASE TABLE_TYPE WHEN 'VIEW' THEN 'V ' ELSE 'U ' END AS type,1 AS uid,0 AS parent_obj,CREATE_TIME AS crdate FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() UNION ALL SELECT ROUTINE_NAME,CRC32(CONCAT(ROUTINE_SCHEMA,'.',ROUTINE_NAME))&2147483647,CASE ROUTINE_TYPE WHEN 'FUNCTION' THEN 'FN' ELSE 'P ' END,CASE ROUTINE_TYPE WHEN 'FUNCTION' THEN 'FN' ELSE 'P ' END,1,0,CREATED FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA=DATABASE()" },
+            { "sys.objects", "SELECT TABLE_NAME AS name," + Oid + " AS object_id,1 AS schema_id,0 AS parent_object_id,CASE TABLE_TYPE WHEN 'VIEW' THEN 'V ' ELSE 'U ' END AS type,CASE TABLE_TYPE WHEN 'VIEW' THEN 'VIEW' ELSE 'USER_TABLE' END AS type_desc,CREATE_TIME AS create_date,COALESCE(UPDATE_TIME,CREATE_TIME) AS modify_date FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() UNION ALL SELECT ROUTINE_NAME,CRC32(UPPER(CONCAT(ROUTINE_SCHEMA,'.',ROUTINE_NAME)))&2147483647,1,0,CASE ROUTINE_TYPE WHEN 'FUNCTION' THEN 'FN' ELSE 'P ' END,CASE ROUTINE_TYPE WHEN 'FUNCTION' THEN 'SQL_SCALAR_FUNCTION' ELSE 'SQL_STORED_PROCEDURE' END,CREATED,LAST_ALTERED FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA=DATABASE()" },
+            { "sysobjects", "SELECT TABLE_NAME AS name," + Oid + " AS id,CASE TABLE_TYPE WHEN 'VIEW' THEN 'V ' ELSE 'U ' END AS xtype,CASE TABLE_TYPE WHEN 'VIEW' THEN 'V ' ELSE 'U ' END AS type,1 AS uid,0 AS parent_obj,CREATE_TIME AS crdate FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() UNION ALL SELECT ROUTINE_NAME,CRC32(UPPER(CONCAT(ROUTINE_SCHEMA,'.',ROUTINE_NAME)))&2147483647,CASE ROUTINE_TYPE WHEN 'FUNCTION' THEN 'FN' ELSE 'P ' END,CASE ROUTINE_TYPE WHEN 'FUNCTION' THEN 'FN' ELSE 'P ' END,1,0,CREATED FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA=DATABASE()" },
             { "sys.tables", "SELECT TABLE_NAME AS name," + Oid + " AS object_id,1 AS schema_id,'U ' AS type,'USER_TABLE' AS type_desc,CREATE_TIME AS create_date,COALESCE(UPDATE_TIME,CREATE_TIME) AS modify_date FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() AND TABLE_TYPE='BASE TABLE'" },
             { "sys.views", "SELECT TABLE_NAME AS name," + Oid + " AS object_id,1 AS schema_id,'V ' AS type,'VIEW' AS type_desc FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() AND TABLE_TYPE='VIEW'" },
             { "sys.databases", "SELECT SCHEMA_NAME AS name,CRC32(SCHEMA_NAME)&32767 AS database_id,DEFAULT_COLLATION_NAME AS collation_name,0 AS state,'ONLINE' AS state_desc FROM information_schema.SCHEMATA WHERE SCHEMA_NAME NOT IN " + SysDbs },
-            { "sysdatabases", "SELECT SCHEMA_NAME AS name,CRC32(SCHEMA_NAME)&32767 AS dbid FROM information_schema.SCHEMATA WHERE SCHEMA_NAME NOT IN " + SysDbs },
+            { "sysdatabases", "SELECT SCHEMA_NAME AS name,CRC32(SCHEMA_NAME)&32767 AS dbid,CAST(NULL AS DATETIME) AS crdate FROM information_schema.SCHEMATA WHERE SCHEMA_NAME NOT IN " + SysDbs },
             { "sys.indexes", "SELECT " + Oid + " AS object_id,INDEX_NAME AS name,MIN(CASE WHEN INDEX_NAME='PRIMARY' THEN 1 ELSE 2 END) AS index_id,MIN(CASE WHEN NON_UNIQUE=0 THEN 1 ELSE 0 END) AS is_unique,MIN(CASE WHEN INDEX_NAME='PRIMARY' THEN 1 ELSE 0 END) AS is_primary_key,COALESCE((SELECT o.ignore_dup_key FROM " + Catalog + ".index_options o WHERE o.db=TABLE_SCHEMA AND o.tbl=TABLE_NAME AND o.idx=INDEX_NAME),0) AS ignore_dup_key FROM information_schema.STATISTICS WHERE TABLE_SCHEMA=DATABASE() AND INDEX_NAME NOT LIKE 'identity\\_\\_%' GROUP BY TABLE_SCHEMA,TABLE_NAME,INDEX_NAME" },
         };
 
@@ -382,7 +382,7 @@ namespace SqlServerStandIn
                 case "BEGIN":
                 case "COMMIT":
                 case "ROLLBACK":
-                    return true;
+                    return prev != "WITH";
                 default:
                     return true;
             }
@@ -412,6 +412,12 @@ namespace SqlServerStandIn
             {
                 st.Sql = null;
                 st.ErrorNumber = e.Number;
+                st.ErrorText = e.Message;
+            }
+            catch (MySqlException e)
+            {
+                st.Sql = null;
+                st.ErrorNumber = MapError(e.Number);
                 st.ErrorText = e.Message;
             }
         }
@@ -446,7 +452,12 @@ namespace SqlServerStandIn
                     if (w1 == "INDEX") { return DropIndex(s); }
                     if (w1 == "TABLE" || w1 == "VIEW" || w1 == "DATABASE" || w1 == "FUNCTION")
                     {
-                        if (w1 == "DATABASE") { return "DROP DATABASE " + Quote(s[2].V); }
+                        if (w1 == "DATABASE")
+                        {
+                            string db = s[2].V;
+                            st.AfterRun = () => ForgetDatabase(db);
+                            return "DROP DATABASE " + Quote(db);
+                        }
                         return Emit(General(s));
                     }
                     throw NoCounterpart(s);
@@ -462,6 +473,14 @@ namespace SqlServerStandIn
                     }
                     return Emit(General(s));
                 case "SELECT":
+                    if (s.Count > 2 && s[1].Kind == K.Var && s[2].Is("=") && !s.Any(x => x.Is("FROM")))
+                    {
+                        // SELECT @a = x, @b = y sets variables and gives no rows.
+                        return "SET " + Emit(General(Slice(s, 1, s.Count)));
+                    }
+                    return Emit(General(s));
+                case "DECLARE":
+                    return Declare(s);
                 case "UPDATE":
                 case "TRUNCATE":
                     return Emit(General(s));
@@ -478,9 +497,10 @@ namespace SqlServerStandIn
                     {
                         return s[4].V.ToUpperInvariant();
                     }
-                    throw NoCounterpart(s);
+                    return IfStatement(s, st);
                 case "EXEC":
                 case "EXECUTE":
+                    if (Upper(s, 1) == "SP_EXECUTESQL") { return ExecuteSql(s, st); }
                     throw new TSqlException(2812, "Could not find stored procedure '" + (s.Count > 1 ? string.Join("", s.Skip(1).TakeWhile(x => x.IsName || x.Is(".")).Select(x => x.V)) : "") + "'.");
                 default:
                     if (s[0].Kind == K.Word && !Starters.Contains(s[0].V) && w0 != "DECLARE" && w0 != "WHILE" && w0 != "DBCC" && w0 != "BACKUP" && w0 != "RESTORE")
@@ -489,6 +509,58 @@ namespace SqlServerStandIn
                     }
                     throw NoCounterpart(s);
             }
+        }
+
+        /// <summary>IF condition statement [ELSE statement]: the condition is asked of MariaDB, then one branch runs.</summary>
+        private string IfStatement(List<Tok> s, Stmt st)
+        {
+            int depth = 0, thenAt = -1, elseAt = -1;
+            for (int i = 1; i < s.Count; i++)
+            {
+                if (s[i].Is("(")) { depth++; }
+                else if (s[i].Is(")")) { depth--; }
+                else if (depth == 0 && s[i].Kind == K.Word)
+                {
+                    if (thenAt < 0 && Starters.Contains(s[i].V) && !s[i].Is("BEGIN")) { thenAt = i; }
+                    else if (thenAt > 0 && s[i].Is("ELSE")) { elseAt = i; break; }
+                }
+            }
+            if (thenAt < 0) { throw NoCounterpart(s); }
+            object v = Scalar("SELECT CASE WHEN " + Emit(General(Slice(s, 1, thenAt))) + " THEN 1 ELSE 0 END");
+            if (Convert.ToInt32(v) == 1) { return Statement(Slice(s, thenAt, elseAt < 0 ? s.Count : elseAt), st); }
+            return elseAt < 0 ? null : Statement(Slice(s, elseAt + 1, s.Count), st);
+        }
+
+        /// <summary>EXEC sp_executesql N'statement', N'declarations', @a=value...: the statement with its values.</summary>
+        private string ExecuteSql(List<Tok> s, Stmt st)
+        {
+            List<List<Tok>> args = SplitTop(Slice(s, 2, s.Count), ",");
+            if (args.Count == 0 || args[0].Count != 1 || args[0][0].Kind != K.Str) { throw NoCounterpart(s); }
+            var values = new Dictionary<string, Tok>(StringComparer.OrdinalIgnoreCase);
+            for (int i = 2; i < args.Count; i++)
+            {
+                if (args[i].Count == 3 && args[i][0].Kind == K.Var && args[i][1].Is("=")) { values[args[i][0].V] = args[i][2]; }
+            }
+            List<Tok> inner = Tokenize(args[0][0].V);
+            for (int i = 0; i < inner.Count; i++)
+            {
+                Tok v;
+                if (inner[i].Kind == K.Var && values.TryGetValue(inner[i].V, out v)) { inner[i] = new Tok(v.Kind, v.V, inner[i].Sp); }
+            }
+            return Statement(inner, st);
+        }
+
+        /// <summary>DECLARE @a [AS] type [= value], ...: MariaDB's user variables, NULL unless given.</summary>
+        private string Declare(List<Tok> s)
+        {
+            var sets = new List<string>();
+            foreach (List<Tok> d in SplitTop(Slice(s, 1, s.Count), ","))
+            {
+                if (d.Count < 2 || d[0].Kind != K.Var || d.Any(x => x.Is("CURSOR") || x.Is("TABLE"))) { throw NoCounterpart(s); }
+                int eq = d.FindIndex(x => x.Is("="));
+                sets.Add(d[0].V + "=" + (eq < 0 ? "NULL" : Emit(General(Slice(d, eq + 1, d.Count)))));
+            }
+            return "SET " + string.Join(", ", sets);
         }
 
         private string SetStatement(List<Tok> s, Stmt st)
@@ -563,6 +635,7 @@ namespace SqlServerStandIn
                 if (!s[i].Is("AS")) { throw new TSqlException(102, "Incorrect syntax near '" + s[i].V + "'."); }
                 return "CREATE VIEW " + name + " AS " + Emit(General(Slice(s, i + 1, s.Count)));
             }
+            if (w == "FUNCTION") { return CreateFunction(s); }
             if (w == "SCHEMA")
             {
                 return "INSERT INTO " + Catalog + ".schemas(db,name) VALUES (DATABASE()," + Lit(s[2].V) + ")";
@@ -592,6 +665,90 @@ namespace SqlServerStandIn
                 return sql;
             }
             throw NoCounterpart(s);
+        }
+
+        /// <summary>A scalar function whose body is one RETURN expression.</summary>
+        private string CreateFunction(List<Tok> s)
+        {
+            while (s.Count > 0 && s[s.Count - 1].Is(";")) { s = Slice(s, 0, s.Count - 1); }
+            int i = 2;
+            string name = ObjectName(s, ref i);
+            if (i >= s.Count || !s[i].Is("(")) { throw NoCounterpart(s); }
+            int close = Close(s, i);
+            var pars = new List<string>();
+            var names = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            foreach (List<Tok> p in SplitTop(Slice(s, i + 1, close), ","))
+            {
+                if (p.Count == 0) { continue; }
+                if (p[0].Kind != K.Var) { throw NoCounterpart(s); }
+                int j = p.Count > 1 && p[1].Is("AS") ? 2 : 1;
+                string tsql;
+                string type = ColumnType(p, ref j, out tsql);
+                names[p[0].V] = p[0].V.Substring(1);
+                pars.Add(Quote(p[0].V.Substring(1)) + " " + type);
+            }
+            i = close + 1;
+            if (!s[i].Is("RETURNS")) { throw NoCounterpart(s); }
+            i++;
+            string rtsql;
+            string rtype = ColumnType(s, ref i, out rtsql);
+            if (i < s.Count && s[i].Is("AS")) { i++; }
+            if (i + 1 >= s.Count || !s[i].Is("BEGIN") || !s[i + 1].Is("RETURN") || !s[s.Count - 1].Is("END")) { throw NoCounterpart(s); }
+            List<Tok> body = Slice(s, i + 2, s.Count - 1);
+            while (body.Count > 0 && body[body.Count - 1].Is(";")) { body = Slice(body, 0, body.Count - 1); }
+            foreach (Tok t in body)
+            {
+                string n;
+                if (t.Kind == K.Var && names.TryGetValue(t.V, out n)) { t.Kind = K.QId; t.V = n; }
+            }
+            return "CREATE FUNCTION " + name + "(" + string.Join(", ", pars) + ") RETURNS " + rtype + " DETERMINISTIC RETURN " + Emit(General(body));
+        }
+
+        /// <summary>
+        /// MariaDB computes no column through a stored function: the call is replaced by the
+        /// function's own expression, with the server name as it is now. Null when expr is no such call.
+        /// </summary>
+        private string InlineFunction(List<Tok> expr, out string type)
+        {
+            type = null;
+            while (expr.Count > 2 && expr[0].Is("(") && Close(expr, 0) == expr.Count - 1) { expr = Slice(expr, 1, expr.Count - 1); }
+            int i = 0;
+            if (expr.Count > 2 && expr[0].IsName && expr[0].V.Equals("dbo", StringComparison.OrdinalIgnoreCase) && expr[1].Is(".")) { i = 2; }
+            if (i + 1 >= expr.Count || !expr[i].IsName || !expr[i + 1].Is("(") || Close(expr, i + 1) != expr.Count - 1) { return null; }
+            string fn = expr[i].V;
+            string def = null;
+            using (var c = new MySqlCommand("SELECT ROUTINE_DEFINITION, DTD_IDENTIFIER FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA=DATABASE() AND ROUTINE_TYPE='FUNCTION' AND ROUTINE_NAME=@n", _db))
+            {
+                c.Parameters.AddWithValue("@n", fn);
+                using (var r = c.ExecuteReader())
+                {
+                    if (!r.Read()) { return null; }
+                    def = r.GetString(0);
+                    type = r.GetString(1);
+                }
+            }
+            var pnames = new List<string>();
+            using (var c = new MySqlCommand("SELECT PARAMETER_NAME FROM information_schema.PARAMETERS WHERE SPECIFIC_SCHEMA=DATABASE() AND SPECIFIC_NAME=@n AND ORDINAL_POSITION>0 ORDER BY ORDINAL_POSITION", _db))
+            {
+                c.Parameters.AddWithValue("@n", fn);
+                using (var r = c.ExecuteReader())
+                {
+                    while (r.Read()) { pnames.Add(r.GetString(0)); }
+                }
+            }
+            List<List<Tok>> args = SplitTop(Slice(expr, i + 2, expr.Count - 1), ",");
+            string host = Convert.ToString(Scalar("SELECT @@hostname"));
+            List<Tok> body = Tokenize(def);
+            if (body.Count > 0 && body[0].Is("RETURN")) { body.RemoveAt(0); }
+            var o = new List<Tok>();
+            foreach (Tok t in body)
+            {
+                int k = t.IsName ? pnames.FindIndex(n => n.Equals(t.V, StringComparison.OrdinalIgnoreCase)) : -1;
+                if (k >= 0 && k < args.Count) { o.Add(Raw("(" + Emit(General(args[k])) + ")")); }
+                else if (t.Kind == K.Var && t.V.Equals("@@hostname", StringComparison.OrdinalIgnoreCase)) { o.Add(new Tok(K.Str, host, t.Sp)); }
+                else { o.Add(t); }
+            }
+            return Emit(o);
         }
 
         private void SetIgnoreDup(string table, string index, bool on)
@@ -653,6 +810,9 @@ namespace SqlServerStandIn
             if (item.Count > 1 && item[1].Is("AS"))
             {
                 // Computed column: MariaDB needs a type; strings when the expression holds text.
+                string ftype;
+                string inlined = InlineFunction(Slice(item, 2, item.Count), out ftype);
+                if (inlined != null) { return Quote(col) + " " + ftype + " AS (" + inlined + ") VIRTUAL"; }
                 List<Tok> expr = General(Slice(item, 2, item.Count));
                 string e = Emit(expr);
                 string type = expr.Any(x => x.Kind == K.Str) ? "VARCHAR(4000)" : "BIGINT";
@@ -830,14 +990,114 @@ namespace SqlServerStandIn
         {
             string db = s.Count > 2 ? s[2].V : "";
             string rest = Emit(Slice(s, 3, s.Count)).ToUpperInvariant();
+            object n = Scalar("SELECT COUNT(*) FROM information_schema.SCHEMATA WHERE SCHEMA_NAME=" + Lit(db));
+            if (Convert.ToInt32(n) == 0) { throw new TSqlException(5011, "User does not have permission to alter database '" + db + "', the database does not exist, or the database is not in a state that allows access checks."); }
+            Match rename = Regex.Match(Emit(Slice(s, 3, s.Count)), @"^MODIFY\s+NAME\s*=\s*`(.+)`$", RegexOptions.IgnoreCase);
+            if (rename.Success)
+            {
+                RenameDatabase(db, rename.Groups[1].Value.Replace("``", "`"));
+                return null;
+            }
             if (Regex.IsMatch(rest, @"^SET\s+AUTO_CLOSE\s+OFF$"))
             {
-                // A MariaDB database never closes itself: only check that it is there.
-                object n = Scalar("SELECT COUNT(*) FROM information_schema.SCHEMATA WHERE SCHEMA_NAME=" + Lit(db));
-                if (Convert.ToInt32(n) == 0) { throw new TSqlException(5011, "User does not have permission to alter database '" + db + "', the database does not exist, or the database is not in a state that allows access checks."); }
+                // A MariaDB database never closes itself.
+                return null;
+            }
+            if (Regex.IsMatch(rest, @"^SET\s+SINGLE_USER(\s+WITH\s+ROLLBACK\s+IMMEDIATE)?$"))
+            {
+                // MariaDB has no single-user mode: the other sessions in the database are ended,
+                // as ROLLBACK IMMEDIATE does.
+                var ids = new List<long>();
+                using (var c = new MySqlCommand("SELECT ID FROM information_schema.PROCESSLIST WHERE DB=" + Lit(db) + " AND ID<>CONNECTION_ID()", _db))
+                using (var r = c.ExecuteReader())
+                {
+                    while (r.Read()) { ids.Add(Convert.ToInt64(r.GetValue(0))); }
+                }
+                foreach (long id in ids)
+                {
+                    try { Exec("KILL CONNECTION " + id); }
+                    catch (MySqlException) { }
+                }
                 return null;
             }
             throw NoCounterpart(s);
+        }
+
+        /// <summary>
+        /// MariaDB renames no database: the tables move to a new one, views and functions are made
+        /// again there, and the old database is dropped.
+        /// </summary>
+        private void RenameDatabase(string from, string to)
+        {
+            if (Convert.ToInt32(Scalar("SELECT COUNT(*) FROM information_schema.SCHEMATA WHERE SCHEMA_NAME=" + Lit(to))) > 0)
+            {
+                throw new TSqlException(1801, "Database '" + to + "' already exists. Choose a different database name.");
+            }
+            var tables = new List<string>();
+            var views = new List<string[]>();
+            var functions = new List<string>();
+            using (var c = new MySqlCommand("SELECT TABLE_NAME, TABLE_TYPE FROM information_schema.TABLES WHERE TABLE_SCHEMA=" + Lit(from), _db))
+            using (var r = c.ExecuteReader())
+            {
+                while (r.Read())
+                {
+                    if (r.GetString(1) == "VIEW") { views.Add(new[] { r.GetString(0), null }); }
+                    else { tables.Add(r.GetString(0)); }
+                }
+            }
+            foreach (string[] v in views)
+            {
+                v[1] = Convert.ToString(Scalar("SELECT VIEW_DEFINITION FROM information_schema.VIEWS WHERE TABLE_SCHEMA=" + Lit(from) + " AND TABLE_NAME=" + Lit(v[0])));
+            }
+            using (var c = new MySqlCommand("SELECT ROUTINE_NAME FROM information_schema.ROUTINES WHERE ROUTINE_SCHEMA=" + Lit(from) + " AND ROUTINE_TYPE='FUNCTION'", _db))
+            using (var r = c.ExecuteReader())
+            {
+                while (r.Read()) { functions.Add(r.GetString(0)); }
+            }
+            var create = new List<string>();
+            foreach (string f in functions)
+            {
+                using (var c = new MySqlCommand("SHOW CREATE FUNCTION " + Quote(from) + "." + Quote(f), _db))
+                using (var r = c.ExecuteReader())
+                {
+                    if (r.Read()) { create.Add(r.GetString(2)); }
+                }
+            }
+            string current = CurrentDatabase();
+            Exec("CREATE DATABASE " + Quote(to));
+            Exec("USE " + Quote(to));
+            foreach (string f in create) { Exec(f); }
+            if (tables.Count > 0)
+            {
+                Exec("RENAME TABLE " + string.Join(", ", tables.Select(t => Quote(from) + "." + Quote(t) + " TO " + Quote(to) + "." + Quote(t))));
+            }
+            // Views may stand on views: make them again until none is left or none succeeds.
+            var left = new List<string[]>(views);
+            while (left.Count > 0)
+            {
+                var failed = new List<string[]>();
+                foreach (string[] v in left)
+                {
+                    try { Exec("CREATE VIEW " + Quote(v[0]) + " AS " + v[1].Replace(Quote(from) + ".", Quote(to) + ".")); }
+                    catch (MySqlException) { failed.Add(v); }
+                }
+                if (failed.Count == left.Count) { break; }
+                left = failed;
+            }
+            ForgetDatabase(to);
+            Exec("UPDATE " + Catalog + ".schemas SET db=" + Lit(to) + " WHERE db=" + Lit(from));
+            Exec("UPDATE " + Catalog + ".index_options SET db=" + Lit(to) + " WHERE db=" + Lit(from));
+            Exec("DROP DATABASE " + Quote(from));
+            Exec("USE " + Quote(current == from ? to : current));
+            _tables = null;
+        }
+
+        private void ForgetDatabase(string db)
+        {
+            Exec("DELETE FROM " + Catalog + ".schemas WHERE db=" + Lit(db));
+            Exec("DELETE FROM " + Catalog + ".index_options WHERE db=" + Lit(db));
+            _tables = null;
+            _ignoreDup.Clear();
         }
 
         private string AlterIndex(List<Tok> s, Stmt st)
@@ -849,9 +1109,10 @@ namespace SqlServerStandIn
             string table = TableRef(s, ref i).Trim('`');
             Match m = Regex.Match(Emit(Slice(s, i, s.Count)), @"^SET\s*\(\s*IGNORE_DUP_KEY\s*=\s*(ON|OFF)\s*\)$", RegexOptions.IgnoreCase);
             if (!m.Success) { throw NoCounterpart(s); }
-            bool on = m.Groups[1].Value.ToUpperInvariant() == "ON";
-            st.AfterRun = () => { SetIgnoreDup(table, idx, on); };
-            return "SELECT INDEX_NAME FROM information_schema.STATISTICS WHERE TABLE_SCHEMA=DATABASE() AND TABLE_NAME=" + Lit(table) + " AND INDEX_NAME=" + Lit(idx) + " AND 1=0";
+            string on = m.Groups[1].Value.ToUpperInvariant() == "ON" ? "1" : "0";
+            st.AfterRun = () => { _ignoreDup.Clear(); };
+            return "REPLACE INTO " + Catalog + ".index_options(db,tbl,idx,ignore_dup_key) SELECT DISTINCT TABLE_SCHEMA,TABLE_NAME,INDEX_NAME," + on +
+                " FROM information_schema.STATISTICS WHERE TABLE_SCHEMA=DATABASE() AND TABLE_NAME=" + Lit(table) + " AND INDEX_NAME=" + Lit(idx);
         }
 
         private string DropIndex(List<Tok> s)
@@ -908,11 +1169,11 @@ namespace SqlServerStandIn
                     if (fromPos)
                     {
                         bool hasAlias = next < s.Count && (s[next].Is("AS") || (s[next].IsName && !Keywords.Contains(s[next].V)));
-                        o.Add(Raw("(" + Views[view] + ")" + (hasAlias ? "" : " AS " + alias)));
+                        o.Add(Raw("(" + Views[view] + ")" + (hasAlias ? "" : " AS " + Quote(alias))));
                     }
                     else
                     {
-                        o.Add(new Tok(K.Word, alias, x.Sp));
+                        o.Add(new Tok(K.QId, alias, x.Sp));
                     }
                     i = next - 1;
                     continue;
@@ -960,6 +1221,12 @@ namespace SqlServerStandIn
                     i = close;
                     continue;
                 }
+                // "a, *": MariaDB takes * after other columns only as table.*
+                if (x.Is("*") && prev != null && prev.Is(","))
+                {
+                    string alias = FromAlias(s, i);
+                    if (alias != null) { o.Add(new Tok(K.QId, alias, x.Sp)); o.Add(new Tok(K.Op, ".", false)); o.Add(new Tok(K.Op, "*", false)); continue; }
+                }
                 // LIKE with a [..] class becomes REGEXP.
                 if (x.Is("LIKE") && i + 1 < s.Count && s[i + 1].Kind == K.Str && s[i + 1].V.Contains("["))
                 {
@@ -993,6 +1260,38 @@ namespace SqlServerStandIn
             return o;
         }
 
+        /// <summary>The name that stands for the single table after the FROM that follows position i.</summary>
+        private static string FromAlias(List<Tok> s, int i)
+        {
+            int depth = 0;
+            for (int k = i; k < s.Count; k++)
+            {
+                if (s[k].Is("(")) { depth++; }
+                else if (s[k].Is(")")) { depth--; }
+                else if (depth == 0 && s[k].Is("FROM"))
+                {
+                    string view;
+                    int used = CatalogView(s, k + 1, out view);
+                    int next = k + 1;
+                    string name = null;
+                    if (used > 0) { name = view.Substring(view.LastIndexOf('.') + 1); next += used; }
+                    else
+                    {
+                        while (next < s.Count && s[next].IsName)
+                        {
+                            name = s[next].V;
+                            next++;
+                            if (next < s.Count && s[next].Is(".")) { next++; } else { break; }
+                        }
+                    }
+                    if (next < s.Count && s[next].Is("AS")) { next++; }
+                    if (next < s.Count && s[next].IsName && !Keywords.Contains(s[next].V)) { name = s[next].V; }
+                    return name;
+                }
+            }
+            return null;
+        }
+
         private static int CatalogView(List<Tok> s, int i, out string view)
         {
             view = null;
@@ -1009,6 +1308,10 @@ namespace SqlServerStandIn
             int n = parts.Count;
             string last = parts[n - 1];
             string two = n >= 2 ? parts[n - 2] + "." + last : null;
+            if (two != null && parts[n - 2].Equals("sys", StringComparison.OrdinalIgnoreCase) && !Views.ContainsKey(two))
+            {
+                throw new TSqlException(208, "Invalid object name '" + two + "'.");
+            }
             if (two != null && Views.ContainsKey(two) && !two.StartsWith("dbo", StringComparison.OrdinalIgnoreCase))
             {
                 view = Views.Keys.First(v => v.Equals(two, StringComparison.OrdinalIgnoreCase));
@@ -1097,14 +1400,14 @@ namespace SqlServerStandIn
                 case "DATEADD":
                     {
                         string p = Part(rawArgs[0]);
-                        if (p == "MILLISECOND") { return R("DATE_ADD(" + arg(2) + ", INTERVAL (" + arg(1) + ")*1000 MICROSECOND)"); }
-                        return R("DATE_ADD(" + arg(2) + ", INTERVAL (" + arg(1) + ") " + p + ")");
+                        if (p == "MILLISECOND") { return R("DATE_ADD(" + DateArg(rawArgs[2]) + ", INTERVAL (" + arg(1) + ")*1000 MICROSECOND)"); }
+                        return R("DATE_ADD(" + DateArg(rawArgs[2]) + ", INTERVAL (" + arg(1) + ") " + p + ")");
                     }
                 case "DATEDIFF":
                     {
                         string p = Part(rawArgs[0]);
-                        if (p == "MILLISECOND") { return R("(TIMESTAMPDIFF(MICROSECOND," + arg(1) + "," + arg(2) + ") DIV 1000)"); }
-                        return R("TIMESTAMPDIFF(" + p + "," + arg(1) + "," + arg(2) + ")");
+                        if (p == "MILLISECOND") { return R("(TIMESTAMPDIFF(MICROSECOND," + DateArg(rawArgs[1]) + "," + DateArg(rawArgs[2]) + ") DIV 1000)"); }
+                        return R("TIMESTAMPDIFF(" + p + "," + DateArg(rawArgs[1]) + "," + DateArg(rawArgs[2]) + ")");
                     }
                 case "DATEPART":
                     {
@@ -1113,7 +1416,8 @@ namespace SqlServerStandIn
                         return R("EXTRACT(" + p + " FROM " + arg(1) + ")");
                     }
                 case "OBJECT_ID":
-                    return R("(SELECT " + Oid + " FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() AND TABLE_NAME=" + NamePart(rawArgs[0]) + ")");
+                    // The same number as object_id in the catalog views (a hash of database and name).
+                    return R("(CRC32(UPPER(CONCAT(DATABASE(),'.'," + NamePart(rawArgs[0]) + ")))&2147483647)");
                 case "IDENT_CURRENT":
                     return R("(SELECT AUTO_INCREMENT-1 FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() AND TABLE_NAME=" + NamePart(rawArgs[0]) + ")");
                 case "SCHEMA_ID":
@@ -1132,9 +1436,10 @@ namespace SqlServerStandIn
                 case "COLUMNPROPERTY":
                     {
                         string p = rawArgs[2].Count == 1 ? rawArgs[2][0].V.ToLowerInvariant() : "";
-                        string cond = p == "iscomputed" ? "c.IS_GENERATED='ALWAYS'" : p == "isidentity" ? "c.EXTRA LIKE '%auto_increment%'" : null;
+                        string cond = p == "iscomputed" ? "cp.g_='ALWAYS'" : p == "isidentity" ? "cp.x_ LIKE '%auto_increment%'" : null;
                         if (cond == null) { return R("NULL"); }
-                        return R("(SELECT COUNT(*) FROM information_schema.COLUMNS c WHERE c.TABLE_SCHEMA=DATABASE() AND (CRC32(CONCAT(c.TABLE_SCHEMA,'.',c.TABLE_NAME))&2147483647)=(" + arg(0) + ") AND c.COLUMN_NAME=(" + arg(1) + ") AND " + cond + ")");
+                        // Renamed columns, so that the arguments still name the outer query's columns.
+                        return R("(SELECT COUNT(*) FROM (SELECT TABLE_SCHEMA AS s_,TABLE_NAME AS t_,COLUMN_NAME AS c_,IS_GENERATED AS g_,EXTRA AS x_ FROM information_schema.COLUMNS WHERE TABLE_SCHEMA=DATABASE()) cp WHERE (CRC32(UPPER(CONCAT(cp.s_,'.',cp.t_)))&2147483647)=(" + arg(0) + ") AND cp.c_=(" + arg(1) + ") AND " + cond + ")");
                     }
                 case "CAST":
                     {
@@ -1146,6 +1451,11 @@ namespace SqlServerStandIn
                         if ((tsql == "datetime2" || tsql == "datetime") && e.Count == 1 && e[0].Kind == K.Num && e[0].V.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
                         {
                             return R(Lit(BinaryDate(e[0].V, tsql).ToString("yyyy-MM-dd HH:mm:ss.fffffff", CultureInfo.InvariantCulture)));
+                        }
+                        if (tsql == "smalldatetime")
+                        {
+                            // smalldatetime keeps the nearest minute.
+                            return R("CAST(DATE_FORMAT(DATE_ADD(" + Emit(General(e)) + ", INTERVAL 30 SECOND),'%Y-%m-%d %H:%i:00') AS DATETIME)");
                         }
                         string ignored;
                         int j = k;
@@ -1168,15 +1478,25 @@ namespace SqlServerStandIn
 
         private static List<Tok> R(string s) { return new List<Tok> { Raw(s) }; }
 
+        /// <summary>A number where T-SQL takes a date counts days from 1900-01-01.</summary>
+        private string DateArg(List<Tok> a)
+        {
+            int days;
+            if (a.Count == 1 && a[0].Kind == K.Num && int.TryParse(a[0].V, out days))
+            {
+                return "CAST(" + Lit(new DateTime(1900, 1, 1).AddDays(days).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture)) + " AS DATETIME)";
+            }
+            return Emit(General(a));
+        }
+
         /// <summary>The bare object name of an OBJECT_ID argument ('db.[dbo].[name]' gives name).</summary>
         private string NamePart(List<Tok> a)
         {
             if (a.Count == 1 && a[0].Kind == K.Str)
             {
-                string n = a[0].V;
-                int dot = n.LastIndexOf('.');
-                n = n.Substring(dot + 1).Trim('[', ']');
-                return Lit(n);
+                // The last part of a name like db.[dbo].[a.b]; the brackets may hold dots.
+                List<Tok> parts = Tokenize(a[0].V).Where(t => t.IsName).ToList();
+                return Lit(parts.Count > 0 ? parts[parts.Count - 1].V : a[0].V);
             }
             return "REPLACE(REPLACE(SUBSTRING_INDEX(" + Emit(General(a)) + ",'.',-1),'[',''),']','')";
         }
@@ -1215,6 +1535,19 @@ namespace SqlServerStandIn
                     int c = Close(o, i);
                     u = Slice(o, i, c + 1);
                     i = c;
+                }
+                else if (o[i].Is("CASE"))
+                {
+                    int depth = 0, e = i;
+                    for (; e < o.Count; e++)
+                    {
+                        if (o[e].Is("CASE")) { depth++; }
+                        else if (o[e].Is("END") && --depth == 0) { break; }
+                    }
+                    u = new List<Tok> { o[i] };
+                    u.AddRange(Concat(Slice(o, i + 1, e)));
+                    if (e < o.Count) { u.Add(o[e]); }
+                    i = e;
                 }
                 else if (o[i].IsName || o[i].Kind == K.Raw)
                 {

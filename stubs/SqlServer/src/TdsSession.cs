@@ -221,7 +221,8 @@ namespace SqlServerStandIn
                 _db = new MySqlConnection(csb.ConnectionString);
                 _db.Open();
                 _tr = new TSqlTranslator(_db);
-                if (database != "" && !_tr.UseDatabase(database))
+                // Without a database the login's default one is master, as on SQL Server.
+                if (!_tr.UseDatabase(database == "" ? "master" : database) && database != "")
                 {
                     Error(4060, "Cannot open database \"" + database + "\" requested by the login. The login failed.");
                     Done(0xFD, 0x02, 0, 0);
@@ -349,12 +350,18 @@ namespace SqlServerStandIn
                             } while (r.NextResult());
                             if (!any)
                             {
+                                // Only INSERT, UPDATE and DELETE report a row count, as on SQL Server.
                                 int affected = r.RecordsAffected;
-                                Done(0xFD, (affected >= 0 ? 0x10 : 0) | more, 0xC3, Math.Max(affected, 0));
+                                bool dml = System.Text.RegularExpressions.Regex.IsMatch(st.Sql, @"^\s*(INSERT|UPDATE|DELETE|REPLACE)\b", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                                Done(0xFD, (dml && affected >= 0 ? 0x10 : 0) | more, 0xC3, Math.Max(affected, 0));
                             }
                         }
                     }
-                    if (st.AfterRun != null) { st.AfterRun(); }
+                    if (st.AfterRun != null)
+                    {
+                        try { st.AfterRun(); }
+                        catch (MySqlException e) { Program.Log("  after: " + e.Message); }
+                    }
                     string newDb = _tr.CurrentDatabase();
                     if (newDb != oldDb) { EnvChange(1, newDb, oldDb); }
                     return;
@@ -390,6 +397,13 @@ namespace SqlServerStandIn
                 else
                 {
                     B(0xE3); U16(11); B(req == 7 ? 9 : 10); B(0); B(8); U64(1);
+                    // fBeginXact: a new transaction follows at once (ODBC with autocommit off).
+                    int flagAt = at + 3 + m[at + 2] * 2;
+                    if (flagAt < m.Length && m[flagAt] != 0)
+                    {
+                        using (var cmd = new MySqlCommand("START TRANSACTION", _db)) { cmd.ExecuteNonQuery(); }
+                        B(0xE3); U16(11); B(8); B(8); U64(1); B(0);
+                    }
                 }
             }
             Done(0xFD, 0, 0, 0);
@@ -655,6 +669,7 @@ namespace SqlServerStandIn
                     string name = string.IsNullOrEmpty(ps[i].Name) ? "@P" + k : ps[i].Name;
                     pars.Add(new MySqlParameter(name, ps[i].Value ?? DBNull.Value));
                 }
+                Program.Log("  rpc statement: " + stmt);
                 ExecuteText(stmt, pars, false);
             }
             if (handle >= 0)

@@ -1,0 +1,154 @@
+using System;
+using System.Data;
+using System.Linq;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The database jobs through eeDataSource and the code's own ODBC connection strings. They need
+    /// the SQL Server stand-in running on 127.0.0.1 (stubs/SqlServer/start.sh); each test works in a
+    /// database of its own and drops it afterwards.
+    /// </summary>
+    public class DatabaseTests : IDisposable
+    {
+        private static readonly string Password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+        private static readonly DateTime T0 = new DateTime(2026, 3, 1, 13, 0, 0);
+        private readonly string _db = "dbtest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        private static eeDataSource Open(string database, string password)
+        {
+            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", database, "sa", password);
+            return new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
+        }
+
+        private static eeDataSource Open(string database)
+        {
+            eeDataSource ds = Open(database, Password);
+            Assert.True(ds.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
+            return ds;
+        }
+
+        private eeDataSource NewDatabase()
+        {
+            eeDataSource master = Open("");
+            Assert.True(master.createDatabase(_db));
+            master.close();
+            return Open(_db);
+        }
+
+        private eeDataSource NewDataPool()
+        {
+            eeDataSource ds = NewDatabase();
+            Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
+            return ds;
+        }
+
+        public void Dispose()
+        {
+            eeDataSource master = Open("");
+            if (master.checkForDatabase(_db) == 1)
+            {
+                master.dropDatabase(_db);
+            }
+            master.close();
+        }
+
+        [Fact]
+        public void CreatedDatabaseAndDataPoolAreFound()
+        {
+            eeDataSource master = Open("");
+            Assert.Equal(0, master.checkForDatabase(_db));
+            Assert.True(master.createDatabase(_db));
+            Assert.Equal(1, master.checkForDatabase(_db));
+            Assert.Contains(_db, master.listDatabases().Cast<string>());
+            master.close();
+
+            eeDataSource ds = Open(_db);
+            Assert.Equal(0, ds.checkForDataPoolTable());
+            Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
+            Assert.Equal(1, ds.checkForDataPoolTable());
+            Assert.True(ds.checkForAdditionalColumns());
+            Assert.Equal(121, ds.checkDatabaseVersion(true));
+            ds.close();
+        }
+
+        [Fact]
+        public void WrittenRowsComeBackThroughGetPoolDataInLocalTime()
+        {
+            eeDataSource ds = NewDataPool();
+            ds.startBulkInsert();
+            for (int i = 0; i < 3; i++)
+            {
+                ds.writeBulkValue("SER1", T0.AddMinutes(i), 7, 1.5 * i, 2, 3, 0, 1);
+            }
+            ds.writeBulkValue("SER1", T0.AddMinutes(1), 8, 99, 2, 3, 0, 1);
+            ds.writeBulkValue("SER1", T0.AddDays(1), 7, 99, 2, 3, 0, 1);
+            ds.endBulkInsert();
+
+            // Local time is UTC + 60 minutes: the bounds go in local, the rows come back local.
+            DataTable rows = ds.getPoolData(2, 3, 7, 0, T0.AddMinutes(59), T0.AddMinutes(70), 60);
+            ds.close();
+
+            Assert.NotNull(rows);
+            DataRow[] sorted = rows.Select("", "HDP_TIMESTAMP ASC");
+            Assert.Equal(3, sorted.Length);
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.Equal(T0.AddMinutes(60 + i), Convert.ToDateTime(sorted[i]["HDP_TIMESTAMP"]));
+                Assert.Equal(1.5 * i, Convert.ToDouble(sorted[i]["HDP_SIGNAL_VALUE"]));
+                Assert.Equal("SER1", Convert.ToString(sorted[i]["HDP_SERIAL"]));
+            }
+        }
+
+        [Fact]
+        public void SameReadingWrittenTwiceIsKeptOnce()
+        {
+            eeDataSource ds = NewDataPool();
+            ds.startBulkInsert();
+            ds.writeBulkValue("SER1", T0, 7, 4.25, 2, 3, 0, 1);
+            ds.writeBulkValue("SER1", T0, 7, 4.25, 2, 3, 0, 1);
+            ds.endBulkInsert();
+            DataTable rows = ds.getPoolData(2, 3, "SER1");
+            ds.close();
+
+            Assert.NotNull(rows);
+            Assert.Single(rows.Rows.Cast<DataRow>());
+        }
+
+        [Fact]
+        public void CommentIsWrittenReadAndDeleted()
+        {
+            eeDataSource ds = NewDatabase();
+            long id = ds.addComment(T0, "Title", "it's a note", 255, 1, "Jumper", "cat", "high", "user");
+            Assert.True(id > 0);
+
+            DataRow row = ds.getComments().Select("CMT_ID = " + id).Single();
+            Assert.Equal("it's a note", row["CMT_COMMENT"]);
+            Assert.Equal(T0, Convert.ToDateTime(row["CMT_TIMESTAMP"]));
+            Assert.Equal(255, Convert.ToInt32(row["CMT_COLOR"]));
+            Assert.Contains("high", ds.getCommentSeverities().Rows.Cast<DataRow>().Select(r => Convert.ToString(r[0])));
+
+            Assert.True(ds.deleteComment(id));
+            Assert.Null(ds.getComments());
+            ds.close();
+        }
+
+        [Fact]
+        public void WriteValueWithoutDataPoolReportsMissingTable()
+        {
+            eeDataSource ds = NewDatabase();
+            Assert.Equal(0, ds.checkForDataPoolTable());
+            Assert.Equal(-5, ds.writeValue("SER1", T0, 7, 1, 2, 3, 0, 1));
+            ds.close();
+        }
+
+        [Fact]
+        public void WrongPasswordDoesNotOpen()
+        {
+            eeDataSource ds = Open("", Password + "x");
+            Assert.False(ds.open());
+        }
+    }
+}

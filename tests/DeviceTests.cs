@@ -1,0 +1,214 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using DeviceStandIn;
+using HazelnutLib2;
+using pririVan.Ethernet;
+using pririVan.USB;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Device jobs against the device stand-in, started in-process on 127.0.0.1.
+    /// </summary>
+    public class DeviceTests : IDisposable
+    {
+        private Device _device;
+
+        public DeviceTests()
+        {
+            _device = new Device { Port = 0, DiscoveryPort = freeUdpPort(), Serial = "SN4711", Nickname = "Boiler 2" };
+        }
+
+        public void Dispose()
+        {
+            _device.Stop();
+        }
+
+        private static int freeUdpPort()
+        {
+            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                return ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+        }
+
+        private static bool waitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        private HazelnutDeviceMonitor_LANVORIA startMonitor(string key, int parameter)
+        {
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
+            Assert.True(con.Open());
+            HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
+            monitor.Watchlist.Add(key, new HazelnutParameterData(parameter, key, "", 1000, 0));
+            monitor.Connection = con;
+            Assert.True(waitFor(() => monitor.Agent.getSingleParameter(key) != null && monitor.Agent.getSingleParameter(key).HasBeenRetrieved));
+            return monitor;
+        }
+
+        [Fact]
+        public void EthernetConnectionOpensAndReportsIdentity()
+        {
+            _device.Start();
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
+
+            Assert.True(con.Open());
+            Assert.Equal("SN4711", con.Serial);
+            Assert.Equal("Boiler 2", con.Nickname);
+            Assert.Equal(540, con.Firmware);
+            Assert.Equal(1404, con.DeviceCode);
+            con.Close();
+        }
+
+        [Fact]
+        public void OlderDeviceOpensWithShortTelegrams()
+        {
+            _device.NewTelegrams = false;
+            _device.Firmware = "V02.50";
+            _device.Start();
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
+
+            Assert.True(con.Open());
+            Assert.Equal("SN4711", con.Serial);
+            Assert.Equal(250, con.Firmware);
+            Assert.Equal(1404, con.DeviceCode);
+            con.Close();
+        }
+
+        [Fact]
+        public void MonitorWritesParameterAndReadsItBack()
+        {
+            _device.setParameter(3370, BitConverter.GetBytes(5));
+            _device.Start();
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor("TEST_PARAMETER_A", 3370);
+            Assert.Equal(5, Convert.ToInt32(monitor.Agent.getSingleParameter("TEST_PARAMETER_A").CurrentValue));
+
+            HazelnutParameterData changed = monitor.Agent.getSingleParameter("TEST_PARAMETER_A").Clone();
+            changed.CurrentValue = 42;
+            monitor.Agent.proposeChange("TEST_PARAMETER_A", changed);
+            monitor.Agent.flushPendingChanges();
+            Assert.True(waitFor(() => BitConverter.ToInt32(_device.getParameter(3370), 0) == 42 && !monitor.isTaskActive("TEST_PARAMETER_A", false)));
+            monitor.Dispose();
+
+            HazelnutDeviceMonitor_LANVORIA second = startMonitor("TEST_PARAMETER_A", 3370);
+            Assert.Equal(42, Convert.ToInt32(second.Agent.getSingleParameter("TEST_PARAMETER_A").CurrentValue));
+            second.Dispose();
+        }
+
+        [Fact]
+        public void LoginChecksThePinsReadFromTheDevice()
+        {
+            _device.ServicePin = 1234;
+            _device.OemPin = 5678;
+            _device.Start();
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor("TEST_PARAMETER_A", 3370);
+            Assert.True(waitFor(() => monitor.ServicePin == 1234 && monitor.OemPin == 5678));
+
+            Assert.Equal(0xFF, monitor.login(1111));
+            Assert.Equal(1, monitor.login(1234));
+            Assert.Equal(2, monitor.login(5678));
+            monitor.Dispose();
+        }
+
+        [Fact]
+        public void DiscoveryFindsTheDeviceOnThisMachine()
+        {
+            _device.Start();
+            HazelnutConnectionMediumEthernet.BroadcastAddress = IPAddress.Loopback;
+            HazelnutConnectionMediumEthernet medium = new HazelnutConnectionMediumEthernet(_device.DiscoveryPort, false);
+            string found = null;
+            medium.NewDeviceConnected += (sender, e) => found = e.Serial + " " + e.ConnectionArgs[1];
+
+            medium.sendBroadcast(_device.DiscoveryPort);
+
+            Assert.True(waitFor(() => found != null));
+            Assert.Equal("SN4711 " + _device.Port, found);
+            medium.closeBroadcastListener();
+        }
+
+        [Fact]
+        public void UsbMediumListsNoDeviceWithoutFailing()
+        {
+            HazelnutConnectionMediumUSB medium = new HazelnutConnectionMediumUSB();
+            medium.TimerTick(null);
+
+            Assert.Empty(UsbConnectionUtils.ListDevices());
+            Assert.Equal(0, medium.OpenConnections.Count);
+            medium.closeUsbMonitor();
+        }
+
+        [Fact]
+        public void BlindfireResetDropsTheDeviceConnection()
+        {
+            _device.Start();
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
+            Assert.True(con.Open());
+
+            SocketUtils.BlindfireReset("127.0.0.1", _device.Port);
+
+            Assert.True(waitFor(() => !con.verifyConnection()));
+        }
+
+        [Theory]
+        [InlineData("short")]
+        [InlineData("long")]
+        [InlineData("corrupt")]
+        public void ReplyOfWrongLengthOrChecksumIsRejected(string fault)
+        {
+            byte[] sent = pririVan.Connection.HazelnutConnectionUtils.CommandStringBuilder(80, new byte[] { 1, 0, 0x2A, 0x0D }, true, true);
+            byte[] reply = pririVan.Connection.HazelnutConnectionUtils.CommandStringBuilder(80, new byte[] { 1, 0, 0x2A, 0x0D, 42, 0, 0, 0 }, true, true);
+            Assert.Equal(new byte[] { 1, 0, 0x2A, 0x0D, 42, 0, 0, 0 }, pririVan.Connection.HazelnutConnectionUtils.ExtractReturnValue(reply, sent, true, true));
+
+            if (fault == "short")
+            {
+                Array.Resize(ref reply, reply.Length - 1);
+            }
+            else if (fault == "long")
+            {
+                Array.Resize(ref reply, reply.Length + 1);
+            }
+            else
+            {
+                reply[8] ^= 0x01;
+            }
+            Assert.Null(pririVan.Connection.HazelnutConnectionUtils.ExtractReturnValue(reply, sent, true, true));
+        }
+
+        [Fact]
+        public void OpenFailsWhenTheProbeReplyIsCorrupt()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            Thread device = new Thread(() =>
+            {
+                using (TcpClient client = listener.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    byte[] buffer = new byte[64];
+                    stream.Read(buffer, 0, buffer.Length);                  // wake-up: no answer
+                    stream.Read(buffer, 0, buffer.Length);                  // probe
+                    byte[] reply = pririVan.Connection.HazelnutConnectionUtils.CommandStringBuilder(0, new byte[0], false, false);
+                    reply[reply.Length - 1] ^= 0xFF;
+                    stream.Write(reply, 0, reply.Length);
+                    stream.Read(buffer, 0, buffer.Length);                  // until the connection closes
+                }
+            });
+            device.IsBackground = true;
+            device.Start();
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", ((IPEndPoint)listener.LocalEndpoint).Port);
+
+            Assert.False(con.Open());
+            Assert.False(con.isOpen);
+            listener.Stop();
+        }
+    }
+}
