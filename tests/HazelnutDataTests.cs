@@ -11,6 +11,7 @@ using Xunit;
 
 namespace Tests
 {
+    [Collection("E3S folder")]
     public class HazelnutDataTests
     {
         private static string writeAndRead(string xml)

@@ -13,8 +13,10 @@ namespace Tests
     /// <summary>
     /// The e3 service without a database: it reads e3s.xml from its folder, keeps polling a
     /// configuration database that can't be reached, takes reloaded settings by its own rules and
-    /// stops. Any e3s.xml already there is put back afterwards.
+    /// stops. Any e3s.xml already there is put back afterwards. Tests of the same collection
+    /// share that file, so they don't run alongside.
     /// </summary>
+    [Collection("E3S folder")]
     public class ServiceTests : IDisposable
     {
         private static readonly string ConfigFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Elrolin Elektronik GmbH\\E3S\\e3s.xml";
@@ -39,6 +41,15 @@ namespace Tests
             HazelnutDatabaseConnectionPlus db = new HazelnutDatabaseConnectionPlus("127.0.0.1", "", "e3", "", "E3_TESTS_ABSENT", false);
             db.setPassword(password);
             return db;
+        }
+
+        private static void Write(HazelnutDatabaseConnectionPlus db, bool useLogFile)
+        {
+            e3ServiceConfiguration config = new e3ServiceConfiguration();
+            config.ConfigurationDatabase = db;
+            config.UseLogFile = useLogFile;
+            Directory.CreateDirectory(ConfigFile.Replace("e3s.xml", ""));
+            File.WriteAllText(ConfigFile, config.Serialize());
         }
 
         private static void Call(ServiceBase service, string method, params object[] args)
@@ -86,24 +97,21 @@ namespace Tests
         [Fact]
         public void ReloadTakesChangedPasswordButKeepsFirstUseLogFile()
         {
-            Assert.True(e3ServiceFileOperations.doSaveE3ServiceConfigurationFile(ConfigFile, ConfigDatabase("first")));
+            Write(ConfigDatabase("first"), false);
             e3sCore service = new e3sCore();
             Call(service, "OnStart", new object[] { new string[0] });
             try
             {
                 Assert.True(WaitFor(() => Config(service) != null));
-                Assert.True(Config(service).UseLogFile);
+                Assert.False(Config(service).UseLogFile);
 
-                e3ServiceConfiguration changed = new e3ServiceConfiguration();
-                changed.ConfigurationDatabase = ConfigDatabase("second");
-                changed.UseLogFile = false;
-                File.WriteAllText(ConfigFile, changed.Serialize());
+                Write(ConfigDatabase("second"), true);
                 File.SetLastWriteTime(ConfigFile, DateTime.Now.AddMinutes(1));
                 // The next pass rechecks the file at once instead of after 60 passes.
                 Field("_configReloadCounter").SetValue(service, 0);
 
                 Assert.True(WaitFor(() => Config(service).ConfigurationDatabase.getPassword() == "second"));
-                Assert.True(Config(service).UseLogFile);
+                Assert.False(Config(service).UseLogFile);
             }
             finally
             {

@@ -6,7 +6,6 @@ namespace DorveVio {
     using System.Windows.Forms;
     using DevExpress.XtraBars;
     using DevExpress.XtraCharts;
-    using DevExpress.XtraCharts.Designer;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraPrinting;

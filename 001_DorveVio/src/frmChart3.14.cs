@@ -2,14 +2,12 @@ using System;
 using System.Collections;
 using System.Windows.Forms;
 using DevExpress.Utils;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.Data;
 
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using System.Collections.Generic;
 using System.Data;
 using DevExpress.XtraBars;

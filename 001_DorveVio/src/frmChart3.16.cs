@@ -11,7 +11,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils.Drawing;
-using DevExpress.Utils.Paint;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid.Columns;
 using System.Globalization;

@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraTreeList;

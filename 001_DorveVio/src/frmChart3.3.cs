@@ -16,7 +16,6 @@ using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraGauges.Base;
 using DevExpress.XtraGauges.Core.Base;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraCharts.Designer;
 using HazelnutLib2;
 using System.Xml.Serialization;
 

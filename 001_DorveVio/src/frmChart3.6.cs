@@ -23,9 +23,6 @@ using DevExpress.XtraReports.UI;
 using pririVan;
 
 using DevExpress.Utils;
-using DevExpress.Utils.Skins;
-using DevExpress.Utils.Design;
-using DevExpress.Utils.Helpers;
 using DevExpress.Utils.Menu;
 
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using HazelnutLib2;
 
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Native;
 using pririVan;
 
 using DevExpress.XtraBars;

@@ -13,7 +13,6 @@ using DevExpress.XtraEditors;
 using System.Data;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraCharts.Native;
 using HazelnutLib2;
 using DevExpress.XtraPrinting;
 

@@ -27,17 +27,9 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGauges.Core.Model;
 using DevExpress.XtraGauges.Core.Drawing;
 using DevExpress.XtraGauges.Core.Base;
-using DevExpress.XtraGauges.Core.Model.LabelItem;
-using DevExpress.XtraGauges.Core.State;
-using DevExpress.XtraGauges.Win.Model;
-using DevExpress.XtraPrinting.Native;
-using DevExpress.XtraGauges.Win.Layout;
-using DevExpress.XtraGauges.Win.Themes;
-using DevExpress.XtraGauges.Win.IndicatorEditors;
 using DevExpress.Utils;
 
 using System.Xml.Linq;
-using DevExpress.XtraEditors.Popup;
 using DevExpress.XtraGauges.Core.Primitive;
 using System.Security.Cryptography.X509Certificates;
 using System.Runtime.Remoting;

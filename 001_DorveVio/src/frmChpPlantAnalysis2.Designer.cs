@@ -1222,6 +1222,12 @@ namespace DorveVio
 			this.rgpGrouping.Location = new System.Drawing.Point(0, 0);
 			this.rgpGrouping.Name = "rgpGrouping";
 			this.rgpGrouping.Size = new System.Drawing.Size(200, 24);
+			this.rgpGrouping.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
+				new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "Off"),
+				new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "1 kW"),
+				new DevExpress.XtraEditors.Controls.RadioGroupItem(2, "5 kW"),
+				new DevExpress.XtraEditors.Controls.RadioGroupItem(3, "10 kW")});
+			this.rgpGrouping.EditValue = 3;
 			// 
 			// lblGroupByPowerLevelsCaption
 			// 
@@ -2192,7 +2198,9 @@ namespace DorveVio
 				this.gclCaption,
 				this.gclColor,
 				this.gclVisible,
-				this.gclTimeStamp});
+				this.gclTimeStamp,
+				this.gclShowInChart,
+				this.gclNowViewing});
 			this.gvUnits.GridControl = this.gcUnits;
 			this.gvUnits.Name = "gvUnits";
 			// 
@@ -2231,10 +2239,26 @@ namespace DorveVio
 			// gclTimeStamp
 			// 
 			this.gclTimeStamp.Caption = "Time Stamp";
-			this.gclTimeStamp.FieldName = "TIME_STAMP";
+			this.gclTimeStamp.FieldName = "TIMESTAMP";
 			this.gclTimeStamp.Name = "gclTimeStamp";
 			this.gclTimeStamp.Visible = true;
 			this.gclTimeStamp.VisibleIndex = 4;
+			// 
+			// gclShowInChart
+			// 
+			this.gclShowInChart.Caption = "Show In Chart";
+			this.gclShowInChart.FieldName = "SHOW_IN_CHART";
+			this.gclShowInChart.Name = "gclShowInChart";
+			this.gclShowInChart.Visible = true;
+			this.gclShowInChart.VisibleIndex = 5;
+			// 
+			// gclNowViewing
+			// 
+			this.gclNowViewing.Caption = "Now Viewing";
+			this.gclNowViewing.FieldName = "NOW_VIEWING";
+			this.gclNowViewing.Name = "gclNowViewing";
+			this.gclNowViewing.Visible = true;
+			this.gclNowViewing.VisibleIndex = 6;
 			// 
 			// gvReferenceSeries
 			// 
@@ -2390,7 +2414,8 @@ namespace DorveVio
 				this.gclCrsTimestamp,
 				this.gclCrsPower,
 				this.gclCrsEta,
-				this.gclCrsPoints});
+				this.gclCrsPoints,
+				this.gclCrsPowerRange});
 			this.gvCurrentData.GridControl = this.gcCurrentData;
 			this.gvCurrentData.Name = "gvCurrentData";
 			// 
@@ -2434,6 +2459,14 @@ namespace DorveVio
 			this.gclCrsPoints.Visible = true;
 			this.gclCrsPoints.VisibleIndex = 4;
 			// 
+			// gclCrsPowerRange
+			// 
+			this.gclCrsPowerRange.Caption = "Crs Power Range";
+			this.gclCrsPowerRange.FieldName = "CRS_RANGE";
+			this.gclCrsPowerRange.Name = "gclCrsPowerRange";
+			this.gclCrsPowerRange.Visible = true;
+			this.gclCrsPowerRange.VisibleIndex = 5;
+			// 
 			// gvCurrentDataUnit
 			// 
 			this.gvCurrentDataUnit.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
@@ -2441,7 +2474,9 @@ namespace DorveVio
 				this.gclCrsTimestamp2,
 				this.gclCrsPower2,
 				this.gclCrsEta2,
-				this.gclCrsPoints2});
+				this.gclCrsPoints2,
+				this.gclCrsPercentage2,
+				this.gclCrsPowerRange2});
 			this.gvCurrentDataUnit.GridControl = this.gcCurrentDataUnit;
 			this.gvCurrentDataUnit.Name = "gvCurrentDataUnit";
 			// 
@@ -2485,6 +2520,22 @@ namespace DorveVio
 			this.gclCrsPoints2.Visible = true;
 			this.gclCrsPoints2.VisibleIndex = 4;
 			// 
+			// gclCrsPercentage2
+			// 
+			this.gclCrsPercentage2.Caption = "Crs Percentage2";
+			this.gclCrsPercentage2.FieldName = "CRS_PERCENTAGE";
+			this.gclCrsPercentage2.Name = "gclCrsPercentage2";
+			this.gclCrsPercentage2.Visible = true;
+			this.gclCrsPercentage2.VisibleIndex = 5;
+			// 
+			// gclCrsPowerRange2
+			// 
+			this.gclCrsPowerRange2.Caption = "Crs Power Range2";
+			this.gclCrsPowerRange2.FieldName = "CRS_RANGE";
+			this.gclCrsPowerRange2.Name = "gclCrsPowerRange2";
+			this.gclCrsPowerRange2.Visible = true;
+			this.gclCrsPowerRange2.VisibleIndex = 6;
+			// 
 			// gvUnits2
 			// 
 			this.gvUnits2.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
@@ -2494,14 +2545,17 @@ namespace DorveVio
 				this.gclTU_Color,
 				this.gclTU_Visible,
 				this.gclTU_TimeStamp,
-				this.gclTU_ShowInChart});
+				this.gclTU_ShowInChart,
+				this.gclTU_TimeStamp2,
+				this.gclTU_Mode,
+				this.gclTU_Consolidation});
 			this.gvUnits2.GridControl = this.gcUnits2;
 			this.gvUnits2.Name = "gvUnits2";
 			// 
 			// gclTU_ID
 			// 
 			this.gclTU_ID.Caption = "TU ID";
-			this.gclTU_ID.FieldName = "TU_ID";
+			this.gclTU_ID.FieldName = "ID";
 			this.gclTU_ID.Name = "gclTU_ID";
 			this.gclTU_ID.Visible = true;
 			this.gclTU_ID.VisibleIndex = 0;
@@ -2517,7 +2571,7 @@ namespace DorveVio
 			// gclTU_Caption
 			// 
 			this.gclTU_Caption.Caption = "TU Caption";
-			this.gclTU_Caption.FieldName = "TU_CAPTION";
+			this.gclTU_Caption.FieldName = "CAPTION";
 			this.gclTU_Caption.Name = "gclTU_Caption";
 			this.gclTU_Caption.Visible = true;
 			this.gclTU_Caption.VisibleIndex = 2;
@@ -2525,7 +2579,7 @@ namespace DorveVio
 			// gclTU_Color
 			// 
 			this.gclTU_Color.Caption = "TU Color";
-			this.gclTU_Color.FieldName = "TU_COLOR";
+			this.gclTU_Color.FieldName = "COLOR";
 			this.gclTU_Color.Name = "gclTU_Color";
 			this.gclTU_Color.Visible = true;
 			this.gclTU_Color.VisibleIndex = 3;
@@ -2533,7 +2587,7 @@ namespace DorveVio
 			// gclTU_Visible
 			// 
 			this.gclTU_Visible.Caption = "TU Visible";
-			this.gclTU_Visible.FieldName = "TU_VISIBLE";
+			this.gclTU_Visible.FieldName = "VISIBLE";
 			this.gclTU_Visible.Name = "gclTU_Visible";
 			this.gclTU_Visible.Visible = true;
 			this.gclTU_Visible.VisibleIndex = 4;
@@ -2541,7 +2595,7 @@ namespace DorveVio
 			// gclTU_TimeStamp
 			// 
 			this.gclTU_TimeStamp.Caption = "TU Time Stamp";
-			this.gclTU_TimeStamp.FieldName = "TU_TIME_STAMP";
+			this.gclTU_TimeStamp.FieldName = "TIMESTAMP";
 			this.gclTU_TimeStamp.Name = "gclTU_TimeStamp";
 			this.gclTU_TimeStamp.Visible = true;
 			this.gclTU_TimeStamp.VisibleIndex = 5;
@@ -2553,6 +2607,30 @@ namespace DorveVio
 			this.gclTU_ShowInChart.Name = "gclTU_ShowInChart";
 			this.gclTU_ShowInChart.Visible = true;
 			this.gclTU_ShowInChart.VisibleIndex = 6;
+			// 
+			// gclTU_TimeStamp2
+			// 
+			this.gclTU_TimeStamp2.Caption = "TU Time Stamp2";
+			this.gclTU_TimeStamp2.FieldName = "TIMESTAMP2";
+			this.gclTU_TimeStamp2.Name = "gclTU_TimeStamp2";
+			this.gclTU_TimeStamp2.Visible = true;
+			this.gclTU_TimeStamp2.VisibleIndex = 7;
+			// 
+			// gclTU_Mode
+			// 
+			this.gclTU_Mode.Caption = "TU Mode";
+			this.gclTU_Mode.FieldName = "MODE";
+			this.gclTU_Mode.Name = "gclTU_Mode";
+			this.gclTU_Mode.Visible = true;
+			this.gclTU_Mode.VisibleIndex = 8;
+			// 
+			// gclTU_Consolidation
+			// 
+			this.gclTU_Consolidation.Caption = "TU Consolidation";
+			this.gclTU_Consolidation.FieldName = "CONSOLIDATION";
+			this.gclTU_Consolidation.Name = "gclTU_Consolidation";
+			this.gclTU_Consolidation.Visible = true;
+			this.gclTU_Consolidation.VisibleIndex = 9;
 			// 
 			// gridView4
 			// 
@@ -2612,15 +2690,9 @@ namespace DorveVio
 				this.gclTP_Power,
 				this.gclTP_Minutes,
 				this.gclTP_Index,
-				this.gclTU_TimeStamp2,
-				this.gclTU_Mode,
-				this.gclTU_Consolidation,
-				this.gclCrsPercentage2,
 				this.gclTP_Color,
 				this.gclTP_Percentage,
-				this.gclTP_EtaAverage,
-				this.gclCrsPowerRange2,
-				this.gclCrsPowerRange});
+				this.gclTP_EtaAverage});
 			this.gvBarRawData.GridControl = this.gcBarRawData;
 			this.gvBarRawData.Name = "gvBarRawData";
 			// 
@@ -2656,45 +2728,13 @@ namespace DorveVio
 			this.gclTP_Index.Visible = true;
 			this.gclTP_Index.VisibleIndex = 3;
 			// 
-			// gclTU_TimeStamp2
-			// 
-			this.gclTU_TimeStamp2.Caption = "TU Time Stamp2";
-			this.gclTU_TimeStamp2.FieldName = "TU_TIME_STAMP";
-			this.gclTU_TimeStamp2.Name = "gclTU_TimeStamp2";
-			this.gclTU_TimeStamp2.Visible = true;
-			this.gclTU_TimeStamp2.VisibleIndex = 4;
-			// 
-			// gclTU_Mode
-			// 
-			this.gclTU_Mode.Caption = "TU Mode";
-			this.gclTU_Mode.FieldName = "TU_MODE";
-			this.gclTU_Mode.Name = "gclTU_Mode";
-			this.gclTU_Mode.Visible = true;
-			this.gclTU_Mode.VisibleIndex = 5;
-			// 
-			// gclTU_Consolidation
-			// 
-			this.gclTU_Consolidation.Caption = "TU Consolidation";
-			this.gclTU_Consolidation.FieldName = "TU_CONSOLIDATION";
-			this.gclTU_Consolidation.Name = "gclTU_Consolidation";
-			this.gclTU_Consolidation.Visible = true;
-			this.gclTU_Consolidation.VisibleIndex = 6;
-			// 
-			// gclCrsPercentage2
-			// 
-			this.gclCrsPercentage2.Caption = "Crs Percentage2";
-			this.gclCrsPercentage2.FieldName = "CRS_PERCENTAGE";
-			this.gclCrsPercentage2.Name = "gclCrsPercentage2";
-			this.gclCrsPercentage2.Visible = true;
-			this.gclCrsPercentage2.VisibleIndex = 7;
-			// 
 			// gclTP_Color
 			// 
 			this.gclTP_Color.Caption = "TP Color";
 			this.gclTP_Color.FieldName = "TP_COLOR";
 			this.gclTP_Color.Name = "gclTP_Color";
 			this.gclTP_Color.Visible = true;
-			this.gclTP_Color.VisibleIndex = 8;
+			this.gclTP_Color.VisibleIndex = 4;
 			// 
 			// gclTP_Percentage
 			// 
@@ -2702,31 +2742,15 @@ namespace DorveVio
 			this.gclTP_Percentage.FieldName = "TP_PERCENTAGE";
 			this.gclTP_Percentage.Name = "gclTP_Percentage";
 			this.gclTP_Percentage.Visible = true;
-			this.gclTP_Percentage.VisibleIndex = 9;
+			this.gclTP_Percentage.VisibleIndex = 5;
 			// 
 			// gclTP_EtaAverage
 			// 
 			this.gclTP_EtaAverage.Caption = "TP Eta Average";
-			this.gclTP_EtaAverage.FieldName = "TP_ETA_AVERAGE";
+			this.gclTP_EtaAverage.FieldName = "TP_ETA_AVG";
 			this.gclTP_EtaAverage.Name = "gclTP_EtaAverage";
 			this.gclTP_EtaAverage.Visible = true;
-			this.gclTP_EtaAverage.VisibleIndex = 10;
-			// 
-			// gclCrsPowerRange2
-			// 
-			this.gclCrsPowerRange2.Caption = "Crs Power Range2";
-			this.gclCrsPowerRange2.FieldName = "CRS_POWER_RANGE";
-			this.gclCrsPowerRange2.Name = "gclCrsPowerRange2";
-			this.gclCrsPowerRange2.Visible = true;
-			this.gclCrsPowerRange2.VisibleIndex = 11;
-			// 
-			// gclCrsPowerRange
-			// 
-			this.gclCrsPowerRange.Caption = "Crs Power Range";
-			this.gclCrsPowerRange.FieldName = "CRS_POWER_RANGE";
-			this.gclCrsPowerRange.Name = "gclCrsPowerRange";
-			this.gclCrsPowerRange.Visible = true;
-			this.gclCrsPowerRange.VisibleIndex = 12;
+			this.gclTP_EtaAverage.VisibleIndex = 6;
 			// 
 			// gridView1
 			// 
@@ -2748,6 +2772,8 @@ namespace DorveVio
 				this.riceVisible});
 			this.riceVisible.Name = "riceVisible";
 			this.gclShowInChart.ColumnEdit = this.ribeShowInChart;
+			this.gcUnits.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+				this.ribeShowInChart});
 			this.ribeShowInChart.Name = "ribeShowInChart";
 			this.gclCrsColor.ColumnEdit = this.riclCrsColor;
 			this.gcCurrentData.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {

@@ -570,6 +570,11 @@ namespace DorveVio
 			this.icbeCycleToggleMode.Location = new System.Drawing.Point(8, 138);
 			this.icbeCycleToggleMode.Name = "icbeCycleToggleMode";
 			this.icbeCycleToggleMode.Size = new System.Drawing.Size(160, 20);
+			this.icbeCycleToggleMode.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
+				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Start / Stop", 0),
+				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Start / Start", 2),
+				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Stop / Start", 1),
+				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Stop / Stop", 3)});
 			// 
 			// sbtRefreshGroupPositionList
 			// 
@@ -691,6 +696,7 @@ namespace DorveVio
 			this.ddbShowInChart.Name = "ddbShowInChart";
 			this.ddbShowInChart.Size = new System.Drawing.Size(130, 20);
 			this.ddbShowInChart.Text = "Show In Chart";
+			this.ddbShowInChart.DropDownControl = this.pumShowInChart;
 			// 
 			// sbtSaveCycle
 			// 

@@ -413,7 +413,7 @@ namespace DorveVio
             mceCycleDuration.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             mceCycleDuration.Properties.UseDefaultMode = true;
-            mceCycleDuration.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Percent;
+            mceCycleDuration.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             mceCycleDuration.Size = new System.Drawing.Size(100, 20);
             mceCycleDuration.TabIndex = 22;
             // 

@@ -14,7 +14,6 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraScheduler;
-using DevExpress.XtraScheduler.Native;
 
 using System.IO;
 using System.Security.Principal;

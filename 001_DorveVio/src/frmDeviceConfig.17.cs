@@ -49,13 +49,29 @@ namespace DorveVio
                 LabelControl label = new LabelControl();
                 label.Text = Utils.getLocalizedString(processData ? id.Replace("PROCESS_DATA_A_", "") : id);
                 label.AutoSize = true;
-                TextEdit editor = new TextEdit();
+                // The device's status and access level are shown in button editors whose text
+                // drives the status item and the log-in/log-out state of the ribbon.
+                TextEdit editor;
+                if (id == "PROCESS_DATA_A_ACCESS_LEVEL")
+                {
+                    editor = new ButtonEdit();
+                    editor.TextChanged += AccessLevel_TextChanged;
+                }
+                else if (id == "PROCESS_DATA_A_DEVICE_STATUS")
+                {
+                    editor = new ButtonEdit();
+                    editor.TextChanged += DeviceStatus_TextChanged;
+                }
+                else
+                {
+                    editor = new TextEdit();
+                }
                 editor.Tag = id;
                 editor.Name = id;
                 editor.Width = 160;
                 editor.ReadOnly = !parameter;
                 table.Controls.Add(label);
-                table.Controls.Add(editor);
+                table.Controls.Add(wrapInPanel(editor));
 
                 HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(editor, label, null, 1, parameter, -1, 0);
                 monitor.addWatcher(watcher);
@@ -82,37 +98,50 @@ namespace DorveVio
             FlowLayoutPanel flpCommands = new FlowLayoutPanel();
             flpCommands.Dock = DockStyle.Top;
             flpCommands.AutoSize = true;
-            addCommandButton(flpCommands, "SYNC_SYSTEM_CLOCK", sbtSyncSystemClock_Click);
-            addCommandButton(flpCommands, "SYNC_SYSTEM_TIMEZONE", sbtSyncSystemTimeZone_Click);
-            addCommandButton(flpCommands, "RESET_DIGITAL_INTEGRATOR", sbtResetDigitalIntegrator_Click);
+            addCommandButton(flpCommands, "SYNC_SYSTEM_CLOCK", Utils.getLocalizedString("SYNC_SYSTEM_CLOCK"), sbtSyncSystemClock_Click);
+            addCommandButton(flpCommands, "SYNC_SYSTEM_TIMEZONE", Utils.getLocalizedString("SYNC_SYSTEM_TIMEZONE"), sbtSyncSystemTimeZone_Click);
+            addCommandButton(flpCommands, "RESET_DIGITAL_INTEGRATOR", Utils.getLocalizedString("RESET_DIGITAL_INTEGRATOR"), sbtResetDigitalIntegrator_Click);
             if (_agent.ParentMonitor.Connection.OptionBits.Ethernet)
             {
-                addCommandButton(flpCommands, "ETHERNET_SMTP_CONFIG_BUTTON", sbtSmtpConfig_Click);
-                addCommandButton(flpCommands, "ETHERNET_NTP_TOGGLE_A", sbtNtpTrigger_Click);
-                addCommandButton(flpCommands, "ETHERNET_RESET_A", sbtDhcpRequest_Click);
+                addCommandButton(flpCommands, "ETHERNET_SMTP_CONFIG_BUTTON", Utils.getLocalizedString("ETHERNET_SMTP_CONFIG_BUTTON"), sbtSmtpConfig_Click);
+                addCommandButton(flpCommands, "ETHERNET_NTP_TOGGLE_A", Utils.getLocalizedString("ETHERNET_NTP_TOGGLE_A"), sbtNtpTrigger_Click);
+                addCommandButton(flpCommands, "ETHERNET_RESET_A", Utils.getLocalizedString("ETHERNET_RESET_A"), sbtDhcpRequest_Click);
             }
             foreach (string id in _agent.getValueList().Keys)
             {
                 if (id.StartsWith("VOLUMETRIC_FLOW_PULSE") && id.EndsWith("VOLUME_PER_PULSE"))
                 {
-                    SimpleButton sbt = addCommandButton(flpCommands, "WRITE_CHARLINE_TRIGGER_A", sbtConfigureCharLine_Click);
-                    sbt.Tag = id.Replace("_VOLUME_PER_PULSE", "");
-                    sbt.Text += " (" + sbt.Tag + ")";
+                    string channel = id.Replace("_VOLUME_PER_PULSE", "");
+                    addCommandButton(flpCommands, channel, Utils.getLocalizedString("WRITE_CHARLINE_TRIGGER_A") + " (" + channel + ")", sbtConfigureCharLine_Click);
                 }
             }
             XtraTabPage page = (XtraTabPage)getCategoryTable("PARAMETERS_A").Parent;
             page.Controls.Add(flpCommands);
         }
 
-        private SimpleButton addCommandButton(FlowLayoutPanel panel, string tag, EventHandler click)
+        /// <summary>
+        /// Each value control sits in a panel of its own, as on the layouts, so that a write can
+        /// lock it through its parent.
+        /// </summary>
+        private PanelControl wrapInPanel(Control control)
+        {
+            PanelControl pnl = new PanelControl();
+            pnl.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            pnl.Size = new Size(control.Width, control.Height);
+            control.Dock = DockStyle.Fill;
+            pnl.Controls.Add(control);
+            return pnl;
+        }
+
+        private SimpleButton addCommandButton(FlowLayoutPanel panel, string tag, string caption, EventHandler click)
         {
             SimpleButton sbt = new SimpleButton();
             sbt.Tag = tag;
-            sbt.Text = Utils.getLocalizedString(tag);
-            sbt.AutoSize = true;
+            sbt.Text = caption;
+            sbt.Width = TextRenderer.MeasureText(caption, sbt.Font).Width + 24;
             sbt.Click += click;
-            panel.Controls.Add(sbt);
-            _controlsReference[tag] = sbt;
+            panel.Controls.Add(wrapInPanel(sbt));
+            if (!_controlsReference.ContainsKey(tag)) _controlsReference[tag] = sbt;
             return sbt;
         }
 

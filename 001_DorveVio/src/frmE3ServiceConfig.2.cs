@@ -20,9 +20,6 @@ namespace DorveVio
   using System.ServiceProcess;
 
   using DevExpress.Data;
-  using DevExpress.Data.Filtering;
-  using DevExpress.Data.Selection;
-  using DevExpress.XtraEditors.DXErrorProvider;
   using DevExpress.XtraEditors.Repository;
   using DevExpress.XtraScheduler;
   using DevExpress.XtraTreeList;

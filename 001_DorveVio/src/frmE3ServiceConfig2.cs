@@ -8,8 +8,6 @@ using System.Security.Cryptography;
 using HazelnutLib2;
 using HazelnutLib2.e3Service;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;

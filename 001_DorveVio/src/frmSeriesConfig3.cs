@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using HazelnutLib2;
 using DevExpress.LookAndFeel;
 using DevExpress.Skins;
-using DevExpress.XtraBars.Localization;
 using CydeTia;
 
 namespace DorveVio

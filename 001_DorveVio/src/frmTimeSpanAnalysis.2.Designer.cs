@@ -1053,6 +1053,7 @@ namespace DorveVio
 			this.ddbShowInChart.Name = "ddbShowInChart";
 			this.ddbShowInChart.Size = new System.Drawing.Size(130, 20);
 			this.ddbShowInChart.Text = "Show In Chart";
+			this.ddbShowInChart.DropDownControl = this.pumShowInChart;
 			// 
 			// xtpAxis
 			// 

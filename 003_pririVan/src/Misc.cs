@@ -15,18 +15,13 @@ namespace pririVan
     /// <summary>
     /// Static helpers only; instances carry no state.
     /// </summary>
-    public class Misc
+    public static class Misc
     {
-
-        public Misc()
-        {
-
-        }
 
         /// <summary>
         /// Null and DBNull both give an empty string; other values are trimmed.
         /// </summary>
-        public static string NotNull(object o)
+        public static string NotNull(this object o)
         {
             if (o == null || o == DBNull.Value)
             {
@@ -42,7 +37,7 @@ namespace pririVan
         /// -1 stands for null, DBNull or a failed conversion, so it cannot be told apart from a
         /// stored -1. Doubles round halves to even, and strings parse with the current culture.
         /// </summary>
-        public static int NotNullInt(object o)
+        public static int NotNullInt(this object o)
         {
             if (o == null || o == DBNull.Value)
             {

@@ -422,9 +422,7 @@ namespace HazelnutLib2
                 {
                     _dbtExt.sqlInsert("set transaction isolation level read uncommitted;");
 
-                    // The flag is stored inverted: used=true writes 0 and used=false writes 1, so
-                    // readers of the activity column must apply the same inversion.
-                    string sqlCmd = "UPDATE [E3-Storage-DBen.Aktivitaet.] SET [E3-Storage.DB wird gerade abgefragt] = " + (used ? "0" : "1") + " WHERE [E3-Storage-DB-Id.] = " + dbId;
+                    string sqlCmd = "UPDATE [E3-Storage-DBen.Aktivitaet.] SET [E3-Storage.DB wird gerade abgefragt] = " + (used ? "1" : "0") + " WHERE [E3-Storage-DB-Id.] = " + dbId;
                     _dbtExt.sqlInsert(sqlCmd);
                     return true;
                 }
@@ -448,7 +446,7 @@ namespace HazelnutLib2
                 {
                     _dbtExt.sqlInsert("set transaction isolation level read uncommitted");
                     string sqlCmd = "UPDATE [Geraete.Aktivitaet.] SET " +
-                        " [Unit wird gerade abgefragt] = " + (activity ? "0" : "1") + " WHERE " +
+                        " [Unit wird gerade abgefragt] = " + (activity ? "1" : "0") + " WHERE " +
                         " [Unit.] = " + deviceId;
                     _dbtExt.sqlInsert(sqlCmd);
                     return true;

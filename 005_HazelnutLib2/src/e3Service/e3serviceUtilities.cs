@@ -104,7 +104,7 @@ namespace HazelnutLib2.e3Service
             //----------------------
             // get service infos from XML
             String XmlPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) +
-              @"\Northwind Devices\E3S";
+              @"\Elrolin Elektronik GmbH\E3S";
             String XmlFile = XmlPath + @"\e3s.xml";
 
             if (System.IO.File.Exists(XmlFile))
@@ -219,7 +219,7 @@ namespace HazelnutLib2.e3Service
       if (logToFile)
       {
         String XmlPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData) +
-          @"\Northwind Devices\E3S";
+          @"\Elrolin Elektronik GmbH\E3S";
         String XmlLogPath = XmlPath + @"\Logs";
         String XmlLogFile = XmlLogPath + @"\e3s.log";
 

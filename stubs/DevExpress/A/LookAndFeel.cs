@@ -23,21 +23,11 @@ namespace DevExpress.LookAndFeel
         public static UserLookAndFeel Default { get { return _default; } }
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public string SkinName { get { return _skinName; } set { _skinName = value; StyleChanged?.Invoke(this, EventArgs.Empty); } }
         public string ActiveSkinName { get { return UseDefaultLookAndFeel && this != _default ? _default.SkinName : _skinName; } }
         public BaseLookAndFeelPainters Painter { get; } = new BaseLookAndFeelPainters();
 
         public void SetSkinStyle(string skinName) { SkinName = skinName; Style = LookAndFeelStyle.Skin; UseDefaultLookAndFeel = false; }
-        public void SetFlatStyle() { Style = LookAndFeelStyle.Flat; UseDefaultLookAndFeel = false; }
-        public void SetDefaultStyle() { UseDefaultLookAndFeel = true; }
-    }
-
-    public class DefaultLookAndFeel : System.ComponentModel.Component
-    {
-        public DefaultLookAndFeel() { }
-        public DefaultLookAndFeel(System.ComponentModel.IContainer container) { container?.Add(this); }
-        public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
     }
 
     /// <summary>Plain painters for the custom-drawn parts: a border, a button face, a group panel.</summary>
@@ -98,7 +88,6 @@ namespace DevExpress.Skins
             }
         }
 
-        public Color GetColor(string name) { return this[name]; }
     }
 
     public class SkinElement
@@ -193,7 +182,6 @@ namespace DevExpress.Skins
         public SkinContainerCollection Skins { get; } = new SkinContainerCollection();
 
         public static void EnableFormSkins() { }
-        public static void EnableMdiFormSkins() { }
 
         public Skin GetSkin(string name)
         {

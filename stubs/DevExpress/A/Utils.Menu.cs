@@ -48,27 +48,6 @@ namespace DevExpress.Utils.Menu
         }
     }
 
-    public class DXMenuCheckItem : DXMenuItem
-    {
-        public event EventHandler CheckedChanged;
-        private bool _checked;
-
-        public DXMenuCheckItem() { }
-        public DXMenuCheckItem(string caption) : base(caption) { }
-        public DXMenuCheckItem(string caption, bool check) : base(caption) { _checked = check; }
-
-        public bool Checked { get { return _checked; } set { _checked = value; CheckedChanged?.Invoke(this, EventArgs.Empty); } }
-
-        protected override void OnClick() { Checked = !Checked; base.OnClick(); }
-
-        public override ToolStripItem CreateToolStripItem()
-        {
-            ToolStripMenuItem ti = (ToolStripMenuItem)base.CreateToolStripItem();
-            ti.Checked = Checked;
-            return ti;
-        }
-    }
-
     public class DXMenuItemCollection : List<DXMenuItem> { }
 
     public class DXSubMenuItem : DXMenuItem

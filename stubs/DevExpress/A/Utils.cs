@@ -91,7 +91,6 @@ namespace DevExpress.Utils
         public Color BackColor { get { return _backColor; } set { _backColor = value; Options.UseBackColor = !value.IsEmpty; OnChanged(); } }
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
-        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public Image Image { get { return _image; } set { _image = value; Options.UseImage = value != null; OnChanged(); } }
         public ContentAlignment ImageAlign { get; set; }
         public int ImageIndex { get; set; } = -1;
@@ -154,8 +153,6 @@ namespace DevExpress.Utils
         }
     }
 
-    public class AppearanceDefault : AppearanceObject { }
-
     /// <summary>Holds the images of a form; the designer's key names are kept even when no image was loaded.</summary>
     public class ImageCollection : Component, ISupportInitialize
     {
@@ -166,7 +163,6 @@ namespace DevExpress.Utils
 
         public ImageCollectionImages Images { get { return _images; } }
         public Size ImageSize { get; set; } = new Size(16, 16);
-        public Color TransparentColor { get; set; }
         public ImageCollectionStreamer ImageStream
         {
             get { return new ImageCollectionStreamer(_images); }
@@ -232,7 +228,6 @@ namespace DevExpress.Utils
     {
         public ToolTipItem Add(string text) { ToolTipItem i = new ToolTipItem { Text = text }; Add(i); return i; }
         public ToolTipTitleItem AddTitle(string text) { ToolTipTitleItem i = new ToolTipTitleItem { Text = text }; Add(i); return i; }
-        public ToolTipSeparatorItem AddSeparator() { ToolTipSeparatorItem i = new ToolTipSeparatorItem(); Add(i); return i; }
     }
 
     /// <summary>A tool tip of title and text lines; shown as the plain tool tip of its control.</summary>
@@ -253,13 +248,6 @@ namespace DevExpress.Utils
         }
     }
 
-    public class SuperToolTipSetupArgs
-    {
-        public ToolTipTitleItem Title { get; } = new ToolTipTitleItem();
-        public ToolTipItem Contents { get; } = new ToolTipItem();
-        public ToolTipItem Footer { get; } = new ToolTipItem();
-    }
-
     public class ToolTipControlInfo
     {
         public ToolTipControlInfo() { }
@@ -275,7 +263,6 @@ namespace DevExpress.Utils
     public class ToolTipControllerShowEventArgs : EventArgs
     {
         public Control SelectedControl { get; set; }
-        public object SelectedObject { get; set; }
         public string ToolTip { get; set; }
         public string Title { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -304,23 +291,17 @@ namespace DevExpress.Utils
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
 
-        public static ToolTipController DefaultController { get; } = new ToolTipController();
         public ToolTipType ToolTipType { get; set; }
         public bool AllowHtmlText { get; set; }
         public int InitialDelay { get { return _tip.InitialDelay; } set { _tip.InitialDelay = value; } }
         public int AutoPopDelay { get { return _tip.AutoPopDelay; } set { _tip.AutoPopDelay = value; } }
         public int ReshowDelay { get { return _tip.ReshowDelay; } set { _tip.ReshowDelay = value; } }
-        public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
 
         public event ToolTipControllerBeforeShowEventHandler BeforeShow;
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
         public void SetToolTip(Control c, string text) { _tip.SetToolTip(c, text); }
-        public void SetSuperTip(Control c, SuperToolTip tip) { _tip.SetToolTip(c, tip == null ? null : tip.ToString()); }
-        public void SetTitle(Control c, string title) { }
-        public void SetToolTipIconType(Control c, ToolTipIconType type) { }
 
         public void ShowHint(string text, Point location)
         {
@@ -354,7 +335,6 @@ namespace DevExpress.Utils
         protected override void Dispose(bool disposing) { if (disposing) _tip.Dispose(); base.Dispose(disposing); }
     }
 
-    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
     #endregion
 }
 
@@ -366,9 +346,6 @@ namespace DevExpress.Utils.Drawing
         public GraphicsCache(Graphics g) { Graphics = g; }
         public GraphicsCache(PaintEventArgs e) { Graphics = e.Graphics; }
         public Graphics Graphics { get; private set; }
-        public Brush GetSolidBrush(Color c) { return new SolidBrush(c); }
-        public Pen GetPen(Color c) { return new Pen(c); }
-        public Font GetFont(Font f, FontStyle s) { return new Font(f, s); }
         public void FillRectangle(Brush b, Rectangle r) { Graphics.FillRectangle(b, r); }
         public void FillRectangle(Color c, Rectangle r) { using (Brush b = new SolidBrush(c)) Graphics.FillRectangle(b, r); }
         public void DrawString(string s, Font f, Brush b, Rectangle r, StringFormat sf) { Graphics.DrawString(s, f, b, r, sf); }

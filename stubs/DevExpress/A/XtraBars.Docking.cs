@@ -22,7 +22,6 @@ namespace DevExpress.XtraBars.Docking
         public bool FloatOnDblClick { get; set; } = true;
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowMaximizeButton { get; set; } = true;
-        public bool ShowAutoHideButton { get; set; } = true;
     }
 
     /// <summary>The client area of a dock panel.</summary>

@@ -1,4 +1,4 @@
-// Stand-in for DevExpress.XtraBars.Ribbon (+ .ViewInfo, .Gallery) and DevExpress.XtraBars.Helpers of the DevExpress
+// Stand-in for DevExpress.XtraBars.Ribbon (+ .ViewInfo) and the ribbon gallery of the DevExpress
 // WinForms libraries (not served by any registry). Written from the calls of 001_DorveVio only.
 // The ribbon is a plain panel: a row of page headers (with a "File" header for the application menu, the quick access
 // toolbar and the page header items) over the selected page's groups; every item shows as a plain button with its
@@ -22,7 +22,6 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, Office }
     public enum RibbonMdiMergeStyle { Default, OnlyWhenMaximized, Always, Never }
     public enum RibbonPageCategoryAlignment { Default, Left, Right }
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
 
     /// <summary>Raised by the ribbon's own lists when what it shows changes, so that every ribbon lays itself out again.</summary>
     internal static class RibbonLayout
@@ -153,9 +152,6 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItem Item { get { return Link == null ? null : Link.Item; } }
         public RibbonPage Page { get; internal set; }
         public RibbonPageGroup PageGroup { get; internal set; }
-        public bool InItem { get { return Link != null; } }
-        public bool InPage { get { return Page != null; } }
-        public bool InPageGroup { get { return PageGroup != null; } }
     }
 
     /// <summary>The ribbon: page headers over the selected page's groups of item buttons.</summary>
@@ -173,10 +169,7 @@ namespace DevExpress.XtraBars.Ribbon
         public event EventHandler ApplicationButtonClick;
         public event EventHandler ApplicationButtonDoubleClick;
         public event EventHandler SelectedPageChanged;
-        public event RibbonPageChangingEventHandler SelectedPageChanging;
         public event ItemClickEventHandler ItemClick;
-        public event EventHandler Merge;
-        public event EventHandler UnMerge;
 
         public RibbonControl()
         {
@@ -220,15 +213,10 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControlStyle RibbonStyle { get; set; }
         public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public RibbonPageCategoryAlignment PageCategoryAlignment { get; set; }
-        public ShowPageHeadersMode ShowPageHeadersMode { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; } = true;
         public bool ShowApplicationButton { get; set; } = true;
         public bool Minimized { get; set; }
-        public bool AllowMinimizeRibbon { get; set; } = true;
-        public bool AutoSizeItems { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public RibbonControl MergeOwner { get { return _mergedInto; } }
-        public RibbonControl MergedRibbon { get { return _merged; } }
         public RibbonStatusBar StatusBar { get { return _statusBar; } set { _statusBar = value; if (value != null) value.Ribbon = this; } }
         private RibbonBarManager _manager;
         public RibbonBarManager Manager { get { if (_manager == null) _manager = new RibbonBarManager(this); return _manager; } }
@@ -263,9 +251,6 @@ namespace DevExpress.XtraBars.Ribbon
             set
             {
                 if (value == _selectedPage) return;
-                RibbonPageChangingEventArgs e = new RibbonPageChangingEventArgs(value);
-                SelectedPageChanging?.Invoke(this, e);
-                if (e.Cancel) return;
                 _selectedPage = value;
                 _showApplicationMenu = false;
                 SelectedPageChanged?.Invoke(this, EventArgs.Empty);
@@ -283,7 +268,6 @@ namespace DevExpress.XtraBars.Ribbon
             MergedPages.AddRange(ribbon.Pages);
             MergedCategories.AddRange(ribbon.PageCategories);
             ribbon.Visible = false;
-            Merge?.Invoke(this, EventArgs.Empty);
             RequestLayout();
         }
 
@@ -295,7 +279,6 @@ namespace DevExpress.XtraBars.Ribbon
             _merged = null;
             MergedPages.Clear();
             MergedCategories.Clear();
-            UnMerge?.Invoke(this, EventArgs.Empty);
             RequestLayout();
         }
 
@@ -500,7 +483,7 @@ namespace DevExpress.XtraBars.Ribbon
                 p.Width = editor.Right + 2;
                 c = p;
             }
-            else if (item is BarStaticItem || item is BarHeaderItem)
+            else if (item is BarStaticItem)
             {
                 Label l = new Label { Text = item.Caption, AutoSize = true, TextAlign = ContentAlignment.MiddleLeft, Image = item.GetImage(false, Images, null), ImageAlign = ContentAlignment.MiddleLeft };
                 l.Width = l.PreferredWidth + (l.Image != null ? l.Image.Width + 4 : 0);
@@ -528,7 +511,7 @@ namespace DevExpress.XtraBars.Ribbon
                 Size pref = TextRenderer.MeasureText(b.Text, b.Font);
                 b.Width = Math.Max(large ? 56 : 24, pref.Width + 12 + (img != null && !large ? img.Width + 4 : 0));
                 b.Click += (s, e) => OnItemControlClick(link, b);
-                b.MouseDown += (s, e) => item.PerformPress(link);
+                b.MouseDown += (s, e) => { if (e.Clicks == 2) item.PerformDoubleClick(link); };
                 c = b;
             }
             c.Tag = link;
@@ -565,6 +548,7 @@ namespace DevExpress.XtraBars.Ribbon
         private void OnItemChanged(object sender, EventArgs e)
         {
             BarItem item = (BarItem)sender;
+            if (InvokeRequired) { if (IsHandleCreated && !IsDisposed) BeginInvoke((MethodInvoker)(() => OnItemChanged(sender, e))); return; }
             foreach (KeyValuePair<BarItem, Control> kv in _shown.ToArray())
             {
                 if (kv.Key != item) continue;
@@ -601,12 +585,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon { get; private set; }
     }
 
-    public class RibbonPageChangingEventArgs : CancelEventArgs
-    {
-        public RibbonPageChangingEventArgs(RibbonPage page) { Page = page; }
-        public RibbonPage Page { get; private set; }
-    }
-    public delegate void RibbonPageChangingEventHandler(object sender, RibbonPageChangingEventArgs e);
 
     /// <summary>The status bar under a ribbon form: its links as plain labels and buttons.</summary>
     public class RibbonStatusBar : Panel
@@ -677,7 +655,6 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public bool AllowFormGlass { get; set; }
     }
 
     /// <summary>The ribbon's application menu: its items show as the ribbon's "File" page.</summary>
@@ -686,10 +663,6 @@ namespace DevExpress.XtraBars.Ribbon
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
 
-        public Control RightPaneControlContainer { get; set; }
-        public Control BottomPaneControlContainer { get; set; }
-        public bool ShowRightPane { get; set; }
-        public int RightPaneWidth { get; set; }
     }
 
     #region Backstage view items
@@ -714,7 +687,6 @@ namespace DevExpress.XtraBars.Ribbon
     public class BackstageViewTabItem : BackstageViewItemBase
     {
         public bool Selected { get; set; }
-        public Control ContentControl { get; set; }
     }
     #endregion
 
@@ -759,20 +731,16 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonGallery
     {
         public event GalleryItemClickEventHandler ItemClick;
-        public event GalleryItemClickEventHandler ItemCheckedChanged;
 
         public GalleryItemGroupCollection Groups { get; } = new GalleryItemGroupCollection();
         public Size ImageSize { get; set; }
         public int ColumnCount { get; set; }
         public int RowCount { get; set; }
-        public bool AllowHoverImages { get; set; }
-        public bool ShowItemText { get; set; }
 
         public void PerformItemClick(GalleryItem item)
         {
             foreach (GalleryItemGroup g in Groups) foreach (GalleryItem i in g.Items) i.Checked = i == item;
             ItemClick?.Invoke(this, new GalleryItemClickEventArgs(item));
-            ItemCheckedChanged?.Invoke(this, new GalleryItemClickEventArgs(item));
         }
     }
     #endregion

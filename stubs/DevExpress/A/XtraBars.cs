@@ -16,8 +16,6 @@ namespace DevExpress.XtraBars
 {
     public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
     public enum BarButtonStyle { Default, Check, DropDown, CheckDropDown }
-    public enum BarStaticItemSize { None, Content, Spring }
-    public enum BarItemPaintStyle { Standard, Caption, CaptionGlyph, CaptionInMenu }
 
     public class ItemClickEventArgs : EventArgs
     {
@@ -30,8 +28,6 @@ namespace DevExpress.XtraBars
     public class BarItemAppearance
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
     }
 
@@ -47,7 +43,6 @@ namespace DevExpress.XtraBars
 
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemDoubleClick;
-        public event ItemClickEventHandler ItemPress;
         public event EventHandler Changed;
 
         public BarItem() { Links = new List<BarItemLink>(); }
@@ -61,9 +56,6 @@ namespace DevExpress.XtraBars
         public Guid CategoryGuid { get; set; }
         public int Width { get; set; }
         public bool AllowTextClipping { get; set; }
-        public bool AllowRightClickInMenu { get; set; }
-        public BarShortcut ItemShortcut { get; set; }
-        public BarItemPaintStyle PaintStyle { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
         public AppearanceObject Appearance { get { return ItemAppearance.Normal; } }
@@ -81,7 +73,6 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get { return _imageIndex; } set { _imageIndex = value; OnChanged(); } }
         public int LargeImageIndex { get { return _largeImageIndex; } set { _largeImageIndex = value; OnChanged(); } }
         public Image Glyph { get { return _glyph; } set { _glyph = value; OnChanged(); } }
-        public Image LargeGlyph { get { return _largeGlyph; } set { _largeGlyph = value; OnChanged(); } }
         public SuperToolTip SuperTip { get { return _superTip; } set { _superTip = value; OnChanged(); } }
 
         /// <summary>A new link to this item; button items give button links.</summary>
@@ -108,12 +99,9 @@ namespace DevExpress.XtraBars
         protected virtual void OnClick(BarItemLink link) { }
 
         internal void PerformDoubleClick(BarItemLink link) { ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this, link)); }
-        internal void PerformPress(BarItemLink link) { ItemPress?.Invoke(this, new ItemClickEventArgs(this, link)); }
-
         protected void OnChanged() { Changed?.Invoke(this, EventArgs.Empty); }
 
         public void Refresh() { OnChanged(); }
-        public void ResetSuperTip() { SuperTip = null; }
 
         /// <summary>The image of the item from its own glyph or its manager's image collections.</summary>
         internal Image GetImage(bool large, object images, object largeImages)
@@ -135,17 +123,10 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class BarShortcut
-    {
-        public BarShortcut(Keys key) { Key = key; }
-        public Keys Key { get; private set; }
-    }
-
     public class BarButtonItem : BarItem
     {
         private bool _down;
 
-        public event EventHandler DownChanged;
 
         public BarButtonItem() { }
         public BarButtonItem(object manager, string caption) { Manager = manager; Caption = caption; }
@@ -153,15 +134,13 @@ namespace DevExpress.XtraBars
 
         public BarButtonStyle ButtonStyle { get; set; }
         public int GroupIndex { get; set; }
-        public bool AllowAllUp { get; set; }
         public object DropDownControl { get; set; }
         public bool ActAsDropDown { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
 
         public bool Down
         {
             get { return _down; }
-            set { if (_down == value) return; _down = value; OnChanged(); DownChanged?.Invoke(this, EventArgs.Empty); }
+            set { if (_down == value) return; _down = value; OnChanged(); }
         }
 
         protected override void OnClick(BarItemLink link)
@@ -169,8 +148,6 @@ namespace DevExpress.XtraBars
             if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down;
         }
     }
-
-    public class BarLargeButtonItem : BarButtonItem { }
 
     public class BarCheckItem : BarItem
     {
@@ -182,7 +159,6 @@ namespace DevExpress.XtraBars
         public BarCheckItem(object manager, bool check) { Manager = manager; _checked = check; }
 
         public int GroupIndex { get; set; }
-        public DefaultBoolean CheckBoxVisibility { get; set; }
 
         public bool Checked
         {
@@ -196,12 +172,8 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public StringAlignment TextAlignment { get; set; }
-        public BarStaticItemSize AutoSize { get; set; }
         public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
     }
-
-    public class BarHeaderItem : BarItem { }
 
     /// <summary>An item that shows an editor (Edit) next to its caption; EditValue is the editor's value.</summary>
     public class BarEditItem : BarItem
@@ -209,13 +181,10 @@ namespace DevExpress.XtraBars
         private object _editValue;
 
         public event EventHandler EditValueChanged;
-        public event EventHandler ShownEditor;
-        public event EventHandler HiddenEditor;
 
         public RepositoryItem Edit { get; set; }
         public int EditHeight { get; set; }
         public bool CanOpenEdit { get; set; } = true;
-        public bool AutoFillWidth { get; set; }
 
         public object EditValue
         {
@@ -245,8 +214,6 @@ namespace DevExpress.XtraBars
             return c;
         }
 
-        internal void RaiseShownEditor() { ShownEditor?.Invoke(this, EventArgs.Empty); }
-        internal void RaiseHiddenEditor() { HiddenEditor?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>Makes a plain editor control for a repository item, copying the item's list and range settings.</summary>
@@ -340,9 +307,7 @@ namespace DevExpress.XtraBars
         public string Caption { get { return Item.Caption; } }
         public bool Visible { get; set; } = true;
         public object Data { get; set; }
-        public object LinkedObject { get; set; }
         public Rectangle Bounds { get; internal set; }
-        public Rectangle ScreenBounds { get; internal set; }
         public int ImageIndex { get { return Item.ImageIndex; } }
     }
 
@@ -420,13 +385,9 @@ namespace DevExpress.XtraBars
     {
         public LinkPersistInfo(BarItem item) { Item = item; }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
-        public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, bool beginGroup) : this(item, beginGroup) { }
         public BarItem Item { get; private set; }
         public bool BeginGroup { get; set; }
     }
-
-    [Flags]
-    public enum BarLinkUserDefines { None = 0, PaintStyle = 1, Caption = 2, Width = 4, KeyTip = 8 }
 
     /// <summary>The designer's list of links: AddRange adds them to the owner's links.</summary>
     public class LinksInfo : List<LinkPersistInfo>
@@ -464,7 +425,6 @@ namespace DevExpress.XtraBars
         public BarItemLinkCollection ItemLinks { get; private set; }
         public LinksInfo LinksPersistInfo { get; private set; }
         public string MenuCaption { get; set; }
-        public bool ShowMenuCaption { get; set; }
 
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void AddItems(BarItem[] items) { ItemLinks.AddRange(items); }
@@ -480,7 +440,6 @@ namespace DevExpress.XtraBars
         public BarSubItem() { }
         public BarSubItem(object manager, string caption) { Manager = manager; Caption = caption; }
 
-        public DefaultBoolean AllowDrawArrow { get; set; }
 
         /// <summary>Opens the menu of the links under the control that shows this item.</summary>
         internal void ShowMenu(Control owner, Point location, object images)
@@ -588,7 +547,7 @@ namespace DevExpress.XtraBars
                     items.Add(new ToolStripControlHost(editor));
                     continue;
                 }
-                if (item is BarStaticItem || item is BarHeaderItem)
+                if (item is BarStaticItem)
                 {
                     items.Add(new ToolStripLabel(item.Caption, item.GetImage(false, images, null)));
                     continue;
@@ -622,9 +581,7 @@ namespace DevExpress.XtraBars
 
         public RibbonControl Ribbon { get; set; }
         public object Manager { get; set; }
-        public bool ShowSizeGrip { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool AutoCloseOnOuterMouseClick { get; set; } = true;
 
         protected override void OnParentChanged(EventArgs e)
         {

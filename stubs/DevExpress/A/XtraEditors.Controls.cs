@@ -13,9 +13,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum CheckStyles { Standard, Radio, Style1, Style2, Style3, UserDefined }
     public enum EditValueChangedFiringMode { Default, Buffered }
-    public enum PictureSizeMode { Clip, Stretch, Zoom, Squeeze, StretchHorizontal, StretchVertical }
     public enum ShowDropDown { Never, SingleClick, DoubleClick }
-    public enum PopupBorderStyles { Default, NoBorder, Simple, Flat, Style3D }
 
     /// <summary>A button shown at the right end of a button editor.</summary>
     public class EditorButton
@@ -130,14 +128,6 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ItemCheckEventHandler(object sender, ItemCheckEventArgs e);
 
-    public class ItemCheckingEventArgs : System.ComponentModel.CancelEventArgs
-    {
-        public ItemCheckingEventArgs(int index, CheckState newValue, CheckState oldValue) { Index = index; NewValue = newValue; OldValue = oldValue; }
-        public int Index { get; private set; }
-        public CheckState NewValue { get; set; }
-        public CheckState OldValue { get; private set; }
-    }
-    public delegate void ItemCheckingEventHandler(object sender, ItemCheckingEventArgs e);
 
     public class BaseContainerValidateEditorEventArgs : EventArgs
     {
@@ -281,12 +271,6 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
         public AutoCompleteType AutoComplete { get; set; }
-        public bool BeepOnError { get; set; }
-        public System.Globalization.CultureInfo Culture { get; set; }
     }
 }

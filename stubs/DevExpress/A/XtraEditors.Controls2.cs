@@ -24,7 +24,6 @@ namespace DevExpress.XtraEditors
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool AllowFormSkin { get; set; }
     }
 
     public class XtraUserControl : UserControl
@@ -74,7 +73,6 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
         public string ToolTip { get; set; }
         public Image ContentImage { get { return BackgroundImage; } set { BackgroundImage = value; } }
-        public ContentAlignment ContentImageAlignment { get; set; }
 
         public new BorderStyles BorderStyle
         {
@@ -87,7 +85,6 @@ namespace DevExpress.XtraEditors
     {
         public void BeginInit() { }
         public void EndInit() { }
-        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -140,8 +137,6 @@ namespace DevExpress.XtraEditors
         public Color LineColor { get; set; }
         public LabelLineOrientation LineOrientation { get; set; }
         public LineLocation LineLocation { get; set; }
-        public bool ShowLineShadow { get; set; }
-        public bool AllowHtmlString { get; set; }
         public ImageAlignToText ImageAlignToText { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
@@ -287,7 +282,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A button that opens its DropDownControl (a popup menu) under itself.</summary>
     public class DropDownButton : SimpleButton
     {
-        public event EventHandler ArrowButtonClick;
         public event ShowDropDownControlEventHandler ShowDropDownControl;
 
         public object DropDownControl { get; set; }
@@ -307,7 +301,6 @@ namespace DevExpress.XtraEditors
             base.OnClick(e);
             if (ActAsDropDown || DropDownControl != null)
             {
-                ArrowButtonClick?.Invoke(this, EventArgs.Empty);
                 ShowDropDown();
             }
         }
@@ -324,7 +317,6 @@ namespace DevExpress.XtraEditors
             AutoCheck = false;
             Properties.CaptionChanged += (s, e) => Text = Properties.Caption;
             Properties.Appearance.Changed += (s, e) => Properties.Appearance.ApplyTo(this);
-            Properties.Caption = "Check";
         }
 
         public RepositoryItemCheckEdit Properties { get; } = new RepositoryItemCheckEdit();
@@ -597,27 +589,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemMarqueeProgressBar Properties { get; } = new RepositoryItemMarqueeProgressBar();
         public object MenuManager { get; set; }
         public object EditValue { get { return Text; } set { Text = Convert.ToString(value); } }
-    }
-
-    public class PictureEdit : PictureBox
-    {
-        public event EventHandler EditValueChanged;
-
-        public RepositoryItemPictureEdit Properties { get; } = new RepositoryItemPictureEdit();
-        public object MenuManager { get; set; }
-
-        public object EditValue
-        {
-            get { return Image; }
-            set
-            {
-                byte[] bytes = value as byte[];
-                Image = bytes != null ? Image.FromStream(new System.IO.MemoryStream(bytes)) : value as Image;
-                SizeMode = Properties.SizeMode == PictureSizeMode.Clip ? PictureBoxSizeMode.Normal : Properties.SizeMode == PictureSizeMode.Stretch ? PictureBoxSizeMode.StretchImage : PictureBoxSizeMode.Zoom;
-                Properties.RaiseEditValueChanged(this);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
-            }
-        }
     }
 
     public class ListBoxControl : ListBox, ISupportInitialize

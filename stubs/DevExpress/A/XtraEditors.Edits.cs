@@ -55,7 +55,6 @@ namespace DevExpress.XtraEditors
         public IStyleController StyleController { get; set; }
         public ToolTipController ToolTipController { get; set; }
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-        public bool AllowHtmlTextInToolTip { get; set; }
         public new bool ReadOnly { get { return _properties.ReadOnly; } set { _properties.ReadOnly = value; } }
 
         public new BorderStyles BorderStyle
@@ -299,7 +298,6 @@ namespace DevExpress.XtraEditors
         public event EventHandler Popup;
         public event EventHandler Closed;
         public event CancelEventHandler QueryPopUp;
-        public event CloseUpEventHandler CloseUp;
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
@@ -335,15 +333,13 @@ namespace DevExpress.XtraEditors
             Properties.RaisePopup(this);
             Popup?.Invoke(this, EventArgs.Empty);
             _popup = CreatePopup();
-            if (_popup == null) { OnPopupClosed(true); return; }
-            _popup.Closed += (s, e) => OnPopupClosed(false);
+            if (_popup == null) { OnPopupClosed(); return; }
+            _popup.Closed += (s, e) => OnPopupClosed();
             _popup.Show(this, new Point(0, Height));
         }
 
-        private void OnPopupClosed(bool accepted)
+        private void OnPopupClosed()
         {
-            CloseUpEventArgs e = new CloseUpEventArgs(EditValue, accepted);
-            CloseUp?.Invoke(this, e);
             Properties.RaiseClosed(this);
             Closed?.Invoke(this, EventArgs.Empty);
         }
@@ -353,7 +349,6 @@ namespace DevExpress.XtraEditors
             if (_popup != null && _popup.Visible) _popup.Close();
         }
 
-        public void CancelPopup() { ClosePopup(); }
 
         /// <summary>A menu listing the given texts; choosing one calls chosen with its index.</summary>
         protected ToolStripDropDown CreateListPopup(string[] texts, int selected, Action<int> chosen)
@@ -385,13 +380,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class CloseUpEventArgs : EventArgs
-    {
-        public CloseUpEventArgs(object value, bool accept) { Value = value; AcceptValue = accept; }
-        public object Value { get; set; }
-        public bool AcceptValue { get; set; }
-    }
-    public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 
     /// <summary>A text editor whose popup lists Properties.Items.</summary>
     public class ComboBoxEdit : PopupBaseEdit
@@ -697,8 +685,6 @@ namespace DevExpress.XtraEditors
     /// <summary>A popup editor that shows Properties.PopupControl below itself.</summary>
     public class PopupContainerEdit : PopupBaseEdit
     {
-        public event QueryResultValueEventHandler QueryResultValue;
-        public event QueryDisplayTextEventHandler QueryDisplayText;
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupContainerEdit(); }
         public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
@@ -710,40 +696,11 @@ namespace DevExpress.XtraEditors
             if (c.Parent != null) c.Parent.Controls.Remove(c);
             c.Visible = true;
             c.OwnerEdit = this;
-            ToolStripDropDown dd = CreateControlPopup(c);
-            dd.Closed += (s, e) =>
-            {
-                if (QueryResultValue != null)
-                {
-                    QueryResultValueEventArgs r = new QueryResultValueEventArgs(EditValue);
-                    QueryResultValue(this, r);
-                    EditValue = r.Value;
-                }
-                if (QueryDisplayText != null)
-                {
-                    QueryDisplayTextEventArgs t = new QueryDisplayTextEventArgs(EditValue, Text);
-                    QueryDisplayText(this, t);
-                    Text = t.DisplayText;
-                }
-            };
-            return dd;
+            return CreateControlPopup(c);
         }
     }
 
-    public class QueryResultValueEventArgs : EventArgs
-    {
-        public QueryResultValueEventArgs(object value) { Value = value; }
-        public object Value { get; set; }
-    }
-    public delegate void QueryResultValueEventHandler(object sender, QueryResultValueEventArgs e);
 
-    public class QueryDisplayTextEventArgs : EventArgs
-    {
-        public QueryDisplayTextEventArgs(object value, string text) { EditValue = value; DisplayText = text; }
-        public object EditValue { get; private set; }
-        public string DisplayText { get; set; }
-    }
-    public delegate void QueryDisplayTextEventHandler(object sender, QueryDisplayTextEventArgs e);
 
     /// <summary>The panel a PopupContainerEdit shows; hidden on its form until popped up.</summary>
     public class PopupContainerControl : PanelControl

@@ -43,7 +43,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AllowFocused { get; set; } = true;
         public BorderStyles BorderStyle { get; set; }
         public EditValueChangedFiringMode EditValueChangedFiringMode { get; set; }
-        public int EditValueChangedDelay { get; set; }
         public string NullText { get; set; } = "";
         public DefaultBoolean AllowHtmlDraw { get; set; }
         public ContextMenu ContextMenu { get; set; }
@@ -112,7 +111,6 @@ namespace DevExpress.XtraEditors.Repository
         public MaskProperties Mask { get; } = new MaskProperties();
         public int MaxLength { get { return _maxLength; } set { _maxLength = value; TextPropertiesChanged?.Invoke(this, EventArgs.Empty); } }
         public char PasswordChar { get { return _passwordChar; } set { _passwordChar = value; TextPropertiesChanged?.Invoke(this, EventArgs.Empty); } }
-        public bool UseSystemPasswordChar { get; set; }
         public CharacterCasing CharacterCasing { get; set; }
         public HorzAlignment HAlignment { get; set; }
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
@@ -129,7 +127,6 @@ namespace DevExpress.XtraEditors.Repository
 
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return _textEditStyle; } set { _textEditStyle = value; TextEditStyleChanged?.Invoke(this, EventArgs.Empty); } }
-        public BorderStyles ButtonsStyle { get; set; }
         public override string EditorTypeName { get { return "ButtonEdit"; } }
 
         internal void RaiseButtonPressed(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); }
@@ -147,9 +144,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool CloseOnOuterMouseClick { get; set; } = true;
         public bool ShowPopupCloseButton { get; set; }
         public Size PopupFormMinSize { get; set; }
-        public Size PopupFormSize { get; set; }
         public ShowDropDown ShowDropDown { get; set; } = ShowDropDown.SingleClick;
-        public PopupBorderStyles PopupBorderStyle { get; set; }
 
         internal bool RaiseQueryPopUp(object sender) { CancelEventArgs e = new CancelEventArgs(); QueryPopUp?.Invoke(sender, e); return !e.Cancel; }
         internal void RaisePopup(object sender) { Popup?.Invoke(sender, EventArgs.Empty); }
@@ -171,8 +166,6 @@ namespace DevExpress.XtraEditors.Repository
         public int DropDownRows { get; set; } = 7;
         public bool AutoComplete { get; set; } = true;
         public bool Sorted { get; set; }
-        public bool CycleOnDblClick { get; set; } = true;
-        public bool ImmediatePopup { get; set; }
         public override string EditorTypeName { get { return "ComboBoxEdit"; } }
 
         internal void RaiseSelectedIndexChanged(object sender) { SelectedIndexChanged?.Invoke(sender, EventArgs.Empty); SelectedValueChanged?.Invoke(sender, EventArgs.Empty); }
@@ -279,7 +272,6 @@ namespace DevExpress.XtraEditors.Repository
         public DefaultBoolean VistaEditTime { get; set; }
         public DefaultBoolean CalendarTimeEditing { get; set; }
         public bool ShowToday { get; set; } = true;
-        public bool ShowClear { get; set; }
         public DateTime MinValue { get; set; }
         public DateTime MaxValue { get; set; }
         public override string EditorTypeName { get { return "DateEdit"; } }
@@ -312,9 +304,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public bool ShowWebColors { get; set; } = true;
         public bool ShowSystemColors { get; set; } = true;
-        public bool ShowCustomColors { get; set; } = true;
         public bool StoreColorAsInteger { get; set; }
-        public HorzAlignment ColorAlignment { get; set; }
         public override string EditorTypeName { get { return "ColorEdit"; } }
 
         public override string GetDisplayText(object editValue)
@@ -329,23 +319,18 @@ namespace DevExpress.XtraEditors.Repository
         public bool WordWrap { get; set; } = true;
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
         public override string EditorTypeName { get { return "MemoEdit"; } }
     }
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
-        public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
-        public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
-        public int PictureInterpolationMode { get; set; }
         public override string EditorTypeName { get { return "PictureEdit"; } }
     }
 
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool ShowPopupShadow { get; set; }
         public override string EditorTypeName { get { return "PopupContainerEdit"; } }
     }
 
@@ -371,7 +356,6 @@ namespace DevExpress.XtraEditors.Repository
         public int SmallChange { get { return _smallChange; } set { _smallChange = value; Changed(); } }
         public int TickFrequency { get { return _tickFrequency; } set { _tickFrequency = value; Changed(); } }
         public TickStyle TickStyle { get { return _tickStyle; } set { _tickStyle = value; Changed(); } }
-        public bool ShowValueToolTip { get; set; }
         public bool ShowLabels { get; set; }
         public Orientation Orientation { get; set; }
         public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
@@ -392,15 +376,11 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get; set; } = 100;
         public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
-        public bool PercentView { get; set; } = true;
-        public Color StartColor { get; set; }
-        public Color EndColor { get; set; }
         public override string EditorTypeName { get { return "ProgressBarControl"; } }
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
-        public int MarqueeAnimationSpeed { get; set; } = 100;
         public bool ShowTitle { get; set; }
         public bool Stopped { get; set; }
         public override string EditorTypeName { get { return "MarqueeProgressBarControl"; } }

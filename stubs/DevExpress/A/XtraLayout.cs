@@ -22,7 +22,6 @@ namespace DevExpress.XtraLayout
         public Size TextSize { get; set; }
         public int TextToControlDistance { get; set; }
         public LayoutVisibility Visibility { get; set; }
-        public AppearanceObject AppearanceItemCaption { get; } = new AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -52,7 +51,6 @@ namespace DevExpress.XtraLayout
         private readonly List<Label> _captions = new List<Label>();
 
         public LayoutControlGroup Root { get; set; }
-        public bool AllowCustomizationMenu { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { PlaceItems(); }

@@ -31,9 +31,6 @@ namespace DevExpress.XtraNavBar
         public string Hint { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
-        public Image SmallImage { get; set; }
-        public Image LargeImage { get; set; }
-        public int SmallImageIndex { get; set; } = -1;
         public int LargeImageIndex { get; set; } = -1;
         public object Tag { get; set; }
 
@@ -84,7 +81,6 @@ namespace DevExpress.XtraNavBar
     public class OptionsNavPane
     {
         public int ExpandedWidth { get; set; }
-        public bool ShowExpandButton { get; set; } = true;
     }
 
     public class NavBarGroupCollection : List<NavBarGroup>

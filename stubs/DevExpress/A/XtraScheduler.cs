@@ -20,7 +20,6 @@ namespace DevExpress.XtraEditors.Calendar
         public DateTime HitDate { get; set; }
         public Point HitPoint { get; set; }
         public CalendarHitInfoType InfoType { get; set; }
-        public bool InCalendar { get { return HitObject != null; } }
     }
 
     public enum CalendarHitInfoType { Unknown, Number, NavigationButton, WeekNumberArea, Caption }

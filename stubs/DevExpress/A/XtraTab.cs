@@ -13,7 +13,6 @@ namespace DevExpress.XtraTab
 {
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
     public enum TabOrientation { Default, Horizontal, Vertical }
-    public enum TabButtonShowMode { Default, Always, Never, WhenNeeded }
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader }
 
     public interface IXtraTabPage
@@ -40,7 +39,6 @@ namespace DevExpress.XtraTab
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
-        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
@@ -74,7 +72,6 @@ namespace DevExpress.XtraTab
             }
         }
 
-        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
     }
 
     /// <summary>The pages of a tab control, typed as XtraTabPage.</summary>
@@ -108,9 +105,7 @@ namespace DevExpress.XtraTab
 
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public event EventHandler CloseButtonClick;
 
-        public PageAppearance AppearancePage { get; } = new PageAppearance();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public TabOrientation HeaderOrientation { get; set; }
@@ -239,12 +234,6 @@ namespace DevExpress.XtraTabbedMdi
         public XtraMdiTabPage this[Form child] { get { return Find(p => p.MdiChild == child); } }
     }
 
-    public class MdiTabPageEventArgs : EventArgs
-    {
-        public MdiTabPageEventArgs(XtraMdiTabPage page) { Page = page; }
-        public XtraMdiTabPage Page { get; private set; }
-    }
-    public delegate void MdiTabPageEventHandler(object sender, MdiTabPageEventArgs e);
 
     /// <summary>Shows the MDI children of MdiParent maximized, each with a tab in a strip above them.</summary>
     public class XtraTabbedMdiManager : Component, ISupportInitialize
@@ -255,8 +244,6 @@ namespace DevExpress.XtraTabbedMdi
         private bool _syncing;
 
         public event EventHandler SelectedPageChanged;
-        public event MdiTabPageEventHandler PageAdded;
-        public event MdiTabPageEventHandler PageRemoved;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
 
@@ -280,7 +267,6 @@ namespace DevExpress.XtraTabbedMdi
         public object Images { get; set; }
         public TabHeaderLocation HeaderLocation { get; set; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public DevExpress.Utils.DefaultBoolean ShowHeaderFocus { get; set; }
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
 
         public Form MdiParent
@@ -338,7 +324,6 @@ namespace DevExpress.XtraTabbedMdi
                 _strip.Visible = true;
                 PlaceStrip();
                 _parent.BeginInvoke((MethodInvoker)(() => { if (!active.IsDisposed) active.WindowState = FormWindowState.Maximized; }));
-                PageAdded?.Invoke(this, new MdiTabPageEventArgs(page));
             }
             SetSelected(page);
         }
@@ -364,7 +349,6 @@ namespace DevExpress.XtraTabbedMdi
             _syncing = false;
             _strip.Visible = Pages.Count > 0;
             if (_selected == page) _selected = null;
-            PageRemoved?.Invoke(this, new MdiTabPageEventArgs(page));
             if (_selected == null && Pages.Count > 0) SelectedPage = Pages[Pages.Count - 1];
             else if (_selected == null) SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }

@@ -1,0 +1,167 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using DorveVio;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The importers' own scans (frmDataImporter3/4) and the time-span comparison, run on the program's
+    /// classes without opening a window: the form object is made without its constructor and its scan
+    /// fields are set as the wizard sets them. They need the SQL Server stand-in on 127.0.0.1.
+    /// </summary>
+    public class AnalysisImportTests : IDisposable
+    {
+        private static readonly string Password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+        private static readonly DateTime Day = new DateTime(2026, 3, 2);
+        private const int Power = 1075904521, Efficiency = 1075904519, Starts = 1075904518, Percentage = 1075904525;
+        private readonly string _db = "anlimp_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        private static eeDataSource Open(string database)
+        {
+            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", database, "sa", Password);
+            eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
+            Assert.True(ds.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
+            return ds;
+        }
+
+        private void Pool(params object[][] rows)
+        {
+            eeDataSource master = Open("");
+            Assert.True(master.createDatabase(_db));
+            master.close();
+            eeDataSource ds = Open(_db);
+            Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
+            ds.startBulkInsert();
+            foreach (object[] r in rows)
+            {
+                ds.writeBulkValue("SER1", (DateTime)r[0], (int)r[1], Convert.ToDouble(r[2]), 2, 3, 1, 1);
+            }
+            ds.endBulkInsert();
+            ds.close();
+        }
+
+        public void Dispose()
+        {
+            eeDataSource master = Open("");
+            if (master.checkForDatabase(_db) == 1)
+            {
+                master.dropDatabase(_db);
+            }
+            master.close();
+        }
+
+        private static T Unopened<T>() { return (T)FormatterServices.GetUninitializedObject(typeof(T)); }
+
+        private static void Set(object o, string field, object value)
+        {
+            o.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(o, value);
+        }
+
+        private static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        private void Connect(object importer)
+        {
+            Set(importer, "dbServer", "127.0.0.1");
+            Set(importer, "dbInstance", "SQLEXPRESS");
+            Set(importer, "dbDatabase", _db);
+            Set(importer, "dbUser", "sa");
+            Set(importer, "dbPassword", Password);
+            Set(importer, "dbWinAuth", false);
+            Set(importer, "valGroup", 2);
+            Set(importer, "valPosition", 3);
+            Set(importer, "valSource", 1);
+        }
+
+        [Fact]
+        public void ChpPlantImportTakesPowerPerHourAndMatchesEfficiencyByTime()
+        {
+            Global.UtcDifference = 0;
+            DateTime t = Day.AddHours(8);
+            Pool(new object[] { t, Power, 2.5 }, new object[] { t, Efficiency, 38 }, new object[] { t, Starts, 1 },
+                 new object[] { t.AddMinutes(3), Percentage, 80 },
+                 new object[] { t.AddMinutes(10), Power, 3 });                 // no efficiency at that time: left out
+
+            frmDataImporter4 importer = Unopened<frmDataImporter4>();
+            Connect(importer);
+            Set(importer, "_processMinDate", Day);
+            Set(importer, "_processMaxDate", Day);
+            Call(importer, "analyzeCHPplant");
+
+            DataTable raw = importer.AnalyzationResults.Tables["RAW_DATA"];
+            DataRow row = raw.Rows.Cast<DataRow>().Single();
+            Assert.Equal(t, Convert.ToDateTime(row["RD_TIMESTAMP"]));
+            Assert.Equal(150.0, Convert.ToDouble(row["RD_POWER"]));          // kWh per minute * 60
+            Assert.Equal(38.0, Convert.ToDouble(row["RD_ETA"]));
+            Assert.Equal(1, Convert.ToInt32(row["RD_STARTS"]));
+            Assert.Equal(80.0, Convert.ToDouble(row["RD_PERCENTAGE"]));       // within the 5 minutes after
+        }
+
+        [Fact]
+        public void OldChpImportSumsUpEachHourAndDay()
+        {
+            Global.UtcDifference = 0;
+            DateTime t = Day.AddHours(8);
+            Pool(new object[] { t, Efficiency, 30 }, new object[] { t.AddMinutes(30), Efficiency, 40 }, new object[] { t.AddHours(1), Efficiency, 50 },
+                 new object[] { t, Starts, 1 }, new object[] { t.AddHours(1), Starts, 2 },
+                 new object[] { t, Percentage, 60 });
+
+            frmDataImporter3 importer = Unopened<frmDataImporter3>();
+            Connect(importer);
+            Set(importer, "dbMinDate", Day);
+            Set(importer, "dbMaxDate", Day.AddDays(1));
+            Call(importer, "analyzeCHPplant");
+
+            DataTable result = importer.AnalyzationResults;
+            DataRow first = result.Select("CHP_UNIT=0", "CHP_TIMESTAMP ASC")[0];
+            Assert.Equal(t, Convert.ToDateTime(first["CHP_TIMESTAMP"]));
+            Assert.Equal(35.0, Convert.ToDouble(first["CHP_ELECTRICAL_EFFICIENCY"]));
+            Assert.Equal(1.0, Convert.ToDouble(first["CHP_ENGINE_STARTS"]));
+            Assert.Equal(8, Convert.ToInt32(first["CHP_DAY_OFFSET"]));       // 08:00 is hour 8 of its day
+            Assert.Equal(2, result.Select("CHP_UNIT=0").Length);
+
+            DataRow day = result.Select("CHP_UNIT=1").Single();
+            Assert.Equal(40.0, Convert.ToDouble(day["CHP_ELECTRICAL_EFFICIENCY"]));
+            Assert.Equal(3.0, Convert.ToDouble(day["CHP_ENGINE_STARTS"]));
+            Assert.Equal(0, Convert.ToInt32(day["CHP_DAY_OFFSET"]));
+        }
+
+        [Fact]
+        public void TimeSpanComparisonKeepsOneWeekOfDaysIndexedByWeekday()
+        {
+            DataTable results = new DataTable();
+            foreach (string c in new[] { "TSA_AVG_VALUE", "TSA_MIN_VALUE", "TSA_MAX_VALUE", "TSA_TOTAL_VALUE" })
+            {
+                results.Columns.Add(c, typeof(double));
+            }
+            results.Columns.Add("TSA_UNIT", typeof(int));
+            results.Columns.Add("TSA_TIMESTAMP", typeof(DateTime));
+            foreach (string c in new[] { "TSA_DAY_OFFSET", "TSA_WEEK_OFFSET", "TSA_MONTH_OFFSET", "TSA_QUARTER_OFFSET", "TSA_YEAR_OFFSET", "TSA_TOTAL_OFFSET" })
+            {
+                results.Columns.Add(c, typeof(int));
+            }
+            DateTime monday = pririVan.Misc.getCalendarWeekStart(Day);
+            for (int d = -1; d <= 7; d++)
+            {
+                results.Rows.Add(10.0 * d, 0.0, 1.0, 100.0 + d, 1, monday.AddDays(d), 0, (d + 7) % 7, 0, 0, 0, d + 1);
+            }
+            results.Rows.Add(5.0, 0.0, 1.0, 1.0, 0, monday.AddHours(3), 3, 3, 0, 0, 0, 3);   // an hour row: other unit
+
+            frmTimeSpanAnalysis screen = Unopened<frmTimeSpanAnalysis>();
+            Set(screen, "dtResults", results);
+            DataTable week = (DataTable)Call(screen, "createDataSource", monday, 1, 1);
+
+            Assert.Equal(7, week.Rows.Count);
+            Assert.Equal(Enumerable.Range(0, 7), week.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["RES_INDEX"])).OrderBy(i => i));
+            Assert.Equal(60.0, Convert.ToDouble(week.Select("RES_INDEX=6")[0]["RES_VOLUMETRIC_FLOW_TOTAL"]));
+            Assert.Null(Call(screen, "createDataSource", monday.AddYears(1), 1, 1));
+        }
+    }
+}

@@ -1,0 +1,143 @@
+using System;
+using System.Data;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The calculation rules under the analyses (cycle, time span, CHP plant) through eeDataSource, the
+    /// queries the importers run. They need the SQL Server stand-in on 127.0.0.1 (stubs/SqlServer/start.sh);
+    /// each test works in a database of its own and drops it afterwards.
+    /// </summary>
+    public class AnalysisTests : IDisposable
+    {
+        private static readonly string Password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+        private static readonly DateTime T0 = new DateTime(2026, 3, 2, 8, 0, 0);
+        private const int Gate1 = 196621;          // gate signal of channel A
+        private const int Gate1Total = 196608;     // its volume counter (SCU unit)
+        private const int Gate1Length = 196610;    // its overall gate length counter
+        private readonly string _db = "anltest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        private static eeDataSource Open(string database)
+        {
+            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", database, "sa", Password);
+            eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
+            Assert.True(ds.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
+            return ds;
+        }
+
+        /// <summary>A data pool holding the given rows (timestamp, signal, value) of group 2, position 3, source 1.</summary>
+        private eeDataSource Pool(params object[][] rows)
+        {
+            eeDataSource master = Open("");
+            Assert.True(master.createDatabase(_db));
+            master.close();
+            eeDataSource ds = Open(_db);
+            Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
+            ds.startBulkInsert();
+            foreach (object[] r in rows)
+            {
+                ds.writeBulkValue("SER1", (DateTime)r[0], (int)r[1], Convert.ToDouble(r[2]), 2, 3, 1, 1);
+            }
+            ds.endBulkInsert();
+            return ds;
+        }
+
+        public void Dispose()
+        {
+            eeDataSource master = Open("");
+            if (master.checkForDatabase(_db) == 1)
+            {
+                master.dropDatabase(_db);
+            }
+            master.close();
+        }
+
+        [Fact]
+        public void InterruptedGateCycleIsMeasuredByItsVolumeCounter()
+        {
+            // Toggle mode 1: the gate falls to 0 at the start of a cycle and returns to 1 at its end.
+            eeDataSource ds = Pool(
+                new object[] { T0, Gate1, 0 }, new object[] { T0, Gate1Total, 100 },
+                new object[] { T0.AddMinutes(10), Gate1, 1 }, new object[] { T0.AddMinutes(10), Gate1Total, 130.5 });
+
+            object[] cycle = ds.getGateProductionCycle(2, 3, 1, Gate1, 0, T0.AddHours(-1), T0.AddHours(1), 1, 0);
+            ds.close();
+
+            Assert.NotNull(cycle);
+            Assert.Equal(T0, Convert.ToDateTime(cycle[0]));
+            Assert.Equal(T0.AddMinutes(10), Convert.ToDateTime(cycle[1]));
+            Assert.Equal(100m, Convert.ToDecimal(cycle[2]));
+            Assert.Equal(130.5m, Convert.ToDecimal(cycle[3]));
+            Assert.Equal(30.5m, Convert.ToDecimal(cycle[4]));     // volume of the cycle
+            Assert.Equal(601.0, Convert.ToDouble(cycle[5]));      // both ends count: 600 s + 1
+        }
+
+        [Fact]
+        public void UninterruptedGateCycleTakesItsLengthCounterNotTheEndReading()
+        {
+            // Toggle mode 0: the gate rises to 1 at the start; the cycle volume is the length counter
+            // read at the end event, and the end counter is derived from it.
+            eeDataSource ds = Pool(
+                new object[] { T0, Gate1, 1 }, new object[] { T0, Gate1Total, 100 },
+                new object[] { T0.AddMinutes(5), Gate1, 0 }, new object[] { T0.AddMinutes(5), Gate1Total, 500 },
+                new object[] { T0.AddMinutes(5), Gate1Length, 42 });
+
+            object[] cycle = ds.getGateProductionCycle(2, 3, 1, Gate1, 0, T0.AddHours(-1), T0.AddHours(1), 0, 0);
+            ds.close();
+
+            Assert.NotNull(cycle);
+            Assert.Equal(42m, Convert.ToDecimal(cycle[4]));
+            Assert.Equal(142m, Convert.ToDecimal(cycle[3]));
+            Assert.Equal(301.0, Convert.ToDouble(cycle[5]));
+        }
+
+        [Fact]
+        public void NoGateEventInTheRangeGivesNoCycle()
+        {
+            eeDataSource ds = Pool(new object[] { T0, Gate1, 0 }, new object[] { T0.AddMinutes(10), Gate1, 1 });
+
+            object[] cycle = ds.getGateProductionCycle(2, 3, 1, Gate1, 0, T0.AddDays(1), T0.AddDays(2), 1, 0);
+            ds.close();
+
+            Assert.Null(cycle);
+        }
+
+        [Fact]
+        public void TimeSpanMinimumAndMaximumStayInsideTheLocalHour()
+        {
+            // Rows are stored in UTC; local time is UTC + 60 minutes, so the local 09:00 hour holds the
+            // 08:xx rows and not the 09:00 one.
+            eeDataSource ds = Pool(
+                new object[] { T0, Gate1Total, 10 }, new object[] { T0.AddMinutes(30), Gate1Total, 4 },
+                new object[] { T0.AddMinutes(59), Gate1Total, 25 }, new object[] { T0.AddMinutes(60), Gate1Total, 99 });
+
+            double[] hour = ds.getMinMaxValues(2, 3, Gate1Total, 1, T0.AddHours(1), T0.AddHours(2).AddSeconds(-1), 60);
+            double[] empty = ds.getMinMaxValues(2, 3, Gate1Total, 1, T0.AddDays(1), T0.AddDays(1).AddHours(1), 60);
+            ds.close();
+
+            Assert.Equal(new double[] { 4, 25 }, hour);
+            Assert.Null(empty);
+        }
+
+        [Fact]
+        public void ChpPlantValuesAreSplitBySignalInsideTheWindow()
+        {
+            const int power = 1075904521, efficiency = 1075904519, starts = 1075904518, percentage = 1075904525;
+            eeDataSource ds = Pool(
+                new object[] { T0, power, 2.5 }, new object[] { T0, efficiency, 38 }, new object[] { T0, starts, 1 },
+                new object[] { T0, percentage, 80 }, new object[] { T0.AddDays(1), power, 9 });
+
+            DataSet values = ds.getChpPlantValues(2, 3, 1, 0, T0.AddHours(-1), T0.AddHours(1), 0, 0, 1.0, true);
+            ds.close();
+
+            Assert.NotNull(values);
+            Assert.Equal(2.5, Convert.ToDouble(values.Tables["POWER"].Rows[0]["HDP_SIGNAL_VALUE"]));
+            Assert.Equal(1, values.Tables["POWER"].Rows.Count);
+            Assert.Equal(38.0, Convert.ToDouble(values.Tables["EFFICIENCY"].Rows[0]["HDP_SIGNAL_VALUE"]));
+            Assert.Equal(1.0, Convert.ToDouble(values.Tables["MOTORSTARTS"].Rows[0]["HDP_SIGNAL_VALUE"]));
+            Assert.Equal(80.0, Convert.ToDouble(values.Tables["PERCENTAGE"].Rows[0]["HDP_SIGNAL_VALUE"]));
+        }
+    }
+}
