@@ -1141,6 +1141,11 @@ namespace SqlServerStandIn
             int start = i;
             string table = TableRef(t, ref i);
             string bare = table.Contains(".") ? null : table.Trim('`');
+            if (t.Count == i + 2 && t[i].Is("DEFAULT") && t[i + 1].Is("VALUES"))
+            {
+                // DEFAULT VALUES is MariaDB's () VALUES ().
+                return "INSERT INTO " + table + " () VALUES ()";
+            }
             var rest = General(Slice(t, i, t.Count));
             return "INSERT " + (bare != null && IgnoresDuplicates(bare) ? "IGNORE " : "") + "INTO " + table + " " + Emit(rest);
         }
