@@ -318,7 +318,7 @@ namespace DorveVio
                 {
                     return ((SpinPopupEdit)ctrl).IsEditorActive;
                 }
-                else if (ctrl.GetType() == typeof(PinPopupEdit))
+                else if (ctrl.GetType() == typeof(PinPopupEdit15))
                 {
                     // Pin popup editors always count as not being edited.
                     return false;

@@ -51,7 +51,7 @@ namespace DorveVio
 
                 ((SpinPopupEdit)ctrl).Value = d;
             }
-            else if (ctrl.GetType() == typeof(PinPopupEdit))
+            else if (ctrl.GetType() == typeof(PinPopupEdit15))
             {
                 decimal d = 0;
                 try { d = Convert.ToDecimal(value); }
@@ -61,7 +61,7 @@ namespace DorveVio
                     SysaTiaErrors.addError(new SysaTiaError("DorlaLia", "setControlValue", errorMsg));
                 }
 
-                ((PinPopupEdit)ctrl).Value = d;
+                ((PinPopupEdit15)ctrl).Value = d;
             }
             else if (ctrl.GetType() == typeof(PinPopupEdit15))
             {

@@ -345,9 +345,9 @@ namespace DorveVio
                 return ((SpinPopupEdit)ctrl).TempValue;
             }
 
-            if (ctrl.GetType() == typeof(PinPopupEdit))
+            if (ctrl.GetType() == typeof(PinPopupEdit15))
             {
-                return ((PinPopupEdit)ctrl).Value;
+                return ((PinPopupEdit15)ctrl).Value;
             }
 
             if (ctrl.GetType() == typeof(PinPopupEdit15))

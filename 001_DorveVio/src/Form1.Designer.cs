@@ -75,7 +75,7 @@ namespace DorveVio
             this.mceYCoordinate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceYCoordinate.Properties.UseDefaultMode = true;
-            this.mceYCoordinate.RangeEnforcementMode = DevExpress.CustomEditors.ModifiedSpinEdit.ERangeEnforcement.Force;
+            this.mceYCoordinate.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             this.mceYCoordinate.Size = new System.Drawing.Size(121, 20);
             this.mceYCoordinate.TabIndex = 47;
             // 
@@ -111,7 +111,7 @@ namespace DorveVio
             this.mceXCoordinate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceXCoordinate.Properties.UseDefaultMode = true;
-            this.mceXCoordinate.RangeEnforcementMode = DevExpress.CustomEditors.ModifiedSpinEdit.ERangeEnforcement.Force;
+            this.mceXCoordinate.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             this.mceXCoordinate.Size = new System.Drawing.Size(121, 20);
             this.mceXCoordinate.TabIndex = 46;
             // 
@@ -147,7 +147,7 @@ namespace DorveVio
             this.mceZoom.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceZoom.Properties.UseDefaultMode = true;
-            this.mceZoom.RangeEnforcementMode = DevExpress.CustomEditors.ModifiedSpinEdit.ERangeEnforcement.Force;
+            this.mceZoom.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             this.mceZoom.Size = new System.Drawing.Size(121, 20);
             this.mceZoom.TabIndex = 45;
             // 
@@ -183,7 +183,7 @@ namespace DorveVio
             this.mceUpperLimit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceUpperLimit.Properties.UseDefaultMode = true;
-            this.mceUpperLimit.RangeEnforcementMode = DevExpress.CustomEditors.ModifiedSpinEdit.ERangeEnforcement.Force;
+            this.mceUpperLimit.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             this.mceUpperLimit.Size = new System.Drawing.Size(121, 20);
             this.mceUpperLimit.TabIndex = 44;
             // 
@@ -219,7 +219,7 @@ namespace DorveVio
             this.mceLowerLimit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceLowerLimit.Properties.UseDefaultMode = true;
-            this.mceLowerLimit.RangeEnforcementMode = DevExpress.CustomEditors.ModifiedSpinEdit.ERangeEnforcement.Force;
+            this.mceLowerLimit.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             this.mceLowerLimit.Size = new System.Drawing.Size(121, 20);
             this.mceLowerLimit.TabIndex = 43;
             // 

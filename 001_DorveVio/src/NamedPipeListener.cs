@@ -31,6 +31,10 @@ namespace DorveVio
         }
 
         #region Public Methods
+        /// <summary>
+        /// Starts listening; throws when the pipe can't be made, e.g. while another instance
+        /// listens on it.
+        /// </summary>
         public void Start()
         {
             _running = true;
@@ -60,15 +64,8 @@ namespace DorveVio
         #region Private Methods
         private void waitForConnection()
         {
-            try
-            {
-                _pipe = new NamedPipeServerStream(PipeName, PipeDirection.In, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
-                _pipe.BeginWaitForConnection(new AsyncCallback(connectionReceived), _pipe);
-            }
-            catch (Exception ex)
-            {
-                OnError(NamedPipeListenerErrorType.BeginWaitForConnection, ex);
-            }
+            _pipe = new NamedPipeServerStream(PipeName, PipeDirection.In, 1, PipeTransmissionMode.Byte, PipeOptions.Asynchronous);
+            _pipe.BeginWaitForConnection(new AsyncCallback(connectionReceived), _pipe);
         }
 
         private void connectionReceived(IAsyncResult result)
@@ -111,32 +108,51 @@ namespace DorveVio
             }
             if (_running)
             {
-                waitForConnection();
+                try
+                {
+                    waitForConnection();
+                }
+                catch (Exception ex)
+                {
+                    OnError(NamedPipeListenerErrorType.BeginWaitForConnection, ex);
+                }
             }
         }
 
         private void closePipe()
         {
-            try
+            NamedPipeServerStream pipe = _pipe;
+            _pipe = null;
+            if (pipe != null)
             {
-                if (_pipe != null)
+                try
                 {
-                    _pipe.Close();
-                    _pipe.Dispose();
-                    _pipe = null;
+                    pipe.Close();
+                    pipe.Dispose();
                 }
-            }
-            catch (Exception ex)
-            {
-                OnError(NamedPipeListenerErrorType.CloseAndDisposePipe, ex);
+                catch (Exception ex)
+                {
+                    OnError(NamedPipeListenerErrorType.CloseAndDisposePipe, ex);
+                }
             }
         }
 
+        /// <summary>
+        /// Runs on the pipe's callback thread, where nothing may throw: a handler that fails
+        /// (e.g. restarting while the pipe can't be made) ends the listening.
+        /// </summary>
         private void OnError(NamedPipeListenerErrorType errorType, Exception ex)
         {
             if (Error != null)
             {
-                Error(this, new NamedPipeListenerErrorEventArgs(errorType, ex));
+                try
+                {
+                    Error(this, new NamedPipeListenerErrorEventArgs(errorType, ex));
+                }
+                catch (Exception)
+                {
+                    _running = false;
+                }
             }
         }
         #endregion

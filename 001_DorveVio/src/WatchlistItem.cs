@@ -458,9 +458,9 @@ namespace DorveVio
                     else tc.Unit = "";
                     tc.Size = this.scaleGaugeControl(this.Zoom);
                 }
-                else if (this._control.GetType() == typeof(ZendedorStateIndicator))
+                else if (this._control.GetType() == typeof(ZendedorStateIndicator2))
                 {
-                    ZendedorStateIndicator csi = (ZendedorStateIndicator)this._control;
+                    ZendedorStateIndicator2 csi = (ZendedorStateIndicator2)this._control;
                     if (this.CustomCaption != "") csi.Caption = this.CustomCaption;
                     else if (wlic != null) 
                     {

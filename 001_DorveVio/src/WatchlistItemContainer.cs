@@ -380,9 +380,9 @@ namespace DorveVio
 							}
 						}
 					}
-					else if (wli.Control.GetType() == typeof(ZendedorStateIndicator))
+					else if (wli.Control.GetType() == typeof(ZendedorStateIndicator2))
 					{
-						((ZendedorStateIndicator)wli.Control).EditValue = Convert.ToDecimal(Value);
+						((ZendedorStateIndicator2)wli.Control).EditValue = Convert.ToDecimal(Value);
 					}
 					else if (wli.Control.GetType() == typeof(LabelControl))
 					{

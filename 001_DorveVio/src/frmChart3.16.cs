@@ -75,7 +75,7 @@ namespace DorveVio
             string category = "";
             string severity = "";
             WindowsIdentity wi = System.Security.Principal.WindowsIdentity.GetCurrent();
-            string user = wi.Name.Split(new char[] { '\\' })[1];
+            string user = wi.Name.Substring(wi.Name.LastIndexOf('\\') + 1);
 
             frmAddEditComment newCommentForm = new frmAddEditComment(id, minDate, maxDate, timestamp, title, comment,
                 color, category, severity,

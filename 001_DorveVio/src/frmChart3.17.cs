@@ -292,7 +292,7 @@ namespace DorveVio
             int col = Color.Black.ToArgb();
             string category = "";
             string severity = "";
-            string user = WindowsIdentity.GetCurrent().Name.Split(Convert.ToChar("\\"))[1]; //notice that we ignore the NT Domain
+            string user = WindowsIdentity.GetCurrent().Name.Substring(WindowsIdentity.GetCurrent().Name.LastIndexOf('\\') + 1); //notice that we ignore the NT Domain
 
             frmAddEditComment frm = new frmAddEditComment(id, min_d, max_d, t, title, txt, col, category, severity, user, _commentDatabase, false);
             frm.StartPosition = FormStartPosition.CenterParent;

@@ -1014,12 +1014,12 @@ namespace DorveVio
 			this.xtcTabs.Location = new System.Drawing.Point(0, 0);
 			this.xtcTabs.Name = "xtcTabs";
 			this.xtcTabs.Size = new System.Drawing.Size(760, 400);
-			this.xtcTabs.SelectedTabPage = this.xtpFilter;
 			this.xtcTabs.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
 				this.xtpFilter,
 				this.xtpPowerVsEfficiencyChart,
 				this.xtpTimeVsPowerChart,
 				this.xtpReferenceSeries});
+			this.xtcTabs.SelectedTabPage = this.xtpFilter;
 			// 
 			// xtpFilter
 			// 
@@ -1583,10 +1583,10 @@ namespace DorveVio
 			this.xtcCurrentData.Location = new System.Drawing.Point(0, 0);
 			this.xtcCurrentData.Name = "xtcCurrentData";
 			this.xtcCurrentData.Size = new System.Drawing.Size(200, 300);
-			this.xtcCurrentData.SelectedTabPage = this.xtpCurrentDataFocus;
 			this.xtcCurrentData.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
 				this.xtpCurrentDataFocus,
 				this.xtpCurrentDataUnit});
+			this.xtcCurrentData.SelectedTabPage = this.xtpCurrentDataFocus;
 			// 
 			// xtpCurrentDataFocus
 			// 
@@ -1821,10 +1821,10 @@ namespace DorveVio
 			this.xtraTabControl1.Location = new System.Drawing.Point(0, 0);
 			this.xtraTabControl1.Name = "xtraTabControl1";
 			this.xtraTabControl1.Size = new System.Drawing.Size(200, 300);
-			this.xtraTabControl1.SelectedTabPage = this.xtraTabPage1;
 			this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
 				this.xtraTabPage1,
 				this.xtraTabPage2});
+			this.xtraTabControl1.SelectedTabPage = this.xtraTabPage1;
 			// 
 			// xtraTabPage1
 			// 

@@ -425,7 +425,7 @@ namespace DorveVio
             this.mcePort.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mcePort.Properties.UseDefaultMode = true;
-            this.mcePort.RangeEnforcementMode = DorveVio.RangeType.MinMax;
+            this.mcePort.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             this.mcePort.Size = new System.Drawing.Size(100, 20);
             this.mcePort.TabIndex = 8;
             this.mcePort.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.mcePort_KeyPress);
@@ -702,7 +702,7 @@ namespace DorveVio
             this.mceVirtFirmware.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceVirtFirmware.Properties.UseDefaultMode = true;
-            this.mceVirtFirmware.RangeEnforcementMode = DorveVio.RangeType.MinMax;
+            this.mceVirtFirmware.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             this.mceVirtFirmware.Size = new System.Drawing.Size(116, 20);
             this.mceVirtFirmware.TabIndex = 11;
             // 

@@ -443,9 +443,9 @@ namespace DorveVio
             dataSource.open(36000);
             dataSource.ShowInvalidData = _showInvalidData;
             object o = dataSource.retrieveApplicationData("POOL_VALUES");
-            if ((o != null) && (o.GetType() == typeof(ElrolinApplicationData)))
+            if ((o != null) && (o.GetType() == typeof(EstersApplicationData)))
             {
-                ElrolinApplicationData ad = (ElrolinApplicationData)o;
+                EstersApplicationData ad = (EstersApplicationData)o;
                 if ((ad.Data != null) && (ad.Data.GetType() == typeof(byte[])))
                 {
                     MemoryStream ms = new MemoryStream((byte[])ad.Data);

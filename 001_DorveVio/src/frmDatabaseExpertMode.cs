@@ -729,7 +729,7 @@ namespace DorveVio {
             this.mceNewPosition.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceNewPosition.Properties.UseDefaultMode = true;
-            this.mceNewPosition.RangeEnforcementMode = DevExpress.CustomEditors.RangeMode.FixOnLostFocus;
+            this.mceNewPosition.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.FixOnLostFocus;
             this.mceNewPosition.Size = new System.Drawing.Size(100, 20);
             this.mceNewPosition.TabIndex = 13;
             // 
@@ -758,7 +758,7 @@ namespace DorveVio {
             this.mceNewGroup.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceNewGroup.Properties.UseDefaultMode = true;
-            this.mceNewGroup.RangeEnforcementMode = DevExpress.CustomEditors.RangeMode.FixOnLostFocus;
+            this.mceNewGroup.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.FixOnLostFocus;
             this.mceNewGroup.Size = new System.Drawing.Size(100, 20);
             this.mceNewGroup.TabIndex = 12;
             // 

@@ -889,5 +889,607 @@ namespace DorveVio
             // Runs after the wizard returns, so any connection it changed appears in the list.
             this.reDrawDatabaseList();
         }
+            #region Service databases and devices
+        /// <summary>
+        /// Reloads the storage databases and devices of the focused control database, the same way
+        /// as a refocus of the same row does, so the focus in both lower grids is kept.
+        /// </summary>
+        private void refreshE3ServiceControlDatabase()
+        {
+            int focusedRow = this.gvE3ServiceControlDatabases.FocusedRowHandle;
+            this.gvE3ServiceControlDatabases_FocusedRowChanged(this.gvE3ServiceControlDatabases, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(focusedRow, focusedRow));
+        }
+
+        private void bbiRefreshE3ServiceControlDatabase_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            this.refreshE3ServiceControlDatabase();
+        }
+
+        /// <summary>
+        /// Removes the focused control database from the shared list; the database itself stays.
+        /// E3S_INDEX is the row's position in Global.E3ServiceDatabaseConnections.
+        /// </summary>
+        private void bbiRemoveE3ServiceControlDatabase_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DataRow curRow = this.gvE3ServiceControlDatabases.GetDataRow(this.gvE3ServiceControlDatabases.FocusedRowHandle);
+            if (curRow != null && Global.E3ServiceDatabaseConnections != null)
+            {
+                System.Collections.ArrayList dbs = new System.Collections.ArrayList(Global.E3ServiceDatabaseConnections);
+                dbs.RemoveAt(Convert.ToInt32(curRow["E3S_INDEX"]));
+                Global.E3ServiceDatabaseConnections = (HazelnutDatabaseConnectionPlus[])dbs.ToArray(typeof(HazelnutDatabaseConnectionPlus));
+                this.reDrawDatabaseList();
+                this.refreshE3ServiceControlDatabase();
+            }
+        }
+
+        private void sbtInstallE3ServiceControlDatabase_Click(object sender, EventArgs e)
+        {
+            // Mode 2 leads the wizard on to its page that installs the service tables.
+            this._wizMode = 2;
+            this.RunDatabaseConnectionWizard(null);
+        }
+
+        private void bbiEditE3ServiceDatabase_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DataRow curRow = this.gvE3ServiceDatabases.GetDataRow(this.gvE3ServiceDatabases.FocusedRowHandle);
+            if (curRow != null)
+            {
+                // The dialog reads server, instance, database, protocol and read latency by position.
+                frmE3ServiceDatabaseConfig frmDBCfg = new frmE3ServiceDatabaseConfig(new object[] { curRow["E3-Storage.Server"], curRow["E3-Storage.Serverinstanz"], curRow["E3-Storage.DB-Name"], curRow["E3-Storage.Protokoll"], curRow["Einleselatenz in ms."] });
+                frmDBCfg.StartPosition = FormStartPosition.CenterParent;
+                frmDBCfg.ShowDialog(Global.MainForm);
+                if (frmDBCfg.Saved)
+                {
+                    // updateE3ServiceDatabase takes the id first, then the dialog's data.
+                    System.Collections.ArrayList data = new System.Collections.ArrayList(frmDBCfg.SavedData);
+                    data.Insert(0, curRow["DBen.E3-Storage-DB-Id."]);
+                    this.runE3ServiceTask("UPDATE_DATABASE", data.ToArray(), this.pnlDatabasesError, this.lblDatabasesError);
+                }
+                frmDBCfg.Dispose();
+            }
+        }
+
+        private void bbiRemoveE3ServiceDatabase_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DataRow curRow = this.gvE3ServiceDatabases.GetDataRow(this.gvE3ServiceDatabases.FocusedRowHandle);
+            if (curRow != null)
+            {
+                this.runE3ServiceTask("REMOVE_DATABASE", new object[] { curRow["DBen.E3-Storage-DB-Id."] }, this.pnlDatabasesError, this.lblDatabasesError);
+            }
+        }
+
+        private void bbiAddE3ServiceDevice_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            if (this._curHhbc != null)
+            {
+                frmE3ServiceDeviceConfig frmDevCfg = new frmE3ServiceDeviceConfig(null, this._curDbSrvDBs);
+                frmDevCfg.StartPosition = FormStartPosition.CenterParent;
+                frmDevCfg.ShowDialog(Global.MainForm);
+                if (frmDevCfg.Saved)
+                {
+                    this.runE3ServiceTask("CREATE_DEVICE", frmDevCfg.SavedData, this.pnlDevicesError, this.lblDevicesError);
+                }
+                frmDevCfg.Dispose();
+            }
+        }
+
+        private void bbiEditE3ServiceDevice_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DataRow curRow = this.gvE3ServiceDevices.GetDataRow(this.gvE3ServiceDevices.FocusedRowHandle);
+            if (curRow != null)
+            {
+                frmE3ServiceDeviceConfig frmDevCfg = new frmE3ServiceDeviceConfig(curRow, this._curDbSrvDBs);
+                frmDevCfg.StartPosition = FormStartPosition.CenterParent;
+                frmDevCfg.ShowDialog(Global.MainForm);
+                if (frmDevCfg.Saved)
+                {
+                    // updateE3ServiceDevice takes the unit id first, then the dialog's data.
+                    System.Collections.ArrayList data = new System.Collections.ArrayList(frmDevCfg.SavedData);
+                    data.Insert(0, curRow["Geraete.Unit."]);
+                    this.runE3ServiceTask("UPDATE_DEVICE", data.ToArray(), this.pnlDevicesError, this.lblDevicesError);
+                }
+                frmDevCfg.Dispose();
+            }
+        }
+
+        private void bbiRemoveE3ServiceDevice_ItemClick(object sender, ItemClickEventArgs e)
+        {
+            DataRow curRow = this.gvE3ServiceDevices.GetDataRow(this.gvE3ServiceDevices.FocusedRowHandle);
+            if (curRow != null)
+            {
+                this.runE3ServiceTask("REMOVE_DEVICE", new object[] { curRow["Geraete.Unit."] }, this.pnlDevicesError, this.lblDevicesError);
+            }
+        }
+
+        /// <summary>
+        /// Runs one change of the control database on a worker thread behind the waiting dialog,
+        /// shows a failure in the given error strip and reloads both lower grids.
+        /// </summary>
+        private void runE3ServiceTask(string taskId, object[] data, DevExpress.XtraEditors.PanelControl pnlError, DevExpress.XtraEditors.LabelControl lblError)
+        {
+            pnlError.Height = 0;
+            lblError.Text = "";
+            this._taskId = taskId;
+            this._taskData = data;
+            this._taskErr = "";
+
+            frmWaiting waiting = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("APPLYING_CHANGES"), new System.Threading.Thread(new System.Threading.ThreadStart(this.doE3ServiceTask)), 60.0);
+            waiting.StartPosition = FormStartPosition.CenterParent;
+            waiting.ShowDialog(Global.MainForm);
+            waiting.Dispose();
+
+            if (this._taskErr != "")
+            {
+                pnlError.Height = 20;
+                lblError.Text = this._taskErr;
+            }
+            this.refreshE3ServiceControlDatabase();
+        }
+
+        /// <summary>
+        /// Worker of runE3ServiceTask; like createE3ServiceDatabase it touches no controls.
+        /// </summary>
+        private void doE3ServiceTask()
+        {
+            bool successful = false;
+            eeDataSource eDs = null;
+            try
+            {
+                eeDataSourceConfig eDc = new eeDataSourceConfig(Tools.ConnectionStringWizard(_curHhbc.DatabaseServer, _curHhbc.DatabaseInstance, _curHhbc.Database, _curHhbc.DatabaseUser, _curHhbc.getPassword(), _curHhbc.WindowsAuthentication));
+                eDs = new eeDataSource(eDc, eDc);
+                eDs.open();
+                if (_taskId == "UPDATE_DATABASE")
+                {
+                    successful = eDs.updateE3ServiceDatabase(_taskData);
+                }
+                else if (_taskId == "REMOVE_DATABASE")
+                {
+                    successful = eDs.removeE3ServiceDatabase(Convert.ToInt32(_taskData[0]));
+                }
+                else if (_taskId == "CREATE_DEVICE")
+                {
+                    successful = eDs.createE3ServiceDevice(_taskData);
+                }
+                else if (_taskId == "UPDATE_DEVICE")
+                {
+                    successful = eDs.updateE3ServiceDevice(_taskData);
+                }
+                else if (_taskId == "REMOVE_DEVICE")
+                {
+                    successful = eDs.removeE3ServiceDevice(Convert.ToInt32(_taskData[0]));
+                }
+                eDs.close();
+            }
+            catch (Exception Ex)
+            {
+                string msg = Ex.Message;
+            }
+
+            if (!successful)
+            {
+                // A storage database that devices still use is refused by removeE3ServiceDatabase.
+                if (_taskId == "REMOVE_DATABASE" && eDs != null && eDs.getErrors().Count > 0)
+                {
+                    _taskErr = Utils.getLocalizedString("ERROR") + ": " + Utils.getLocalizedString("DB_SERVICE_DATABASE_STILL_IN_USE");
+                }
+                else
+                {
+                    _taskErr = Utils.getLocalizedString("ERROR") + ": " + Utils.getLocalizedString("DB_OPERATION_COULD_NOT_BE_SUCCESSFULLY_COMPLETED");
+                }
+            }
+        }
+
+        private void gvE3ServiceDatabases_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            this.bbiEditE3ServiceDatabase.Enabled = e.FocusedRowHandle >= 0;
+            this.bbiRemoveE3ServiceDatabase.Enabled = e.FocusedRowHandle >= 0;
+        }
+
+        private void gvE3ServiceDevices_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            this.bbiEditE3ServiceDevice.Enabled = e.FocusedRowHandle >= 0;
+            this.bbiRemoveE3ServiceDevice.Enabled = e.FocusedRowHandle >= 0;
+        }
+
+        /// <summary>
+        /// Storage database ids are shown as they are; the latency column in seconds like the
+        /// choices of the database dialog.
+        /// </summary>
+        private void gvE3ServiceDatabases_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
+        {
+            if (e.Column.FieldName == "Einleselatenz in ms." && e.Value != null && e.Value != DBNull.Value)
+            {
+                e.DisplayText = Math.Round(TimeSpan.FromMilliseconds(Convert.ToDouble(e.Value)).TotalSeconds, 2) + "s";
+            }
+        }
+        #endregion
+
+        #region Grid mouse handling
+        // The mouse button is kept from MouseDown, so that Click can tell a right click, which
+        // opens the grid's popup menu, from a left one.
+        private void gvE3ServiceControlDatabases_MouseDown(object sender, MouseEventArgs e)
+        {
+            this._mouseButton = e.Button;
+        }
+
+        private void gvE3ServiceDatabases_MouseDown(object sender, MouseEventArgs e)
+        {
+            this._mouseButton = e.Button;
+        }
+
+        private void gvE3ServiceDevices_MouseDown(object sender, MouseEventArgs e)
+        {
+            this._mouseButton = e.Button;
+        }
+
+        private void gvE3ServiceControlDatabases_Click(object sender, EventArgs e)
+        {
+            if (this._mouseButton == MouseButtons.Right)
+            {
+                this.pumServiceControlDatabases.ShowPopup(Control.MousePosition);
+            }
+        }
+
+        private void gvE3ServiceDatabases_Click(object sender, EventArgs e)
+        {
+            if (this._mouseButton == MouseButtons.Right && this._curHhbc != null)
+            {
+                this.pumServiceDatabases.ShowPopup(Control.MousePosition);
+            }
+        }
+
+        private void gvE3ServiceDevices_Click(object sender, EventArgs e)
+        {
+            if (this._mouseButton == MouseButtons.Right && this._curHhbc != null)
+            {
+                this.pumServiceDevices.ShowPopup(Control.MousePosition);
+            }
+        }
+
+        private void gcE3ServiceControlDatabases_MouseClick(object sender, MouseEventArgs e)
+        {
+            this._mouseButton = e.Button;
+        }
+
+        private void gvE3ServiceControlDatabases_DoubleClick(object sender, EventArgs e)
+        {
+            if (this.gvE3ServiceControlDatabases.FocusedRowHandle >= 0)
+            {
+                this.bbiEditE3ServiceControlDatabase_ItemClick(sender, null);
+            }
+        }
+
+        private void gvE3ServiceDatabases_DoubleClick(object sender, EventArgs e)
+        {
+            this.bbiEditE3ServiceDatabase_ItemClick(sender, null);
+        }
+
+        private void gvE3ServiceDevices_DoubleClick(object sender, EventArgs e)
+        {
+            this.bbiEditE3ServiceDevice_ItemClick(sender, null);
+        }
+
+        private void splitContainerControl2_MouseDown(object sender, MouseEventArgs e)
+        {
+            this._mouseButton = e.Button;
+        }
+
+        /// <summary>
+        /// A double click on the splitter between the two lower grids gives both the same height.
+        /// </summary>
+        private void splitContainerControl2_DoubleClick(object sender, EventArgs e)
+        {
+            this.splitContainerControl2.SplitterPosition = this.splitContainerControl2.Height / 2;
+        }
+
+        private void splitContainerControl1_SplitterMoved(object sender, EventArgs e)
+        {
+            this.splitContainerControl1.Refresh();
+        }
+        #endregion
+
+        #region Services
+        private void frmE3ServiceConfig_Shown(object sender, EventArgs e)
+        {
+            // The lists of the first control database are loaded once the window shows.
+            this.refreshE3ServiceControlDatabase();
+        }
+
+        private void xtcE3Service_SelectedPageChanged(object sender, DevExpress.XtraTab.TabPageChangedEventArgs e)
+        {
+            if (e.Page == this.xtpE3ServiceInstances)
+            {
+                this.reDrawServiceList();
+                this.updateServiceControls();
+            }
+        }
+
+        private void simpleButton1_Click(object sender, EventArgs e)
+        {
+            this.reDrawServiceList();
+            this.updateServiceControls();
+        }
+
+        private void tmrRefreshServiceInfo_Tick(object sender, EventArgs e)
+        {
+            this.reDrawServiceList();
+        }
+
+        private void tmrRefeshServiceStates_Tick(object sender, EventArgs e)
+        {
+            this.updateServiceControls();
+        }
+
+        private void gvE3Services_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
+        {
+            this.lblServiceError.Visible = false;
+            this.updateServiceControls();
+        }
+
+        /// <summary>
+        /// The service id of the focused row of the service list, or null.
+        /// </summary>
+        private string getFocusedServiceId()
+        {
+            DataRow curRow = this.gvE3Services.GetDataRow(this.gvE3Services.FocusedRowHandle);
+            if (curRow != null)
+            {
+                return Convert.ToString(curRow["E3S_SERVICE_ID"]);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Enables the service commands that fit the focused service's current state and shows its
+        /// start mode. The state codes are those of pririVan.Misc.getWindowsServiceStateInt.
+        /// </summary>
+        private void updateServiceControls()
+        {
+            string serviceId = this.getFocusedServiceId();
+            int state = -3;
+            if (serviceId != null)
+            {
+                state = pririVan.Misc.getWindowsServiceStateInt(serviceId);
+            }
+            this.sbtStartService.Enabled = state == 0 || state == 2;
+            this.sbtStopService.Enabled = state == 1 || state == 2;
+            this.sbtPauseService.Enabled = state == 1;
+            this.sbtRestartService.Enabled = state == 1;
+            this.sbtManageE3ServiceDatabase.Enabled = serviceId != null;
+            this.cbeServiceMode.Enabled = serviceId != null;
+
+            if (serviceId != null)
+            {
+                int mode = pririVan.Misc.GetWindowsServiceMode(serviceId);
+                // _internal keeps the selection below from writing the mode back.
+                this._internal = true;
+                foreach (ComboBoxPair item in this.cbeServiceMode.Properties.Items)
+                {
+                    if ((int)(System.ServiceProcess.ServiceStartMode)item.Value == mode)
+                    {
+                        this.cbeServiceMode.SelectedItem = item;
+                    }
+                }
+                this._internal = false;
+            }
+        }
+
+        /// <summary>
+        /// Shows what pririVan.Misc.setWindowsServiceState returned unless it is "OK".
+        /// </summary>
+        private void showServiceResult(string result)
+        {
+            this.lblServiceError.Text = result;
+            this.lblServiceError.Visible = result != "OK";
+            this.updateServiceControls();
+        }
+
+        private void sbtStartService_Click(object sender, EventArgs e)
+        {
+            this.showServiceResult(pririVan.Misc.setWindowsServiceState(this.getFocusedServiceId(), System.ServiceProcess.ServiceControllerStatus.Running));
+        }
+
+        private void sbtStopService_Click(object sender, EventArgs e)
+        {
+            this.showServiceResult(pririVan.Misc.setWindowsServiceState(this.getFocusedServiceId(), System.ServiceProcess.ServiceControllerStatus.Stopped));
+        }
+
+        private void sbtPauseService_Click(object sender, EventArgs e)
+        {
+            this.showServiceResult(pririVan.Misc.setWindowsServiceState(this.getFocusedServiceId(), System.ServiceProcess.ServiceControllerStatus.Paused));
+        }
+
+        private void sbtRestartService_Click(object sender, EventArgs e)
+        {
+            this._taskId = this.getFocusedServiceId();
+            this._taskErr = "OK";
+            frmWaiting waiting = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("RESTART_SERVICE"), new System.Threading.Thread(new System.Threading.ThreadStart(this.restartService)), 60.0);
+            waiting.StartPosition = FormStartPosition.CenterParent;
+            waiting.ShowDialog(Global.MainForm);
+            waiting.Dispose();
+            this.showServiceResult(this._taskErr);
+        }
+
+        /// <summary>
+        /// Worker of sbtRestartService_Click: stops the service named in _taskId, waits until it has
+        /// stopped and starts it again.
+        /// </summary>
+        private void restartService()
+        {
+            try
+            {
+                this._taskErr = pririVan.Misc.setWindowsServiceState(this._taskId, System.ServiceProcess.ServiceControllerStatus.Stopped);
+                if (this._taskErr == "OK")
+                {
+                    new System.ServiceProcess.ServiceController(this._taskId).WaitForStatus(System.ServiceProcess.ServiceControllerStatus.Stopped, TimeSpan.FromSeconds(30));
+                    this._taskErr = pririVan.Misc.setWindowsServiceState(this._taskId, System.ServiceProcess.ServiceControllerStatus.Running);
+                }
+            }
+            catch (Exception ex)
+            {
+                this._taskErr = ex.Message;
+            }
+        }
+
+        private void cbeServiceMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            string serviceId = this.getFocusedServiceId();
+            if (!this._internal && serviceId != null && this.cbeServiceMode.SelectedItem != null)
+            {
+                System.ServiceProcess.ServiceStartMode mode = (System.ServiceProcess.ServiceStartMode)((ComboBoxPair)this.cbeServiceMode.SelectedItem).Value;
+                if (!pririVan.Misc.SetWindowsServiceMode(serviceId, (int)mode))
+                {
+                    this.lblServiceError.Text = Utils.getLocalizedString("ERROR");
+                    this.lblServiceError.Visible = true;
+                }
+                this.reDrawServiceList();
+            }
+        }
+
+        private void cbeServiceMode_ButtonPressed(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
+        {
+            // The start mode may have been changed outside this window; show the current one
+            // before the list opens.
+            this.updateServiceControls();
+        }
+
+        /// <summary>
+        /// Shows the log of the service: its e3s.log where it writes a log file, otherwise the
+        /// Windows event log it writes to instead.
+        /// </summary>
+        private void sbtShowEventLog_Click(object sender, EventArgs e)
+        {
+            string logFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Elrolin Elektronik GmbH\E3S\Logs\e3s.log";
+            try
+            {
+                System.Diagnostics.Process.Start(File.Exists(logFile) ? logFile : "eventvwr.msc");
+            }
+            catch (Exception ex)
+            {
+                this.lblServiceError.Text = ex.Message;
+                this.lblServiceError.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// Focuses the control database that the focused service reads and shows its devices and
+        /// databases.
+        /// </summary>
+        private void sbtManageE3ServiceDatabase_Click(object sender, EventArgs e)
+        {
+            DataRow curRow = this.gvE3Services.GetDataRow(this.gvE3Services.FocusedRowHandle);
+            DataTable controlDatabases = this.gcE3ServiceControlDatabases.DataSource as DataTable;
+            if (curRow != null && controlDatabases != null)
+            {
+                for (int rowIndex = 0; rowIndex < controlDatabases.Rows.Count; rowIndex++)
+                {
+                    DataRow dbRow = controlDatabases.Rows[rowIndex];
+                    if (Convert.ToString(dbRow["E3S_SERVER"]).ToLower() == Convert.ToString(curRow["E3S_DB_SERVER"]).ToLower() &&
+                        Convert.ToString(dbRow["E3S_INSTANCE"]).ToLower() == Convert.ToString(curRow["E3S_DB_INSTANCE"]).ToLower() &&
+                        Convert.ToString(dbRow["E3S_DATABASE"]).ToLower() == Convert.ToString(curRow["E3S_DB_NAME"]).ToLower())
+                    {
+                        this.gvE3ServiceControlDatabases.FocusedRowHandle = this.gvE3ServiceControlDatabases.GetRowHandle(rowIndex);
+                        this.xtcE3Service.SelectedTabPage = this.xtpE3ServiceConfiguration;
+                        break;
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Writes the service's e3s.xml for the focused control database, which a newly installed
+        /// service reads at its start.
+        /// </summary>
+        private void sbtInstallE3ServiceInstance_Click(object sender, EventArgs e)
+        {
+            if (this._curHhbc != null)
+            {
+                string configFile = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\Elrolin Elektronik GmbH\E3S\e3s.xml";
+                bool saved = HazelnutLib2.e3Service.e3ServiceFileOperations.doSaveE3ServiceConfigurationFile(configFile, this._curHhbc);
+                this.lblServiceError.Text = Utils.getLocalizedString("ERROR");
+                this.lblServiceError.Visible = !saved;
+                this.reDrawServiceList();
+            }
+        }
+
+        /// <summary>
+        /// Captions of the service list; the row id is hidden.
+        /// </summary>
+        private void gcE3Services_DataSourceChanged(object sender, EventArgs e)
+        {
+            foreach (DevExpress.XtraGrid.Columns.GridColumn curGc in this.gvE3Services.Columns)
+            {
+                curGc.OptionsColumn.AllowEdit = false;
+                if (curGc.FieldName == "E3S_ID")
+                {
+                    curGc.Visible = false;
+                    curGc.OptionsColumn.AllowShowHide = false;
+                }
+                else if (curGc.FieldName == "E3S_NICKNAME")
+                {
+                    curGc.Caption = Utils.getLocalizedString("NAME");
+                }
+                else if (curGc.FieldName == "E3S_SERVICE_ID")
+                {
+                    curGc.Caption = Utils.getLocalizedString("SERVICE");
+                }
+                else if (curGc.FieldName == "E3S_MODE")
+                {
+                    curGc.Caption = Utils.getLocalizedString("MODE");
+                }
+                else if (curGc.FieldName == "E3S_STATUS")
+                {
+                    curGc.Caption = Utils.getLocalizedString("STATUS");
+                }
+                else if (curGc.FieldName == "E3S_DB_SERVER")
+                {
+                    curGc.Caption = Utils.getLocalizedString("SERVER");
+                }
+                else if (curGc.FieldName == "E3S_DB_INSTANCE")
+                {
+                    curGc.Caption = Utils.getLocalizedString("DB_INSTANCE");
+                }
+                else if (curGc.FieldName == "E3S_DB_NAME")
+                {
+                    curGc.Caption = Utils.getLocalizedString("DATABASE");
+                }
+            }
+        }
+
+        /// <summary>
+        /// The start mode (the service key's Start value) and the status (a
+        /// ServiceControllerStatus stored as int) are shown as text.
+        /// </summary>
+        private void gvE3Services_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
+        {
+            if (e.Value == null || e.Value == DBNull.Value)
+            {
+                return;
+            }
+            if (e.Column.FieldName == "E3S_MODE")
+            {
+                foreach (ComboBoxPair item in this.cbeServiceMode.Properties.Items)
+                {
+                    if ((int)(System.ServiceProcess.ServiceStartMode)item.Value == Convert.ToInt32(e.Value))
+                    {
+                        e.DisplayText = item.Text;
+                    }
+                }
+            }
+            else if (e.Column.FieldName == "E3S_STATUS")
+            {
+                switch ((System.ServiceProcess.ServiceControllerStatus)Convert.ToInt32(e.Value))
+                {
+                    case System.ServiceProcess.ServiceControllerStatus.Running: e.DisplayText = Utils.getLocalizedString("RUNNING"); break;
+                    case System.ServiceProcess.ServiceControllerStatus.Stopped: e.DisplayText = Utils.getLocalizedString("STOPPED"); break;
+                    case System.ServiceProcess.ServiceControllerStatus.Paused: e.DisplayText = Utils.getLocalizedString("PAUSED"); break;
+                    case System.ServiceProcess.ServiceControllerStatus.StartPending: e.DisplayText = Utils.getLocalizedString("START_PENDING"); break;
+                    case System.ServiceProcess.ServiceControllerStatus.StopPending: e.DisplayText = Utils.getLocalizedString("STOP_PENDING"); break;
+                    case System.ServiceProcess.ServiceControllerStatus.ContinuePending: e.DisplayText = Utils.getLocalizedString("CONTINUE_PENDING"); break;
+                    default: e.DisplayText = Utils.getLocalizedString("UNKNOWN"); break;
+                }
+            }
+        }
+        #endregion
     }
 }

@@ -12,6 +12,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.Utils;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -166,11 +167,11 @@ namespace DorveVio
             this.bbiRefreshE3ServiceControlDatabase.Caption = Utils.getLocalizedString("REFRESH");
 
             cbeServiceMode.Properties.Items.Clear();
-            cbeServiceMode.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString("AUTOMATIC"), ServiceStartType.Automatic));
-            cbeServiceMode.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString("MANUAL"), ServiceStartType.Manual));
-            cbeServiceMode.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString("DISABLED"), ServiceStartType.Disabled));
+            cbeServiceMode.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString("AUTOMATIC"), System.ServiceProcess.ServiceStartMode.Automatic));
+            cbeServiceMode.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString("MANUAL"), System.ServiceProcess.ServiceStartMode.Manual));
+            cbeServiceMode.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString("DISABLED"), System.ServiceProcess.ServiceStartMode.Disabled));
             // The start mode box stays disabled until a service is selected; its items pair a
-            // localized label with a ServiceStartType value.
+            // localized label with a ServiceStartMode value.
             cbeServiceMode.Enabled = false;
 
             this.lblDatabases.Text = Utils.getLocalizedString("DATABASES");
@@ -205,7 +206,7 @@ namespace DorveVio
 
             // Start, stop, pause and start mode are hidden from users who are not administrators;
             // restart, manage database and install buttons stay visible.
-            if (!IsAdministrator())
+            if (!HazelnutLib2.ElrolinInfoServer.EISUtil.IsAdministrator())
             {
                 this.sbtStartService.Visible = false;
                 this.sbtStopService.Visible = false;

@@ -173,7 +173,7 @@ namespace DorveVio
             this.mceBroadcastPort.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceBroadcastPort.Properties.UseDefaultMode = true;
-            this.mceBroadcastPort.RangeEnforcementMode = DorveVio.RangeEnforcementMode.None;
+            this.mceBroadcastPort.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.None;
             this.mceBroadcastPort.Size = new System.Drawing.Size(225, 20);
             this.mceBroadcastPort.TabIndex = 75;
             this.mceBroadcastPort.EditValueChanged += new System.EventHandler(this.mceBroadcastPort_EditValueChanged);
@@ -263,7 +263,7 @@ namespace DorveVio
             this.mcePort.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mcePort.Properties.UseDefaultMode = true;
-            this.mcePort.RangeEnforcementMode = DorveVio.RangeEnforcementMode.None;
+            this.mcePort.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.None;
             this.mcePort.Size = new System.Drawing.Size(225, 20);
             this.mcePort.TabIndex = 12;
             this.mcePort.EditValueChanged += new System.EventHandler(this.mcePort_EditValueChanged);

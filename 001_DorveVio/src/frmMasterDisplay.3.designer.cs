@@ -9,8 +9,8 @@ namespace DorveVio
             ((System.Windows.Forms.Control)pnlScrollArea).Controls.Add((System.Windows.Forms.Control)templateDigitalGauge);
             ((System.Windows.Forms.Control)pnlScrollArea).Controls.Add((System.Windows.Forms.Control)templateCircularGauge);
             ((System.Windows.Forms.Control)pnlScrollArea).Location = new System.Drawing.Point(0, 0);
-            ((DevExpress.XtraEditors.XtraScrollableControl)pnlScrollArea).LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Flat;
-            ((DevExpress.XtraEditors.XtraScrollableControl)pnlScrollArea).LookAndFeel.UseDefaultLookAndFeel = false;
+            ((DevExpress.XtraEditors.PanelControl)pnlScrollArea).LookAndFeel.Style = DevExpress.LookAndFeel.LookAndFeelStyle.Flat;
+            ((DevExpress.XtraEditors.PanelControl)pnlScrollArea).LookAndFeel.UseDefaultLookAndFeel = false;
             ((System.Windows.Forms.Control)pnlScrollArea).Margin = new System.Windows.Forms.Padding(0);
             ((System.Windows.Forms.Control)pnlScrollArea).MinimumSize = new System.Drawing.Size(640, 480);
             ((System.Windows.Forms.Control)pnlScrollArea).Name = "pnlScrollArea";

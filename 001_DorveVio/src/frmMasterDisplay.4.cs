@@ -119,7 +119,7 @@ namespace DorveVio
             // passed on to the indicator.
             if (gaugeType.StartsWith("ZendedorStateIndicator"))
             {
-                var indicator = new ZendedorStateIndicator(gaugeType, "");
+                var indicator = new ZendedorStateIndicator2(gaugeType, "");
                 indicator.Location = new Point(1, 1);
                 pnlScrollArea.Controls.Add(indicator);
                 indicator.BackColor = Color.Transparent;
@@ -427,9 +427,9 @@ namespace DorveVio
                     {
                         ((DevExpress.XtraEditors.XtraUserControl)_selected.Item.Control).BorderStyle = BorderStyle.FixedSingle;
                     }
-                    else if (controlType == typeof(ZendedorStateIndicator))
+                    else if (controlType == typeof(ZendedorStateIndicator2))
                     {
-                        ((ZendedorStateIndicator)_selected.Item.Control).BorderStyle = BorderStyle.FixedSingle;
+                        ((ZendedorStateIndicator2)_selected.Item.Control).BorderStyle = BorderStyle.FixedSingle;
                         if (isDatabase)
                         {
                             chkShowTimeStamp.Checked = false;
@@ -483,9 +483,9 @@ namespace DorveVio
                 {
                     ((DevExpress.XtraEditors.XtraUserControl)_selected.Item.Control).BorderStyle = BorderStyle.None;
                 }
-                else if (controlType == typeof(ZendedorStateIndicator))
+                else if (controlType == typeof(ZendedorStateIndicator2))
                 {
-                    ((ZendedorStateIndicator)_selected.Item.Control).BorderStyle = BorderStyle.None;
+                    ((ZendedorStateIndicator2)_selected.Item.Control).BorderStyle = BorderStyle.None;
                 }
                 else if (controlType == typeof(MasterDisplayLabel))
                 {

@@ -301,7 +301,7 @@ namespace DorveVio {
             this.mceAlphaCorrection.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceAlphaCorrection.Properties.UseDefaultMode = true;
-            this.mceAlphaCorrection.RangeEnforcementMode = 1;
+            this.mceAlphaCorrection.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             this.mceAlphaCorrection.Size = new System.Drawing.Size(121, 20);
             this.mceAlphaCorrection.TabIndex = 39;
             this.mceAlphaCorrection.EditValueChanged += new System.EventHandler(this.mceAlphaCorrection_EditValueChanged);

@@ -287,9 +287,9 @@ namespace DorveVio
                             gcOld.BorderStyle = BorderStyle.FixedSingle;
                             gcOld.BorderStyle = BorderStyle.None;
                         }
-                        else if (item.Control.GetType() == typeof(ZendedorStateIndicator))
+                        else if (item.Control.GetType() == typeof(ZendedorStateIndicator2))
                         {
-                            ZendedorStateIndicator gcOld = (ZendedorStateIndicator)item.Control;
+                            ZendedorStateIndicator2 gcOld = (ZendedorStateIndicator2)item.Control;
                             gcOld.BorderStyle = BorderStyle.FixedSingle;
                             gcOld.BorderStyle = BorderStyle.None;
                         }

@@ -246,7 +246,7 @@ namespace DorveVio
             this.mceMarkerSize.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.mceMarkerSize.Properties.UseDefaultMode = true;
-            this.mceMarkerSize.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Snap;
+            this.mceMarkerSize.RangeEnforcementMode = DevExpress.CustomEditors.RangeEnforcementMode.Constraint;
             this.mceMarkerSize.Size = new System.Drawing.Size(55, 20);
             this.mceMarkerSize.TabIndex = 43;
             this.mceMarkerSize.EditValueChanged += new System.EventHandler(this.mceMarkerSize_EditValueChanged);

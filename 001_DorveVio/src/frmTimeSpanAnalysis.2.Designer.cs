@@ -445,7 +445,6 @@ namespace DorveVio
 			this.xtraTabControl1.Location = new System.Drawing.Point(0, 0);
 			this.xtraTabControl1.Name = "xtraTabControl1";
 			this.xtraTabControl1.Size = new System.Drawing.Size(760, 400);
-			this.xtraTabControl1.SelectedTabPage = this.xtpDataSource;
 			this.xtraTabControl1.TabPages.AddRange(new DevExpress.XtraTab.XtraTabPage[] {
 				this.xtpDataSource,
 				this.xtpData,
@@ -453,6 +452,7 @@ namespace DorveVio
 				this.xtpComparison,
 				this.xtraTabPage3,
 				this.xtpAxis});
+			this.xtraTabControl1.SelectedTabPage = this.xtpDataSource;
 			// 
 			// xtpDataSource
 			// 

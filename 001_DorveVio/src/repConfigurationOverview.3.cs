@@ -1366,8 +1366,8 @@ namespace DorveVio
                             // This call supplies the category and the "0x"-prefixed ids used to
                             // look up each fieldbus entry's group and caption. Default option bits
                             // are passed rather than the device's own.
-                            System.Data.DataTable dtbValueList = HazelnutLib2.Utils.getLoggedSdCardValues((int)HazelnutMeasuredChannel.System, 
-                                (Int32)HazelnutSdCardSelectValueStatement.HazelnutSelectMinute, 
+                            System.Data.DataTable dtbValueList = HazelnutLib2.Utils.getLoggedSdCardValues(hda.ParentMonitor.Connection.DeviceCode, 
+                                hda.ParentMonitor.Connection.EquipmentCode, 
                                 new HazelnutEquipmentOptionBits(), 
                                 true, true, false, "*");
                             DataColumn dataCol;

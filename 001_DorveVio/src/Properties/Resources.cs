@@ -3,7 +3,7 @@ using System.Resources;
 
 namespace DorveVio.Properties {
     /// <summary>
-    /// The program's tab pictures, embedded from Properties\Resources.resx (files in Resources\).
+    /// The program's tab and limit type pictures, embedded from Properties\Resources.resx (files in Resources\).
     /// </summary>
     internal class Resources {
         private static ResourceManager _resourceManager;
@@ -23,6 +23,22 @@ namespace DorveVio.Properties {
 
         internal static Bitmap note32 {
             get { return (Bitmap)ResourceManager.GetObject("note32"); }
+        }
+
+        internal static Bitmap LMTSTYPE1 {
+            get { return (Bitmap)ResourceManager.GetObject("LMTSTYPE1"); }
+        }
+
+        internal static Bitmap LMTSTYPE2 {
+            get { return (Bitmap)ResourceManager.GetObject("LMTSTYPE2"); }
+        }
+
+        internal static Bitmap LMTSTYPE3 {
+            get { return (Bitmap)ResourceManager.GetObject("LMTSTYPE3"); }
+        }
+
+        internal static Bitmap LMTSTYPE4 {
+            get { return (Bitmap)ResourceManager.GetObject("LMTSTYPE4"); }
         }
     }
 }

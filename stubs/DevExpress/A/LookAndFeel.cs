@@ -28,6 +28,14 @@ namespace DevExpress.LookAndFeel
         public BaseLookAndFeelPainters Painter { get; } = new BaseLookAndFeelPainters();
 
         public void SetSkinStyle(string skinName) { SkinName = skinName; Style = LookAndFeelStyle.Skin; UseDefaultLookAndFeel = false; }
+
+        internal void OnStyleChanged() { StyleChanged?.Invoke(this, EventArgs.Empty); }
+    }
+
+    public static class LookAndFeelHelper
+    {
+        /// <summary>Tells the listeners of the default look that it changed.</summary>
+        public static void ForceDefaultLookAndFeelChanged() { UserLookAndFeel.Default.OnStyleChanged(); }
     }
 
     /// <summary>Plain painters for the custom-drawn parts: a border, a button face, a group panel.</summary>

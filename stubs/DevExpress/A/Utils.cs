@@ -326,6 +326,24 @@ namespace DevExpress.Utils
             ShowHint(info.SuperTip != null ? info.SuperTip.ToString() : info.Text, Cursor.Position);
         }
 
+        /// <summary>Shows the tip that GetActiveObjectInfo gives for the point under the mouse in a control.</summary>
+        internal void Attach(Control c)
+        {
+            object shown = null;
+            c.MouseMove += (s, e) =>
+            {
+                if (GetActiveObjectInfo == null) return;
+                ToolTipControllerGetActiveObjectInfoEventArgs a = new ToolTipControllerGetActiveObjectInfoEventArgs(c, e.Location);
+                GetActiveObjectInfo(this, a);
+                object key = a.Info == null ? null : a.Info.Object ?? a.Info.Text;
+                if (Equals(key, shown)) return;
+                shown = key;
+                if (a.Info == null) _tip.Hide(c);
+                else _tip.Show(a.Info.SuperTip != null ? a.Info.SuperTip.ToString() : a.Info.Text, c, e.X + 12, e.Y + 18, AutoPopDelay);
+            };
+            c.MouseLeave += (s, e) => { shown = null; _tip.Hide(c); };
+        }
+
         public void HideHint()
         {
             Form f = Form.ActiveForm;

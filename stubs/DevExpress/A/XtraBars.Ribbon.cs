@@ -318,6 +318,13 @@ namespace DevExpress.XtraBars.Ribbon
             Rebuild();
         }
 
+        /// <summary>A ribbon that may not show hides as soon as it is placed, before its form lays out and paints.</summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null && !ViewInfo.IsAllowDisplayRibbon) Visible = false;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing) { RibbonLayout.Changed -= OnLayoutChanged; ClearShown(); }
@@ -346,6 +353,7 @@ namespace DevExpress.XtraBars.Ribbon
             {
                 Button app = HeaderButton(string.IsNullOrEmpty(ApplicationButtonText) ? "File" : ApplicationButtonText, _showApplicationMenu);
                 app.Click += (s, e) => ShowApplicationMenu();
+                app.MouseDown += (s, e) => { if (e.Clicks == 2) ApplicationButtonDoubleClick?.Invoke(this, EventArgs.Empty); };
                 _header.Controls.Add(app);
             }
             RibbonPage selected = SelectedPage;
@@ -418,19 +426,32 @@ namespace DevExpress.XtraBars.Ribbon
         /// <summary>A group: its items laid out in columns (large items take a column of their own), its caption under them.</summary>
         private void AddGroup(RibbonPageGroup group, BarItemLinkCollection links, string caption)
         {
-            const int areaHeight = 70, smallHeight = 22;
+            const int smallHeight = 22;
             Panel gp = new Panel();
             gp.BorderStyle = BorderStyle.FixedSingle;
-            int x = 2, y = 2, colWidth = 0;
+            List<KeyValuePair<Control, bool>> items = new List<KeyValuePair<Control, bool>>();
+            List<Control> tall = new List<Control>();
+            int areaHeight = 70, room = Math.Max(70, Height - _header.Height - 30);
             foreach (BarItemLink link in links)
             {
                 if (!link.Item.IsVisible || !link.Visible) continue;
                 bool large = (link.Item.RibbonStyle & RibbonItemStyles.Large) != 0 && !(link.Item is BarEditItem);
                 Control c = CreateItemControl(link, large);
-                if (large)
+                if (link.Item is BarEditItem && c.Height > smallHeight)
+                {
+                    tall.Add(c);
+                    areaHeight = Math.Min(room, Math.Max(areaHeight, c.Height + 4));
+                }
+                items.Add(new KeyValuePair<Control, bool>(c, large));
+            }
+            int x = 2, y = 2, colWidth = 0;
+            foreach (KeyValuePair<Control, bool> kv in items)
+            {
+                Control c = kv.Key;
+                if (kv.Value || tall.Contains(c))
                 {
                     if (y > 2) { x += colWidth + 2; y = 2; colWidth = 0; }
-                    c.SetBounds(x, 2, Math.Max(c.Width, 56), areaHeight);
+                    c.SetBounds(x, 2, kv.Value ? Math.Max(c.Width, 56) : c.Width, kv.Value ? areaHeight : Math.Min(c.Height, areaHeight));
                     x += c.Width + 2;
                     gp.Controls.Add(c);
                     continue;
@@ -478,9 +499,12 @@ namespace DevExpress.XtraBars.Ribbon
                 Label l = new Label { Text = item.Caption, AutoSize = true, Location = new Point(0, 4) };
                 p.Controls.Add(l);
                 Control editor = ei.CreateEditor();
-                editor.Location = new Point(l.PreferredWidth + 2, 0);
+                editor.Location = new Point(string.IsNullOrEmpty(item.Caption) ? 0 : l.PreferredWidth + 2, 0);
+                if (ei.EditHeight > 0) editor.Height = ei.EditHeight;
+                editor.MouseDown += (s, e) => { if (e.Clicks == 2) item.PerformDoubleClick(link); };
                 p.Controls.Add(editor);
                 p.Width = editor.Right + 2;
+                p.Height = Math.Max(22, editor.Height);
                 c = p;
             }
             else if (item is BarStaticItem)

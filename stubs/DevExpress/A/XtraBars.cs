@@ -54,7 +54,8 @@ namespace DevExpress.XtraBars
         public string Description { get; set; }
         public string KeyTip { get; set; }
         public Guid CategoryGuid { get; set; }
-        public int Width { get; set; }
+        private int _width;
+        public int Width { get { return _width; } set { if (_width == value) return; _width = value; RibbonLayout.OnChanged(); } }
         public bool AllowTextClipping { get; set; }
         public RibbonItemStyles RibbonStyle { get; set; }
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
@@ -183,7 +184,8 @@ namespace DevExpress.XtraBars
         public event EventHandler EditValueChanged;
 
         public RepositoryItem Edit { get; set; }
-        public int EditHeight { get; set; }
+        private int _editHeight;
+        public int EditHeight { get { return _editHeight; } set { if (_editHeight == value) return; _editHeight = value; RibbonLayout.OnChanged(); } }
         public bool CanOpenEdit { get; set; } = true;
 
         public object EditValue
@@ -230,6 +232,7 @@ namespace DevExpress.XtraBars
                 return c;
             }
             if (ri is RepositoryItemProgressBar) return new ProgressBarControl();
+            if (ri is RepositoryItemPictureEdit) return new PictureBox { SizeMode = PictureBoxSizeMode.Normal };
             if (ri is RepositoryItemMarqueeProgressBar) return new MarqueeProgressBarControl();
             if (ri is RepositoryItemSpinEdit)
             {
@@ -289,6 +292,7 @@ namespace DevExpress.XtraBars
             else if (c is CheckEdit) ((CheckEdit)c).EditValue = value;
             else if (c is TrackBarControl && value != null) ((TrackBarControl)c).EditValue = value;
             else if (c is ProgressBarControl && value != null) ((ProgressBarControl)c).EditValue = value;
+            else if (c is PictureBox) ((PictureBox)c).Image = value as Image;
         }
 
         public static void ValueChanged(Control c, Action<object> changed)

@@ -128,7 +128,7 @@ namespace DevExpress.XtraEditors
 
         public LabelControl()
         {
-            base.AutoSize = true;
+            base.AutoSize = false;
             Appearance.Changed += (s, e) => ApplyAppearance();
         }
 
@@ -146,8 +146,23 @@ namespace DevExpress.XtraEditors
         public LabelAutoSizeMode AutoSizeMode
         {
             get { return _autoSizeMode; }
-            set { _autoSizeMode = value; base.AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; }
+            set { _autoSizeMode = value; Size = Size; }
         }
+
+        /// <summary>An auto-sized label takes the width (and, unless it grows vertically, the height) of its text.</summary>
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (_autoSizeMode == LabelAutoSizeMode.Default || _autoSizeMode == LabelAutoSizeMode.Horizontal)
+            {
+                Size pref = TextRenderer.MeasureText(Text, Font);
+                width = pref.Width + Padding.Horizontal + (Image != null ? Image.Width + 4 : 0);
+                height = Math.Max(pref.Height, Image != null ? Image.Height : 0) + Padding.Vertical;
+            }
+            base.SetBoundsCore(x, y, width, height, specified);
+        }
+
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); if (_autoSizeMode == LabelAutoSizeMode.Default || _autoSizeMode == LabelAutoSizeMode.Horizontal) Size = Size; }
+        protected override void OnFontChanged(EventArgs e) { base.OnFontChanged(e); if (_autoSizeMode == LabelAutoSizeMode.Default || _autoSizeMode == LabelAutoSizeMode.Horizontal) Size = Size; }
 
         private void ApplyAppearance()
         {
@@ -376,6 +391,7 @@ namespace DevExpress.XtraEditors
     /// <summary>Radio buttons for Properties.Items; EditValue is the chosen item's value.</summary>
     public class RadioGroup : Panel
     {
+        private int _selectedIndex = -1;
         private object _editValue;
         private bool _building;
 
@@ -401,22 +417,38 @@ namespace DevExpress.XtraEditors
             set
             {
                 if (Equals(_editValue, value)) return;
-                ChangingEventArgs c = new ChangingEventArgs(_editValue, value);
-                Properties.RaiseEditValueChanging(this, c);
-                EditValueChanging?.Invoke(this, c);
-                if (c.Cancel) { ShowSelection(); return; }
-                _editValue = c.NewValue;
-                ShowSelection();
-                Properties.RaiseEditValueChanged(this);
-                EditValueChanged?.Invoke(this, EventArgs.Empty);
-                SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
+                SetValue(value, Properties.Items.GetItemIndexByValue(value));
             }
         }
 
+        /// <summary>The chosen item's index; kept on its own so that items of equal values stay apart.</summary>
         public int SelectedIndex
         {
-            get { return Properties.Items.GetItemIndexByValue(_editValue); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+            get { return _selectedIndex; }
+            set
+            {
+                if (value < 0 || value >= Properties.Items.Count) value = -1;
+                if (value == _selectedIndex) return;
+                SetValue(value >= 0 ? Properties.Items[value].Value : null, value);
+            }
+        }
+
+        private void SetValue(object value, int index)
+        {
+            ChangingEventArgs c = new ChangingEventArgs(_editValue, value);
+            Properties.RaiseEditValueChanging(this, c);
+            EditValueChanging?.Invoke(this, c);
+            if (c.Cancel) { ShowSelection(); return; }
+            bool valueChanged = !Equals(_editValue, c.NewValue), indexChanged = index != _selectedIndex;
+            _editValue = c.NewValue;
+            _selectedIndex = index;
+            ShowSelection();
+            if (valueChanged)
+            {
+                Properties.RaiseEditValueChanged(this);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            }
+            if (indexChanged) SelectedIndexChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private void Build()
@@ -494,7 +526,7 @@ namespace DevExpress.XtraEditors
         public object EditValue
         {
             get { return Value; }
-            set { Value = Math.Max(Minimum, Math.Min(Maximum, Convert.ToInt32(value))); }
+            set { double d = Convert.ToDouble(value); Value = (int)Math.Max(Minimum, Math.Min(Maximum, d)); }
         }
 
         private void ApplyProperties()
@@ -673,6 +705,10 @@ namespace DevExpress.XtraEditors
         public new void BeginInit() { }
         public new void EndInit() { }
         private bool _horizontal = true;
+
+        public new event EventHandler SplitterMoved;
+
+        public SplitContainerControl() { base.SplitterMoved += (s, e) => SplitterMoved?.Invoke(this, EventArgs.Empty); }
         private SplitFixedPanel _fixedPanel = SplitFixedPanel.Panel1;
         private SplitPanelVisibility _panelVisibility;
 

@@ -138,7 +138,6 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Popup;
         public event EventHandler Closed;
         public event CancelEventHandler QueryPopUp;
-        public event CancelEventHandler QueryCloseUp;
 
         public bool PopupSizeable { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;

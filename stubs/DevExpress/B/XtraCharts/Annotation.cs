@@ -105,6 +105,12 @@ namespace DevExpress.XtraCharts
             Add(a);
             return a;
         }
+        public TextAnnotation AddTextAnnotation(string name, string text)
+        {
+            TextAnnotation a = AddTextAnnotation(name);
+            a.Text = text;
+            return a;
+        }
         public ImageAnnotation AddImageAnnotation() { return AddImageAnnotation(null); }
         public ImageAnnotation AddImageAnnotation(string name)
         {

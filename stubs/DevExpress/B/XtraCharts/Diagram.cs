@@ -323,6 +323,9 @@ namespace DevExpress.XtraCharts
     {
         public SwiftPlotDiagramSecondaryAxisY() { }
         public SwiftPlotDiagramSecondaryAxisY(string name) { Name = name; }
+        internal SwiftPlotDiagramSecondaryAxisYCollection Owner;
+        /// <summary>The axis leaves the diagram that holds it.</summary>
+        public void Dispose() { if (Owner != null) Owner.Remove(this); Owner = null; }
     }
 
     public class SecondaryAxisYCollection : List<SecondaryAxisY>
@@ -336,7 +339,7 @@ namespace DevExpress.XtraCharts
     public class SwiftPlotDiagramSecondaryAxisYCollection : List<SwiftPlotDiagramSecondaryAxisY>
     {
         private int _nextId;
-        public new void Add(SwiftPlotDiagramSecondaryAxisY axis) { axis.AxisID = _nextId++; base.Add(axis); }
+        public new void Add(SwiftPlotDiagramSecondaryAxisY axis) { axis.AxisID = _nextId++; axis.Owner = this; base.Add(axis); }
         public SwiftPlotDiagramSecondaryAxisY GetAxisByName(string name) { return Find(a => a.Name == name); }
         public SwiftPlotDiagramSecondaryAxisY GetAxisByID(int id) { return Find(a => a.AxisID == id); }
     }

@@ -54,6 +54,18 @@ namespace DevExpress.XtraCharts
         internal ValueDataMemberCollection(SeriesBase owner) { _owner = owner; }
         public new void AddRange(IEnumerable<string> members) { Clear(); base.AddRange(members); _owner.OnChanged(); }
         public new void Add(string member) { base.Add(member); _owner.OnChanged(); }
+
+        /// <summary>Setting a level beyond the list grows it with empty names up to that level.</summary>
+        public new string this[int index]
+        {
+            get { return base[index]; }
+            set
+            {
+                while (Count <= index) base.Add("");
+                base[index] = value;
+                _owner.OnChanged();
+            }
+        }
     }
 
     public class Series : SeriesBase, ISupportInitialize
@@ -119,6 +131,7 @@ namespace DevExpress.XtraCharts
                 bool empty = false;
                 for (int i = 0; i < values.Length; i++)
                 {
+                    if (string.IsNullOrEmpty(ValueDataMembers[i])) continue;
                     PropertyDescriptor pd = props.Find(ValueDataMembers[i], true);
                     object v = pd != null ? pd.GetValue(item) : null;
                     if (v == null || v == DBNull.Value) { empty = true; continue; }

@@ -173,7 +173,7 @@ namespace DevExpress.XtraCharts
         public bool Visible { get; set; } = true;
         public DevExpress.Utils.DefaultBoolean Visibility { get; set; }
         public Color TextColor { get; set; }
-        public Font Font { get; set; }
+        public Font Font { get; set; } = new Font("Tahoma", 18f);
         public StringAlignment Alignment { get; set; }
         public ChartTitleDockStyle Dock { get; set; }
         public bool Antialiasing { get; set; }

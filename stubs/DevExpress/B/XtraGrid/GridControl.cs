@@ -49,7 +49,14 @@ namespace DevExpress.XtraGrid
         public ViewCollection ViewCollection { get { return _viewCollection; } }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get { return _repositoryItems; } }
         public object MenuManager { get; set; }
-        public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
+        private DevExpress.Utils.ToolTipController _toolTipController;
+
+        /// <summary>The controller whose GetActiveObjectInfo gives the tool tip for the point under the mouse.</summary>
+        public DevExpress.Utils.ToolTipController ToolTipController
+        {
+            get { return _toolTipController; }
+            set { _toolTipController = value; if (value != null) value.Attach(this); }
+        }
         public bool UseEmbeddedNavigator { get; set; }
         public bool UseDisabledStatePainter { get; set; } = true;
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();

@@ -322,6 +322,7 @@ namespace DevExpress.XtraReports.UI
         public ReportUnit ReportUnit { get; set; }
         public string Version { get; set; }
         public string DisplayName { get; set; }
+        public ExportOptions ExportOptions { get; } = new ExportOptions();
 
         public void CreateDocument() { }
         public void Print() { }

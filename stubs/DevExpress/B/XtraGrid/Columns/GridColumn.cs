@@ -143,7 +143,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool AllowSort { get; set; } = true;
-        public bool AllowGroup { get; set; } = true;
+        public DefaultBoolean AllowGroup { get; set; } = DefaultBoolean.Default;
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool ShowInExpressionEditor { get; set; } = true;

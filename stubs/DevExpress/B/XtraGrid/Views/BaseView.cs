@@ -18,6 +18,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
         public event MouseEventHandler MouseMove;
+        public event EventHandler MouseLeave;
         public event MouseEventHandler MouseClick;
         public event MouseEventHandler MouseDoubleClick;
         public event EventHandler Click;
@@ -55,6 +56,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.MouseDown += Grid_MouseDown;
             grid.MouseUp += Grid_MouseUp;
             grid.MouseMove += Grid_MouseMove;
+            grid.MouseLeave += Grid_MouseLeave;
             grid.MouseClick += Grid_MouseClick;
             grid.MouseDoubleClick += Grid_MouseDoubleClick;
             grid.Click += Grid_Click;
@@ -69,6 +71,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.MouseDown -= Grid_MouseDown;
             grid.MouseUp -= Grid_MouseUp;
             grid.MouseMove -= Grid_MouseMove;
+            grid.MouseLeave -= Grid_MouseLeave;
             grid.MouseClick -= Grid_MouseClick;
             grid.MouseDoubleClick -= Grid_MouseDoubleClick;
             grid.Click -= Grid_Click;
@@ -81,6 +84,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private void Grid_MouseDown(object sender, MouseEventArgs e) { OnMouseDown(e); if (MouseDown != null) MouseDown(this, e); }
         private void Grid_MouseUp(object sender, MouseEventArgs e) { if (MouseUp != null) MouseUp(this, e); }
         private void Grid_MouseMove(object sender, MouseEventArgs e) { if (MouseMove != null) MouseMove(this, e); }
+        private void Grid_MouseLeave(object sender, EventArgs e) { if (MouseLeave != null) MouseLeave(this, e); }
         private void Grid_MouseClick(object sender, MouseEventArgs e) { if (MouseClick != null) MouseClick(this, e); }
         private void Grid_MouseDoubleClick(object sender, MouseEventArgs e) { if (MouseDoubleClick != null) MouseDoubleClick(this, e); }
         private void Grid_Click(object sender, EventArgs e) { if (Click != null) Click(this, e); }

@@ -23,6 +23,13 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class ColumnView : BaseView
     {
+        /// <summary>A cell style format for a display format: a composite "{0:N2}" becomes "N2".</summary>
+        private static string PlainFormat(string format)
+        {
+            System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(format, @"^\{0:([^}]*)\}$");
+            return m.Success ? m.Groups[1].Value : format;
+        }
+
         private readonly GridColumnCollection _columns;
         private int _lastFocusedHandle = GridControl.InvalidRowHandle;
         private bool _rebuilding;
@@ -33,7 +40,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event EventHandler ColumnFilterChanged;
         public event RowFilterEventHandler CustomRowFilter;
-        public event EventHandler SelectionChanged;
+        public event DevExpress.Data.SelectionChangedEventHandler SelectionChanged;
+        public event CancelEventHandler ShowingEditor;
+        public event EventHandler EndSorting;
         public event EventHandler ShownEditor;
         public event EventHandler HiddenEditor;
 
@@ -71,6 +80,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.SelectionChanged += Grid_SelectionChanged;
             grid.CellBeginEdit += Grid_CellBeginEdit;
             grid.CellEndEdit += Grid_CellEndEdit;
+            grid.Sorted += Grid_Sorted;
         }
 
         protected override void Detach(GridControl grid)
@@ -82,6 +92,7 @@ namespace DevExpress.XtraGrid.Views.Base
             grid.SelectionChanged -= Grid_SelectionChanged;
             grid.CellBeginEdit -= Grid_CellBeginEdit;
             grid.CellEndEdit -= Grid_CellEndEdit;
+            grid.Sorted -= Grid_Sorted;
         }
 
         #region binding and columns
@@ -148,7 +159,7 @@ namespace DevExpress.XtraGrid.Views.Base
                     if (col.Width > 0) dc.Width = col.Width;
                     dc.ReadOnly = !col.OptionsColumn.AllowEdit || col.OptionsColumn.ReadOnly;
                     dc.Tag = col;
-                    if (col.DisplayFormat != null && !string.IsNullOrEmpty(col.DisplayFormat.FormatString)) dc.DefaultCellStyle.Format = col.DisplayFormat.FormatString;
+                    if (col.DisplayFormat != null && !string.IsNullOrEmpty(col.DisplayFormat.FormatString)) dc.DefaultCellStyle.Format = PlainFormat(col.DisplayFormat.FormatString);
                     col.DataGridViewColumn = dc;
                     grid.Columns.Add(dc);
                 }
@@ -462,7 +473,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool UpdateCurrentRow() { return PostEditor(); }
         public void CancelUpdateCurrentRow() { HideEditor(); }
 
-        private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e) { if (ShownEditor != null) ShownEditor(this, EventArgs.Empty); }
+        private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            // ShowingEditor may keep the cell read-only before the editor opens.
+            if (ShowingEditor != null)
+            {
+                CancelEventArgs ce = new CancelEventArgs();
+                ShowingEditor(this, ce);
+                if (ce.Cancel) { e.Cancel = true; return; }
+            }
+            if (ShownEditor != null) ShownEditor(this, EventArgs.Empty);
+        }
+        private void Grid_Sorted(object sender, EventArgs e) { if (EndSorting != null) EndSorting(this, EventArgs.Empty); }
         private void Grid_CellEndEdit(object sender, DataGridViewCellEventArgs e) { if (HiddenEditor != null) HiddenEditor(this, EventArgs.Empty); }
 
         private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -472,7 +494,7 @@ namespace DevExpress.XtraGrid.Views.Base
             CellValueChanged(this, new CellValueChangedEventArgs(e.RowIndex, col, GridControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value));
         }
 
-        private void Grid_SelectionChanged(object sender, EventArgs e) { if (SelectionChanged != null) SelectionChanged(this, EventArgs.Empty); }
+        private void Grid_SelectionChanged(object sender, EventArgs e) { if (SelectionChanged != null) SelectionChanged(this, new DevExpress.Data.SelectionChangedEventArgs()); }
         #endregion
 
         #region display

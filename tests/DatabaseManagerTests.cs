@@ -1,0 +1,151 @@
+using System;
+using System.Data;
+using System.Linq;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The statements behind the database manager's expert mode and the e3 service configuration,
+    /// through eeDataSource against the SQL Server stand-in (stubs/SqlServer/start.sh); each test
+    /// works in a database of its own and drops it afterwards.
+    /// </summary>
+    public class DatabaseManagerTests : IDisposable
+    {
+        private static readonly string Password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+        private static readonly DateTime T0 = new DateTime(2026, 3, 1, 13, 0, 0);
+        private readonly string _db = "dbmgr_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+
+        private static eeDataSource Open(string database)
+        {
+            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", database, "sa", Password);
+            eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
+            Assert.True(ds.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
+            return ds;
+        }
+
+        private eeDataSource NewDatabase()
+        {
+            eeDataSource master = Open("");
+            Assert.True(master.createDatabase(_db));
+            master.close();
+            return Open(_db);
+        }
+
+        /// <summary>
+        /// A control database as the connection wizard installs it (modes 2 and 3).
+        /// </summary>
+        private eeDataSource NewControlDatabase()
+        {
+            eeDataSource ds = NewDatabase();
+            ds.installE3ServiceCoreDatabase(_db);
+            Assert.Equal(1, ds.checkForE3ServiceTables());
+            return ds;
+        }
+
+        public void Dispose()
+        {
+            eeDataSource master = Open("");
+            if (master.checkForDatabase(_db) == 1)
+            {
+                master.dropDatabase(_db);
+            }
+            master.close();
+        }
+
+        /// <summary>
+        /// frmE3ServiceDeviceConfig.SavedData: ip, port, storage db id, query start, work time, rest
+        /// time, last import, import end, active, track, description, broadcast port, scripts.
+        /// </summary>
+        private static object[] DeviceData(string ip, int port, long dbId, int track, string description)
+        {
+            return new object[] { ip, port, dbId, T0, 3540000.0, 60000.0, T0.AddDays(-1), null, true, track, description, 30303, "start.cmd", "" };
+        }
+
+        private static DataRow Device(eeDataSource ds, string ip)
+        {
+            DataTable devices = ds.getE3ServiceDevices();
+            return devices == null ? null : devices.Rows.Cast<DataRow>().SingleOrDefault(r => Convert.ToString(r["DNS/IP-Addresse."]) == ip);
+        }
+
+        [Fact]
+        public void ServiceDeviceRowIsAddedEditedAndRemoved()
+        {
+            eeDataSource ds = NewControlDatabase();
+            Assert.True(ds.createE3ServiceDevice(DeviceData("10.1.2.3", 1500, 0, 2, "boiler")));
+
+            DataRow row = Device(ds, "10.1.2.3");
+            Assert.NotNull(row);
+            long unit = Convert.ToInt64(row["Geraete.Unit."]);
+            Assert.Equal("boiler", row["Beschreibung."]);
+            Assert.Equal(0L, Convert.ToInt64(row["E3-Storage-DB-Id."]));
+            Assert.Equal(2L, Convert.ToInt64(row["Datenspur."]));
+            Assert.False(Convert.ToBoolean(row["importzeit geaendert."]));
+
+            // The edit prepends the unit id to the dialog's data and marks the import time as changed.
+            object[] edited = new object[] { unit }.Concat(DeviceData("10.1.2.4", 1501, 0, 1, "it's new")).ToArray();
+            Assert.True(ds.updateE3ServiceDevice(edited));
+            Assert.Null(Device(ds, "10.1.2.3"));
+            row = Device(ds, "10.1.2.4");
+            Assert.Equal(unit, Convert.ToInt64(row["Geraete.Unit."]));
+            Assert.Equal(1501L, Convert.ToInt64(row["Portnummer."]));
+            Assert.Equal("it's new", row["Beschreibung."]);
+            Assert.True(Convert.ToBoolean(row["importzeit geaendert."]));
+
+            Assert.True(ds.removeE3ServiceDevice((int)unit));
+            Assert.Null(Device(ds, "10.1.2.4"));
+            ds.close();
+        }
+
+        [Fact]
+        public void StorageDatabaseIsRemovedOnlyWhenNoDeviceUsesIt()
+        {
+            eeDataSource ds = NewControlDatabase();
+            Assert.True(ds.createE3ServiceDatabase(new object[] { "127.0.0.1", "SQLEXPRESS", "E3DATA", "tcp", 15000 }));
+            DataRow db = ds.getE3ServiceDatabases().Rows.Cast<DataRow>().Single(r => Convert.ToString(r["E3-Storage.DB-Name"]) == "E3DATA");
+            int dbId = Convert.ToInt32(db["DBen.E3-Storage-DB-Id."]);
+
+            Assert.True(ds.updateE3ServiceDatabase(new object[] { dbId, "127.0.0.1", "SQLEXPRESS", "E3DATA", "np", 60000 }));
+            db = ds.getE3ServiceDatabases().Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["DBen.E3-Storage-DB-Id."]) == dbId);
+            Assert.Equal("np", db["E3-Storage.Protokoll"]);
+            Assert.Equal(60000.0, Convert.ToDouble(db["Einleselatenz in ms."]));
+
+            Assert.True(ds.createE3ServiceDevice(DeviceData("10.1.2.3", 1500, dbId, 1, "boiler")));
+            Assert.False(ds.removeE3ServiceDatabase(dbId));
+            Assert.NotEmpty(ds.getErrors());
+
+            Assert.True(ds.removeE3ServiceDevice(Convert.ToInt32(Device(ds, "10.1.2.3")["Geraete.Unit."])));
+            Assert.True(ds.removeE3ServiceDatabase(dbId));
+            Assert.DoesNotContain(ds.getE3ServiceDatabases().Rows.Cast<DataRow>(), r => Convert.ToInt32(r["DBen.E3-Storage-DB-Id."]) == dbId);
+            ds.close();
+        }
+
+        [Fact]
+        public void ExpertModeDeletesAndReassignsOnlyTheChosenDevice()
+        {
+            eeDataSource ds = NewDatabase();
+            Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
+            ds.startBulkInsert();
+            for (int i = 0; i < 3; i++)
+            {
+                ds.writeBulkValue("SER1", T0.AddMinutes(i), 7, i, 2, 3, 0, 1);
+                ds.writeBulkValue("SER2", T0.AddMinutes(i), 7, i, 2, 3, 0, 1);
+                ds.writeBulkValue("SER1", T0.AddMinutes(i), 7, i, 4, 3, 0, 1);
+            }
+            ds.endBulkInsert();
+
+            Assert.Equal(3, Convert.ToInt32(ds.getGroupPositionSerialCount(2, 3, "SER1").Rows[0]["HDP_COUNT"]));
+            Assert.True(ds.reassignGroupPosition(2, 3, "SER1", 5, 6));
+            Assert.Equal(0, Convert.ToInt32(ds.getGroupPositionSerialCount(2, 3, "SER1").Rows[0]["HDP_COUNT"]));
+            Assert.Equal(3, Convert.ToInt32(ds.getGroupPositionSerialCount(5, 6, "SER1").Rows[0]["HDP_COUNT"]));
+            Assert.Equal(3, Convert.ToInt32(ds.getGroupPositionSerialCount(4, 3, "SER1").Rows[0]["HDP_COUNT"]));
+
+            Assert.True(ds.clearHazelnutDataPoolByGroupPositionSerial(5, 6, "SER1"));
+            Assert.Equal(0, Convert.ToInt32(ds.getGroupPositionSerialCount(5, 6, "SER1").Rows[0]["HDP_COUNT"]));
+            Assert.Equal(3, Convert.ToInt32(ds.getGroupPositionSerialCount(2, 3, "SER2").Rows[0]["HDP_COUNT"]));
+            Assert.Equal(3, Convert.ToInt32(ds.getGroupPositionSerialCount(4, 3, "SER1").Rows[0]["HDP_COUNT"]));
+            ds.close();
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Drawing;
+using DevExpress.XtraGauges.Win;
+using DevExpress.XtraGauges.Win.Base;
+using DevExpress.XtraGauges.Win.Gauges.Digital;
+using DorveVio;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Rules of the master display that run through its own classes without opening the window:
+    /// the profile of watched values and their gauges, how a watched value reaches its gauges,
+    /// and how a gauge is sized. Needs a display (Xvfb), as the gauges are controls.
+    /// </summary>
+    public class MasterDisplayTests
+    {
+        private static DigitalGauge digitalGaugeOf(WatchlistItemContainer container, WatchlistItem item)
+        {
+            GaugeControl gc = new GaugeControl();
+            DigitalGauge gauge = new DigitalGauge();
+            for (int i = 0; i < 3; i++)
+            {
+                gauge.Labels.Add(new LabelComponent("label" + i));
+            }
+            gc.Gauges.Add(gauge);
+            item.Control = gc;
+            container.addGaugeControl(item);
+            return gauge;
+        }
+
+        [Fact]
+        public void ProfileWithItsGaugesSavesAndLoadsBack()
+        {
+            WatchlistItemContainerSave saved = new WatchlistItemContainerSave("SN4711", "TEMPERATURE_A", "TEMPERATURE_A", 21.5m, 10, "TEMPERATURE_A", 1);
+            saved.addWatchlistItem(new WatchlistItemSave("CircularGauge", "Boiler", "°C", -20, 120, 1.5, 40, 60, false, Color.Red.ToArgb(), 128, Color.White.ToArgb()));
+            saved.addWatchlistItem(new WatchlistItemSave("TrendChart", "", "", 0, 100, 0, 300, 10, true, Color.Transparent.ToArgb(), 0, Color.Black.ToArgb()));
+            HazelnutMasterDisplayFileSaveDataPlus profile = new HazelnutMasterDisplayFileSaveDataPlus("Hall 3", "plan.png", true, false, 800, 600, new[] { saved });
+
+            HazelnutMasterDisplayFileSaveDataPlus loaded = HazelnutMasterDisplayFileSaveDataPlus.Deserialize(profile.Serialize());
+
+            Assert.Equal("Hall 3", loaded.WindowTitle);
+            Assert.Equal("plan.png", loaded.BackgroundImage);
+            Assert.True(loaded.BackgroundImageCrop);
+            Assert.Equal(800, loaded.Width);
+            WatchlistItemContainerSave w = Assert.Single(loaded.WatchlistItems);
+            Assert.Equal("SN4711", w.Serial);
+            Assert.Equal(10, w.Multiplier);
+            Assert.Equal(1, w.DecimalPlaces);
+            Assert.Equal(2, w.Items.Length);
+            WatchlistItemSave i = w.Items[0];
+            WatchlistItem item = new WatchlistItem(i.ControlType, i.CustomCaption, i.CustomUnitCaption, i.LowerLimit, i.UpperLimit, i.Zoom, i.X, i.Y, i.ShowTimeStamp, i.BackgroundColorARGB, i.AlphaCorrection, i.TextColorARGB);
+            Assert.Equal("CircularGauge", item.ControlType);
+            Assert.Equal("°C", item.CustomUnitCaption);
+            Assert.Equal(-20, item.LowerLimit);
+            Assert.Equal(1.5, item.Zoom);
+            Assert.Equal(new Point(40, 60), new Point(item.X, item.Y));
+            Assert.Equal(Color.Red.ToArgb(), item.BackgroundColorARGB);
+            Assert.Equal(128, item.AlphaCorrection);
+            Assert.True(w.Items[1].ShowTimeStamp);
+        }
+
+        [Fact]
+        public void WatchedValueIsRoundedAndShownOnEveryGauge()
+        {
+            WatchlistItemContainer container = new WatchlistItemContainer("SN4711", "TEMPERATURE_A", "TEMPERATURE_A", "0", 1, "TEMPERATURE_A", 2);
+            DigitalGauge digital = digitalGaugeOf(container, new WatchlistItem("DigitalGauge", "", "", 0, 100, 0, 1, 1, false, 0, 0, 0));
+            MasterDisplayLabel label = new MasterDisplayLabel();
+            container.addGaugeControl(new WatchlistItem("MasterDisplayLabel", "", "", 0, 100, 0, 1, 1, false, 0, 0, 0) { Control = label });
+
+            container.Value = "3.14159";
+            Assert.Equal(3.14m, container.Value);
+            Assert.Equal(3.14m, label.EditValue);
+            Assert.Equal(3.14m.ToString("0.00"), digital.Text);
+            container.Value = "7.1";
+            Assert.Equal(7.1m.ToString("0.00"), digital.Text);
+
+            // Text that is no number is kept as it is and shown unformatted.
+            container.Controls.Remove(container.Controls[1]);
+            container.Value = "n/a";
+            Assert.Equal("n/a", container.Value);
+            Assert.Equal("n/a", digital.Text);
+        }
+
+        [Fact]
+        public void DatabaseValueShowsItsTimeStampOnlyWhenAsked()
+        {
+            DateTime stamp = new DateTime(2026, 3, 1, 12, 30, 0);
+            WatchlistItemContainer container = new WatchlistItemContainer("DATABASE", "1", "TEMPERATURE_A", "0", 1, "TEMPERATURE_A", -1);
+            DigitalGauge withStamp = digitalGaugeOf(container, new WatchlistItem("DigitalGauge", "", "", 0, 100, 0, 1, 1, true, 0, 0, 0));
+            DigitalGauge withoutStamp = digitalGaugeOf(container, new WatchlistItem("DigitalGauge", "", "", 0, 100, 0, 1, 1, false, 0, 0, 0));
+
+            container.Value = "42";
+            container.TimeStamp = stamp;
+
+            Assert.Equal(stamp.ToString(), withStamp.Labels[2].Text);
+            Assert.Equal("", withoutStamp.Labels[2].Text);
+            Assert.Equal("42", withStamp.Text);
+        }
+
+        [Fact]
+        public void GaugeIsSizedByItsTypeAndZoom()
+        {
+            // A button grows 20 pixels per whole zoom step, truncated: zoom 0.55 gives 61.
+            WatchlistItem button = new WatchlistItem("CommandButton", "Start", "", 0, 1, 0.55, 10, 20, false, 0, 0, 0);
+            button.Control = new DevExpress.XtraEditors.SimpleButton();
+            button.updateControl(null);
+            Assert.Equal(new Size(61, 25), button.Control.Size);
+            Assert.Equal(new Point(10, 20), button.Control.Location);
+            Assert.Equal("Start", button.Control.Text);
+
+            // Other types grow by 25 % a zoom step; alpha 128 is an opacity of 50 %.
+            WatchlistItem text = new WatchlistItem("MasterDisplayTextLabel", "", "", 0, 1, 2, 0, 0, false, Color.Yellow.ToArgb(), 128, Color.Blue.ToArgb());
+            MasterDisplayTextLabel label = new MasterDisplayTextLabel();
+            text.Control = label;
+            text.updateControl(null);
+            Assert.Equal(new Size(225, 45), label.Size);
+            Assert.Equal("?????", label.Caption);
+            Assert.Equal(50, label.Opacity);
+            Assert.Equal(Color.FromArgb(128, Color.Yellow).ToArgb(), label.BackColor.ToArgb());
+            Assert.Equal(Color.Blue.ToArgb(), label.TextColor.ToArgb());
+        }
+    }
+}
