@@ -38,10 +38,13 @@ namespace DorveVio
             this.Controls.Add(flpButtons);
             this.Controls.Add(tlpItems);
 
-            foreach (string tag in new string[] { "DATABASE_HOST", "DATABASE_INSTANCE", "DATABASE_USER", "DATABASE_PASSWORD", "DATABASE", "DATABASE_AUTHENTICATION_MODE" })
+            string[] tags = new string[] { "DATABASE_HOST", "DATABASE_INSTANCE", "DATABASE_USER", "DATABASE_PASSWORD", "DATABASE", "DATABASE_AUTHENTICATION_MODE" };
+            string[] captionKeys = new string[] { "SERVER", "INSTANCE", "USER", "PASSWORD", "DATABASE", "AUTHENTICATION_MODE" };
+            for (int i = 0; i < tags.Length; i++)
             {
+                string tag = tags[i];
                 LabelControl lbl = new LabelControl();
-                lbl.Text = HazelnutLib2.Utils.getLocalizedString(tag);
+                lbl.Text = HazelnutLib2.Utils.getLocalizedString(captionKeys[i]);
                 ButtonEdit edt = new ButtonEdit();
                 edt.Tag = tag;
                 edt.Width = 220;
@@ -60,13 +63,13 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// Adds a command button; its Tag names it and its caption.
+        /// Adds a command button with the Tag its handler reads and a localized caption.
         /// </summary>
-        public SimpleButton addButton(string tag)
+        public SimpleButton addButton(string tag, string captionKey)
         {
             SimpleButton sbt = new SimpleButton();
             sbt.Tag = tag;
-            sbt.Text = HazelnutLib2.Utils.getLocalizedString(tag);
+            sbt.Text = HazelnutLib2.Utils.getLocalizedString(captionKey);
             sbt.AutoSize = true;
             flpButtons.Controls.Add(sbt);
             _items[tag] = sbt;
@@ -76,11 +79,11 @@ namespace DorveVio
         /// <summary>
         /// Adds the button that drops down the stored connections.
         /// </summary>
-        public DropDownButton addDropDownButton(string tag, PopupMenu menu)
+        public DropDownButton addDropDownButton(string tag, string captionKey, PopupMenu menu)
         {
             DropDownButton ddb = new DropDownButton();
             ddb.Tag = tag;
-            ddb.Text = HazelnutLib2.Utils.getLocalizedString(tag);
+            ddb.Text = HazelnutLib2.Utils.getLocalizedString(captionKey);
             ddb.AutoSize = true;
             ddb.DropDownControl = menu;
             flpButtons.Controls.Add(ddb);

@@ -21,14 +21,14 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// Adds a command button; its Tag (which the handlers read) names it and its caption.
+        /// Adds a command button with the Tag its handler reads and a localized caption.
         /// </summary>
-        public SimpleButton addButton(string tag)
+        public SimpleButton addButton(string tag, string captionKey)
         {
             SimpleButton sbt = new SimpleButton();
             sbt.Tag = tag;
             sbt.Name = tag;
-            sbt.Text = HazelnutLib2.Utils.getLocalizedString(tag);
+            sbt.Text = HazelnutLib2.Utils.getLocalizedString(captionKey);
             sbt.Width = 260;
             flpItems.Controls.Add(sbt);
             return sbt;

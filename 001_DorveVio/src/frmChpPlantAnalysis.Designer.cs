@@ -484,159 +484,162 @@ namespace DorveVio
 			this.xtpDataSource.Size = new System.Drawing.Size(760, 400);
 			this.xtpDataSource.Text = "Data Source";
 			// 
-			// cbeDatabaseConnection
+			// labelControl6
 			// 
-			this.cbeDatabaseConnection.Location = new System.Drawing.Point(8, 8);
-			this.cbeDatabaseConnection.Name = "cbeDatabaseConnection";
-			this.cbeDatabaseConnection.Size = new System.Drawing.Size(160, 20);
+			this.labelControl6.Location = new System.Drawing.Point(8, 8);
+			this.labelControl6.Name = "labelControl6";
+			this.labelControl6.Size = new System.Drawing.Size(170, 20);
+			this.labelControl6.Text = "";
 			// 
 			// lblDatabase
 			// 
-			this.lblDatabase.Location = new System.Drawing.Point(176, 8);
+			this.lblDatabase.Location = new System.Drawing.Point(8, 36);
 			this.lblDatabase.Name = "lblDatabase";
-			this.lblDatabase.Size = new System.Drawing.Size(120, 20);
+			this.lblDatabase.Size = new System.Drawing.Size(170, 20);
 			this.lblDatabase.Text = "Database";
+			// 
+			// cbeDatabaseConnection
+			// 
+			this.cbeDatabaseConnection.Location = new System.Drawing.Point(186, 36);
+			this.cbeDatabaseConnection.Name = "cbeDatabaseConnection";
+			this.cbeDatabaseConnection.Size = new System.Drawing.Size(160, 20);
+			// 
+			// lblErrorDatabase
+			// 
+			this.lblErrorDatabase.Location = new System.Drawing.Point(354, 36);
+			this.lblErrorDatabase.Name = "lblErrorDatabase";
+			this.lblErrorDatabase.Size = new System.Drawing.Size(170, 20);
+			this.lblErrorDatabase.Text = "Error Database";
+			this.lblErrorDatabase.Visible = false;
 			// 
 			// lblGroupPosition
 			// 
-			this.lblGroupPosition.Location = new System.Drawing.Point(304, 8);
+			this.lblGroupPosition.Location = new System.Drawing.Point(8, 64);
 			this.lblGroupPosition.Name = "lblGroupPosition";
-			this.lblGroupPosition.Size = new System.Drawing.Size(120, 20);
+			this.lblGroupPosition.Size = new System.Drawing.Size(170, 20);
 			this.lblGroupPosition.Text = "Group Position";
 			// 
 			// cbeGroupPosition
 			// 
-			this.cbeGroupPosition.Location = new System.Drawing.Point(432, 8);
+			this.cbeGroupPosition.Location = new System.Drawing.Point(186, 64);
 			this.cbeGroupPosition.Name = "cbeGroupPosition";
 			this.cbeGroupPosition.Size = new System.Drawing.Size(160, 20);
 			// 
+			// sbtRefreshGroupPositionList
+			// 
+			this.sbtRefreshGroupPositionList.Location = new System.Drawing.Point(354, 64);
+			this.sbtRefreshGroupPositionList.Name = "sbtRefreshGroupPositionList";
+			this.sbtRefreshGroupPositionList.Size = new System.Drawing.Size(130, 20);
+			this.sbtRefreshGroupPositionList.Text = "Refresh Group Position List";
+			// 
+			// lblErrorGroupPosition
+			// 
+			this.lblErrorGroupPosition.Location = new System.Drawing.Point(492, 64);
+			this.lblErrorGroupPosition.Name = "lblErrorGroupPosition";
+			this.lblErrorGroupPosition.Size = new System.Drawing.Size(170, 20);
+			this.lblErrorGroupPosition.Text = "Error Group Position";
+			this.lblErrorGroupPosition.Visible = false;
+			// 
+			// labelControl7
+			// 
+			this.labelControl7.Location = new System.Drawing.Point(8, 92);
+			this.labelControl7.Name = "labelControl7";
+			this.labelControl7.Size = new System.Drawing.Size(170, 20);
+			this.labelControl7.Text = "";
+			// 
 			// lblChpPlantDataFromCaption
 			// 
-			this.lblChpPlantDataFromCaption.Location = new System.Drawing.Point(600, 8);
+			this.lblChpPlantDataFromCaption.Location = new System.Drawing.Point(8, 120);
 			this.lblChpPlantDataFromCaption.Name = "lblChpPlantDataFromCaption";
-			this.lblChpPlantDataFromCaption.Size = new System.Drawing.Size(120, 20);
+			this.lblChpPlantDataFromCaption.Size = new System.Drawing.Size(170, 20);
 			this.lblChpPlantDataFromCaption.Text = "Chp Plant Data From Caption";
-			// 
-			// lblChpPlantDataFrom
-			// 
-			this.lblChpPlantDataFrom.Location = new System.Drawing.Point(8, 34);
-			this.lblChpPlantDataFrom.Name = "lblChpPlantDataFrom";
-			this.lblChpPlantDataFrom.Size = new System.Drawing.Size(120, 20);
-			this.lblChpPlantDataFrom.Text = "Chp Plant Data From";
 			// 
 			// dteFromDate
 			// 
-			this.dteFromDate.Location = new System.Drawing.Point(136, 34);
+			this.dteFromDate.Location = new System.Drawing.Point(186, 120);
 			this.dteFromDate.Name = "dteFromDate";
 			this.dteFromDate.Size = new System.Drawing.Size(160, 20);
 			// 
-			// lblChpPlantDataTo
+			// tedFromTime
 			// 
-			this.lblChpPlantDataTo.Location = new System.Drawing.Point(304, 34);
-			this.lblChpPlantDataTo.Name = "lblChpPlantDataTo";
-			this.lblChpPlantDataTo.Size = new System.Drawing.Size(120, 20);
-			this.lblChpPlantDataTo.Text = "Chp Plant Data To";
+			this.tedFromTime.Location = new System.Drawing.Point(354, 120);
+			this.tedFromTime.Name = "tedFromTime";
+			this.tedFromTime.Size = new System.Drawing.Size(160, 20);
+			// 
+			// lblChpPlantDataFrom
+			// 
+			this.lblChpPlantDataFrom.Location = new System.Drawing.Point(522, 120);
+			this.lblChpPlantDataFrom.Name = "lblChpPlantDataFrom";
+			this.lblChpPlantDataFrom.Size = new System.Drawing.Size(170, 20);
+			this.lblChpPlantDataFrom.Text = "Chp Plant Data From";
+			// 
+			// lblChpPlantDataToCaption
+			// 
+			this.lblChpPlantDataToCaption.Location = new System.Drawing.Point(8, 148);
+			this.lblChpPlantDataToCaption.Name = "lblChpPlantDataToCaption";
+			this.lblChpPlantDataToCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblChpPlantDataToCaption.Text = "Chp Plant Data To Caption";
 			// 
 			// dteToDate
 			// 
-			this.dteToDate.Location = new System.Drawing.Point(432, 34);
+			this.dteToDate.Location = new System.Drawing.Point(186, 148);
 			this.dteToDate.Name = "dteToDate";
 			this.dteToDate.Size = new System.Drawing.Size(160, 20);
 			// 
 			// tedToTime
 			// 
-			this.tedToTime.Location = new System.Drawing.Point(600, 34);
+			this.tedToTime.Location = new System.Drawing.Point(354, 148);
 			this.tedToTime.Name = "tedToTime";
 			this.tedToTime.Size = new System.Drawing.Size(160, 20);
 			// 
-			// lblChpPlantDataToCaption
+			// lblChpPlantDataTo
 			// 
-			this.lblChpPlantDataToCaption.Location = new System.Drawing.Point(8, 60);
-			this.lblChpPlantDataToCaption.Name = "lblChpPlantDataToCaption";
-			this.lblChpPlantDataToCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblChpPlantDataToCaption.Text = "Chp Plant Data To Caption";
-			// 
-			// tedFromTime
-			// 
-			this.tedFromTime.Location = new System.Drawing.Point(136, 60);
-			this.tedFromTime.Name = "tedFromTime";
-			this.tedFromTime.Size = new System.Drawing.Size(160, 20);
-			// 
-			// labelControl7
-			// 
-			this.labelControl7.Location = new System.Drawing.Point(304, 60);
-			this.labelControl7.Name = "labelControl7";
-			this.labelControl7.Size = new System.Drawing.Size(120, 20);
-			this.labelControl7.Text = "Control7";
-			// 
-			// lblErrorDatabase
-			// 
-			this.lblErrorDatabase.Location = new System.Drawing.Point(432, 60);
-			this.lblErrorDatabase.Name = "lblErrorDatabase";
-			this.lblErrorDatabase.Size = new System.Drawing.Size(120, 20);
-			this.lblErrorDatabase.Text = "Error Database";
-			// 
-			// lblErrorGroupPosition
-			// 
-			this.lblErrorGroupPosition.Location = new System.Drawing.Point(560, 60);
-			this.lblErrorGroupPosition.Name = "lblErrorGroupPosition";
-			this.lblErrorGroupPosition.Size = new System.Drawing.Size(120, 20);
-			this.lblErrorGroupPosition.Text = "Error Group Position";
+			this.lblChpPlantDataTo.Location = new System.Drawing.Point(522, 148);
+			this.lblChpPlantDataTo.Name = "lblChpPlantDataTo";
+			this.lblChpPlantDataTo.Size = new System.Drawing.Size(170, 20);
+			this.lblChpPlantDataTo.Text = "Chp Plant Data To";
 			// 
 			// lblErrorDateRange
 			// 
-			this.lblErrorDateRange.Location = new System.Drawing.Point(8, 86);
+			this.lblErrorDateRange.Location = new System.Drawing.Point(700, 148);
 			this.lblErrorDateRange.Name = "lblErrorDateRange";
-			this.lblErrorDateRange.Size = new System.Drawing.Size(120, 20);
+			this.lblErrorDateRange.Size = new System.Drawing.Size(170, 20);
 			this.lblErrorDateRange.Text = "Error Date Range";
-			// 
-			// sbtStartAnalysis
-			// 
-			this.sbtStartAnalysis.Location = new System.Drawing.Point(136, 86);
-			this.sbtStartAnalysis.Name = "sbtStartAnalysis";
-			this.sbtStartAnalysis.Size = new System.Drawing.Size(130, 20);
-			this.sbtStartAnalysis.Text = "Start Analysis";
-			// 
-			// labelControl6
-			// 
-			this.labelControl6.Location = new System.Drawing.Point(274, 86);
-			this.labelControl6.Name = "labelControl6";
-			this.labelControl6.Size = new System.Drawing.Size(120, 20);
-			this.labelControl6.Text = "Control6";
-			// 
-			// sbtRefreshGroupPositionList
-			// 
-			this.sbtRefreshGroupPositionList.Location = new System.Drawing.Point(402, 86);
-			this.sbtRefreshGroupPositionList.Name = "sbtRefreshGroupPositionList";
-			this.sbtRefreshGroupPositionList.Size = new System.Drawing.Size(130, 20);
-			this.sbtRefreshGroupPositionList.Text = "Refresh Group Position List";
-			// 
-			// cbeCycleValue
-			// 
-			this.cbeCycleValue.Location = new System.Drawing.Point(540, 86);
-			this.cbeCycleValue.Name = "cbeCycleValue";
-			this.cbeCycleValue.Size = new System.Drawing.Size(160, 20);
+			this.lblErrorDateRange.Visible = false;
 			// 
 			// lblCycleValue
 			// 
-			this.lblCycleValue.Location = new System.Drawing.Point(8, 112);
+			this.lblCycleValue.Location = new System.Drawing.Point(8, 176);
 			this.lblCycleValue.Name = "lblCycleValue";
-			this.lblCycleValue.Size = new System.Drawing.Size(120, 20);
+			this.lblCycleValue.Size = new System.Drawing.Size(170, 20);
 			this.lblCycleValue.Text = "Cycle Value";
+			// 
+			// cbeCycleValue
+			// 
+			this.cbeCycleValue.Location = new System.Drawing.Point(186, 176);
+			this.cbeCycleValue.Name = "cbeCycleValue";
+			this.cbeCycleValue.Size = new System.Drawing.Size(160, 20);
 			// 
 			// labelControl8
 			// 
-			this.labelControl8.Location = new System.Drawing.Point(136, 112);
+			this.labelControl8.Location = new System.Drawing.Point(8, 204);
 			this.labelControl8.Name = "labelControl8";
-			this.labelControl8.Size = new System.Drawing.Size(120, 20);
-			this.labelControl8.Text = "Control8";
+			this.labelControl8.Size = new System.Drawing.Size(170, 20);
+			this.labelControl8.Text = "";
 			// 
 			// chkAddToExistingAnalysis
 			// 
-			this.chkAddToExistingAnalysis.Location = new System.Drawing.Point(264, 112);
+			this.chkAddToExistingAnalysis.Location = new System.Drawing.Point(8, 232);
 			this.chkAddToExistingAnalysis.Name = "chkAddToExistingAnalysis";
 			this.chkAddToExistingAnalysis.Size = new System.Drawing.Size(130, 20);
 			this.chkAddToExistingAnalysis.Text = "Add To Existing Analysis";
+			// 
+			// sbtStartAnalysis
+			// 
+			this.sbtStartAnalysis.Location = new System.Drawing.Point(146, 232);
+			this.sbtStartAnalysis.Name = "sbtStartAnalysis";
+			this.sbtStartAnalysis.Size = new System.Drawing.Size(130, 20);
+			this.sbtStartAnalysis.Text = "Start Analysis";
 			// 
 			// xtpData
 			// 
@@ -698,243 +701,243 @@ namespace DorveVio
 			this.xtpFilter.Size = new System.Drawing.Size(760, 400);
 			this.xtpFilter.Text = "Filter";
 			// 
+			// lblIntegrationUnitCaption
+			// 
+			this.lblIntegrationUnitCaption.Location = new System.Drawing.Point(8, 8);
+			this.lblIntegrationUnitCaption.Name = "lblIntegrationUnitCaption";
+			this.lblIntegrationUnitCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblIntegrationUnitCaption.Text = "Integration Unit Caption";
+			// 
 			// cmbIntegrationUnit
 			// 
-			this.cmbIntegrationUnit.Location = new System.Drawing.Point(8, 8);
+			this.cmbIntegrationUnit.Location = new System.Drawing.Point(186, 8);
 			this.cmbIntegrationUnit.Name = "cmbIntegrationUnit";
 			this.cmbIntegrationUnit.Size = new System.Drawing.Size(160, 20);
 			// 
-			// cmbMonth
+			// lblComparisonModeCaption
 			// 
-			this.cmbMonth.Location = new System.Drawing.Point(176, 8);
-			this.cmbMonth.Name = "cmbMonth";
-			this.cmbMonth.Size = new System.Drawing.Size(160, 20);
+			this.lblComparisonModeCaption.Location = new System.Drawing.Point(8, 36);
+			this.lblComparisonModeCaption.Name = "lblComparisonModeCaption";
+			this.lblComparisonModeCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblComparisonModeCaption.Text = "Comparison Mode Caption";
 			// 
-			// cmbQuarter
+			// cmbComparisonMode
 			// 
-			this.cmbQuarter.Location = new System.Drawing.Point(344, 8);
-			this.cmbQuarter.Name = "cmbQuarter";
-			this.cmbQuarter.Size = new System.Drawing.Size(160, 20);
-			// 
-			// cmbYear
-			// 
-			this.cmbYear.Location = new System.Drawing.Point(512, 8);
-			this.cmbYear.Name = "cmbYear";
-			this.cmbYear.Size = new System.Drawing.Size(160, 20);
-			// 
-			// lblDayCaption
-			// 
-			this.lblDayCaption.Location = new System.Drawing.Point(8, 34);
-			this.lblDayCaption.Name = "lblDayCaption";
-			this.lblDayCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblDayCaption.Text = "Day Caption";
-			// 
-			// lblWeekCaption
-			// 
-			this.lblWeekCaption.Location = new System.Drawing.Point(136, 34);
-			this.lblWeekCaption.Name = "lblWeekCaption";
-			this.lblWeekCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblWeekCaption.Text = "Week Caption";
-			// 
-			// lblMonthCaption
-			// 
-			this.lblMonthCaption.Location = new System.Drawing.Point(264, 34);
-			this.lblMonthCaption.Name = "lblMonthCaption";
-			this.lblMonthCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblMonthCaption.Text = "Month Caption";
-			// 
-			// lblQuarterCaption
-			// 
-			this.lblQuarterCaption.Location = new System.Drawing.Point(392, 34);
-			this.lblQuarterCaption.Name = "lblQuarterCaption";
-			this.lblQuarterCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblQuarterCaption.Text = "Quarter Caption";
+			this.cmbComparisonMode.Location = new System.Drawing.Point(186, 36);
+			this.cmbComparisonMode.Name = "cmbComparisonMode";
+			this.cmbComparisonMode.Size = new System.Drawing.Size(160, 20);
 			// 
 			// lblYearCaption
 			// 
-			this.lblYearCaption.Location = new System.Drawing.Point(520, 34);
+			this.lblYearCaption.Location = new System.Drawing.Point(8, 64);
 			this.lblYearCaption.Name = "lblYearCaption";
-			this.lblYearCaption.Size = new System.Drawing.Size(120, 20);
+			this.lblYearCaption.Size = new System.Drawing.Size(170, 20);
 			this.lblYearCaption.Text = "Year Caption";
 			// 
-			// lblIntegrationUnitCaption
+			// cmbYear
 			// 
-			this.lblIntegrationUnitCaption.Location = new System.Drawing.Point(8, 60);
-			this.lblIntegrationUnitCaption.Name = "lblIntegrationUnitCaption";
-			this.lblIntegrationUnitCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblIntegrationUnitCaption.Text = "Integration Unit Caption";
+			this.cmbYear.Location = new System.Drawing.Point(186, 64);
+			this.cmbYear.Name = "cmbYear";
+			this.cmbYear.Size = new System.Drawing.Size(160, 20);
 			// 
-			// cmbDay
+			// lblYearWarning
 			// 
-			this.cmbDay.Location = new System.Drawing.Point(136, 60);
-			this.cmbDay.Name = "cmbDay";
-			this.cmbDay.Size = new System.Drawing.Size(160, 20);
+			this.lblYearWarning.Location = new System.Drawing.Point(354, 64);
+			this.lblYearWarning.Name = "lblYearWarning";
+			this.lblYearWarning.Size = new System.Drawing.Size(170, 20);
+			this.lblYearWarning.Text = "Year Warning";
+			// 
+			// lblQuarterCaption
+			// 
+			this.lblQuarterCaption.Location = new System.Drawing.Point(8, 92);
+			this.lblQuarterCaption.Name = "lblQuarterCaption";
+			this.lblQuarterCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblQuarterCaption.Text = "Quarter Caption";
+			// 
+			// cmbQuarter
+			// 
+			this.cmbQuarter.Location = new System.Drawing.Point(186, 92);
+			this.cmbQuarter.Name = "cmbQuarter";
+			this.cmbQuarter.Size = new System.Drawing.Size(160, 20);
+			// 
+			// lblQuarterWarning
+			// 
+			this.lblQuarterWarning.Location = new System.Drawing.Point(354, 92);
+			this.lblQuarterWarning.Name = "lblQuarterWarning";
+			this.lblQuarterWarning.Size = new System.Drawing.Size(170, 20);
+			this.lblQuarterWarning.Text = "Quarter Warning";
+			// 
+			// lblMonthCaption
+			// 
+			this.lblMonthCaption.Location = new System.Drawing.Point(8, 120);
+			this.lblMonthCaption.Name = "lblMonthCaption";
+			this.lblMonthCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblMonthCaption.Text = "Month Caption";
+			// 
+			// cmbMonth
+			// 
+			this.cmbMonth.Location = new System.Drawing.Point(186, 120);
+			this.cmbMonth.Name = "cmbMonth";
+			this.cmbMonth.Size = new System.Drawing.Size(160, 20);
+			// 
+			// lblMonthWarning
+			// 
+			this.lblMonthWarning.Location = new System.Drawing.Point(354, 120);
+			this.lblMonthWarning.Name = "lblMonthWarning";
+			this.lblMonthWarning.Size = new System.Drawing.Size(170, 20);
+			this.lblMonthWarning.Text = "Month Warning";
+			// 
+			// lblWeekCaption
+			// 
+			this.lblWeekCaption.Location = new System.Drawing.Point(8, 148);
+			this.lblWeekCaption.Name = "lblWeekCaption";
+			this.lblWeekCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblWeekCaption.Text = "Week Caption";
 			// 
 			// cmbWeek
 			// 
-			this.cmbWeek.Location = new System.Drawing.Point(304, 60);
+			this.cmbWeek.Location = new System.Drawing.Point(186, 148);
 			this.cmbWeek.Name = "cmbWeek";
 			this.cmbWeek.Size = new System.Drawing.Size(160, 20);
 			// 
+			// lblWeekWarning
+			// 
+			this.lblWeekWarning.Location = new System.Drawing.Point(354, 148);
+			this.lblWeekWarning.Name = "lblWeekWarning";
+			this.lblWeekWarning.Size = new System.Drawing.Size(170, 20);
+			this.lblWeekWarning.Text = "Week Warning";
+			// 
+			// lblDayCaption
+			// 
+			this.lblDayCaption.Location = new System.Drawing.Point(8, 176);
+			this.lblDayCaption.Name = "lblDayCaption";
+			this.lblDayCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblDayCaption.Text = "Day Caption";
+			// 
+			// cmbDay
+			// 
+			this.cmbDay.Location = new System.Drawing.Point(186, 176);
+			this.cmbDay.Name = "cmbDay";
+			this.cmbDay.Size = new System.Drawing.Size(160, 20);
+			// 
+			// lblDayWarning
+			// 
+			this.lblDayWarning.Location = new System.Drawing.Point(354, 176);
+			this.lblDayWarning.Name = "lblDayWarning";
+			this.lblDayWarning.Size = new System.Drawing.Size(170, 20);
+			this.lblDayWarning.Text = "Day Warning";
+			// 
+			// lblWarningMessage
+			// 
+			this.lblWarningMessage.Location = new System.Drawing.Point(8, 204);
+			this.lblWarningMessage.Name = "lblWarningMessage";
+			this.lblWarningMessage.Size = new System.Drawing.Size(170, 20);
+			this.lblWarningMessage.Text = "Warning Message";
+			// 
 			// lblAnalyzedDataCaption
 			// 
-			this.lblAnalyzedDataCaption.Location = new System.Drawing.Point(472, 60);
+			this.lblAnalyzedDataCaption.Location = new System.Drawing.Point(8, 232);
 			this.lblAnalyzedDataCaption.Name = "lblAnalyzedDataCaption";
-			this.lblAnalyzedDataCaption.Size = new System.Drawing.Size(120, 20);
+			this.lblAnalyzedDataCaption.Size = new System.Drawing.Size(170, 20);
 			this.lblAnalyzedDataCaption.Text = "Analyzed Data Caption";
+			// 
+			// labelControl3
+			// 
+			this.labelControl3.Location = new System.Drawing.Point(186, 232);
+			this.labelControl3.Name = "labelControl3";
+			this.labelControl3.Size = new System.Drawing.Size(170, 20);
+			this.labelControl3.Text = "";
+			// 
+			// labelControl4
+			// 
+			this.labelControl4.Location = new System.Drawing.Point(364, 232);
+			this.labelControl4.Name = "labelControl4";
+			this.labelControl4.Size = new System.Drawing.Size(170, 20);
+			this.labelControl4.Text = "";
+			// 
+			// labelControl5
+			// 
+			this.labelControl5.Location = new System.Drawing.Point(542, 232);
+			this.labelControl5.Name = "labelControl5";
+			this.labelControl5.Size = new System.Drawing.Size(170, 20);
+			this.labelControl5.Text = "";
+			// 
+			// lblRowCountCaption
+			// 
+			this.lblRowCountCaption.Location = new System.Drawing.Point(8, 260);
+			this.lblRowCountCaption.Name = "lblRowCountCaption";
+			this.lblRowCountCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblRowCountCaption.Text = "Row Count Caption";
+			// 
+			// lblRowCount
+			// 
+			this.lblRowCount.Location = new System.Drawing.Point(186, 260);
+			this.lblRowCount.Name = "lblRowCount";
+			this.lblRowCount.Size = new System.Drawing.Size(170, 20);
+			this.lblRowCount.Text = "Row Count";
+			// 
+			// lblEarliestDateCaption
+			// 
+			this.lblEarliestDateCaption.Location = new System.Drawing.Point(8, 288);
+			this.lblEarliestDateCaption.Name = "lblEarliestDateCaption";
+			this.lblEarliestDateCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblEarliestDateCaption.Text = "Earliest Date Caption";
+			// 
+			// lblEarliestDate
+			// 
+			this.lblEarliestDate.Location = new System.Drawing.Point(186, 288);
+			this.lblEarliestDate.Name = "lblEarliestDate";
+			this.lblEarliestDate.Size = new System.Drawing.Size(170, 20);
+			this.lblEarliestDate.Text = "Earliest Date";
+			// 
+			// lblLatestDateCaption
+			// 
+			this.lblLatestDateCaption.Location = new System.Drawing.Point(8, 316);
+			this.lblLatestDateCaption.Name = "lblLatestDateCaption";
+			this.lblLatestDateCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblLatestDateCaption.Text = "Latest Date Caption";
+			// 
+			// lblLatestDate
+			// 
+			this.lblLatestDate.Location = new System.Drawing.Point(186, 316);
+			this.lblLatestDate.Name = "lblLatestDate";
+			this.lblLatestDate.Size = new System.Drawing.Size(170, 20);
+			this.lblLatestDate.Text = "Latest Date";
 			// 
 			// sbtCompareChpPlantData
 			// 
-			this.sbtCompareChpPlantData.Location = new System.Drawing.Point(600, 60);
+			this.sbtCompareChpPlantData.Location = new System.Drawing.Point(8, 344);
 			this.sbtCompareChpPlantData.Name = "sbtCompareChpPlantData";
 			this.sbtCompareChpPlantData.Size = new System.Drawing.Size(130, 20);
 			this.sbtCompareChpPlantData.Text = "Compare Chp Plant Data";
 			// 
-			// lblRowCountCaption
-			// 
-			this.lblRowCountCaption.Location = new System.Drawing.Point(8, 86);
-			this.lblRowCountCaption.Name = "lblRowCountCaption";
-			this.lblRowCountCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblRowCountCaption.Text = "Row Count Caption";
-			// 
-			// lblLatestDateCaption
-			// 
-			this.lblLatestDateCaption.Location = new System.Drawing.Point(136, 86);
-			this.lblLatestDateCaption.Name = "lblLatestDateCaption";
-			this.lblLatestDateCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblLatestDateCaption.Text = "Latest Date Caption";
-			// 
-			// lblEarliestDateCaption
-			// 
-			this.lblEarliestDateCaption.Location = new System.Drawing.Point(264, 86);
-			this.lblEarliestDateCaption.Name = "lblEarliestDateCaption";
-			this.lblEarliestDateCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblEarliestDateCaption.Text = "Earliest Date Caption";
-			// 
-			// lblLatestDate
-			// 
-			this.lblLatestDate.Location = new System.Drawing.Point(392, 86);
-			this.lblLatestDate.Name = "lblLatestDate";
-			this.lblLatestDate.Size = new System.Drawing.Size(120, 20);
-			this.lblLatestDate.Text = "Latest Date";
-			// 
-			// lblEarliestDate
-			// 
-			this.lblEarliestDate.Location = new System.Drawing.Point(520, 86);
-			this.lblEarliestDate.Name = "lblEarliestDate";
-			this.lblEarliestDate.Size = new System.Drawing.Size(120, 20);
-			this.lblEarliestDate.Text = "Earliest Date";
-			// 
-			// lblRowCount
-			// 
-			this.lblRowCount.Location = new System.Drawing.Point(8, 112);
-			this.lblRowCount.Name = "lblRowCount";
-			this.lblRowCount.Size = new System.Drawing.Size(120, 20);
-			this.lblRowCount.Text = "Row Count";
-			// 
-			// labelControl4
-			// 
-			this.labelControl4.Location = new System.Drawing.Point(136, 112);
-			this.labelControl4.Name = "labelControl4";
-			this.labelControl4.Size = new System.Drawing.Size(120, 20);
-			this.labelControl4.Text = "Control4";
-			// 
-			// labelControl3
-			// 
-			this.labelControl3.Location = new System.Drawing.Point(264, 112);
-			this.labelControl3.Name = "labelControl3";
-			this.labelControl3.Size = new System.Drawing.Size(120, 20);
-			this.labelControl3.Text = "Control3";
-			// 
-			// labelControl5
-			// 
-			this.labelControl5.Location = new System.Drawing.Point(392, 112);
-			this.labelControl5.Name = "labelControl5";
-			this.labelControl5.Size = new System.Drawing.Size(120, 20);
-			this.labelControl5.Text = "Control5";
-			// 
 			// lblComparedChpPlantDataCaption
 			// 
-			this.lblComparedChpPlantDataCaption.Location = new System.Drawing.Point(520, 112);
+			this.lblComparedChpPlantDataCaption.Location = new System.Drawing.Point(8, 372);
 			this.lblComparedChpPlantDataCaption.Name = "lblComparedChpPlantDataCaption";
-			this.lblComparedChpPlantDataCaption.Size = new System.Drawing.Size(120, 20);
+			this.lblComparedChpPlantDataCaption.Size = new System.Drawing.Size(170, 20);
 			this.lblComparedChpPlantDataCaption.Text = "Compared Chp Plant Data Caption";
-			// 
-			// lblDayWarning
-			// 
-			this.lblDayWarning.Location = new System.Drawing.Point(8, 138);
-			this.lblDayWarning.Name = "lblDayWarning";
-			this.lblDayWarning.Size = new System.Drawing.Size(120, 20);
-			this.lblDayWarning.Text = "Day Warning";
-			// 
-			// lblWeekWarning
-			// 
-			this.lblWeekWarning.Location = new System.Drawing.Point(136, 138);
-			this.lblWeekWarning.Name = "lblWeekWarning";
-			this.lblWeekWarning.Size = new System.Drawing.Size(120, 20);
-			this.lblWeekWarning.Text = "Week Warning";
-			// 
-			// lblMonthWarning
-			// 
-			this.lblMonthWarning.Location = new System.Drawing.Point(264, 138);
-			this.lblMonthWarning.Name = "lblMonthWarning";
-			this.lblMonthWarning.Size = new System.Drawing.Size(120, 20);
-			this.lblMonthWarning.Text = "Month Warning";
-			// 
-			// lblQuarterWarning
-			// 
-			this.lblQuarterWarning.Location = new System.Drawing.Point(392, 138);
-			this.lblQuarterWarning.Name = "lblQuarterWarning";
-			this.lblQuarterWarning.Size = new System.Drawing.Size(120, 20);
-			this.lblQuarterWarning.Text = "Quarter Warning";
-			// 
-			// lblYearWarning
-			// 
-			this.lblYearWarning.Location = new System.Drawing.Point(520, 138);
-			this.lblYearWarning.Name = "lblYearWarning";
-			this.lblYearWarning.Size = new System.Drawing.Size(120, 20);
-			this.lblYearWarning.Text = "Year Warning";
-			// 
-			// lblWarningMessage
-			// 
-			this.lblWarningMessage.Location = new System.Drawing.Point(8, 164);
-			this.lblWarningMessage.Name = "lblWarningMessage";
-			this.lblWarningMessage.Size = new System.Drawing.Size(120, 20);
-			this.lblWarningMessage.Text = "Warning Message";
 			// 
 			// sbtEditComparedChpPlantData
 			// 
-			this.sbtEditComparedChpPlantData.Location = new System.Drawing.Point(136, 164);
+			this.sbtEditComparedChpPlantData.Location = new System.Drawing.Point(8, 400);
 			this.sbtEditComparedChpPlantData.Name = "sbtEditComparedChpPlantData";
 			this.sbtEditComparedChpPlantData.Size = new System.Drawing.Size(130, 20);
 			this.sbtEditComparedChpPlantData.Text = "Edit Compared Chp Plant Data";
 			// 
 			// sbtRemoveComparedChpPlantData
 			// 
-			this.sbtRemoveComparedChpPlantData.Location = new System.Drawing.Point(274, 164);
+			this.sbtRemoveComparedChpPlantData.Location = new System.Drawing.Point(146, 400);
 			this.sbtRemoveComparedChpPlantData.Name = "sbtRemoveComparedChpPlantData";
 			this.sbtRemoveComparedChpPlantData.Size = new System.Drawing.Size(130, 20);
 			this.sbtRemoveComparedChpPlantData.Text = "Remove Compared Chp Plant Data";
 			// 
-			// lblComparisonModeCaption
-			// 
-			this.lblComparisonModeCaption.Location = new System.Drawing.Point(412, 164);
-			this.lblComparisonModeCaption.Name = "lblComparisonModeCaption";
-			this.lblComparisonModeCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblComparisonModeCaption.Text = "Comparison Mode Caption";
-			// 
-			// cmbComparisonMode
-			// 
-			this.cmbComparisonMode.Location = new System.Drawing.Point(540, 164);
-			this.cmbComparisonMode.Name = "cmbComparisonMode";
-			this.cmbComparisonMode.Size = new System.Drawing.Size(160, 20);
-			// 
 			// lbcComparedChpPlantData
 			// 
-			this.lbcComparedChpPlantData.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-			this.lbcComparedChpPlantData.Location = new System.Drawing.Point(0, 192);
+			this.lbcComparedChpPlantData.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.lbcComparedChpPlantData.Location = new System.Drawing.Point(0, 0);
 			this.lbcComparedChpPlantData.Name = "lbcComparedChpPlantData";
-			this.lbcComparedChpPlantData.Size = new System.Drawing.Size(760, 300);
+			this.lbcComparedChpPlantData.Size = new System.Drawing.Size(760, 400);
 			// 
 			// xtpComparison
 			// 
@@ -983,7 +986,7 @@ namespace DorveVio
 			this.labelControl1.Location = new System.Drawing.Point(8, 8);
 			this.labelControl1.Name = "labelControl1";
 			this.labelControl1.Size = new System.Drawing.Size(120, 20);
-			this.labelControl1.Text = "Control1";
+			this.labelControl1.Text = "";
 			// 
 			// clbcChpPlantData
 			// 
@@ -1006,7 +1009,7 @@ namespace DorveVio
 			this.labelControl2.Location = new System.Drawing.Point(8, 8);
 			this.labelControl2.Name = "labelControl2";
 			this.labelControl2.Size = new System.Drawing.Size(120, 20);
-			this.labelControl2.Text = "Control2";
+			this.labelControl2.Text = "";
 			// 
 			// clbcWatchedValues
 			// 

@@ -346,14 +346,11 @@ namespace DorveVio
 			((System.ComponentModel.ISupportInitialize)(this.gridView4)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.gcBarRawData)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.gvBarRawData)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.pccEtaAxisProperties)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.pccDatabaseProperties)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumEfficiency)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumPower)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumAxis)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumCrosshair)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumData)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.pccPowerAxisProperties)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// ribbon
@@ -2984,14 +2981,11 @@ namespace DorveVio
 			this.cbeTimeUnit.SelectedIndexChanged += new System.EventHandler(this.cbeTimeUnit_SelectedIndexChanged);
 			this.chkCondenseResults.CheckedChanged += new System.EventHandler(this.chkCondenseResults_CheckedChanged);
 			this.sbtApplyParameters.Click += new System.EventHandler(this.sbtApplyParameters_Click);
-			((System.ComponentModel.ISupportInitialize)(this.pccPowerAxisProperties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumData)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumCrosshair)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumAxis)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumPower)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.pumEfficiency)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.pccDatabaseProperties)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.pccEtaAxisProperties)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.gvBarRawData)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.gcBarRawData)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.gridView4)).EndInit();

@@ -400,174 +400,192 @@ namespace DorveVio
 			// 
 			this.labelControl6.Location = new System.Drawing.Point(8, 8);
 			this.labelControl6.Name = "labelControl6";
-			this.labelControl6.Size = new System.Drawing.Size(120, 20);
-			this.labelControl6.Text = "Control6";
+			this.labelControl6.Size = new System.Drawing.Size(170, 20);
+			this.labelControl6.Text = "";
 			// 
-			// sbtStartAnalysis
+			// lblDatabase
 			// 
-			this.sbtStartAnalysis.Location = new System.Drawing.Point(136, 8);
-			this.sbtStartAnalysis.Name = "sbtStartAnalysis";
-			this.sbtStartAnalysis.Size = new System.Drawing.Size(130, 20);
-			this.sbtStartAnalysis.Text = "Start Analysis";
+			this.lblDatabase.Location = new System.Drawing.Point(8, 36);
+			this.lblDatabase.Name = "lblDatabase";
+			this.lblDatabase.Size = new System.Drawing.Size(170, 20);
+			this.lblDatabase.Text = "Database";
 			// 
-			// lblErrorDateRange
+			// cbeDatabaseConnection
 			// 
-			this.lblErrorDateRange.Location = new System.Drawing.Point(274, 8);
-			this.lblErrorDateRange.Name = "lblErrorDateRange";
-			this.lblErrorDateRange.Size = new System.Drawing.Size(120, 20);
-			this.lblErrorDateRange.Text = "Error Date Range";
-			// 
-			// lblErrorGroupPosition
-			// 
-			this.lblErrorGroupPosition.Location = new System.Drawing.Point(402, 8);
-			this.lblErrorGroupPosition.Name = "lblErrorGroupPosition";
-			this.lblErrorGroupPosition.Size = new System.Drawing.Size(120, 20);
-			this.lblErrorGroupPosition.Text = "Error Group Position";
+			this.cbeDatabaseConnection.Location = new System.Drawing.Point(186, 36);
+			this.cbeDatabaseConnection.Name = "cbeDatabaseConnection";
+			this.cbeDatabaseConnection.Size = new System.Drawing.Size(160, 20);
 			// 
 			// lblErrorDatabase
 			// 
-			this.lblErrorDatabase.Location = new System.Drawing.Point(530, 8);
+			this.lblErrorDatabase.Location = new System.Drawing.Point(354, 36);
 			this.lblErrorDatabase.Name = "lblErrorDatabase";
-			this.lblErrorDatabase.Size = new System.Drawing.Size(120, 20);
+			this.lblErrorDatabase.Size = new System.Drawing.Size(170, 20);
 			this.lblErrorDatabase.Text = "Error Database";
+			this.lblErrorDatabase.Visible = false;
+			// 
+			// lblGroupPosition
+			// 
+			this.lblGroupPosition.Location = new System.Drawing.Point(8, 64);
+			this.lblGroupPosition.Name = "lblGroupPosition";
+			this.lblGroupPosition.Size = new System.Drawing.Size(170, 20);
+			this.lblGroupPosition.Text = "Group Position";
+			// 
+			// cbeGroupPosition
+			// 
+			this.cbeGroupPosition.Location = new System.Drawing.Point(186, 64);
+			this.cbeGroupPosition.Name = "cbeGroupPosition";
+			this.cbeGroupPosition.Size = new System.Drawing.Size(160, 20);
+			// 
+			// sbtRefreshGroupPositionList
+			// 
+			this.sbtRefreshGroupPositionList.Location = new System.Drawing.Point(354, 64);
+			this.sbtRefreshGroupPositionList.Name = "sbtRefreshGroupPositionList";
+			this.sbtRefreshGroupPositionList.Size = new System.Drawing.Size(130, 20);
+			this.sbtRefreshGroupPositionList.Text = "Refresh Group Position List";
+			// 
+			// lblErrorGroupPosition
+			// 
+			this.lblErrorGroupPosition.Location = new System.Drawing.Point(492, 64);
+			this.lblErrorGroupPosition.Name = "lblErrorGroupPosition";
+			this.lblErrorGroupPosition.Size = new System.Drawing.Size(170, 20);
+			this.lblErrorGroupPosition.Text = "Error Group Position";
+			this.lblErrorGroupPosition.Visible = false;
 			// 
 			// labelControl7
 			// 
-			this.labelControl7.Location = new System.Drawing.Point(8, 34);
+			this.labelControl7.Location = new System.Drawing.Point(8, 92);
 			this.labelControl7.Name = "labelControl7";
-			this.labelControl7.Size = new System.Drawing.Size(120, 20);
-			this.labelControl7.Text = "Control7";
+			this.labelControl7.Size = new System.Drawing.Size(170, 20);
+			this.labelControl7.Text = "";
 			// 
 			// lblTimeSpanFromCaption
 			// 
-			this.lblTimeSpanFromCaption.Location = new System.Drawing.Point(136, 34);
+			this.lblTimeSpanFromCaption.Location = new System.Drawing.Point(8, 120);
 			this.lblTimeSpanFromCaption.Name = "lblTimeSpanFromCaption";
-			this.lblTimeSpanFromCaption.Size = new System.Drawing.Size(120, 20);
+			this.lblTimeSpanFromCaption.Size = new System.Drawing.Size(170, 20);
 			this.lblTimeSpanFromCaption.Text = "Time Span From Caption";
-			// 
-			// lblTimeSpanFrom
-			// 
-			this.lblTimeSpanFrom.Location = new System.Drawing.Point(264, 34);
-			this.lblTimeSpanFrom.Name = "lblTimeSpanFrom";
-			this.lblTimeSpanFrom.Size = new System.Drawing.Size(120, 20);
-			this.lblTimeSpanFrom.Text = "Time Span From";
 			// 
 			// dteFromDate
 			// 
-			this.dteFromDate.Location = new System.Drawing.Point(392, 34);
+			this.dteFromDate.Location = new System.Drawing.Point(186, 120);
 			this.dteFromDate.Name = "dteFromDate";
 			this.dteFromDate.Size = new System.Drawing.Size(160, 20);
 			// 
-			// lblTimeSpanTo
+			// tedFromTime
 			// 
-			this.lblTimeSpanTo.Location = new System.Drawing.Point(560, 34);
-			this.lblTimeSpanTo.Name = "lblTimeSpanTo";
-			this.lblTimeSpanTo.Size = new System.Drawing.Size(120, 20);
-			this.lblTimeSpanTo.Text = "Time Span To";
+			this.tedFromTime.Location = new System.Drawing.Point(354, 120);
+			this.tedFromTime.Name = "tedFromTime";
+			this.tedFromTime.Size = new System.Drawing.Size(160, 20);
+			// 
+			// lblTimeSpanFrom
+			// 
+			this.lblTimeSpanFrom.Location = new System.Drawing.Point(522, 120);
+			this.lblTimeSpanFrom.Name = "lblTimeSpanFrom";
+			this.lblTimeSpanFrom.Size = new System.Drawing.Size(170, 20);
+			this.lblTimeSpanFrom.Text = "Time Span From";
+			// 
+			// lblTimeSpanToCaption
+			// 
+			this.lblTimeSpanToCaption.Location = new System.Drawing.Point(8, 148);
+			this.lblTimeSpanToCaption.Name = "lblTimeSpanToCaption";
+			this.lblTimeSpanToCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblTimeSpanToCaption.Text = "Time Span To Caption";
 			// 
 			// dteToDate
 			// 
-			this.dteToDate.Location = new System.Drawing.Point(8, 60);
+			this.dteToDate.Location = new System.Drawing.Point(186, 148);
 			this.dteToDate.Name = "dteToDate";
 			this.dteToDate.Size = new System.Drawing.Size(160, 20);
 			// 
 			// tedToTime
 			// 
-			this.tedToTime.Location = new System.Drawing.Point(176, 60);
+			this.tedToTime.Location = new System.Drawing.Point(354, 148);
 			this.tedToTime.Name = "tedToTime";
 			this.tedToTime.Size = new System.Drawing.Size(160, 20);
 			// 
-			// lblTimeSpanToCaption
+			// lblTimeSpanTo
 			// 
-			this.lblTimeSpanToCaption.Location = new System.Drawing.Point(344, 60);
-			this.lblTimeSpanToCaption.Name = "lblTimeSpanToCaption";
-			this.lblTimeSpanToCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblTimeSpanToCaption.Text = "Time Span To Caption";
+			this.lblTimeSpanTo.Location = new System.Drawing.Point(522, 148);
+			this.lblTimeSpanTo.Name = "lblTimeSpanTo";
+			this.lblTimeSpanTo.Size = new System.Drawing.Size(170, 20);
+			this.lblTimeSpanTo.Text = "Time Span To";
 			// 
-			// tedFromTime
+			// lblErrorDateRange
 			// 
-			this.tedFromTime.Location = new System.Drawing.Point(472, 60);
-			this.tedFromTime.Name = "tedFromTime";
-			this.tedFromTime.Size = new System.Drawing.Size(160, 20);
+			this.lblErrorDateRange.Location = new System.Drawing.Point(700, 148);
+			this.lblErrorDateRange.Name = "lblErrorDateRange";
+			this.lblErrorDateRange.Size = new System.Drawing.Size(170, 20);
+			this.lblErrorDateRange.Text = "Error Date Range";
+			this.lblErrorDateRange.Visible = false;
 			// 
-			// lblGroupPosition
+			// sbtProceedWithThisRange
 			// 
-			this.lblGroupPosition.Location = new System.Drawing.Point(640, 60);
-			this.lblGroupPosition.Name = "lblGroupPosition";
-			this.lblGroupPosition.Size = new System.Drawing.Size(120, 20);
-			this.lblGroupPosition.Text = "Group Position";
+			this.sbtProceedWithThisRange.Location = new System.Drawing.Point(8, 176);
+			this.sbtProceedWithThisRange.Name = "sbtProceedWithThisRange";
+			this.sbtProceedWithThisRange.Size = new System.Drawing.Size(130, 20);
+			this.sbtProceedWithThisRange.Text = "Proceed With This Range";
 			// 
-			// cbeGroupPosition
+			// labelControl5
 			// 
-			this.cbeGroupPosition.Location = new System.Drawing.Point(8, 86);
-			this.cbeGroupPosition.Name = "cbeGroupPosition";
-			this.cbeGroupPosition.Size = new System.Drawing.Size(160, 20);
+			this.labelControl5.Location = new System.Drawing.Point(146, 176);
+			this.labelControl5.Name = "labelControl5";
+			this.labelControl5.Size = new System.Drawing.Size(170, 20);
+			this.labelControl5.Text = "";
 			// 
-			// cbeDatabaseConnection
+			// lblErrorRange
 			// 
-			this.cbeDatabaseConnection.Location = new System.Drawing.Point(176, 86);
-			this.cbeDatabaseConnection.Name = "cbeDatabaseConnection";
-			this.cbeDatabaseConnection.Size = new System.Drawing.Size(160, 20);
-			// 
-			// lblDatabase
-			// 
-			this.lblDatabase.Location = new System.Drawing.Point(344, 86);
-			this.lblDatabase.Name = "lblDatabase";
-			this.lblDatabase.Size = new System.Drawing.Size(120, 20);
-			this.lblDatabase.Text = "Database";
-			// 
-			// lblErrorRowCount
-			// 
-			this.lblErrorRowCount.Location = new System.Drawing.Point(472, 86);
-			this.lblErrorRowCount.Name = "lblErrorRowCount";
-			this.lblErrorRowCount.Size = new System.Drawing.Size(120, 20);
-			this.lblErrorRowCount.Text = "Error Row Count";
-			// 
-			// lblCycleToggleModeCaption
-			// 
-			this.lblCycleToggleModeCaption.Location = new System.Drawing.Point(600, 86);
-			this.lblCycleToggleModeCaption.Name = "lblCycleToggleModeCaption";
-			this.lblCycleToggleModeCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblCycleToggleModeCaption.Text = "Cycle Toggle Mode Caption";
-			// 
-			// lblCycleDuration
-			// 
-			this.lblCycleDuration.Location = new System.Drawing.Point(8, 112);
-			this.lblCycleDuration.Name = "lblCycleDuration";
-			this.lblCycleDuration.Size = new System.Drawing.Size(120, 20);
-			this.lblCycleDuration.Text = "Cycle Duration";
-			// 
-			// lblCycleDurationCaption
-			// 
-			this.lblCycleDurationCaption.Location = new System.Drawing.Point(136, 112);
-			this.lblCycleDurationCaption.Name = "lblCycleDurationCaption";
-			this.lblCycleDurationCaption.Size = new System.Drawing.Size(120, 20);
-			this.lblCycleDurationCaption.Text = "Cycle Duration Caption";
-			// 
-			// lblRowCountValue
-			// 
-			this.lblRowCountValue.Location = new System.Drawing.Point(264, 112);
-			this.lblRowCountValue.Name = "lblRowCountValue";
-			this.lblRowCountValue.Size = new System.Drawing.Size(120, 20);
-			this.lblRowCountValue.Text = "Row Count Value";
+			this.lblErrorRange.Location = new System.Drawing.Point(324, 176);
+			this.lblErrorRange.Name = "lblErrorRange";
+			this.lblErrorRange.Size = new System.Drawing.Size(170, 20);
+			this.lblErrorRange.Text = "Error Range";
+			this.lblErrorRange.Visible = false;
 			// 
 			// lblRowCountCaption
 			// 
-			this.lblRowCountCaption.Location = new System.Drawing.Point(392, 112);
+			this.lblRowCountCaption.Location = new System.Drawing.Point(8, 204);
 			this.lblRowCountCaption.Name = "lblRowCountCaption";
-			this.lblRowCountCaption.Size = new System.Drawing.Size(120, 20);
+			this.lblRowCountCaption.Size = new System.Drawing.Size(170, 20);
 			this.lblRowCountCaption.Text = "Row Count Caption";
 			// 
-			// labelControl3
+			// lblRowCountValue
 			// 
-			this.labelControl3.Location = new System.Drawing.Point(520, 112);
-			this.labelControl3.Name = "labelControl3";
-			this.labelControl3.Size = new System.Drawing.Size(120, 20);
-			this.labelControl3.Text = "Control3";
+			this.lblRowCountValue.Location = new System.Drawing.Point(186, 204);
+			this.lblRowCountValue.Name = "lblRowCountValue";
+			this.lblRowCountValue.Size = new System.Drawing.Size(170, 20);
+			this.lblRowCountValue.Text = "Row Count Value";
+			// 
+			// lblErrorRowCount
+			// 
+			this.lblErrorRowCount.Location = new System.Drawing.Point(364, 204);
+			this.lblErrorRowCount.Name = "lblErrorRowCount";
+			this.lblErrorRowCount.Size = new System.Drawing.Size(170, 20);
+			this.lblErrorRowCount.Text = "Error Row Count";
+			this.lblErrorRowCount.Visible = false;
+			// 
+			// lblCycleValue
+			// 
+			this.lblCycleValue.Location = new System.Drawing.Point(8, 232);
+			this.lblCycleValue.Name = "lblCycleValue";
+			this.lblCycleValue.Size = new System.Drawing.Size(170, 20);
+			this.lblCycleValue.Text = "Cycle Value";
+			// 
+			// cbeCycleValue
+			// 
+			this.cbeCycleValue.Location = new System.Drawing.Point(186, 232);
+			this.cbeCycleValue.Name = "cbeCycleValue";
+			this.cbeCycleValue.Size = new System.Drawing.Size(160, 20);
+			// 
+			// lblCycleToggleModeCaption
+			// 
+			this.lblCycleToggleModeCaption.Location = new System.Drawing.Point(8, 260);
+			this.lblCycleToggleModeCaption.Name = "lblCycleToggleModeCaption";
+			this.lblCycleToggleModeCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblCycleToggleModeCaption.Text = "Cycle Toggle Mode Caption";
 			// 
 			// icbeCycleToggleMode
 			// 
-			this.icbeCycleToggleMode.Location = new System.Drawing.Point(8, 138);
+			this.icbeCycleToggleMode.Location = new System.Drawing.Point(186, 260);
 			this.icbeCycleToggleMode.Name = "icbeCycleToggleMode";
 			this.icbeCycleToggleMode.Size = new System.Drawing.Size(160, 20);
 			this.icbeCycleToggleMode.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
@@ -576,67 +594,54 @@ namespace DorveVio
 				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Stop / Start", 1),
 				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Stop / Stop", 3)});
 			// 
-			// sbtRefreshGroupPositionList
+			// lblCycleDurationCaption
 			// 
-			this.sbtRefreshGroupPositionList.Location = new System.Drawing.Point(176, 138);
-			this.sbtRefreshGroupPositionList.Name = "sbtRefreshGroupPositionList";
-			this.sbtRefreshGroupPositionList.Size = new System.Drawing.Size(130, 20);
-			this.sbtRefreshGroupPositionList.Text = "Refresh Group Position List";
+			this.lblCycleDurationCaption.Location = new System.Drawing.Point(8, 288);
+			this.lblCycleDurationCaption.Name = "lblCycleDurationCaption";
+			this.lblCycleDurationCaption.Size = new System.Drawing.Size(170, 20);
+			this.lblCycleDurationCaption.Text = "Cycle Duration Caption";
 			// 
-			// cbeCycleValue
+			// lblCycleDuration
 			// 
-			this.cbeCycleValue.Location = new System.Drawing.Point(314, 138);
-			this.cbeCycleValue.Name = "cbeCycleValue";
-			this.cbeCycleValue.Size = new System.Drawing.Size(160, 20);
+			this.lblCycleDuration.Location = new System.Drawing.Point(186, 288);
+			this.lblCycleDuration.Name = "lblCycleDuration";
+			this.lblCycleDuration.Size = new System.Drawing.Size(170, 20);
+			this.lblCycleDuration.Text = "Cycle Duration";
 			// 
-			// lblCycleValue
+			// labelControl3
 			// 
-			this.lblCycleValue.Location = new System.Drawing.Point(482, 138);
-			this.lblCycleValue.Name = "lblCycleValue";
-			this.lblCycleValue.Size = new System.Drawing.Size(120, 20);
-			this.lblCycleValue.Text = "Cycle Value";
+			this.labelControl3.Location = new System.Drawing.Point(8, 316);
+			this.labelControl3.Name = "labelControl3";
+			this.labelControl3.Size = new System.Drawing.Size(170, 20);
+			this.labelControl3.Text = "";
 			// 
 			// labelControl4
 			// 
-			this.labelControl4.Location = new System.Drawing.Point(610, 138);
+			this.labelControl4.Location = new System.Drawing.Point(186, 316);
 			this.labelControl4.Name = "labelControl4";
-			this.labelControl4.Size = new System.Drawing.Size(120, 20);
-			this.labelControl4.Text = "Control4";
+			this.labelControl4.Size = new System.Drawing.Size(170, 20);
+			this.labelControl4.Text = "";
+			// 
+			// labelControl8
+			// 
+			this.labelControl8.Location = new System.Drawing.Point(364, 316);
+			this.labelControl8.Name = "labelControl8";
+			this.labelControl8.Size = new System.Drawing.Size(170, 20);
+			this.labelControl8.Text = "";
 			// 
 			// chkAddToExistingAnalysis
 			// 
-			this.chkAddToExistingAnalysis.Location = new System.Drawing.Point(8, 164);
+			this.chkAddToExistingAnalysis.Location = new System.Drawing.Point(8, 344);
 			this.chkAddToExistingAnalysis.Name = "chkAddToExistingAnalysis";
 			this.chkAddToExistingAnalysis.Size = new System.Drawing.Size(130, 20);
 			this.chkAddToExistingAnalysis.Text = "Add To Existing Analysis";
 			// 
-			// labelControl8
+			// sbtStartAnalysis
 			// 
-			this.labelControl8.Location = new System.Drawing.Point(146, 164);
-			this.labelControl8.Name = "labelControl8";
-			this.labelControl8.Size = new System.Drawing.Size(120, 20);
-			this.labelControl8.Text = "Control8";
-			// 
-			// sbtProceedWithThisRange
-			// 
-			this.sbtProceedWithThisRange.Location = new System.Drawing.Point(274, 164);
-			this.sbtProceedWithThisRange.Name = "sbtProceedWithThisRange";
-			this.sbtProceedWithThisRange.Size = new System.Drawing.Size(130, 20);
-			this.sbtProceedWithThisRange.Text = "Proceed With This Range";
-			// 
-			// labelControl5
-			// 
-			this.labelControl5.Location = new System.Drawing.Point(412, 164);
-			this.labelControl5.Name = "labelControl5";
-			this.labelControl5.Size = new System.Drawing.Size(120, 20);
-			this.labelControl5.Text = "Control5";
-			// 
-			// lblErrorRange
-			// 
-			this.lblErrorRange.Location = new System.Drawing.Point(540, 164);
-			this.lblErrorRange.Name = "lblErrorRange";
-			this.lblErrorRange.Size = new System.Drawing.Size(120, 20);
-			this.lblErrorRange.Text = "Error Range";
+			this.sbtStartAnalysis.Location = new System.Drawing.Point(146, 344);
+			this.sbtStartAnalysis.Name = "sbtStartAnalysis";
+			this.sbtStartAnalysis.Size = new System.Drawing.Size(130, 20);
+			this.sbtStartAnalysis.Text = "Start Analysis";
 			// 
 			// xtpCycles
 			// 
@@ -752,7 +757,7 @@ namespace DorveVio
 			this.labelControl1.Location = new System.Drawing.Point(8, 8);
 			this.labelControl1.Name = "labelControl1";
 			this.labelControl1.Size = new System.Drawing.Size(120, 20);
-			this.labelControl1.Text = "Control1";
+			this.labelControl1.Text = "";
 			// 
 			// clbcCycles
 			// 
@@ -775,7 +780,7 @@ namespace DorveVio
 			this.labelControl2.Location = new System.Drawing.Point(8, 8);
 			this.labelControl2.Name = "labelControl2";
 			this.labelControl2.Size = new System.Drawing.Size(120, 20);
-			this.labelControl2.Text = "Control2";
+			this.labelControl2.Text = "";
 			// 
 			// clbcWatchedValues
 			// 

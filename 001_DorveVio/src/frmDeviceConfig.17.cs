@@ -98,21 +98,21 @@ namespace DorveVio
             FlowLayoutPanel flpCommands = new FlowLayoutPanel();
             flpCommands.Dock = DockStyle.Top;
             flpCommands.AutoSize = true;
-            addCommandButton(flpCommands, "SYNC_SYSTEM_CLOCK", Utils.getLocalizedString("SYNC_SYSTEM_CLOCK"), sbtSyncSystemClock_Click);
-            addCommandButton(flpCommands, "SYNC_SYSTEM_TIMEZONE", Utils.getLocalizedString("SYNC_SYSTEM_TIMEZONE"), sbtSyncSystemTimeZone_Click);
-            addCommandButton(flpCommands, "RESET_DIGITAL_INTEGRATOR", Utils.getLocalizedString("RESET_DIGITAL_INTEGRATOR"), sbtResetDigitalIntegrator_Click);
+            addCommandButton(flpCommands, "SYNC_SYSTEM_CLOCK", Utils.getLocalizedString("SYNCHRONIZE_SYSTEM_CLOCK"), sbtSyncSystemClock_Click);
+            addCommandButton(flpCommands, "SYNC_SYSTEM_TIMEZONE", Utils.getLocalizedString("SYNCHRONIZE_TIMEZONE"), sbtSyncSystemTimeZone_Click);
+            addCommandButton(flpCommands, "RESET_DIGITAL_INTEGRATOR", Utils.getLocalizedString("RESET_COUNTER"), sbtResetDigitalIntegrator_Click);
             if (_agent.ParentMonitor.Connection.OptionBits.Ethernet)
             {
-                addCommandButton(flpCommands, "ETHERNET_SMTP_CONFIG_BUTTON", Utils.getLocalizedString("ETHERNET_SMTP_CONFIG_BUTTON"), sbtSmtpConfig_Click);
-                addCommandButton(flpCommands, "ETHERNET_NTP_TOGGLE_A", Utils.getLocalizedString("ETHERNET_NTP_TOGGLE_A"), sbtNtpTrigger_Click);
-                addCommandButton(flpCommands, "ETHERNET_RESET_A", Utils.getLocalizedString("ETHERNET_RESET_A"), sbtDhcpRequest_Click);
+                addCommandButton(flpCommands, "ETHERNET_SMTP_CONFIG_BUTTON", Utils.getLocalizedString("SMTP_SETTINGS"), sbtSmtpConfig_Click);
+                addCommandButton(flpCommands, "ETHERNET_NTP_TOGGLE_A", Utils.getLocalizedString("NTP_AUTO"), sbtNtpTrigger_Click);
+                addCommandButton(flpCommands, "ETHERNET_RESET_A", Utils.getLocalizedString("DHCP"), sbtDhcpRequest_Click);
             }
             foreach (string id in _agent.getValueList().Keys)
             {
                 if (id.StartsWith("VOLUMETRIC_FLOW_PULSE") && id.EndsWith("VOLUME_PER_PULSE"))
                 {
                     string channel = id.Replace("_VOLUME_PER_PULSE", "");
-                    addCommandButton(flpCommands, channel, Utils.getLocalizedString("WRITE_CHARLINE_TRIGGER_A") + " (" + channel + ")", sbtConfigureCharLine_Click);
+                    addCommandButton(flpCommands, channel, Utils.getLocalizedString("EDIT_CHARLINE") + " (" + channel + ")", sbtConfigureCharLine_Click);
                 }
             }
             XtraTabPage page = (XtraTabPage)getCategoryTable("PARAMETERS_A").Parent;
@@ -152,12 +152,12 @@ namespace DorveVio
         {
             DatabaseLayout layout = new DatabaseLayout();
             PopupMenu pumConnections = new PopupMenu(ribbon.Manager);
-            DropDownButton ddbDatabaseSelection = layout.addDropDownButton("DATABASE_SELECTION", pumConnections);
+            DropDownButton ddbDatabaseSelection = layout.addDropDownButton("DATABASE_SELECTION", "SELECT_DATABASE", pumConnections);
             ddbDatabaseSelection.ShowDropDownControl += ddbDatabaseSelection_ShowDropDownControl;
             ddbDatabaseSelection.Click += ddbDatabaseSelection_Click;
-            layout.addButton("DATABASE_WIZARD").Click += sbtStartWizard_Click;
-            layout.addButton("CLEAR_DATABASE_CONFIG").Click += sbtClearDatabaseConfig_Click;
-            SimpleButton sbtCreateDataPool = layout.addButton("CREATE_DATA_POOL");
+            layout.addButton("DATABASE_WIZARD", "DB_CONNECTION_WIZARD").Click += sbtStartWizard_Click;
+            layout.addButton("CLEAR_DATABASE_CONFIG", "CLEAR").Click += sbtClearDatabaseConfig_Click;
+            SimpleButton sbtCreateDataPool = layout.addButton("CREATE_DATA_POOL", "CREATE_DATA_POOL");
             sbtCreateDataPool.Click += sbCreateDataPool_Click;
             sbtCreateDataPool.Visible = false;
             foreach (DictionaryEntry item in layout.Items)
@@ -165,7 +165,7 @@ namespace DorveVio
                 _controlsReference[item.Key] = item.Value;
             }
             ((CheckEdit)layout.Items["MONITOR_DATABASE_STATUS"]).CheckedChanged += (s, ev) => { _monitorDbState = ((CheckEdit)s).Checked; };
-            addLayoutPage("DATABASE_CONFIG", layout);
+            addLayoutPage("DATABASE_CONFIG", "DATABASE", layout);
             initDockStyle(layout);
         }
 
@@ -176,24 +176,24 @@ namespace DorveVio
         {
             SdCardLayout layout = new SdCardLayout();
             bool secondLogger = _agent.getValueList().ContainsKey("DATA_LOGGER_2_ENTRIES_A");
-            layout.addButton("TRANSFER_LOGGER_DATA_A").Click += sbtTransferLoggerData_Click;
-            if (secondLogger) layout.addButton("TRANSFER_LOGGER_2_DATA_A").Click += sbtTransferLoggerData_Click;
-            layout.addButton("TRANSFER_LOGGER_DATA_COMPLETE").Click += sbtTransferLoggerDataComplete_Click;
-            layout.addButton("TRANSFER_EVENT_LOGGER_DATA_COMPLETE").Click += sbtTransferEventLoggerDataComplete_Click;
-            layout.addButton("RESET_DATA_LOGGER_PICKUP_DATE_A").Click += sbtResetLoggerDate_Click;
-            if (secondLogger) layout.addButton("RESET_DATA_LOGGER_2_PICKUP_DATE_A").Click += sbtResetLoggerDate_Click;
-            layout.addButton("RESET_EVENT_LOGGER_PICKUP_DATE_A").Click += sbtResetEventLoggerDate_Click;
-            layout.addButton("CLEAR_DATA_LOGGER_A").Click += sbtClearDatalogger_Click;
-            if (secondLogger) layout.addButton("CLEAR_DATA_LOGGER_2_A").Click += sbtClearDatalogger_Click;
-            layout.addButton("EXPORT_EVENTS").Click += sbtExportEvents_Click;
-            addLayoutPage("SD_CARD_A", layout);
+            layout.addButton("TRANSFER_LOGGER_DATA_A", "TRANSFER_LOGGER_DATA").Click += sbtTransferLoggerData_Click;
+            if (secondLogger) layout.addButton("TRANSFER_LOGGER_2_DATA_A", "TRANSFER_LOGGER_DATA").Click += sbtTransferLoggerData_Click;
+            layout.addButton("TRANSFER_LOGGER_DATA_COMPLETE", "TRANSFER_LOGGER_DATA_COMPLETE").Click += sbtTransferLoggerDataComplete_Click;
+            layout.addButton("TRANSFER_EVENT_LOGGER_DATA_COMPLETE", "TRANSFER_EVENT_LOGGER_DATA_COMPLETE").Click += sbtTransferEventLoggerDataComplete_Click;
+            layout.addButton("RESET_DATA_LOGGER_PICKUP_DATE_A", "RESET_LOGGER_DATE").Click += sbtResetLoggerDate_Click;
+            if (secondLogger) layout.addButton("RESET_DATA_LOGGER_2_PICKUP_DATE_A", "RESET_LOGGER_DATE").Click += sbtResetLoggerDate_Click;
+            layout.addButton("RESET_EVENT_LOGGER_PICKUP_DATE_A", "RESET_EVENT_LOGGER_DATE").Click += sbtResetEventLoggerDate_Click;
+            layout.addButton("CLEAR_DATA_LOGGER_A", "CLEAR_LOG").Click += sbtClearDatalogger_Click;
+            if (secondLogger) layout.addButton("CLEAR_DATA_LOGGER_2_A", "CLEAR_LOG").Click += sbtClearDatalogger_Click;
+            layout.addButton("EXPORT_EVENTS", "EVENT_LOG").Click += sbtExportEvents_Click;
+            addLayoutPage("SD_CARD_A", "SDCARD", layout);
             initDockStyle(layout);
         }
 
-        private void addLayoutPage(string key, Control layout)
+        private void addLayoutPage(string key, string captionKey, Control layout)
         {
             XtraTabPage page = new XtraTabPage();
-            page.Text = Utils.getLocalizedString(key);
+            page.Text = Utils.getLocalizedString(captionKey);
             page.Controls.Add(layout);
             xtcChannels.TabPages.Add(page);
             _tabPages[key] = page;
@@ -205,7 +205,7 @@ namespace DorveVio
             if (!_tabPages.ContainsKey(category))
             {
                 XtraTabPage page = new XtraTabPage();
-                page.Text = Utils.getLocalizedString(category);
+                page.Text = Utils.getLocalizedString(category == "PROCESS_DATA_A" ? "PROCESS_DATA" : "SETTINGS");
                 page.AutoScroll = true;
                 TableLayoutPanel table = new TableLayoutPanel();
                 table.ColumnCount = 2;
@@ -290,7 +290,7 @@ namespace DorveVio
         {
             bciAutoSubmit.Checked = false;
             _agent.ParentMonitor.AutoSubmitInterval = -1;
-            XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSG_RESET_REQUIRED"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
+            XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSGBOX_RESET_REQUIRED"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
         }
 
         #endregion
@@ -372,7 +372,7 @@ namespace DorveVio
             if (!askPin(out pin)) return;
             if (_agent.ParentMonitor.login(pin) == 0xff)
             {
-                XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("WRONG_PIN"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
+                XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("INVALID_DATA"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
             }
             bbiLogout.Enabled = _agent.ParentMonitor.AccessLevel > 0;
             updateParentRibbon();
@@ -392,7 +392,7 @@ namespace DorveVio
             {
                 TextEdit txtPin = new TextEdit();
                 SimpleButton sbtOk = new SimpleButton();
-                dlg.Text = Utils.getLocalizedString("PIN");
+                dlg.Text = Utils.getLocalizedString("PLEASE_ENTER_PIN");
                 dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
                 dlg.ClientSize = new Size(200, 40);
                 txtPin.Properties.PasswordChar = '*';

@@ -35,7 +35,7 @@ namespace DorveVio
             _charLine = charLine;
             _maxX = maxX;
             _maxY = maxY;
-            this.Text = Utils.getLocalizedString(id);
+            this.Text = Utils.getLocalizedString("EDIT_CHARLINE") + " (" + id + ")";
             this.ClientSize = new Size(320, 360);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
 
@@ -96,7 +96,7 @@ namespace DorveVio
             message = "";
             if (charLine.MaxPoints > 0 && points.Count > charLine.MaxPoints)
             {
-                message = Utils.getLocalizedString("TOO_MANY_POINTS");
+                message = Utils.getLocalizedString("INVALID_DATA");
                 return null;
             }
             for (int i = 0; i < points.Count; i++)
@@ -106,7 +106,7 @@ namespace DorveVio
                     || (charLine.MaxY > charLine.MinY && (p.Y < charLine.MinY || p.Y > charLine.MaxY));
                 if (p.X < 0 || p.Y < 0 || p.X > maxX || p.Y > maxY || outOfLine || (i > 0 && p.X <= points[i - 1].X))
                 {
-                    message = Utils.getLocalizedString("INVALID_VALUE") + " (" + (i + 1) + ")";
+                    message = Utils.getLocalizedString("INVALID_DATA") + " (" + (i + 1) + ")";
                     return null;
                 }
             }
@@ -126,7 +126,7 @@ namespace DorveVio
                 int x, y;
                 if (!int.TryParse(Convert.ToString(row.Cells[0].Value), out x) || !int.TryParse(Convert.ToString(row.Cells[1].Value), out y))
                 {
-                    lblMessage.Text = Utils.getLocalizedString("INVALID_VALUE") + " (" + (row.Index + 1) + ")";
+                    lblMessage.Text = Utils.getLocalizedString("INVALID_DATA") + " (" + (row.Index + 1) + ")";
                     return;
                 }
                 points.Add(new Point(x, y));

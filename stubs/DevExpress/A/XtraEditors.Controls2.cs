@@ -112,13 +112,9 @@ namespace DevExpress.XtraEditors
         {
             AutoScroll = true;
             BorderStyle = BorderStyles.NoBorder;
+            base.Scroll += (s, se) => Scroll?.Invoke(this, new XtraScrollEventArgs(se.Type, se.OldValue, se.NewValue, se.ScrollOrientation));
         }
 
-        protected override void OnScroll(ScrollEventArgs se)
-        {
-            base.OnScroll(se);
-            Scroll?.Invoke(this, new XtraScrollEventArgs(se.Type, se.OldValue, se.NewValue, se.ScrollOrientation));
-        }
     }
 
     /// <summary>A label; its line (LineVisible) is drawn beside or under the text.</summary>
@@ -330,6 +326,8 @@ namespace DevExpress.XtraEditors
         public CheckEdit()
         {
             AutoCheck = false;
+            CheckStateChanged += (s, e) => OnStateChanged();
+            CheckedChanged += (s, e) => OnStateChanged();
             Properties.CaptionChanged += (s, e) => Text = Properties.Caption;
             Properties.Appearance.Changed += (s, e) => Properties.Appearance.ApplyTo(this);
         }
@@ -348,6 +346,20 @@ namespace DevExpress.XtraEditors
         {
             get { return base.Text; }
             set { base.Text = value; }
+        }
+
+        private object _lastValue = false;
+
+        /// <summary>Raises the value events once per change of state (Mono raises CheckedChanged and CheckStateChanged apart).</summary>
+        private void OnStateChanged()
+        {
+            object v = EditValue;
+            if (Equals(v, _lastValue)) return;
+            OldEditValue = _lastValue;
+            _lastValue = v;
+            Properties.RaiseCheckedChanged(this);
+            Properties.RaiseEditValueChanged(this);
+            EditValueChanged?.Invoke(this, EventArgs.Empty);
         }
 
         public object EditValue
@@ -373,19 +385,6 @@ namespace DevExpress.XtraEditors
             base.OnClick(e);
         }
 
-        protected override void OnCheckStateChanged(EventArgs e)
-        {
-            base.OnCheckStateChanged(e);
-            Properties.RaiseCheckedChanged(this);
-            Properties.RaiseEditValueChanged(this);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
-
-        protected override void OnCheckedChanged(EventArgs e)
-        {
-            OldEditValue = Checked ? Properties.ValueUnchecked : Properties.ValueChecked;
-            base.OnCheckedChanged(e);
-        }
     }
 
     /// <summary>Radio buttons for Properties.Items; EditValue is the chosen item's value.</summary>
@@ -517,6 +516,11 @@ namespace DevExpress.XtraEditors
         {
             Properties.PropertiesChanged += (s, e) => ApplyProperties();
             ApplyProperties();
+            ValueChanged += (s, e) =>
+            {
+                Properties.RaiseEditValueChanged(this);
+                EditValueChanged?.Invoke(this, EventArgs.Empty);
+            };
         }
 
         public RepositoryItemTrackBar Properties { get; } = new RepositoryItemTrackBar();
@@ -538,12 +542,6 @@ namespace DevExpress.XtraEditors
             TickStyle = Properties.TickStyle;
         }
 
-        protected override void OnValueChanged(EventArgs e)
-        {
-            base.OnValueChanged(e);
-            Properties.RaiseEditValueChanged(this);
-            EditValueChanged?.Invoke(this, EventArgs.Empty);
-        }
     }
 
     /// <summary>A track bar for a range: the bar moves the range's upper end.</summary>
@@ -556,6 +554,10 @@ namespace DevExpress.XtraEditors
         public RangeTrackBarControl()
         {
             Properties.PropertiesChanged += (s, e) => { if (Properties.Minimum <= Properties.Maximum) SetRange(Properties.Minimum, Properties.Maximum); };
+            base.ValueChanged += (s, e) =>
+            {
+                if (_range.Maximum != base.Value) { _range = new TrackBarRange(Math.Min(_range.Minimum, base.Value), base.Value); OnRangeChanged(); }
+            };
         }
 
         public RepositoryItemRangeTrackBar Properties { get; } = new RepositoryItemRangeTrackBar();
@@ -574,11 +576,6 @@ namespace DevExpress.XtraEditors
 
         public object EditValue { get { return _range; } set { if (value is TrackBarRange) Value = (TrackBarRange)value; } }
 
-        protected override void OnValueChanged(EventArgs e)
-        {
-            if (_range.Maximum != base.Value) { _range = new TrackBarRange(Math.Min(_range.Minimum, base.Value), base.Value); OnRangeChanged(); }
-            base.OnValueChanged(e);
-        }
 
         private void OnRangeChanged()
         {

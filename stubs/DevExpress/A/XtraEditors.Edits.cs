@@ -38,7 +38,7 @@ namespace DevExpress.XtraEditors
             _properties = CreateRepositoryItem();
             _properties.OwnerEdit = this;
             _properties.Appearance.Changed += (s, e) => _properties.Appearance.ApplyTo(this);
-            _properties.ReadOnlyChanged += (s, e) => base.ReadOnly = _properties.ReadOnly;
+            _properties.ReadOnlyChanged += (s, e) => ((TextBoxBase)this).ReadOnly = _properties.ReadOnly || (_properties is RepositoryItemButtonEdit && ((RepositoryItemButtonEdit)_properties).TextEditStyle != TextEditStyles.Standard);
         }
 
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
@@ -228,7 +228,7 @@ namespace DevExpress.XtraEditors
         public ButtonEdit()
         {
             Properties.Buttons.CollectionChanged += (s, e) => { if (_buttonsBuilt) BuildButtons(); };
-            Properties.TextEditStyleChanged += (s, e) => base.ReadOnly = Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard;
+            Properties.TextEditStyleChanged += (s, e) => ((TextBoxBase)this).ReadOnly = Properties.ReadOnly || Properties.TextEditStyle != TextEditStyles.Standard;
         }
 
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }

@@ -117,6 +117,8 @@ namespace DevExpress.XtraTab
         {
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
             TabPages = new XtraTabPageCollection(base.TabPages);
+            Selecting += OnTabSelecting;
+            SelectedIndexChanged += OnTabSelectedIndexChanged;
         }
 
         public new XtraTabPageCollection TabPages { get; private set; }
@@ -165,18 +167,16 @@ namespace DevExpress.XtraTab
 
         private TabAppearance Appearance2 { get { return base.Appearance; } set { base.Appearance = value; } }
 
-        protected override void OnSelecting(TabControlCancelEventArgs e)
+        private void OnTabSelecting(object sender, TabControlCancelEventArgs e)
         {
-            base.OnSelecting(e);
             if (SelectedPageChanging == null) return;
             TabPageChangingEventArgs c = new TabPageChangingEventArgs(_lastPage as XtraTabPage, e.TabPage as XtraTabPage);
             SelectedPageChanging(this, c);
             e.Cancel = c.Cancel;
         }
 
-        protected override void OnSelectedIndexChanged(EventArgs e)
+        private void OnTabSelectedIndexChanged(object sender, EventArgs e)
         {
-            base.OnSelectedIndexChanged(e);
             TabPage prev = _lastPage;
             _lastPage = SelectedTab;
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev as XtraTabPage, SelectedTab as XtraTabPage));
