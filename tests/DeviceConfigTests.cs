@@ -1,6 +1,12 @@
+using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Net;
+using System.Net.Sockets;
+using System.Windows.Forms;
 using DevExpress.CustomEditors;
+using DevExpress.XtraEditors;
+using DeviceStandIn;
 using DorveVio;
 using HazelnutLib2;
 using Xunit;
@@ -8,11 +14,65 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Rules of the device configuration screen: the range of its numeric editors and the
-    /// points of a characteristic line. Needs a display (Xvfb), as the editors are controls.
+    /// The device configuration screen against the device stand-in (in-process, 127.0.0.1), and
+    /// its rules: the range of its numeric editors and the points of a characteristic line.
+    /// Needs a display (Xvfb), as the screen and editors are controls.
     /// </summary>
     public class DeviceConfigTests
     {
+        private static bool pump(Func<bool> condition)
+        {
+            for (int i = 0; i < 150 && !condition(); i++)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        private static Control findByTag(Control parent, string tag)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Tag != null && c.Tag.ToString() == tag) return c;
+                Control found = findByTag(c, tag);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void ConfigScreenShowsAndWritesTheDevicesValues()
+        {
+            int udpPort;
+            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            Device device = new Device { Port = 0, DiscoveryPort = udpPort, Serial = "SN4711", Nickname = "Boiler 2" };
+            device.Start();
+            try
+            {
+                HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", device.Port);
+                Assert.True(con.Open());
+                HazelnutDeviceMonitor monitor = (HazelnutDeviceMonitor)new HazelnutDeviceCentral(false, true).addEthernetDevice("127.0.0.1", device.Port, con)[1];
+                Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+                frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+                screen.Show();
+
+                TextEdit nickname = (TextEdit)findByTag(screen, "NICKNAME_A");
+                Assert.NotNull(nickname);
+                Assert.True(pump(() => nickname.Text == "Boiler 2"));
+
+                nickname.Text = "Kessel 3";
+                monitor.Agent.flushPendingChanges();
+                Assert.True(pump(() => device.Nickname == "Kessel 3"));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
         private static ModifiedCalcEdit newEditor(RangeEnforcementMode mode)
         {
             ModifiedCalcEdit mce = new ModifiedCalcEdit();

@@ -589,10 +589,10 @@ namespace DorveVio
 			this.icbeCycleToggleMode.Name = "icbeCycleToggleMode";
 			this.icbeCycleToggleMode.Size = new System.Drawing.Size(160, 20);
 			this.icbeCycleToggleMode.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.ImageComboBoxItem[] {
-				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Start / Stop", 0),
-				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Start / Start", 2),
-				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Stop / Start", 1),
-				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Stop / Stop", 3)});
+				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Start / Stop", 0, -1),
+				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Start / Start", 2, -1),
+				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Stop / Start", 1, -1),
+				new DevExpress.XtraEditors.Controls.ImageComboBoxItem("Stop / Stop", 3, -1)});
 			// 
 			// lblCycleDurationCaption
 			// 

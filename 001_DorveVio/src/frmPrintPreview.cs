@@ -12,16 +12,18 @@ namespace DorveVio
     /// Print preview of the charts and grids of a chart or analysis window. What the components show
     /// is taken when the preview is built (charts as pictures, grids as their rows), so later changes
     /// in the parent window don't reach the preview. Each component starts on a new page below the
-    /// parent window's title; a grid's rows run on over as many pages as they need.
+    /// parent window's title; a grid's rows run on over as many pages as they need. The pages are
+    /// drawn as pictures (A4 at 100 dpi), so the preview needs no printer.
     /// </summary>
     public class frmPrintPreview : XtraForm
     {
         private List<object> _items = new List<object>();
         private string _parentFormTitle;
         private PrintDocument _document;
-        private PrintPreviewControl ppcPreview;
+        private FlowLayoutPanel flpPages;
         private SimpleButton sbtPrint;
 
+        private bool _landscape;
         private int _itemIndex;
         private int _rowIndex;
 
@@ -65,20 +67,22 @@ namespace DorveVio
                 }
             }
 
+            _landscape = landscape;
             _document = new PrintDocument();
             _document.DefaultPageSettings.Landscape = landscape;
             _document.BeginPrint += new PrintEventHandler(document_BeginPrint);
             _document.PrintPage += new PrintPageEventHandler(document_PrintPage);
 
-            this.ppcPreview = new PrintPreviewControl();
+            this.flpPages = new FlowLayoutPanel();
             this.sbtPrint = new SimpleButton();
             this.SuspendLayout();
             // 
-            // ppcPreview
+            // flpPages
             // 
-            this.ppcPreview.Dock = DockStyle.Fill;
-            this.ppcPreview.Name = "ppcPreview";
-            this.ppcPreview.UseAntiAlias = true;
+            this.flpPages.AutoScroll = true;
+            this.flpPages.BackColor = Color.Gray;
+            this.flpPages.Dock = DockStyle.Fill;
+            this.flpPages.Name = "flpPages";
             // 
             // sbtPrint
             // 
@@ -90,13 +94,12 @@ namespace DorveVio
             // frmPrintPreview
             // 
             this.ClientSize = new Size(800, 600);
-            this.Controls.Add(this.ppcPreview);
+            this.Controls.Add(this.flpPages);
             this.Controls.Add(this.sbtPrint);
             this.Name = "frmPrintPreview";
             this.ResumeLayout(false);
 
             this.ParentFormTitle = title;
-            this.ppcPreview.Document = _document;
         }
 
         /// <summary>
@@ -109,7 +112,7 @@ namespace DorveVio
             {
                 _parentFormTitle = value;
                 this.Text = Utils.getLocalizedString("PRINT_PREVIEW") + " - " + value;
-                ppcPreview.InvalidatePreview();
+                showPages();
             }
         }
 
@@ -133,12 +136,41 @@ namespace DorveVio
 
         private void document_PrintPage(object sender, PrintPageEventArgs e)
         {
-            Rectangle bounds = e.MarginBounds;
+            e.HasMorePages = drawPage(e.Graphics, e.MarginBounds);
+        }
+
+        private void showPages()
+        {
+            flpPages.Controls.Clear();
+            Size page = _landscape ? new Size(1169, 827) : new Size(827, 1169);
+            _itemIndex = 0;
+            _rowIndex = 0;
+            bool more = _items.Count > 0;
+            while (more)
+            {
+                Bitmap bmp = new Bitmap(page.Width, page.Height);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    more = drawPage(g, new Rectangle(100, 100, page.Width - 200, page.Height - 200));
+                }
+                PictureBox pb = new PictureBox();
+                pb.Image = bmp;
+                pb.Size = page;
+                flpPages.Controls.Add(pb);
+            }
+        }
+
+        /// <summary>
+        /// Draws the next page into the bounds and says whether more pages follow.
+        /// </summary>
+        private bool drawPage(Graphics graphics, Rectangle bounds)
+        {
             using (Font titleFont = new Font(FontFamily.GenericSansSerif, 12f, FontStyle.Bold))
             using (Font font = new Font(FontFamily.GenericSansSerif, 8f))
             using (Font headerFont = new Font(FontFamily.GenericSansSerif, 8f, FontStyle.Bold))
             {
-                e.Graphics.DrawString(_parentFormTitle, titleFont, Brushes.Black, bounds.Left, bounds.Top);
+                graphics.DrawString(_parentFormTitle, titleFont, Brushes.Black, bounds.Left, bounds.Top);
                 int top = bounds.Top + titleFont.Height + 10;
                 if (_itemIndex < _items.Count)
                 {
@@ -148,7 +180,7 @@ namespace DorveVio
                         // the picture keeps its proportions and fills the page width or height
                         Image img = (Image)item;
                         float scale = Math.Min((float)bounds.Width / img.Width, (float)(bounds.Bottom - top) / img.Height);
-                        e.Graphics.DrawImage(img, bounds.Left, top, img.Width * scale, img.Height * scale);
+                        graphics.DrawImage(img, bounds.Left, top, img.Width * scale, img.Height * scale);
                         _itemIndex++;
                     }
                     else
@@ -161,7 +193,7 @@ namespace DorveVio
                             for (int i = 0; i < columns; i++)
                             {
                                 RectangleF cell = new RectangleF(bounds.Left + i * width, top, width, font.Height);
-                                e.Graphics.DrawString(rows[_rowIndex][i], _rowIndex == 0 ? headerFont : font, Brushes.Black, cell);
+                                graphics.DrawString(rows[_rowIndex][i], _rowIndex == 0 ? headerFont : font, Brushes.Black, cell);
                             }
                             top += font.Height + 2;
                             _rowIndex++;
@@ -174,7 +206,7 @@ namespace DorveVio
                     }
                 }
             }
-            e.HasMorePages = _itemIndex < _items.Count;
+            return _itemIndex < _items.Count;
         }
     }
 }

@@ -709,8 +709,16 @@ namespace pririVan
                 if (instance.CanCreateDataSourceEnumerator)
                 {
                     System.Data.Common.DbDataSourceEnumerator enumerator = instance.CreateDataSourceEnumerator();
-                    DataTable dsTable = enumerator.GetDataSources();
-                    dsTable = enumerator.GetDataSources();
+                    DataTable dsTable = new DataTable();
+                    try
+                    {
+                        dsTable = enumerator.GetDataSources();
+                        dsTable = enumerator.GetDataSources();
+                    }
+                    catch (NotImplementedException)
+                    {
+                        // Mono cannot browse the network for instances: none are found.
+                    }
                     foreach (DataRow r in dsTable.Rows)
                     {
                         // Default instances, which have no instance name, are left out of the

@@ -1940,7 +1940,15 @@ namespace pririVan
         {
             ArrayList result = new ArrayList();
 
-            System.ServiceProcess.ServiceController[] services = System.ServiceProcess.ServiceController.GetServices();
+            System.ServiceProcess.ServiceController[] services = null;
+            try
+            {
+                services = System.ServiceProcess.ServiceController.GetServices();
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no service manager to list: no local instances are found.
+            }
 
             if (services != null && services.Length > 0)
             {

@@ -86,7 +86,15 @@ namespace HazelnutLib2.e3Service
     {
       System.Collections.ArrayList list = new System.Collections.ArrayList();
 
-      ServiceController[] scList = ServiceController.GetServices();
+      ServiceController[] scList = null;
+      try
+      {
+        scList = ServiceController.GetServices();
+      }
+      catch (NotImplementedException)
+      {
+        // Mono has no service manager to list: no services are found.
+      }
       if (scList != null && scList.Length > 0)
       {
         foreach (ServiceController sc in scList)
