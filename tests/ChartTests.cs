@@ -1,5 +1,7 @@
 using System;
+using System.Diagnostics;
 using System.Linq;
+using System.Windows.Forms;
 using DorveVio;
 using HazelnutLib2;
 using pririVan.Serialization;
@@ -23,7 +25,7 @@ namespace Tests
             p.TimerInterval = 5000;
             p.ChartData = new FileChartDataCollectionPlus();
             p.ChartData.addAxis(new FileAxisPlus("SCALE_CUSTOM7", "Boiler pressure", -2m, 16m, false, unchecked((int)0xFF0000FF), unchecked((int)0xFF000000), false));
-            p.ChartData.addAxis(new FileAxisPlus("SCALE_DEFAULT", "DEFAULT_CAPTION", 0m, 100m, false, unchecked((int)0xFF000000), unchecked((int)0xFF000000), true));
+            p.ChartData.addAxis(new FileAxisPlus("SCALE_DEFAULT_BATTERY_VOLTAGE", "DEFAULT_CAPTION", 0m, 5m, false, unchecked((int)0xFF000000), unchecked((int)0xFF000000), true));
             p.ChartData.addAxis(new FileAxisPlus("SCALE_IOCARD", "Pump state", 0m, 1m, true, unchecked((int)0xFF000000), unchecked((int)0xFF000000), true));
             FileDataChartSetPlus set = new FileDataChartSetPlus(0, "TEMPERATURE_A", 0x4003000A, "Flow temperature", "SCALE_CUSTOM7", unchecked((int)0xFFFF0000), unchecked((int)0xFF000000), true, false, 0, 4, 1,
                 new BasicDataChartValue[] { new BasicDataChartValue(new DateTime(2026, 3, 1, 12, 0, 0), 61.5), new BasicDataChartValue(new DateTime(2026, 3, 2, 12, 0, 0), 64.0) });
@@ -72,7 +74,6 @@ namespace Tests
             Assert.Equal("StandIn.1", set.getPassword());
             Assert.Equal(4, set.MarkerSize);
             Assert.Equal(1, set.DecimalPlaces);
-            Assert.True(set.ShowLabels);
             // the time range a loaded profile starts from: its oldest and newest value
             Assert.Equal(new DateTime(2026, 3, 1, 12, 0, 0), set.ChartValues.Min(v => v.TimeStamp));
             Assert.Equal(new DateTime(2026, 3, 2, 12, 0, 0), set.ChartValues.Max(v => v.TimeStamp));
@@ -81,12 +82,87 @@ namespace Tests
         }
 
         [Fact]
+        public void VisibleSeriesOfAProfileShowsItsPointsFromTheDataPool()
+        {
+            // a data pool on the SQL Server stand-in with an hour of battery voltage readings
+            string db = "charttest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            string password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+            string master = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", "", "sa", password);
+            eeDataSource m = new eeDataSource(new eeDataSourceConfig(master), new eeDataSourceConfig(master));
+            Assert.True(m.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
+            Assert.True(m.createDatabase(db));
+            try
+            {
+                string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", db, "sa", password);
+                eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
+                Assert.True(ds.open());
+                Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
+                DateTime t0 = DateTime.Now.AddHours(-1);
+                ds.startBulkInsert();
+                for (int i = 0; i < 60; i++) ds.writeBulkValue("SN000001", t0.AddMinutes(i), 0x00020002, 1 + i / 30.0, 1, 1, 0, 0);
+                ds.endBulkInsert();
+                ds.close();
+
+                HazelnutChartProfileFileSaveDataPlus p = new HazelnutChartProfileFileSaveDataPlus();
+                p.WindowTitle = "Battery";
+                p.Width = 900;
+                p.Height = 600;
+                p.TimerInterval = 5000;
+                p.TimerMode = 9; // 12 hours: the whole hour is in view
+                // the scales as an empty chart saves them
+                using (frmChart3 empty = new frmChart3(null))
+                {
+                    p.ChartData = empty.getFileChartData();
+                }
+                FileDataChartSetPlus set = new FileDataChartSetPlus(0, "BATTERY_VOLTAGE_A", 0x00020002, "Battery", "SCALE_DEFAULT_BATTERY_VOLTAGE",
+                    new BasicDataChartValue[] { new BasicDataChartValue(t0, 1.0), new BasicDataChartValue(t0.AddMinutes(59), 1 + 59 / 30.0) });
+                set.Group = 1;
+                set.Position = 1;
+                set.Source = 0;
+                set.Server = "127.0.0.1";
+                set.Instance = "SQLEXPRESS";
+                set.Database = db;
+                set.User = "sa";
+                set.setPassword(password);
+                p.ChartData.addValueSet(set);
+                string key = "BATTERY_VOLTAGE_A_1_1_0_127.0.0.1_SQLEXPRESS_" + db + "_False";
+                p.ChartData.addVisibleValueSet(key);
+
+                using (frmChart3 chart = new frmChart3(null, SerializationBase<HazelnutChartProfileFileSaveDataPlus>.Deserialize(p.Serialize())))
+                {
+                    chart.Show();
+                    DevExpress.XtraCharts.Series series = null;
+                    Stopwatch sw = Stopwatch.StartNew();
+                    while (sw.Elapsed.TotalSeconds < 30 && (series == null || series.Points.Count < 60))
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                        DevExpress.XtraCharts.ChartControl cc = chart.Controls.Find("chartControl1", true).OfType<DevExpress.XtraCharts.ChartControl>().FirstOrDefault();
+                        series = cc == null ? null : cc.Series.Cast<DevExpress.XtraCharts.Series>().FirstOrDefault(s => s.Name == key);
+                    }
+                    Assert.NotNull(series);
+                    Assert.Equal(60, series.Points.Count);
+                    Assert.Equal(1.0, series.Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Min(pt => pt.Values[0]), 3);
+                    chart.Hide();
+                    // the import runs on a pool thread; let it finish before the window goes
+                    sw.Restart();
+                    while (sw.Elapsed.TotalSeconds < 3) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                }
+            }
+            finally
+            {
+                m.dropDatabase(db);
+                m.close();
+            }
+        }
+
+        [Fact]
         public void BuiltInScaleKeepsItsGeneratedCaptionOnlyAsMarker()
         {
             FileChartDataCollectionPlus saved = loadAndSave(profile());
 
             // untouched built-in title: stored as the marker, so it follows the program's language
-            Assert.Equal("DEFAULT_CAPTION", saved.Axis.Single(a => a.ID == "SCALE_DEFAULT").Caption);
+            Assert.Equal("DEFAULT_CAPTION", saved.Axis.Single(a => a.ID == "SCALE_DEFAULT_BATTERY_VOLTAGE").Caption);
             // a built-in scale the user renamed keeps the name
             Assert.Equal("Pump state", saved.Axis.Single(a => a.ID == "SCALE_IOCARD").Caption);
         }

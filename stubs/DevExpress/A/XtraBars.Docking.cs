@@ -145,6 +145,7 @@ namespace DevExpress.XtraBars.Docking
         public void EndInit()
         {
             if (_form == null) return;
+            foreach (DockPanel p in RootPanels) if (p.Parent == _form) p.SendToBack();
             foreach (Control c in _form.Controls)
                 if (TopZIndexControls.Contains(c.GetType().FullName)) c.SendToBack();
         }

@@ -120,7 +120,7 @@ namespace DevExpress.XtraTreeList
             List<TreeListNode> result = new List<TreeListNode>();
             foreach (TreeListNode n in AllNodes())
             {
-                bool shown = true;
+                bool shown = n.Visible;
                 for (TreeNode p = n.Parent; p != null; p = p.Parent) if (!p.IsExpanded) shown = false;
                 if (shown) result.Add(n);
             }

@@ -40,7 +40,10 @@ namespace DevExpress.XtraTreeList.Nodes
         public new bool Checked { get { return base.Checked; } set { base.Checked = value; } }
         public int StateImageIndex { get; set; } = -1;
         public int SelectImageIndex { get; set; } = -1;
-        public bool Visible { get; set; } = true;
+        private bool _visible = true;
+
+        /// <summary>A hidden node stays in the tree (and in its Nodes) but shows no text and counts as no visible row.</summary>
+        public bool Visible { get { return _visible; } set { _visible = value; UpdateText(); } }
         public TreeListNode PrevNode { get { return base.PrevNode as TreeListNode; } }
         public TreeListNode NextNode { get { return base.NextNode as TreeListNode; } }
         public TreeListNode FirstNode { get { return base.FirstNode as TreeListNode; } }
@@ -87,6 +90,7 @@ namespace DevExpress.XtraTreeList.Nodes
         internal void UpdateText()
         {
             if (_treeList == null) return;
+            if (!_visible) { Text = ""; return; }
             StringBuilder sb = new StringBuilder();
             List<TreeListColumn> cols = _treeList.VisibleColumnsInOrder();
             if (cols.Count == 0)
