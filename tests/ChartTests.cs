@@ -97,7 +97,7 @@ namespace Tests
                 eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
                 Assert.True(ds.open());
                 Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
-                DateTime t0 = DateTime.Now.AddHours(-1);
+                DateTime t0 = DateTime.Today.AddDays(-1).AddHours(2);
                 ds.startBulkInsert();
                 for (int i = 0; i < 60; i++) ds.writeBulkValue("SN000001", t0.AddMinutes(i), 0x00020002, 1 + i / 30.0, 1, 1, 0, 0);
                 ds.endBulkInsert();
@@ -108,7 +108,8 @@ namespace Tests
                 p.Width = 900;
                 p.Height = 600;
                 p.TimerInterval = 5000;
-                p.TimerMode = 9; // 12 hours: the whole hour is in view
+                p.TimerMode = 5; // one hour, from the saved focus on: the whole hour is in view
+                p.FocusedMinDate = t0;
                 // the scales as an empty chart saves them
                 using (frmChart3 empty = new frmChart3(null))
                 {
