@@ -117,6 +117,7 @@ namespace Tests
                 }
                 FileDataChartSetPlus set = new FileDataChartSetPlus(0, "BATTERY_VOLTAGE_A", 0x00020002, "Battery", "SCALE_DEFAULT_BATTERY_VOLTAGE",
                     new BasicDataChartValue[] { new BasicDataChartValue(t0, 1.0), new BasicDataChartValue(t0.AddMinutes(59), 1 + 59 / 30.0) });
+                set.AverageThreshold = 10000; // the data picker's default threshold
                 set.Group = 1;
                 set.Position = 1;
                 set.Source = 0;

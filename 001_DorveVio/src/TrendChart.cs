@@ -66,6 +66,10 @@ namespace DorveVio
             set
             {
                 if (value == _timeStamp) return;
+                // Going over from live to time-stamped values starts a new course, so the two
+                // time bases are not drawn as one line.
+                if (_timeStamp == NO_TIMESTAMP)
+                    lock (_valueTable) _valueTable.Clear();
                 _timeStamp = value;
                 if (_timeStamp != NO_TIMESTAMP)
                     addValue(_timeStamp);

@@ -9,16 +9,20 @@ namespace HazelnutLib2
 	{
 		/// <summary>
 		/// Creates the watchlist of a device: the system parameters the monitor polls through its
-		/// own tasks (keyed by ParameterIndex), the data logger switch for devices with an SD card
-		/// and the Ethernet block for devices with Ethernet. all adds every optional entry.
+		/// own tasks (keyed by ParameterIndex; the PINs under the keys that the write path and the
+		/// agent's settings filter name), the process data collection, the data logger switch for
+		/// devices with an SD card and the Ethernet block for devices with Ethernet. all adds every
+		/// optional entry.
 		/// </summary>
 		public static Hashtable initDeviceWatchlist(int devCode, int eqpCode, HazelnutEquipmentOptionBits optBits, bool all)
 		{
 			Hashtable watchlist = new Hashtable();
 			watchlist.Add("NICKNAME_A", new HazelnutParameterData("NICK", "NICKNAME", "", 300000, "", true));
 			watchlist.Add("FIRMWARE_VERSION_A", new HazelnutParameterData("FIRMWARE", "FIRMWARE", "", 300000, "", true));
-			watchlist.Add("SERVICE_PIN_A", new HazelnutParameterData("SRVPIN", "SERVICE_PIN", "", 300000, "", true));
-			watchlist.Add("OEM_PIN_A", new HazelnutParameterData("OEMPIN", "OEM_PIN", "", 300000, "", true));
+			watchlist.Add("SRVPIN", new HazelnutParameterData("SRVPIN", "SERVICE_PIN", "", 300000, "", true));
+			watchlist.Add("OEMPIN", new HazelnutParameterData("OEMPIN", "OEM_PIN", "", 300000, "", true));
+			// The live values: the monitor polls the collection, the display agent shows each item.
+			watchlist.Add("PROCESS_DATA_A", initProcessData(devCode, eqpCode, optBits, 1000));
 			if (all || optBits.SDCard)
 			{
 				watchlist.Add("DATA_LOGGER_ENABLED_A", new HazelnutParameterData("DATA_LOGGER_ENABLED_A", "DATA_LOGGER_ENABLED", "", 60000, "", true));

@@ -501,7 +501,7 @@ namespace DevExpress.XtraBars.Ribbon
                 Control editor = ei.CreateEditor();
                 editor.Location = new Point(string.IsNullOrEmpty(item.Caption) ? 0 : l.PreferredWidth + 2, 0);
                 if (ei.EditHeight > 0) editor.Height = ei.EditHeight;
-                editor.MouseDown += (s, e) => { if (e.Clicks == 2) item.PerformDoubleClick(link); };
+                editor.MouseDown += (s, e) => { if (e.Clicks == 2) item.PerformDoubleClick(link); else if (!ei.CanOpenEdit) item.PerformClick(link); };
                 p.Controls.Add(editor);
                 p.Width = editor.Right + 2;
                 p.Height = Math.Max(22, editor.Height);

@@ -83,6 +83,8 @@ namespace DevExpress.XtraTreeList
             TreeListNode node = new TreeListNode(this, NextId(), nodeData as object[]);
             if (parentNode != null) parentNode.Nodes.Add(node);
             else _nodes.Add(node);
+            // The first node of a tree list without a focused node becomes the focused and selected one.
+            if (FocusedNode == null) FocusedNode = node;
             return node;
         }
 
