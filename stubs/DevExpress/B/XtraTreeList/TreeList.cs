@@ -203,7 +203,8 @@ namespace DevExpress.XtraTreeList
         public TreeListNode FocusedNode
         {
             get { return SelectedNode as TreeListNode; }
-            set { SelectedNode = value; if (value == null) RaiseFocusChanged(); }
+            // Without a handle the tree view raises no AfterSelect.
+            set { SelectedNode = value; if (value == null || !IsHandleCreated) RaiseFocusChanged(); }
         }
 
         public void SetFocusedNode(TreeListNode node) { FocusedNode = node; }

@@ -1,0 +1,100 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using DorveVio;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The main window's jobs through the program's own classes: the workspace that closing the
+    /// main window writes and the next start reads, the device registry's refresh event, and the
+    /// named pipe that hands a second start's message to the running one.
+    /// Needs a display (Xvfb), as the main window is a form.
+    /// </summary>
+    public class MainWindowTests
+    {
+        [Fact]
+        public void ClosingSavesWorkspaceAndNextStartRestoresIt()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "E3DM_workspace_" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(dir);
+            Global.WorkspacePath = dir;
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            Global.AutoSubmitModeIsStandard = true;
+            Global.DefaultAverageThreshold = 2500;
+
+            frmMain first = new frmMain();
+            showFor(first, 2000);
+            first.Close();
+            first.Dispose();
+            Assert.True(File.Exists(dir + "workspace"));
+
+            Global.AutoSubmitModeIsStandard = false;
+            Global.DefaultAverageThreshold = 0;
+            frmMain second = new frmMain();
+            try
+            {
+                Assert.True(Global.AutoSubmitModeIsStandard);
+                Assert.Equal(2500, Global.DefaultAverageThreshold);
+            }
+            finally
+            {
+                // Shown and closed, so that it closes its device listeners as the program does.
+                showFor(second, 1000);
+                second.Close();
+                second.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        private static void showFor(Form form, int milliseconds)
+        {
+            form.Show();
+            for (int i = 0; i < milliseconds / 100; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+
+        [Fact]
+        public void AddingToDeviceRegistryReachesSubscribers()
+        {
+            int raised = 0;
+            HazelnutDeviceRegistryRefreshedEventHandler handler = (s, e) => raised++;
+            Global.DeviceRegistryRefreshed += handler;
+            try
+            {
+                Global.addDeviceToRegistry(7, 3, "SN777003", "pump", DateTime.Now);
+            }
+            finally
+            {
+                Global.DeviceRegistryRefreshed -= handler;
+            }
+            Assert.Equal(1, raised);
+            Assert.Single(Global.DeviceRegistry.Select("DRG_SERIAL = 'SN777003'"));
+        }
+
+        [Fact]
+        public void PipeHandsSecondStartMessageToRunningInstance()
+        {
+            NamedPipeListener<string> listener = new NamedPipeListener<string>();
+            string received = null;
+            ManualResetEvent done = new ManualResetEvent(false);
+            listener.MessageReceived += (s, e) => { received = e.Message; done.Set(); };
+            listener.Start();
+            try
+            {
+                NamedPipeListener<string>.SendMessage("E3DM:CMT_123_Boiler");
+                Assert.True(done.WaitOne(10000));
+            }
+            finally
+            {
+                listener.End();
+            }
+            Assert.Equal("E3DM:CMT_123_Boiler", received);
+        }
+    }
+}
