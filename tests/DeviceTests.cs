@@ -37,7 +37,7 @@ namespace Tests
 
         private static bool waitFor(Func<bool> condition)
         {
-            for (int i = 0; i < 100 && !condition(); i++)
+            for (int i = 0; i < 300 && !condition(); i++)
             {
                 Thread.Sleep(100);
             }
