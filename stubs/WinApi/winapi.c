@@ -1,4 +1,4 @@
-/* Stand-in for the Windows API entry points (user32.dll, kernel32.dll) that DorveVio calls
+/* Stand-in for the Windows API entry points (user32.dll, kernel32.dll, shell32.dll) that DorveVio calls
  * through P/Invoke. Mono has no Windows windows, so the window calls act on nothing and report
  * that: no window is minimised, shown or brought to the front, and no key is sent.
  * Built into libwinapi.so by DorveVio.csproj and mapped with <dllmap> in DorveVio.exe.config. */
@@ -40,5 +40,16 @@ int IsIconic(void *hwnd)
 }
 
 void keybd_event(unsigned char vk, unsigned char scan, unsigned int flags, unsigned long extra)
+{
+}
+
+/* user32: lets a message through an elevated window's filter; nothing filters messages here. */
+int ChangeWindowMessageFilterEx(void *hwnd, unsigned int msg, unsigned int action, void *change_info)
+{
+    return 1;
+}
+
+/* shell32: Explorer file drops; there is no Explorer here, so no window ever receives one. */
+void DragAcceptFiles(void *hwnd, int accept)
 {
 }
