@@ -3,6 +3,8 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.IO;
 using DorveVio;
 using HazelnutLib2;
 using Xunit;
@@ -162,6 +164,40 @@ namespace Tests
             Assert.Equal(Enumerable.Range(0, 7), week.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["RES_INDEX"])).OrderBy(i => i));
             Assert.Equal(60.0, Convert.ToDouble(week.Select("RES_INDEX=6")[0]["RES_VOLUMETRIC_FLOW_TOTAL"]));
             Assert.Null(Call(screen, "createDataSource", monday.AddYears(1), 1, 1));
+        }
+
+        [Fact]
+        public void TimeSpanProfileLoadsItsResultsBack()
+        {
+            // The analysis keeps its results in a binary data file, as the importer writes it; the
+            // profile names that file and a new window reads the results back from it.
+            DataTable results = new DataTable("TSA");
+            results.Columns.Add("TSA_TOTAL_VALUE", typeof(double));
+            results.Columns.Add("TSA_TIMESTAMP", typeof(DateTime));
+            results.Rows.Add(9.02, Day.AddHours(8));
+            results.Rows.Add(9.37, Day.AddHours(9));
+            results.RemotingFormat = SerializationFormat.Binary;
+            string file = Path.Combine(Path.GetTempPath(), _db + ".dt");
+            using (FileStream fs = new FileStream(file, FileMode.Create))
+            {
+                new BinaryFormatter().Serialize(fs, results);
+            }
+
+            frmTimeSpanAnalysis screen = new frmTimeSpanAnalysis();
+            Set(screen, "dtResults", results);
+            Set(screen, "dtResultsTempFile", file);
+            string xml = screen.getSerializedData().Serialize();
+            screen.Dispose();
+
+            TimeSpanAnalysisFileSaveDataPlus profile = pririVan.Serialization.SerializationBase<TimeSpanAnalysisFileSaveDataPlus>.Deserialize(xml);
+            frmTimeSpanAnalysis loaded = new frmTimeSpanAnalysis(profile);
+            DataTable back = (DataTable)loaded.GetType().GetField("dtResults", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(loaded);
+            loaded.Dispose();
+            File.Delete(file);
+
+            Assert.Equal(file, profile.DataFile);
+            Assert.Equal(new[] { 9.02, 9.37 }, back.Rows.Cast<DataRow>().Select(r => Convert.ToDouble(r["TSA_TOTAL_VALUE"])));
+            Assert.Equal(Day.AddHours(9), Convert.ToDateTime(back.Rows[1]["TSA_TIMESTAMP"]));
         }
     }
 }

@@ -2760,6 +2760,8 @@ namespace DorveVio
 			this.gcUnits.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
 				this.ribeCaption});
 			this.ribeCaption.Name = "ribeCaption";
+			this.ribeCaption.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
 			this.gclColor.ColumnEdit = this.riceColor;
 			this.gcUnits.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
 				this.riceColor});

@@ -414,6 +414,9 @@ namespace DorveVio
 			// 
 			this.cbeDatabaseConnection.Location = new System.Drawing.Point(186, 36);
 			this.cbeDatabaseConnection.Name = "cbeDatabaseConnection";
+			this.cbeDatabaseConnection.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
 			this.cbeDatabaseConnection.Size = new System.Drawing.Size(160, 20);
 			// 
 			// lblErrorDatabase
@@ -476,6 +479,9 @@ namespace DorveVio
 			// 
 			this.tedFromTime.Location = new System.Drawing.Point(354, 120);
 			this.tedFromTime.Name = "tedFromTime";
+			this.tedFromTime.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.tedFromTime.Size = new System.Drawing.Size(160, 20);
 			// 
 			// lblTimeSpanFrom
@@ -502,6 +508,9 @@ namespace DorveVio
 			// 
 			this.tedToTime.Location = new System.Drawing.Point(354, 148);
 			this.tedToTime.Name = "tedToTime";
+			this.tedToTime.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.tedToTime.Size = new System.Drawing.Size(160, 20);
 			// 
 			// lblTimeSpanTo

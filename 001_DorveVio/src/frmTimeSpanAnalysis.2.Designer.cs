@@ -502,6 +502,9 @@ namespace DorveVio
 			// 
 			this.cbeDatabaseConnection.Location = new System.Drawing.Point(186, 36);
 			this.cbeDatabaseConnection.Name = "cbeDatabaseConnection";
+			this.cbeDatabaseConnection.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Ellipsis)});
 			this.cbeDatabaseConnection.Size = new System.Drawing.Size(160, 20);
 			// 
 			// lblErrorDatabase
@@ -564,6 +567,9 @@ namespace DorveVio
 			// 
 			this.tedFromTime.Location = new System.Drawing.Point(354, 120);
 			this.tedFromTime.Name = "tedFromTime";
+			this.tedFromTime.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.tedFromTime.Size = new System.Drawing.Size(160, 20);
 			// 
 			// lblTimeSpanFrom
@@ -590,6 +596,9 @@ namespace DorveVio
 			// 
 			this.tedToTime.Location = new System.Drawing.Point(354, 148);
 			this.tedToTime.Name = "tedToTime";
+			this.tedToTime.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(),
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.tedToTime.Size = new System.Drawing.Size(160, 20);
 			// 
 			// lblTimeSpanTo
@@ -934,10 +943,9 @@ namespace DorveVio
 			// 
 			// lbcComparedTimeSpans
 			// 
-			this.lbcComparedTimeSpans.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.lbcComparedTimeSpans.Location = new System.Drawing.Point(0, 0);
+			this.lbcComparedTimeSpans.Location = new System.Drawing.Point(8, 428);
 			this.lbcComparedTimeSpans.Name = "lbcComparedTimeSpans";
-			this.lbcComparedTimeSpans.Size = new System.Drawing.Size(760, 400);
+			this.lbcComparedTimeSpans.Size = new System.Drawing.Size(338, 100);
 			// 
 			// xtpComparison
 			// 

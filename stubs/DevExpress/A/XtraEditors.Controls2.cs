@@ -240,6 +240,19 @@ namespace DevExpress.XtraEditors
         }
         private int _imageIndex = -1;
 
+        /// <summary>Mono's Button leaves out its text when the button is lower than a text line plus
+        /// 9 pixels (a 20 pixel button scaled to 18 by AutoScaleMode.Font); the text is drawn here then.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Image == null && !string.IsNullOrEmpty(Text) && ClientSize.Height < Font.Height + 9)
+            {
+                using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center, Trimming = StringTrimming.EllipsisCharacter })
+                using (Brush b = new SolidBrush(Enabled ? ForeColor : SystemColors.GrayText))
+                    e.Graphics.DrawString(Text, Font, b, new RectangleF(3, 0, Width - 6, Height), sf);
+            }
+        }
+
         private void ApplyImageIndex()
         {
             ImageCollection ic = _imageList as ImageCollection;

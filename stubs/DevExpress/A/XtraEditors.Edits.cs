@@ -576,9 +576,15 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
 
+        /// <summary>The first declared button is the editor's own spin button, shown as the down/up pair;
+        /// further declared buttons (a drop-down the form handles) follow it.</summary>
         protected override EditorButton[] GetShownButtons()
         {
-            return new[] { new EditorButton(ButtonPredefines.SpinDown), new EditorButton(ButtonPredefines.SpinUp) };
+            EditorButton[] shown = new EditorButton[1 + Math.Max(1, Properties.Buttons.Count)];
+            shown[0] = new EditorButton(ButtonPredefines.SpinDown);
+            shown[1] = new EditorButton(ButtonPredefines.SpinUp);
+            for (int i = 1; i < Properties.Buttons.Count; i++) shown[i + 1] = Properties.Buttons[i];
+            return shown;
         }
 
         protected override void OnClickButton(ButtonPressedEventArgs e)
@@ -588,11 +594,15 @@ namespace DevExpress.XtraEditors
             else if (e.Button.Kind == ButtonPredefines.SpinDown) Time = Time.AddMinutes(-1);
         }
 
+        /// <summary>As behind the real editor's time mask, only a complete time in the edit mask or display
+        /// format is taken (a half-typed "11:4" is not); it replaces the time of day, the date part of the value stays.</summary>
         protected override object ParseEditText(string text)
         {
             DateTime d;
-            if (!string.IsNullOrEmpty(Properties.Mask.EditMask) && DateTime.TryParseExact(text, Properties.Mask.EditMask, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return d;
-            return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d) ? d : EditValue;
+            string format = !string.IsNullOrEmpty(Properties.Mask.EditMask) ? Properties.Mask.EditMask : Properties.DisplayFormat.FormatString;
+            if (string.IsNullOrEmpty(format) ? !DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)
+                : !DateTime.TryParseExact(text, format, CultureInfo.CurrentCulture, DateTimeStyles.None, out d)) return EditValue;
+            return EditValue is DateTime ? ((DateTime)EditValue).Date + d.TimeOfDay : d;
         }
     }
 

@@ -173,11 +173,12 @@ namespace DevExpress.XtraCharts
             ax.FindRange(shown, true, null, out xmin, out xmax);
             DrawAxisX(g, ax, plot, xmin, xmax);
             bool first = true;
+            int secondary = 0;
             foreach (AxisBase ay in d.AllAxesY())
             {
                 double ymin, ymax;
                 ay.FindRange(shown, false, d, out ymin, out ymax);
-                if (first || ay.Visible) DrawAxisY(g, ay, plot, ymin, ymax, first);
+                if (first || ay.Visible) DrawAxisY(g, ay, plot, ymin, ymax, first, first ? 0 : secondary++);
                 foreach (ConstantLine cl in ay.ConstantLines)
                 {
                     if (!cl.Visible) continue;
@@ -242,7 +243,8 @@ namespace DevExpress.XtraCharts
             }
         }
 
-        private void DrawAxisY(Graphics g, AxisBase ay, Rectangle plot, double min, double max, bool primary)
+        /// <summary>The primary axis is labelled left of the plot; each shown secondary axis inside its right edge, one column further left each.</summary>
+        private void DrawAxisY(Graphics g, AxisBase ay, Rectangle plot, double min, double max, bool primary, int secondary)
         {
             for (int i = 0; i <= 4; i++)
             {
@@ -252,6 +254,11 @@ namespace DevExpress.XtraCharts
                 {
                     using (Pen p = new Pen(Color.Gainsboro)) g.DrawLine(p, plot.Left, y, plot.Right, y);
                     g.DrawString(v.ToString("0.##"), Font, Brushes.Black, 2, y - 7);
+                }
+                else
+                {
+                    using (StringFormat sf = new StringFormat { Alignment = StringAlignment.Far })
+                        g.DrawString(v.ToString("0.##"), Font, Brushes.DimGray, plot.Right - 2 - secondary * 50, y - 7, sf);
                 }
             }
             if (ay.Title.Visible && !string.IsNullOrEmpty(ay.Title.Text) && primary)
