@@ -33,8 +33,7 @@ namespace HazelnutLib2
 				watchlist.Add("ETHERNET_IP_A", new HazelnutParameterData("ETHERNET_IP", "ETHERNET_IP", "", 60000, "", true));
 				watchlist.Add("ETHERNET_SUBNET_A", new HazelnutParameterData("ETHERNET_SUBNET", "ETHERNET_SUBNET", "", 60000, "", true));
 				watchlist.Add("ETHERNET_GATEWAY_A", new HazelnutParameterData("ETHERNET_GATEWAY", "ETHERNET_GATEWAY", "", 60000, "", true));
-				// The rest of the block the Ethernet tasks carry (ethctx slots 3-10); the broadcast port
-				// (slot 11) is left out, as no task reads it.
+				// The rest of the block the Ethernet tasks carry (ethctx slots 3-11).
 				watchlist.Add("ETHERNET_PORT_A", new HazelnutParameterData("ETHERNET_PORT", "ETHERNET_PORT", "", 60000, "", true));
 				watchlist.Add("ETHERNET_DHCP_FLAG_A", new HazelnutParameterData("ETHERNET_DHCP_FLAG", "ETHERNET_DHCP_FLAG", "", 60000, "", true));
 				watchlist.Add("ETHERNET_NTP_IP_A", new HazelnutParameterData("ETHERNET_NTP_IP", "ETHERNET_NTP_IP", "", 60000, "", true));
@@ -43,6 +42,7 @@ namespace HazelnutLib2
 				watchlist.Add("ETHERNET_ALARM_PORT_A", new HazelnutParameterData("ETHERNET_ALARM_PORT", "ETHERNET_ALARM_PORT", "", 60000, "", true));
 				watchlist.Add("ETHERNET_NETBIOS_NAME_A", new HazelnutParameterData("ETHERNET_NETBIOS_NAME", "ETHERNET_NETBIOS_NAME", "", 60000, "", true));
 				watchlist.Add("ETHERNET_SMTP_STRING_A", new HazelnutParameterData("ETHERNET_SMTP_STRING", "ETHERNET_SMTP_STRING", "", 60000, "", true));
+				watchlist.Add("ETHERNET_BROADCAST_PORT_A", new HazelnutParameterData("ETHERNET_BROADCAST_PORT", "ETHERNET_BROADCAST_PORT", "", 60000, "", true));
 			}
 			return watchlist;
 		}
