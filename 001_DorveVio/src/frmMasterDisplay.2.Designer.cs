@@ -714,7 +714,6 @@ namespace DorveVio
             this.rpgDatasource.Name = "rpgDatasource";
             this.rpgDatasource.ShowCaptionButton = false;
             this.rpgDatasource.Text = "rpgDatasource";
-            this.rpgDatasource.Visible = false;
             // 
             // rpgMode
             // 

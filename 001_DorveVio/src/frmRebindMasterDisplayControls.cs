@@ -195,8 +195,12 @@ namespace DorveVio
                 {
                     bool signalExistsInTarget = false;
                     // A signal counts as present on the target when its agent returns a value for
-                    // "PROCESS_DATA_A_" plus the value id; null means missing.
-                    if(((HazelnutDisplayAgent)Global.MainForm.DisplayAgents[cbeActiveSerials.SelectedItem.ToString()]).getSingleValue("PROCESS_DATA_A_" + o.Value.ToString()) != null)
+                    // "PROCESS_DATA_A_" plus the item's value monitor id, the name the rebind reads
+                    // it under (unbound and database items, kept under other keys, use the value
+                    // id); null means missing.
+                    WatchlistItemContainer wic = (WatchlistItemContainer)_hotWatchItems[cbeMasterDisplaySerials.SelectedItem.ToString() + "_" + o.Value.ToString()];
+                    string monitorId = wic != null ? wic.ValueMonitorId : o.Value.ToString();
+                    if(((HazelnutDisplayAgent)Global.MainForm.DisplayAgents[cbeActiveSerials.SelectedItem.ToString()]).getSingleValue("PROCESS_DATA_A_" + monitorId) != null)
                     {
                         signalExistsInTarget = true;
                     }
