@@ -73,6 +73,89 @@ namespace Tests
             }
         }
 
+        private static Device startDevice()
+        {
+            int udpPort;
+            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            Device device = new Device { Port = 0, DiscoveryPort = udpPort, ServicePin = 1357, OemPin = 2468 };
+            device.Start();
+            return device;
+        }
+
+        private static HazelnutDeviceMonitor connect(Device device)
+        {
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", device.Port);
+            Assert.True(con.Open());
+            HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
+            monitor.Connection = con;
+            return monitor;
+        }
+
+        [Fact]
+        public void ServicePinChangedOnTheScreenBecomesTheDevicesServicePin()
+        {
+            Device device = startDevice();
+            try
+            {
+                HazelnutDeviceMonitor monitor = connect(device);
+                Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+                frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+                screen.Show();
+                TextEdit pin = (TextEdit)findByTag(screen, "SRVPIN");
+                Assert.NotNull(pin);
+                Assert.True(pump(() => pin.Text == "1357"));
+
+                pin.Text = "4321";
+                monitor.Agent.flushPendingChanges();
+
+                Assert.True(pump(() => device.ServicePin == 4321));
+                Assert.Equal(2468, device.OemPin);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        private static DevExpress.XtraReports.UI.XRControl findReportControl(DevExpress.XtraReports.UI.XRControl parent, string name)
+        {
+            System.Collections.ArrayList children = new System.Collections.ArrayList(parent.Controls);
+            if (parent is DevExpress.XtraReports.UI.XtraReportBase) children.AddRange(((DevExpress.XtraReports.UI.XtraReportBase)parent).Bands);
+            foreach (DevExpress.XtraReports.UI.XRControl c in children)
+            {
+                if (c.Name == name) return c;
+                DevExpress.XtraReports.UI.XRControl found = findReportControl(c, name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void OverviewShowsTheDevicesIdentityAndOperatingHours()
+        {
+            HazelnutEquipmentOptionBits options = new HazelnutEquipmentOptionBits();
+            HazelnutDeviceMonitor monitor = new HazelnutDeviceCentral(false, true).addDormantDevice("VIRT0042", 1201, 0x1A, options, 548, true);
+            monitor.Agent.setAllData(Utils.initDeviceWatchlist(1201, 0x1A, options, true), true, true);
+            monitor.Agent.setSingleConfiguration("FIRMWARE_VERSION_A", new HazelnutParameterData("FIRMWARE", "FIRMWARE", "", 300000, "5.48", true), false);
+            HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+            Assert.True(pump(() => ((HazelnutValueMonitor)agent.getSingleValue("FIRMWARE_VERSION_A")).Value != null));
+            ((HazelnutValueMonitor)agent.getSingleValue("PROCESS_DATA_A_OPERATING_HOURS_RAW")).updateValue(9000d, false);
+            ((HazelnutValueMonitor)agent.getSingleValue("PROCESS_DATA_A_DEVICE_STATUS")).updateValue("OK", false);
+            ((HazelnutValueMonitor)agent.getSingleValue("PROCESS_DATA_A_ERROR_CODE")).updateValue(0, false);
+
+            repConfigurationOverview report = new repConfigurationOverview();
+            report.initForm(agent, new System.Collections.Hashtable());
+
+            Assert.Equal("VIRT0042", findReportControl(report, "xrSerial").Text);
+            Assert.Equal("1201", findReportControl(report, "xrDeviceCode").Text);
+            Assert.Equal("001A", findReportControl(report, "xrEquipmentCode").Text);
+            Assert.Equal("5.48", findReportControl(report, "xrFirmwareVersion").Text);
+            Assert.Equal((2.5m).ToString(), findReportControl(report, "xrOperatingHours").Text);
+            monitor.Dispose();
+        }
+
         private static ModifiedCalcEdit newEditor(RangeEnforcementMode mode)
         {
             ModifiedCalcEdit mce = new ModifiedCalcEdit();

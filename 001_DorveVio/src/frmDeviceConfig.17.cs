@@ -49,22 +49,20 @@ namespace DorveVio
                 LabelControl label = new LabelControl();
                 label.Text = Utils.getLocalizedString(processData ? id.Replace("PROCESS_DATA_A_", "") : id);
                 label.AutoSize = true;
-                // The device's status and access level are shown in button editors whose text
-                // drives the status item and the log-in/log-out state of the ribbon.
-                TextEdit editor;
+                // Every value is a button editor whose button (or a right click) opens the value
+                // menu (master display, hot-watch, copy). The device's status and access level
+                // drive the status item and the log-in/log-out state of the ribbon.
+                ButtonEdit editor = new ButtonEdit();
+                editor.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph));
+                editor.ButtonPressed += AnyButtonEdit_ButtonPressed;
+                editor.MouseDown += AnyButtonEdit_MouseDown;
                 if (id == "PROCESS_DATA_A_ACCESS_LEVEL")
                 {
-                    editor = new ButtonEdit();
                     editor.TextChanged += AccessLevel_TextChanged;
                 }
                 else if (id == "PROCESS_DATA_A_DEVICE_STATUS")
                 {
-                    editor = new ButtonEdit();
                     editor.TextChanged += DeviceStatus_TextChanged;
-                }
-                else
-                {
-                    editor = new TextEdit();
                 }
                 editor.Tag = id;
                 editor.Name = id;
@@ -226,10 +224,11 @@ namespace DorveVio
         /// </summary>
         private void AnyGroup_DataChanged(object sender, EventArgs e)
         {
+            // A loaded file calls this with the form as sender: then only the buttons follow the
+            // pending changes.
             HazelnutValueBase group = sender as HazelnutValueBase;
-            if (group == null) return;
 
-            if (group.GetType() == typeof(HazelnutSingleValue))
+            if (group != null && group.GetType() == typeof(HazelnutSingleValue))
             {
                 HazelnutParameterData current = _agent.ParentAgent.getSingleParameter(group.ID);
                 if (current != null)
@@ -249,14 +248,14 @@ namespace DorveVio
                     _agent.ParentAgent.proposeChange(group.ID, pd);
                 }
             }
-            else if (group.GetType() == typeof(HazelnutDataLoggerValue))
+            else if (group != null && group.GetType() == typeof(HazelnutDataLoggerValue))
             {
                 _agent.ParentAgent.proposeChange(group.ID, ((HazelnutDataLoggerValue)group).getValue());
             }
 
             if (_agent.ParentMonitor.AutoSubmitInterval == -1 && _agent.ParentAgent.hasPendingChanges())
             {
-                if (_tabStates.ContainsKey(group.Category))
+                if (group != null && _tabStates.ContainsKey(group.Category))
                 {
                     ((TabState)_tabStates[group.Category]).Edit = true;
                 }
