@@ -319,6 +319,18 @@ namespace DorveVio
 				{
 					dbCycles = result;
 				}
+
+				// The results go to a temp file as in the other scans; the analysis keeps its path
+				// as TempFileLocation, and the session profile copies it as the analysis' data file.
+				string tempDir = Global.WorkspacePath + "\\Temp\\";
+				System.IO.Directory.CreateDirectory(tempDir);
+				string fileName = tempDir + "chp_" + valGroup + "_" + valPosition + "_" + DateTime.Now.Ticks.ToString() + ".tmp";
+				using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Create))
+				{
+					dbCycles.RemotingFormat = SerializationFormat.Binary;
+					new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(fs, dbCycles);
+				}
+				dbTempLocation = fileName;
 			}
 			catch (Exception ex)
 			{
