@@ -16,46 +16,12 @@ namespace Tests
     /// classes without opening a window: the form object is made without its constructor and its scan
     /// fields are set as the wizard sets them. They need the SQL Server stand-in on 127.0.0.1.
     /// </summary>
-    public class AnalysisImportTests : IDisposable
+    public class AnalysisImportTests : StandInDatabaseTests
     {
-        private static readonly string Password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+        public AnalysisImportTests() : base("anlimp_") { }
+
         private static readonly DateTime Day = new DateTime(2026, 3, 2);
         private const int Power = 1075904521, Efficiency = 1075904519, Starts = 1075904518, Percentage = 1075904525;
-        private readonly string _db = "anlimp_" + Guid.NewGuid().ToString("N").Substring(0, 12);
-
-        private static eeDataSource Open(string database)
-        {
-            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", database, "sa", Password);
-            eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
-            Assert.True(ds.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
-            return ds;
-        }
-
-        private void Pool(params object[][] rows)
-        {
-            eeDataSource master = Open("");
-            Assert.True(master.createDatabase(_db));
-            master.close();
-            eeDataSource ds = Open(_db);
-            Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
-            ds.startBulkInsert();
-            foreach (object[] r in rows)
-            {
-                ds.writeBulkValue("SER1", (DateTime)r[0], (int)r[1], Convert.ToDouble(r[2]), 2, 3, 1, 1);
-            }
-            ds.endBulkInsert();
-            ds.close();
-        }
-
-        public void Dispose()
-        {
-            eeDataSource master = Open("");
-            if (master.checkForDatabase(_db) == 1)
-            {
-                master.dropDatabase(_db);
-            }
-            master.close();
-        }
 
         private static T Unopened<T>() { return (T)FormatterServices.GetUninitializedObject(typeof(T)); }
 
@@ -89,7 +55,7 @@ namespace Tests
             DateTime t = Day.AddHours(8);
             Pool(new object[] { t, Power, 2.5 }, new object[] { t, Efficiency, 38 }, new object[] { t, Starts, 1 },
                  new object[] { t.AddMinutes(3), Percentage, 80 },
-                 new object[] { t.AddMinutes(10), Power, 3 });                 // no efficiency at that time: left out
+                 new object[] { t.AddMinutes(10), Power, 3 }).close();         // no efficiency at that time: left out
 
             frmDataImporter4 importer = Unopened<frmDataImporter4>();
             Connect(importer);
@@ -113,7 +79,7 @@ namespace Tests
             DateTime t = Day.AddHours(8);
             Pool(new object[] { t, Efficiency, 30 }, new object[] { t.AddMinutes(30), Efficiency, 40 }, new object[] { t.AddHours(1), Efficiency, 50 },
                  new object[] { t, Starts, 1 }, new object[] { t.AddHours(1), Starts, 2 },
-                 new object[] { t, Percentage, 60 });
+                 new object[] { t, Percentage, 60 }).close();
 
             frmDataImporter3 importer = Unopened<frmDataImporter3>();
             Connect(importer);

@@ -10,49 +10,14 @@ namespace Tests
     /// queries the importers run. They need the SQL Server stand-in on 127.0.0.1 (stubs/SqlServer/start.sh);
     /// each test works in a database of its own and drops it afterwards.
     /// </summary>
-    public class AnalysisTests : IDisposable
+    public class AnalysisTests : StandInDatabaseTests
     {
-        private static readonly string Password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+        public AnalysisTests() : base("anltest_") { }
+
         private static readonly DateTime T0 = new DateTime(2026, 3, 2, 8, 0, 0);
         private const int Gate1 = 196621;          // gate signal of channel A
         private const int Gate1Total = 196608;     // its volume counter (SCU unit)
         private const int Gate1Length = 196610;    // its overall gate length counter
-        private readonly string _db = "anltest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
-
-        private static eeDataSource Open(string database)
-        {
-            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", database, "sa", Password);
-            eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
-            Assert.True(ds.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
-            return ds;
-        }
-
-        /// <summary>A data pool holding the given rows (timestamp, signal, value) of group 2, position 3, source 1.</summary>
-        private eeDataSource Pool(params object[][] rows)
-        {
-            eeDataSource master = Open("");
-            Assert.True(master.createDatabase(_db));
-            master.close();
-            eeDataSource ds = Open(_db);
-            Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
-            ds.startBulkInsert();
-            foreach (object[] r in rows)
-            {
-                ds.writeBulkValue("SER1", (DateTime)r[0], (int)r[1], Convert.ToDouble(r[2]), 2, 3, 1, 1);
-            }
-            ds.endBulkInsert();
-            return ds;
-        }
-
-        public void Dispose()
-        {
-            eeDataSource master = Open("");
-            if (master.checkForDatabase(_db) == 1)
-            {
-                master.dropDatabase(_db);
-            }
-            master.close();
-        }
 
         [Fact]
         public void InterruptedGateCycleIsMeasuredByItsVolumeCounter()

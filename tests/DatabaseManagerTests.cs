@@ -11,27 +11,11 @@ namespace Tests
     /// through eeDataSource against the SQL Server stand-in (stubs/SqlServer/start.sh); each test
     /// works in a database of its own and drops it afterwards.
     /// </summary>
-    public class DatabaseManagerTests : IDisposable
+    public class DatabaseManagerTests : StandInDatabaseTests
     {
-        private static readonly string Password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+        public DatabaseManagerTests() : base("dbmgr_") { }
+
         private static readonly DateTime T0 = new DateTime(2026, 3, 1, 13, 0, 0);
-        private readonly string _db = "dbmgr_" + Guid.NewGuid().ToString("N").Substring(0, 12);
-
-        private static eeDataSource Open(string database)
-        {
-            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", database, "sa", Password);
-            eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
-            Assert.True(ds.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
-            return ds;
-        }
-
-        private eeDataSource NewDatabase()
-        {
-            eeDataSource master = Open("");
-            Assert.True(master.createDatabase(_db));
-            master.close();
-            return Open(_db);
-        }
 
         /// <summary>
         /// A control database as the connection wizard installs it (modes 2 and 3).
@@ -42,16 +26,6 @@ namespace Tests
             ds.installE3ServiceCoreDatabase(_db);
             Assert.Equal(1, ds.checkForE3ServiceTables());
             return ds;
-        }
-
-        public void Dispose()
-        {
-            eeDataSource master = Open("");
-            if (master.checkForDatabase(_db) == 1)
-            {
-                master.dropDatabase(_db);
-            }
-            master.close();
         }
 
         /// <summary>

@@ -11,48 +11,17 @@ namespace Tests
     /// the SQL Server stand-in running on 127.0.0.1 (stubs/SqlServer/start.sh); each test works in a
     /// database of its own and drops it afterwards.
     /// </summary>
-    public class DatabaseTests : IDisposable
+    public class DatabaseTests : StandInDatabaseTests
     {
-        private static readonly string Password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+        public DatabaseTests() : base("dbtest_") { }
+
         private static readonly DateTime T0 = new DateTime(2026, 3, 1, 13, 0, 0);
-        private readonly string _db = "dbtest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
-
-        private static eeDataSource Open(string database, string password)
-        {
-            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", database, "sa", password);
-            return new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
-        }
-
-        private static eeDataSource Open(string database)
-        {
-            eeDataSource ds = Open(database, Password);
-            Assert.True(ds.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
-            return ds;
-        }
-
-        private eeDataSource NewDatabase()
-        {
-            eeDataSource master = Open("");
-            Assert.True(master.createDatabase(_db));
-            master.close();
-            return Open(_db);
-        }
 
         private eeDataSource NewDataPool()
         {
             eeDataSource ds = NewDatabase();
             Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
             return ds;
-        }
-
-        public void Dispose()
-        {
-            eeDataSource master = Open("");
-            if (master.checkForDatabase(_db) == 1)
-            {
-                master.dropDatabase(_db);
-            }
-            master.close();
         }
 
         [Fact]
