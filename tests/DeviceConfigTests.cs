@@ -64,6 +64,8 @@ namespace Tests
                 nickname.Text = "Kessel 3";
                 monitor.Agent.flushPendingChanges();
                 Assert.True(pump(() => device.Nickname == "Kessel 3"));
+                // The write task must end before the connection goes, or the monitor's tick keeps spinning on it.
+                Assert.True(pump(() => !monitor.isTaskActive("NICKNAME_A", false)));
                 screen.Close();
                 monitor.Dispose();
             }
@@ -110,6 +112,7 @@ namespace Tests
 
                 Assert.True(pump(() => device.ServicePin == 4321));
                 Assert.Equal(2468, device.OemPin);
+                Assert.True(pump(() => !monitor.isTaskActive("SRVPIN", false)));
                 screen.Close();
                 monitor.Dispose();
             }
