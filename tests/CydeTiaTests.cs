@@ -16,7 +16,7 @@ namespace Tests
         public void MissingStringFallsBackToEnglish()
         {
             Assert.Equal("Event log", MibeVelUtils.getString("EVENT_LOG", "English"));
-            Assert.Equal("(?)Event log", MibeVelUtils.getString("EVENT_LOG", "German"));
+            Assert.Equal("(?)Event log", MibeVelUtils.getString("EVENT_LOG", "French"));
         }
 
         [Fact]

@@ -20,9 +20,9 @@ namespace Tests
     /// </summary>
     public class DeviceConfigTests
     {
-        private static bool pump(Func<bool> condition)
+        private static bool pump(Func<bool> condition, int tenths = 150)
         {
-            for (int i = 0; i < 150 && !condition(); i++)
+            for (int i = 0; i < tenths && !condition(); i++)
             {
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(100);
@@ -44,15 +44,10 @@ namespace Tests
         [Fact]
         public void ConfigScreenShowsAndWritesTheDevicesValues()
         {
-            int udpPort;
-            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-            Device device = new Device { Port = 0, DiscoveryPort = udpPort, Serial = "SN4711", Nickname = "Boiler 2" };
-            device.Start();
+            Device device = start(new Device { Serial = "SN4711", Nickname = "Boiler 2" });
             try
             {
-                HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", device.Port);
-                Assert.True(con.Open());
-                HazelnutDeviceMonitor monitor = (HazelnutDeviceMonitor)new HazelnutDeviceCentral(false, true).addEthernetDevice("127.0.0.1", device.Port, con)[1];
+                HazelnutDeviceMonitor monitor = addToCentral(device);
                 Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
                 frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
                 screen.Show();
@@ -75,13 +70,26 @@ namespace Tests
             }
         }
 
-        private static Device startDevice()
+        private static Device start(Device device)
         {
             int udpPort;
             using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-            Device device = new Device { Port = 0, DiscoveryPort = udpPort, ServicePin = 1357, OemPin = 2468 };
+            device.Port = 0;
+            device.DiscoveryPort = udpPort;
             device.Start();
             return device;
+        }
+
+        private static Device startDevice()
+        {
+            return start(new Device { ServicePin = 1357, OemPin = 2468 });
+        }
+
+        private static HazelnutDeviceMonitor addToCentral(Device device)
+        {
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", device.Port);
+            Assert.True(con.Open());
+            return (HazelnutDeviceMonitor)new HazelnutDeviceCentral(false, true).addEthernetDevice("127.0.0.1", device.Port, con)[1];
         }
 
         private static HazelnutDeviceMonitor connect(Device device)
@@ -157,6 +165,32 @@ namespace Tests
             Assert.Equal("5.48", findReportControl(report, "xrFirmwareVersion").Text);
             Assert.Equal((2.5m).ToString(), findReportControl(report, "xrOperatingHours").Text);
             monitor.Dispose();
+        }
+
+        [Fact]
+        public void OverviewOfAStandInDeviceShowsItsIdentityAndNetwork()
+        {
+            Device device = start(new Device { Serial = "SN4711", Firmware = "F02.05" });
+            try
+            {
+                HazelnutDeviceMonitor monitor = addToCentral(device);
+                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+                // The older firmware's Ethernet read selects and fetches one setting at a time.
+                Assert.True(pump(() => ((HazelnutValueMonitor)agent.getSingleValue("ETHERNET_DHCP_FLAG_A")).Value != null
+                    && ((HazelnutValueMonitor)agent.getSingleValue("DATA_LOGGER_ENTRIES_A")).Value != null, 400));
+
+                repConfigurationOverview report = new frmConfigurationOverview(agent, new System.Collections.Hashtable()).Report;
+
+                Assert.Equal("SN4711", findReportControl(report, "xrSerial").Text);
+                Assert.Equal("1404", findReportControl(report, "xrDeviceCode").Text);
+                Assert.Equal("127.0.0.1", findReportControl(report, "xrIp").Text);
+                Assert.Equal(device.Port.ToString(), findReportControl(report, "xrPort").Text);
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
         }
 
         private static ModifiedCalcEdit newEditor(RangeEnforcementMode mode)

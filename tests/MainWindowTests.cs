@@ -60,6 +60,20 @@ namespace Tests
         }
 
         [Fact]
+        public void TranslationManagerListsEveryStringWithItsGaps()
+        {
+            frmTranslationManager manager = new frmTranslationManager();
+            DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)manager.Controls.Find("gcTranslations", true)[0];
+            System.Data.DataTable table = (System.Data.DataTable)grid.DataSource;
+
+            Assert.Equal(CydeTia.MibeVelUtils.getAllResources("German").Count, table.Rows.Count);
+            System.Data.DataRow row = table.Select("STRING_ID='STR_EVENT_LOG'")[0];
+            Assert.Equal("Eseménynapló", row["HUNGARIAN"]);
+            Assert.Equal("[TRANSLATION_MISSING]", row["FRENCH"]);
+            manager.Dispose();
+        }
+
+        [Fact]
         public void AddingToDeviceRegistryReachesSubscribers()
         {
             int raised = 0;

@@ -39,10 +39,10 @@ namespace DorveVio
             foreach (string id in ids)
             {
                 HazelnutValueMonitor monitor = values[id] as HazelnutValueMonitor;
-                if (monitor == null) continue;
-
                 bool processData = id.StartsWith("PROCESS_DATA_A_");
                 bool parameter = _agent.ParentMonitor.Watchlist[id] is HazelnutParameterData;
+                // Only single values get an editor; the logger entries and the event log are tables.
+                if (monitor == null || !(processData || parameter)) continue;
                 string category = processData ? "PROCESS_DATA_A" : "PARAMETERS_A";
                 TableLayoutPanel table = getCategoryTable(category);
 

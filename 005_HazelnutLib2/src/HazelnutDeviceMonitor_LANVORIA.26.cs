@@ -697,8 +697,8 @@ namespace HazelnutLib2
                                 retData[4].CurrentValue = BitConverter.ToInt32(new byte[4] {retVal[0], 0x00, 0x00, 0x00}, 0);
                                 _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("ETHERNET_DHCP_FLAG_A", retData[4], true));
 
-                                // The input array must hold at least eleven entries, or indexing 5
-                                // to 10 throws and the update events for these entries are lost.
+                                // The input array must hold at least twelve entries, or indexing 5
+                                // to 11 throws and the update events for these entries are lost.
                                 if (retData[5] != null)
                                 {
                                     // Here the interval, not the counter, is increased before
@@ -730,6 +730,11 @@ namespace HazelnutLib2
                                 {
                                     retData[10].RefreshInterval++;
                                     _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("ETHERNET_SMTP_STRING_A", retData[10], true));
+                                }
+                                if (retData[11] != null)
+                                {
+                                    retData[11].RefreshInterval++;
+                                    _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("ETHERNET_BROADCAST_PORT_A", retData[11], true));
                                 }
 
                                 _finished = true;

@@ -10,8 +10,8 @@ namespace HazelnutLib2
 		/// <summary>
 		/// Creates the watchlist of a device: the system parameters the monitor polls through its
 		/// own tasks (keyed by ParameterIndex; the PINs under the keys that the write path and the
-		/// agent's settings filter name), the process data collection, the data logger switch for
-		/// devices with an SD card and the Ethernet block for devices with Ethernet. all adds every
+		/// agent's settings filter name), the process data collection, the data logger switch and entries
+		/// for devices with an SD card and the Ethernet block for devices with Ethernet. all adds every
 		/// optional entry.
 		/// </summary>
 		public static Hashtable initDeviceWatchlist(int devCode, int eqpCode, HazelnutEquipmentOptionBits optBits, bool all)
@@ -26,6 +26,7 @@ namespace HazelnutLib2
 			if (all || optBits.SDCard)
 			{
 				watchlist.Add("DATA_LOGGER_ENABLED_A", new HazelnutParameterData("DATA_LOGGER_ENABLED_A", "DATA_LOGGER_ENABLED", "", 60000, "", true));
+				watchlist.Add("DATA_LOGGER_ENTRIES_A", new HazelnutDataLoggerEntries(60000));
 			}
 			if (all || optBits.Ethernet)
 			{
