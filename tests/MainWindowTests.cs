@@ -1,7 +1,12 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using DeviceStandIn;
 using DorveVio;
 using Xunit;
 
@@ -56,6 +61,55 @@ namespace Tests
             {
                 Application.DoEvents();
                 Thread.Sleep(100);
+            }
+        }
+
+        private static bool pump(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        [Fact]
+        public void EthernetTabOpensTheConfigScreenOnlyWhenItsBoxIsTicked()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "E3DM_workspace_" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(dir);
+            Global.WorkspacePath = dir;
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            frmMain main = new frmMain();
+            showFor(main, 1000);
+            ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiAddDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+            frmConnectDevice connect = main.MdiChildren.OfType<frmConnectDevice>().Single();
+            DevExpress.XtraTab.XtraTabControl tabs = (DevExpress.XtraTab.XtraTabControl)connect.Controls.Find("xtcConnectionType", true)[0];
+            System.Collections.Hashtable monitored = (System.Collections.Hashtable)typeof(frmMain).GetField("_monitoredDevices", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            tabs.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)connect.Controls.Find("xtpEthernet", true)[0];
+            try
+            {
+                foreach (bool ticked in new[] { false, true })
+                {
+                    int udpPort;
+                    using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+                    Device device = new Device { Port = 0, DiscoveryPort = udpPort, Serial = ticked ? "SN0002" : "SN0001", Firmware = "F02.05" };
+                    device.Start();
+                    connect.Controls.Find("cmbUrl", true)[0].Text = "127.0.0.1";
+                    ((DevExpress.CustomEditors.ModifiedCalcEdit)connect.Controls.Find("mcePort", true)[0]).Value = device.Port;
+                    ((CheckBox)connect.Controls.Find("chkOpenConfigWindowEthernet", true)[0]).Checked = ticked;
+                    ((Button)connect.Controls.Find("sbtConnectToDeviceEthernet", true)[0]).PerformClick();
+                    Assert.True(pump(() => monitored.ContainsKey(device.Serial)));
+                    showFor(main, 1000);
+                    Assert.Equal(ticked, main.isConfigScreenOpen(device.Serial));
+                }
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+                Directory.Delete(dir, true);
             }
         }
 

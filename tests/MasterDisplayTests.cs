@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using DevExpress.XtraGauges.Win;
 using DevExpress.XtraGauges.Win.Base;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
@@ -59,6 +60,32 @@ namespace Tests
             Assert.Equal(Color.Red.ToArgb(), item.BackgroundColorARGB);
             Assert.Equal(128, item.AlphaCorrection);
             Assert.True(w.Items[1].ShowTimeStamp);
+        }
+
+        [Fact]
+        public void BackgroundPictureFromTheImageCacheShows()
+        {
+            // The workspace path as the program builds it, with backslashes.
+            string dir = Path.Combine(Path.GetTempPath(), "E3DM_md_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "ImageCache"));
+            using (Bitmap picture = new Bitmap(40, 30)) picture.Save(Path.Combine(dir, "ImageCache", "plan.png"), System.Drawing.Imaging.ImageFormat.Png);
+            Global.WorkspacePath = dir + "\\";
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            frmMain main = new frmMain();
+            frmMasterDisplay md = new frmMasterDisplay();
+            try
+            {
+                md.setCachedWallpaper("plan.png", 40, 30, false, false);
+
+                Assert.Equal("plan.png", md.Wallpaper);
+                Assert.Equal(new Size(40, 30), md.Controls.Find("pnlScrollArea", true)[0].BackgroundImage.Size);
+            }
+            finally
+            {
+                md.Dispose();
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
         }
 
         [Fact]

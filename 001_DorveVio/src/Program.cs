@@ -19,7 +19,7 @@ namespace DorveVio
         private const int SW_RESTORE = 9;
 
         static object pipeListener;
-        // The file server the program looks for at start (setting FileServer in DorveVio.exe.config).
+        // The file server the program looks for at start (setting FileServer in E3DM.exe.config).
         static string _fileServer = System.Configuration.ConfigurationManager.AppSettings["FileServer"];
         static System.Threading.Timer _uiTimer;
 

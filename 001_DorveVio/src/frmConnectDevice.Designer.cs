@@ -1529,14 +1529,14 @@ namespace DorveVio
                             {
                                 _monitoredDevices.Add(monitorEth.Serial, monitorEth);
                                 ((frmMain)base.Parent.Parent).OnDeviceListRefresh(this, new EventArgs());
-                                OnDeviceAdded(new DeviceAddedEventArgs(monitorEth.Serial, chkOpenConfigWindow.Checked));
+                                OnDeviceAdded(new DeviceAddedEventArgs(monitorEth.Serial, chkOpenConfigWindowEthernet.Checked));
                             }
                             else
                             {
                                 HazelnutDeviceMonitor monitorExists = (HazelnutDeviceMonitor)_monitoredDevices[monitorEth.Serial];
                                 if (monitorEth != monitorExists)
                                 {
-                                    OnDeviceAdded(new DeviceAddedEventArgs(monitorEth.Serial, chkOpenConfigWindow.Checked));
+                                    OnDeviceAdded(new DeviceAddedEventArgs(monitorEth.Serial, chkOpenConfigWindowEthernet.Checked));
                                 }
                                 else
                                 {

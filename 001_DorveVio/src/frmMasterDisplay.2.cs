@@ -138,10 +138,12 @@ namespace DorveVio
         {
             // The cached image is looked up by file name under the workspace ImageCache folder; if
             // the file is absent nothing changes, including the panel size.
-            if (File.Exists(Global.WorkspacePath + "ImageCache\\" + wp))
+            // The workspace path is written with backslashes; System.Drawing opens the file by the system's separator.
+            string cachedFile = (Global.WorkspacePath + "ImageCache\\" + wp).Replace('\\', Path.DirectorySeparatorChar);
+            if (File.Exists(cachedFile))
             {
                 _bgPicture = wp;
-                System.Drawing.Bitmap bmp = Image.FromFile(Global.WorkspacePath + "ImageCache\\" + wp) as System.Drawing.Bitmap;
+                System.Drawing.Bitmap bmp = Image.FromFile(cachedFile) as System.Drawing.Bitmap;
 
                 // The panel is resized before cropping or stretching because both paths read the
                 // panel dimensions to size the new bitmap.
