@@ -96,6 +96,24 @@ namespace Tests
         }
 
         [Fact]
+        public void FragmentationCheckReadsTheDataPoolsSizes()
+        {
+            // as the database manager's check does (frmDatabases.checkDbFragmentation)
+            eeDataSource ds = Pool(new object[] { T0, 7, 1.5 }, new object[] { T0.AddMinutes(1), 7, 2.5 });
+            DataTable t = ds.determineTableFragmentation();
+            Assert.NotNull(t);
+            long index = Convert.ToInt64(t.Rows[0]["PK_INDEX_SIZE"]);
+            Assert.True(index > 0);
+            Assert.True(Convert.ToInt64(t.Rows[0]["DB_SIZE"]) > index);
+            Assert.True(Convert.ToInt64(t.Rows[0]["LOG_SIZE"]) > 0);
+            Assert.InRange(Convert.ToDouble(t.Rows[0]["FRAGMENTATION_PERCENTAGE"]), 0.0, 100.0);
+            // a new data pool has its index and the current version, so no upgrade is offered
+            Assert.True(ds.isIndexPresent());
+            Assert.Equal(121, ds.checkDatabaseVersion(true));
+            ds.close();
+        }
+
+        [Fact]
         public void ExpertModeDeletesAndReassignsOnlyTheChosenDevice()
         {
             eeDataSource ds = NewDatabase();

@@ -57,8 +57,16 @@ namespace SqlServerStandIn
             { "sys.views", "SELECT TABLE_NAME AS name," + Oid + " AS object_id,1 AS schema_id,'V ' AS type,'VIEW' AS type_desc FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() AND TABLE_TYPE='VIEW'" },
             { "sys.databases", "SELECT SCHEMA_NAME AS name,CRC32(SCHEMA_NAME)&32767 AS database_id,DEFAULT_COLLATION_NAME AS collation_name,0 AS state,'ONLINE' AS state_desc FROM information_schema.SCHEMATA WHERE SCHEMA_NAME NOT IN " + SysDbs },
             { "sysdatabases", "SELECT SCHEMA_NAME AS name,CRC32(SCHEMA_NAME)&32767 AS dbid,CAST(NULL AS DATETIME) AS crdate FROM information_schema.SCHEMATA WHERE SCHEMA_NAME NOT IN " + SysDbs },
+            // The data file: the database's tables with their free space; the log: MariaDB's redo log (InnoDB), in 8 KB pages.
+            { "sys.database_files", "SELECT 1 AS file_id,DATABASE() AS name,0 AS type,'ROWS' AS type_desc,COALESCE(CEILING(SUM(DATA_LENGTH+INDEX_LENGTH+DATA_FREE)/8192),0) AS size FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() UNION ALL SELECT 2,CONCAT(DATABASE(),'_log'),1,'LOG',CEILING(@@innodb_log_file_size/8192)" },
             { "sys.indexes", "SELECT " + Oid + " AS object_id,INDEX_NAME AS name,MIN(CASE WHEN INDEX_NAME='PRIMARY' THEN 1 ELSE 2 END) AS index_id,MIN(CASE WHEN NON_UNIQUE=0 THEN 1 ELSE 0 END) AS is_unique,MIN(CASE WHEN INDEX_NAME='PRIMARY' THEN 1 ELSE 0 END) AS is_primary_key,COALESCE((SELECT o.ignore_dup_key FROM " + Catalog + ".index_options o WHERE o.db=TABLE_SCHEMA AND o.tbl=TABLE_NAME AND o.idx=INDEX_NAME),0) AS ignore_dup_key FROM information_schema.STATISTICS WHERE TABLE_SCHEMA=DATABASE() AND INDEX_NAME NOT LIKE 'identity\\_\\_%' GROUP BY TABLE_SCHEMA,TABLE_NAME,INDEX_NAME" },
         };
+
+        /// <summary>sys.dm_db_index_physical_stats: per table its rows under its primary key or clustered index (index_id 1; 0, a heap,
+        /// without one) and its other indexes together (index_id 2), in 8 KB pages; the fragmentation is the free space of the
+        /// table's tablespace.</summary>
+        private const string IndexStats = "SELECT CRC32(TABLE_SCHEMA)&32767 AS database_id," + Oid + " AS object_id,CASE WHEN EXISTS(SELECT 1 FROM information_schema.STATISTICS k WHERE k.TABLE_SCHEMA=t.TABLE_SCHEMA AND k.TABLE_NAME=t.TABLE_NAME AND (k.INDEX_NAME='PRIMARY' OR k.INDEX_COMMENT='CLUSTERED')) THEN 1 ELSE 0 END AS index_id,1 AS partition_number,COALESCE(DATA_FREE*100.0/NULLIF(DATA_LENGTH+INDEX_LENGTH+DATA_FREE,0),0) AS avg_fragmentation_in_percent,CEILING(DATA_LENGTH/8192) AS page_count FROM information_schema.TABLES t WHERE TABLE_TYPE='BASE TABLE' AND TABLE_SCHEMA NOT IN " + SysDbs +
+            " UNION ALL SELECT CRC32(TABLE_SCHEMA)&32767," + Oid + ",2,1,COALESCE(DATA_FREE*100.0/NULLIF(DATA_LENGTH+INDEX_LENGTH+DATA_FREE,0),0),CEILING(INDEX_LENGTH/8192) FROM information_schema.TABLES WHERE TABLE_TYPE='BASE TABLE' AND INDEX_LENGTH>0 AND TABLE_SCHEMA NOT IN " + SysDbs;
 
         private static readonly HashSet<string> Keywords = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         {
@@ -120,6 +128,18 @@ namespace SqlServerStandIn
                 }
             }
             return _tables;
+        }
+
+        /// <summary>Has MariaDB measure the current database's tables afresh, as SQL Server reads them for sys.dm_db_index_physical_stats.</summary>
+        private void Analyze()
+        {
+            var names = new List<string>();
+            using (var c = new MySqlCommand("SELECT TABLE_NAME FROM information_schema.TABLES WHERE TABLE_SCHEMA=DATABASE() AND TABLE_TYPE='BASE TABLE'", _db))
+            using (var r = c.ExecuteReader())
+            {
+                while (r.Read()) { names.Add(r.GetString(0)); }
+            }
+            if (names.Count > 0) { Exec("ANALYZE TABLE " + string.Join(",", names.Select(Quote))); }
         }
 
         private bool IgnoresDuplicates(string table)
@@ -640,10 +660,11 @@ namespace SqlServerStandIn
             {
                 return "INSERT INTO " + Catalog + ".schemas(db,name) VALUES (DATABASE()," + Lit(s[2].V) + ")";
             }
-            bool unique = false;
+            bool unique = false, clustered = false;
             while (i < s.Count && (s[i].Is("UNIQUE") || s[i].Is("CLUSTERED") || s[i].Is("NONCLUSTERED")))
             {
                 if (s[i].Is("UNIQUE")) { unique = true; }
+                if (s[i].Is("CLUSTERED")) { clustered = true; }
                 i++;
             }
             if (i < s.Count && s[i].Is("INDEX"))
@@ -655,7 +676,8 @@ namespace SqlServerStandIn
                 string table = TableRef(s, ref i);
                 int close = Close(s, i);
                 string cols = Emit(Slice(s, i, close + 1));
-                string sql = "CREATE " + (unique ? "UNIQUE " : "") + "INDEX " + Quote(idx) + " ON " + table + " " + cols;
+                // A clustered index is marked in its comment (sys.dm_db_index_physical_stats gives it index_id 1).
+                string sql = "CREATE " + (unique ? "UNIQUE " : "") + "INDEX " + Quote(idx) + " ON " + table + " " + cols + (clustered ? " COMMENT 'CLUSTERED'" : "");
                 bool ignoreDup = Regex.IsMatch(Emit(Slice(s, close + 1, s.Count)), @"IGNORE_DUP_KEY\s*=\s*ON", RegexOptions.IgnoreCase);
                 if (ignoreDup)
                 {
@@ -1163,6 +1185,23 @@ namespace SqlServerStandIn
             {
                 Tok x = s[i];
                 Tok prev = o.Count > 0 ? o[o.Count - 1] : null;
+                // sys.dm_db_index_physical_stats(database, object, index, partition, mode), NULL for any.
+                if (x.Is("sys") && i + 3 < s.Count && s[i + 1].Is(".") && s[i + 2].Is("dm_db_index_physical_stats") && s[i + 3].Is("("))
+                {
+                    int close = Close(s, i + 3);
+                    List<List<Tok>> args = SplitTop(Slice(s, i + 4, close), ",");
+                    Analyze();
+                    string[] keys = { "database_id", "object_id", "index_id" };
+                    string where = "";
+                    for (int a = 0; a < keys.Length && a < args.Count; a++)
+                    {
+                        if (!(args[a].Count == 1 && args[a][0].Is("NULL"))) { where += (where == "" ? " WHERE " : " AND ") + keys[a] + "=(" + Emit(General(args[a])) + ")"; }
+                    }
+                    bool hasAlias = close + 1 < s.Count && (s[close + 1].Is("AS") || (s[close + 1].IsName && !Keywords.Contains(s[close + 1].V)));
+                    o.Add(Raw("(SELECT * FROM (" + IndexStats + ") st" + where + ")" + (hasAlias ? "" : " AS dm_db_index_physical_stats")));
+                    i = close;
+                    continue;
+                }
                 // Catalog views.
                 string view;
                 int used = CatalogView(s, i, out view);
@@ -1402,6 +1441,7 @@ namespace SqlServerStandIn
                 case "NEWID": return R("UUID()");
                 case "SCOPE_IDENTITY": return R("LAST_INSERT_ID()");
                 case "DB_NAME": return argc == 0 ? R("DATABASE()") : null;
+                case "DB_ID": return R("(CRC32(" + (argc == 0 ? "DATABASE()" : arg(0)) + ")&32767)");
                 case "DATEADD":
                     {
                         string p = Part(rawArgs[0]);

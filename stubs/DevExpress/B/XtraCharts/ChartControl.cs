@@ -344,6 +344,48 @@ namespace DevExpress.XtraCharts
             object obj = hi.Series != null ? (object)hi.Series : hi.InDiagram ? (object)Diagram : this;
             ObjectSelected(this, new HotTrackEventArgs(obj, hi));
         }
+
+        /// <summary>Ctrl+NumPad+ / Ctrl+NumPad- zoom the axes whose zooming the diagram enables in and out about the middle of
+        /// their shown range, never past their whole range; then Zoom is raised.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            XYDiagram2D d = Diagram as XYDiagram2D;
+            if (d == null || !d.ZoomingOptions.UseKeyboard || !e.Control || (e.KeyCode != Keys.Add && e.KeyCode != Keys.Subtract)) return;
+            // The tree gives no zoom step: each key halves or doubles the shown span.
+            double factor = e.KeyCode == Keys.Add ? 0.5 : 2;
+            List<Series> shown = ShownSeries();
+            ChartZoomEventArgs z = new ChartZoomEventArgs { Type = e.KeyCode == Keys.Add ? ChartZoomEventType.ZoomIn : ChartZoomEventType.ZoomOut, AxisX = d.AxisXBase as Axis, AxisY = d.AxisYBase as Axis };
+            if (d.EnableAxisXZooming)
+            {
+                z.OldXRange = ZoomAxis(d.AxisXBase, shown, true, d, factor);
+                z.NewXRange = new RangeInfo(d.AxisXBase.VisualRange.MinValue, d.AxisXBase.VisualRange.MaxValue);
+            }
+            if (d.EnableAxisYZooming)
+                foreach (AxisBase a in d.AllAxesY())
+                {
+                    RangeInfo old = ZoomAxis(a, shown, false, d, factor);
+                    if (a == d.AxisYBase) { z.OldYRange = old; z.NewYRange = new RangeInfo(a.VisualRange.MinValue, a.VisualRange.MaxValue); }
+                }
+            e.Handled = true;
+            Invalidate();
+            if (Zoom != null) Zoom(this, z);
+        }
+
+        /// <summary>Sets the axis' visual range to factor times its shown span, kept inside its whole range; returns the old range.</summary>
+        private static RangeInfo ZoomAxis(AxisBase a, List<Series> shown, bool isX, XYDiagram2D d, double factor)
+        {
+            double min, max, wmin, wmax;
+            a.FindRange(shown, isX, d, out min, out max);
+            bool dates = a.IsDateTime;
+            a.FindRange(shown, isX, d, out wmin, out wmax, true);
+            double span = Math.Min((max - min) * factor, wmax - wmin);
+            double from = Math.Max(wmin, Math.Min((min + max - span) / 2, wmax - span));
+            RangeInfo old = dates ? new RangeInfo(DateTime.FromOADate(min), DateTime.FromOADate(max)) : new RangeInfo(min, max);
+            if (dates) a.VisualRange.SetMinMaxValues(DateTime.FromOADate(from), DateTime.FromOADate(from + span));
+            else a.VisualRange.SetMinMaxValues(from, from + span);
+            return old;
+        }
     }
 
     public class ChartPadding

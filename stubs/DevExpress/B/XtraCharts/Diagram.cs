@@ -271,10 +271,10 @@ namespace DevExpress.XtraCharts
             }
         }
 
-        /// <summary>The shown range: the visual range, else the whole range, else the span of the series' values.</summary>
-        internal void FindRange(List<Series> shown, bool isX, XYDiagram2D diagram, out double min, out double max)
+        /// <summary>The shown range (or with whole, the whole range): the visual range, else the whole range, else the span of the series' values.</summary>
+        internal void FindRange(List<Series> shown, bool isX, XYDiagram2D diagram, out double min, out double max, bool whole = false)
         {
-            AxisRange set = VisualRange.HasValues ? VisualRange : WholeRange.HasValues ? WholeRange : null;
+            AxisRange set = !whole && VisualRange.HasValues ? VisualRange : WholeRange.HasValues ? WholeRange : null;
             min = double.MaxValue;
             max = double.MinValue;
             IsDateTime = false;
