@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress chart control (not served by any registry): keeps its series and their points, its
-// diagram and axes, and draws the series plainly as lines or bars over the axes' ranges.
+// diagram and axes, draws the series plainly as lines or bars over the axes' ranges and zooms them by Ctrl+NumPad+/-.
 // Written from the calls of 001_DorveVio.
 using System;
 using System.Collections.Generic;
