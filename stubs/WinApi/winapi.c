@@ -2,7 +2,7 @@
  * through P/Invoke. Mono has no Windows windows, so the window calls act on nothing and report
  * that: no window is minimised, shown or brought to the front. Keys sent with keybd_event go, as on
  * Windows, into the input of the focused window: faked on the program's X display with XTest.
- * Built into libwinapi.so (with -lX11 -lXtst) by DorveVio.csproj and mapped with <dllmap> in DorveVio.exe.config. */
+ * Built into libwinapi.so (with -lX11 -lXtst) by DorveVio.csproj and mapped with <dllmap> in E3DM.exe.config. */
 
 #include <X11/Xlib.h>
 #include <X11/keysym.h>
