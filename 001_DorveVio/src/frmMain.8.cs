@@ -215,7 +215,8 @@ namespace DorveVio
 
             if (processes.Length > 0)
             {
-                windowHandle = Process.GetProcessById(processes[0].Id).MainWindowHandle;
+                // This process's main window is this form (Mono gives no process a main window handle).
+                windowHandle = processes[0].Id == Process.GetCurrentProcess().Id ? this.Handle : Process.GetProcessById(processes[0].Id).MainWindowHandle;
                 while (windowHandle.Equals(IntPtr.Zero))
                 {
                     windowHandle = Process.GetProcessById(processes[0].Id).MainWindowHandle;
