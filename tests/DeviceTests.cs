@@ -120,6 +120,23 @@ namespace Tests
         }
 
         [Fact]
+        public void MonitorPublishesProcessDataOfTheNewerFirmware()
+        {
+            _device.Start();
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
+            Assert.True(con.Open());
+            HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
+            monitor.Connection = con;
+            Func<string, double> value = name => ((HazelnutProcessDataDouble)monitor.Agent.getProcessData("PROCESS_DATA_A").HazelnutProcessDataItems[name]).Value;
+            Assert.True(waitFor(() => monitor.ServicePin == 1111));
+            Assert.Equal(1, monitor.login(1111));
+
+            Assert.True(waitFor(() => value("OPERATING_HOURS") >= 1 && value("ACCESS_LEVEL") == 1));
+            Assert.Equal(1, value("DEVICE_STATUS"));
+            monitor.Dispose();
+        }
+
+        [Fact]
         public void DiscoveryFindsTheDeviceOnThisMachine()
         {
             _device.Start();
