@@ -193,6 +193,31 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void OverviewOfAStandInDeviceAtItsDefaultFirmwareShowsItsValues()
+        {
+            Device device = start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor = addToCentral(device);
+                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+                // The newer Ethernet read fetches the whole block, the newer process data read every value.
+                Assert.True(pump(() => ((HazelnutValueMonitor)agent.getSingleValue("ETHERNET_BROADCAST_PORT_A")).Value != null
+                    && Convert.ToDouble(((HazelnutValueMonitor)agent.getSingleValue("PROCESS_DATA_A_OPERATING_HOURS_RAW")).Value) > 0, 400));
+
+                repConfigurationOverview report = new frmConfigurationOverview(agent, new System.Collections.Hashtable()).Report;
+
+                Assert.Equal(device.Port.ToString(), findReportControl(report, "xrPort").Text);
+                Assert.Equal(device.DiscoveryPort.ToString(), findReportControl(report, "xrBroadcastPort").Text);
+                Assert.Equal("OK", findReportControl(report, "xrDeviceStatus").Text);
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
         private static ModifiedCalcEdit newEditor(RangeEnforcementMode mode)
         {
             ModifiedCalcEdit mce = new ModifiedCalcEdit();

@@ -27,7 +27,9 @@ namespace HazelnutLib2
 
             /// <summary>
             /// One call reads all Ethernet settings (instruction 20, id 0) and publishes address,
-            /// subnet and gateway from reply bytes 16-19, 20-23 and 24-27.
+            /// subnet and gateway from reply bytes 16-19, 20-23 and 24-27, and the DHCP flag (byte 1,
+            /// bit 0x40), broadcast port (bytes 2-3) and port (bytes 8-9) at the ids the write
+            /// (SetEthernetDataTask, instruction 21) sends them to.
             /// </summary>
             public override void doSomeWork()
             {
@@ -49,12 +51,25 @@ namespace HazelnutLib2
                                 _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(keys[i], retData[i], true));
                             }
                         }
+                        publish(3, "ETHERNET_PORT_A", retVal[8] | retVal[9] << 8);
+                        publish(4, "ETHERNET_DHCP_FLAG_A", (retVal[1] & 0x40) != 0 ? 1 : 0);
+                        publish(11, "ETHERNET_BROADCAST_PORT_A", retVal[2] | retVal[3] << 8);
                     }
                     _finished = true;
                 }
                 catch (Exception e)
                 {
                     string err = e.Message;
+                }
+            }
+
+            private void publish(int slot, string id, int value)
+            {
+                if (slot < retData.Length && retData[slot] != null)
+                {
+                    retData[slot].RefreshCounter = retData[slot].RefreshInterval + 1;
+                    retData[slot].CurrentValue = value;
+                    _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(id, retData[slot], true));
                 }
             }
         }
