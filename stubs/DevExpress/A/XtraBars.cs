@@ -512,10 +512,10 @@ namespace DevExpress.XtraBars
         {
             if (!RaiseBeforePopup()) return;
             HidePopup();
+            Popup?.Invoke(this, EventArgs.Empty);
             _menu = BuildMenu(ItemLinks, Ribbon != null ? Ribbon.Images : null);
             if (ShowCaption && !string.IsNullOrEmpty(MenuCaption)) _menu.Items.Insert(0, new ToolStripLabel(MenuCaption) { Font = new Font(Control.DefaultFont, FontStyle.Bold) });
             _menu.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
-            Popup?.Invoke(this, EventArgs.Empty);
             _menu.Show(screenPoint);
         }
 
