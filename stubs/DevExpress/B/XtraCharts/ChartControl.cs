@@ -172,6 +172,15 @@ namespace DevExpress.XtraCharts
             double xmin, xmax;
             ax.FindRange(shown, true, null, out xmin, out xmax);
             DrawAxisX(g, ax, plot, xmin, xmax);
+            foreach (ConstantLine cl in ax.ConstantLines)
+            {
+                float x = Map(AxisBase.ToDouble(cl.AxisValue), xmin, xmax, plot.Left, plot.Right);
+                if (!cl.Visible || x < plot.Left || x > plot.Right) continue;
+                Color c = cl.Color.IsEmpty ? Color.Red : cl.Color;
+                using (Pen p = new Pen(c, Math.Max(1, cl.LineStyle.Thickness))) g.DrawLine(p, x, plot.Top, x, plot.Bottom);
+                if (cl.Title.Visible && !string.IsNullOrEmpty(cl.Title.Text))
+                    using (Brush b = new SolidBrush(cl.Title.TextColor.IsEmpty ? c : cl.Title.TextColor)) g.DrawString(cl.Title.Text, cl.Title.Font ?? Font, b, x + 2, plot.Top + 2);
+            }
             bool first = true;
             int secondary = 0;
             foreach (AxisBase ay in d.AllAxesY())
