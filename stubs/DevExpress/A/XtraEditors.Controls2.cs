@@ -527,6 +527,7 @@ namespace DevExpress.XtraEditors
 
         public TrackBarControl()
         {
+            AutoSize = false;
             Properties.PropertiesChanged += (s, e) => ApplyProperties();
             ApplyProperties();
             ValueChanged += (s, e) =>
