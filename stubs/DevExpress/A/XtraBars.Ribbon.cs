@@ -572,6 +572,8 @@ namespace DevExpress.XtraBars.Ribbon
         private void OnItemChanged(object sender, EventArgs e)
         {
             BarItem item = (BarItem)sender;
+            // A ribbon merged into another shows nothing itself: the other one keeps its items' controls in step.
+            if (_mergedInto != null) return;
             if (InvokeRequired) { if (IsHandleCreated && !IsDisposed) BeginInvoke((MethodInvoker)(() => OnItemChanged(sender, e))); return; }
             foreach (KeyValuePair<BarItem, Control> kv in _shown.ToArray())
             {
