@@ -115,6 +115,9 @@ namespace DevExpress.XtraNavBar
         public object SmallImages { get; set; }
         public object LargeImages { get; set; }
 
+        /// <summary>Built again once shown, with the captions the form set after its designer part.</summary>
+        protected override void OnCreateControl() { base.OnCreateControl(); Build(); }
+
         internal void Build()
         {
             SuspendLayout();
