@@ -24,6 +24,11 @@ namespace DevExpress.XtraEditors
     {
         public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+
+        // The forms keep their designer layout: its 6x13 is what their Tahoma 8.25 measures under Windows, which Mono measures 6x12;
+        // scaled by that, the fixed rows of table layouts (which Mono leaves unscaled) no longer fit and cut off the bottom rows.
+        protected override void ScaleControl(SizeF factor, BoundsSpecified specified) { }
+        protected override bool ScaleChildren { get { return false; } }
     }
 
     public class XtraUserControl : UserControl
