@@ -345,6 +345,9 @@ namespace DevExpress.XtraCharts
 
         internal void RaiseObjectSelected(HotTrackEventArgs e) { if (ObjectSelected != null) ObjectSelected(this, e); }
 
+        /// <summary>Drawn again once the click's handlers ran: they may have placed the cursor's constant line.</summary>
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); Invalidate(); }
+
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
