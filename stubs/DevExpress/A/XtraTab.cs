@@ -321,6 +321,8 @@ namespace DevExpress.XtraTabbedMdi
                 _strip.TabPages.Add(tp);
                 active.TextChanged += (s, a) => tp.Text = active.Text;
                 active.FormClosed += (s, a) => RemovePage(page, tp);
+                // A child that hides instead of closing hands the selection on to the last shown page, as a closed one does.
+                active.FormClosing += (s, a) => { if (a.Cancel && !active.Visible && _selected == page) { _selected = null; SelectedPage = Pages.FindLast(p => p.MdiChild.Visible); } };
                 _strip.Visible = true;
                 PlaceStrip();
                 _parent.BeginInvoke((MethodInvoker)(() => { if (!active.IsDisposed) active.WindowState = FormWindowState.Maximized; }));
