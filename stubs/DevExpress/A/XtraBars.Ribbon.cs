@@ -477,7 +477,7 @@ namespace DevExpress.XtraBars.Ribbon
                 RibbonPageGroup g = group;
                 Button cb = new Button { Text = "\u2198", FlatStyle = FlatStyle.Flat, Font = new Font(cap.Font.FontFamily, 6f) };
                 cb.FlatAppearance.BorderSize = 0;
-                cb.SetBounds(width - 18, areaHeight + 4, 16, 16);
+                cb.SetBounds(width - 20, areaHeight + 2, 20, 20); // no smaller: Mono draws no text in a 16 px button
                 cb.Click += (s, e) => g.RaiseCaptionButtonClick();
                 gp.Controls.Add(cb);
             }
