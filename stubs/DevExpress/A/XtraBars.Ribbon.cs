@@ -477,7 +477,7 @@ namespace DevExpress.XtraBars.Ribbon
                 RibbonPageGroup g = group;
                 Button cb = new Button { Text = "\u2198", FlatStyle = FlatStyle.Flat, Font = new Font(cap.Font.FontFamily, 6f) };
                 cb.FlatAppearance.BorderSize = 0;
-                cb.SetBounds(width - 18, areaHeight + 4, 16, 16);
+                cb.SetBounds(width - 20, areaHeight + 2, 20, 20); // no smaller: Mono draws no text in a 16 px button
                 cb.Click += (s, e) => g.RaiseCaptionButtonClick();
                 gp.Controls.Add(cb);
             }
@@ -572,6 +572,8 @@ namespace DevExpress.XtraBars.Ribbon
         private void OnItemChanged(object sender, EventArgs e)
         {
             BarItem item = (BarItem)sender;
+            // A ribbon merged into another shows nothing itself: the other one keeps its items' controls in step.
+            if (_mergedInto != null) return;
             if (InvokeRequired) { if (IsHandleCreated && !IsDisposed) BeginInvoke((MethodInvoker)(() => OnItemChanged(sender, e))); return; }
             foreach (KeyValuePair<BarItem, Control> kv in _shown.ToArray())
             {
