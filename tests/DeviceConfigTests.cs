@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.CustomEditors;
 using DevExpress.XtraEditors;
@@ -191,6 +192,69 @@ namespace Tests
             {
                 device.Stop();
             }
+        }
+
+        /// <summary>
+        /// One Intel-HEX record: ':' LL AAAA TT data and the two's complement checksum.
+        /// </summary>
+        private static string hexRecord(int address, int type, byte[] data)
+        {
+            List<byte> bytes = new List<byte> { (byte)data.Length, (byte)(address >> 8), (byte)address, (byte)type };
+            bytes.AddRange(data);
+            int sum = 0;
+            bytes.ForEach(b => sum += b);
+            bytes.Add((byte)-sum);
+            return ":" + BitConverter.ToString(bytes.ToArray()).Replace("-", "");
+        }
+
+        private static byte[] runFirmwareUpdate(frmDeviceConfig screen, string hexText)
+        {
+            BindingFlags own = BindingFlags.Instance | BindingFlags.NonPublic;
+            typeof(frmDeviceConfig).GetField("_firmwareFile", own).SetValue(screen, hexText);
+            typeof(frmDeviceConfig).GetMethod("firmwareUpdate", own).Invoke(screen, null);
+            return (byte[])typeof(frmDeviceConfig).GetField("_firmwareRAM", own).GetValue(screen);
+        }
+
+        [Fact]
+        public void FirmwareImageGoesToTheDeviceWhichRestartsWithItsVersion()
+        {
+            Device device = startDevice();
+            try
+            {
+                HazelnutDeviceMonitor monitor = connect(device);
+                frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+                string hexText = "SwVersion=<F0541>\r\n" + hexRecord(0x0100, 0, System.Text.Encoding.ASCII.GetBytes("SwVersion=<F0541>")) + "\r\n" + hexRecord(0, 1, new byte[0]);
+
+                // The update holds its thread until the monitor has sent, verified and started the image.
+                System.Threading.Thread update = new System.Threading.Thread(() => runFirmwareUpdate(screen, hexText));
+                update.Start();
+                Assert.True(update.Join(300000));
+
+                Assert.Equal("F05.41", device.Firmware);
+                HazelnutConnectionEthernet restarted = new HazelnutConnectionEthernet("127.0.0.1", device.Port);
+                Assert.True(restarted.Open());
+                Assert.Equal(541, restarted.Firmware);
+                restarted.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void HexRecordThatEndsTheTextIsParsed()
+        {
+            // Parsing comes before the device is asked for: a screen without an agent parses and keeps the image only.
+            frmDeviceConfig screen = (frmDeviceConfig)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(frmDeviceConfig));
+            GC.SuppressFinalize(screen);
+
+            byte[] image = runFirmwareUpdate(screen, hexRecord(0, 4, new byte[] { 0, 1 }) + "\r\n" + hexRecord(0x0010, 0, new byte[] { 0x12, 0x34 }));
+
+            Assert.Equal(0x12, image[0x10010]);
+            Assert.Equal(0x34, image[0x10011]);
+            Assert.Equal(0xFF, image[0x10012]);
         }
 
         private static ModifiedCalcEdit newEditor(RangeEnforcementMode mode)

@@ -53,18 +53,20 @@ namespace DorveVio
 
                     // Position starts at -1. The first pass only finds the first ':' through the
                     // else branch, and each later pass cuts one record from its ':' up to the next
-                    // ':'.
-                    while (position <= hexText.Length)
+                    // ':', the last one up to the end of the text.
+                    while (position < hexText.Length)
                     {
                         int next = hexText.IndexOf(":", position + 1);
+                        if (next < 0)
+                        {
+                            next = hexText.Length;
+                        }
                         if (position >= 0)
                         {
                             // A record keeps its trailing line break, but every field below is
                             // read at a fixed offset from the ':', so that text is never parsed.
                             record = hexText.Substring(position, next - position);
-                            // The end-of-file record stops parsing. Records after it are ignored,
-                            // and the loop needs it to end, because without another ':' the
-                            // Substring above gets a negative length.
+                            // The end-of-file record stops parsing. Records after it are ignored.
                             if (record.StartsWith(":00000001FF"))
                             {
                                 break;
