@@ -1,8 +1,9 @@
 // Stand-in for the data-logging device, which is not to be had here: its firmware update as
 // HazelnutDeviceMonitor_LANVORIA.UpdateFirmwareTask sends it. It tells the version of its Ethernet
 // module, opens the programming module, programs and reads back the 512 KiB image block by block,
-// and on the start command takes the image: it restarts (drops its connections) and from then on
-// reports the version the image carries.
+// and on the start command, which it does not answer, takes the image: the device restarts on it
+// behind its Ethernet module, whose connections stay, and from then on reports the version the
+// image carries.
 using System;
 using System.Text;
 
@@ -39,6 +40,7 @@ namespace DeviceStandIn
                 if (data.Length > 3 && data[2] == 0xCA && data[3] == 0x97)
                 {
                     takeImage();
+                    return null;
                 }
                 else
                 {
@@ -76,8 +78,8 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// The device restarts with the new image: its connections drop, and the version it reports
-        /// is the one the image carries.
+        /// The device restarts with the new image: the version it reports is the one the image
+        /// carries.
         /// </summary>
         private void takeImage()
         {
@@ -94,7 +96,6 @@ namespace DeviceStandIn
                 Firmware = Firmware.Substring(0, 1) + digits.Substring(0, 2) + "." + digits.Substring(2, 2);
             }
             _image = null;
-            dropClients();
         }
 
         #endregion
