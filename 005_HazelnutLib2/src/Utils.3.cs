@@ -10,9 +10,11 @@ namespace HazelnutLib2
 		/// <summary>
 		/// Creates the watchlist of a device: the system parameters the monitor polls through its
 		/// own tasks (keyed by ParameterIndex; the PINs under the keys that the write path and the
-		/// agent's settings filter name), the process data collection, the data logger switch and entries
-		/// for devices with an SD card and the Ethernet block for devices with Ethernet. all adds every
-		/// optional entry.
+		/// agent's settings filter name), the process data collection, the error diagnosis, the
+		/// channels, pulse inputs, limitators, multiplexers and digital integrators, the data and
+		/// event logger entries and clock settings for devices with an SD card, the field bus entries,
+		/// the BC30 modules and the Ethernet block. A device gets an entry where initProcessData gives
+		/// it the matching value. all adds every optional entry.
 		/// </summary>
 		public static Hashtable initDeviceWatchlist(int devCode, int eqpCode, HazelnutEquipmentOptionBits optBits, bool all)
 		{
@@ -22,11 +24,119 @@ namespace HazelnutLib2
 			watchlist.Add("SRVPIN", new HazelnutParameterData("SRVPIN", "SERVICE_PIN", "", 300000, "", true));
 			watchlist.Add("OEMPIN", new HazelnutParameterData("OEMPIN", "OEM_PIN", "", 300000, "", true));
 			// The live values: the monitor polls the collection, the display agent shows each item.
-			watchlist.Add("PROCESS_DATA_A", initProcessData(devCode, eqpCode, optBits, 1000));
+			HazelnutProcessDataCollection processData = initProcessData(devCode, eqpCode, optBits, 1000);
+			watchlist.Add("PROCESS_DATA_A", processData);
+			Hashtable values = processData.HazelnutProcessDataItems;
+			// The tree gives no interval for the error diagnosis: 10 s.
+			watchlist.Add("ERROR_DIAG_A", new HazelnutErrorDiagData(10000));
+
+			// A channel is read by its IO card slot, inputs 0-7 and outputs 8-15. The tree gives the
+			// slots of the analog inputs and extra current outputs (the IOCARDn_PHYS_A values that
+			// initProcessData adds with them) and of CINPUTn (n - 1); it gives none for the channels
+			// of A and B, digester, gas storage and electrical power, so they are set here.
+			Func<int, string, HazelnutChannelData> channel = (slot, kind) =>
+			{
+				HAZELNUT_DATA_TYPES type;
+				return new HazelnutChannelData(slot, Convert.ToInt32(Enum.TryParse(kind, out type) ? type : HAZELNUT_DATA_TYPES.UNDEFINED), -1, -1, -1, -1, 60000, null, 1, false);
+			};
+			string[] inputs = { "TEMPERATURE", "PRESSURE", "VOLUMETRIC_FLOW", "HYDROSTATIC_PRESSURE" };
+			for (int b = 0; b <= 1; b++)
+			{
+				string side = (b == 0) ? "_A" : "_B";
+				for (int i = 0; i < inputs.Length; i++)
+				{
+					if (all || values.ContainsKey(inputs[i] + side))
+					{
+						watchlist.Add(inputs[i] + side, channel(i + (b * 4), inputs[i]));
+					}
+				}
+				if (all || values.ContainsKey("CURRENT_OUTPUT" + side))
+				{
+					watchlist.Add("CURRENT_OUTPUT" + side, channel(8 + b, "CURRENT_OUTPUT"));
+					watchlist.Add("CURRENT_OUTPUT_GATE" + side, channel(14 + b, "CURRENT_OUTPUT_GATE"));
+				}
+				if (all || values.ContainsKey("TEMPERATURE" + side))
+				{
+					// Parameters 3370 and 3371 swap temperature and pressure (MiscSystemInitTask).
+					watchlist.Add("CHANNEL_SWAP" + side, new HazelnutParameterData((3370 + b).ToString(), "CHANNEL_SWAP" + side, "", 60000, "0"));
+					watchlist.Add("VOLUMETRIC_FLOW_COUNTER" + side, new HazelnutParameterData("VOLUMETRIC_FLOW_COUNTER" + side, "VOLUMETRIC_FLOW_COUNTER" + side, "", 60000, "0", true));
+				}
+				// A pulse input takes the flow channel's slot; its fixed pulses are the channel's fixed
+				// value (3600 + slot, as the newer read's characteristic line shows). The tree gives no
+				// volume per pulse parameters: 3300 + 3 * slot (integer, tenths, and the newer value at + 2).
+				if (all || ((b == 0 ? optBits.PulseInputA : optBits.PulseInputB) && values.ContainsKey("VOLUMETRIC_FLOW" + side)))
+				{
+					int slot = 2 + (b * 4);
+					watchlist.Add("VOLUMETRIC_FLOW_PULSE" + side, new HazelnutPulseInputChannelData(0, 0, -1, 60000, 3300 + (3 * slot), 3301 + (3 * slot), 3600 + slot, false, slot));
+				}
+			}
+			if (all || values.ContainsKey("DIGESTER_PRESSURE_A"))
+			{
+				watchlist.Add("DIGESTER_PRESSURE_A", channel(4, "PRESSURE"));
+				watchlist.Add("GAS_STORAGE_PRESSURE_A", channel(5, "PRESSURE"));
+			}
+			if (all || values.ContainsKey("ELECTRICAL_POWER_A"))
+			{
+				watchlist.Add("ELECTRICAL_POWER_A", channel(7, "ELECTRICAL_POWER"));
+			}
+			for (int i = 1; i <= 16; i++)
+			{
+				// Devices 6000 and 50 read all sixteen current inputs, the others the analog inputs
+				// their option bits give.
+				bool analog = (i == 5 || i == 6) ? optBits.AnalogInput1 : ((i == 7 || i == 8) && optBits.AnalogInput2);
+				if (all || devCode == 6000 || devCode == 50 || (analog && values.ContainsKey("IOCARD" + (i - 1) + "_PHYS_A")))
+				{
+					watchlist.Add("CINPUT" + i + "_A", channel(i - 1, "CINPUT"));
+				}
+				if (i <= 4 && (all || (optBits.ExtraCurrentOutputPair && values.ContainsKey("IOCARD" + (9 + i) + "_PHYS_A"))))
+				{
+					watchlist.Add("CURRENT_OUTPUT_EXTRA" + i + "_A", channel(9 + i, "CURRENT_OUTPUT"));
+				}
+			}
+			if (all || devCode == 50)
+			{
+				// The BC30 H2S sensor setting sets the range of output C4.
+				watchlist.Add("COUTPUT4_A", channel(11, "COUTPUT"));
+				// One read fills the module entries; only the first schedules it.
+				for (int m = 1; m <= 8; m++)
+				{
+					foreach (string field in new string[] { "_PRODUCTION_DATE_A", "_SERIAL_A", "_SOFTWARE_VERSION_A" })
+					{
+						string key = "BC30_MODULE" + m.ToString("00") + field;
+						watchlist.Add(key, new HazelnutParameterData(key, key, "", 300000, "", true));
+					}
+				}
+			}
+
+			// Sixteen limitators (LIMITATORn_VALUES_A) and digital integrators (IOCARDn_DGRT_COUNTER_A)
+			// for every device; the tree gives no multiplexer count: as many as limitators.
+			for (int i = 0; i <= 15; i++)
+			{
+				watchlist.Add("LIMITATOR" + (i + 1) + "_DATA_A", new HazelnutLimitatorData(i, 20000));
+				watchlist.Add("MULTIPLEXER" + (i + 1) + "_DATA_A", new HazelnutMultiplexerData(i, 20000));
+				foreach (string field in new string[] { "_INTEGRATOR_ENABLED_A", "_INTEGRATOR_TYPE_A", "_INTEGRATOR_WEIGHT_A" })
+				{
+					string key = "IOCARD" + i + field;
+					watchlist.Add(key, new HazelnutParameterData(key, key, "", 3600000, "0", true));
+				}
+			}
+			if (all || optBits.ProfiBus || optBits.ModBus)
+			{
+				watchlist.Add("FIELDBUS_ENTRIES_A", new HazelnutFieldBusEntries(60000));
+			}
 			if (all || optBits.SDCard)
 			{
 				watchlist.Add("DATA_LOGGER_ENABLED_A", new HazelnutParameterData("DATA_LOGGER_ENABLED_A", "DATA_LOGGER_ENABLED", "", 60000, "", true));
 				watchlist.Add("DATA_LOGGER_ENTRIES_A", new HazelnutDataLoggerEntries(60000));
+				watchlist.Add("DATA_LOGGER_2_ENTRIES_A", new HazelnutDataLoggerEntries(60000));
+				// Published by the SD transfer tasks, not polled.
+				watchlist.Add("DATA_LOGGER_LAST_TRANSFER_A", new HazelnutParameterData("DATA_LOGGER_LAST_TRANSFER_A", "DATA_LOGGER_LAST_TRANSFER_A", "", -1, "n/a", true));
+				HazelnutParameterData events = new HazelnutParameterData("EVENT_LOGGER_ENTRIES_A", "EVENT_LOGGER_ENTRIES_A", "", -1, "", true);
+				events.CurrentValue = new ArrayList();
+				watchlist.Add("EVENT_LOGGER_ENTRIES_A", events);
+				// The clock's time zone: parameters 3815 and 3816, which the time-zone sync writes.
+				watchlist.Add("UTC_DIFFERENCE_A", new HazelnutParameterData("3815", "UTC_DIFFERENCE", "", 60000, "0"));
+				watchlist.Add("DAYLIGHT_SAVINGS_MODE_A", new HazelnutParameterData("3816", "DAYLIGHT_SAVINGS_MODE", "", 60000, "0"));
 			}
 			if (all || optBits.Ethernet)
 			{
