@@ -1,0 +1,69 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using DeviceStandIn;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The entries of the device watch list, read and written by the monitor's tasks against the
+    /// device stand-in (in-process, 127.0.0.1).
+    /// </summary>
+    public class WatchlistTests : IDisposable
+    {
+        private Device _device;
+
+        public WatchlistTests()
+        {
+            int udpPort;
+            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            // The classic process data read (firmware below 2.10).
+            _device = new Device { Port = 0, DiscoveryPort = udpPort, Firmware = "F02.05" };
+        }
+
+        public void Dispose()
+        {
+            _device.Stop();
+        }
+
+        private static bool waitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 400 && !condition(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        private HazelnutDeviceMonitor_LANVORIA connect()
+        {
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
+            Assert.True(con.Open());
+            HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
+            monitor.Connection = con;
+            return monitor;
+        }
+
+        [Fact]
+        public void TimeZoneSyncWritesTheDevicesUtcDifference()
+        {
+            // The sync sends the parameter frames of firmware 3.19 and later.
+            _device.Firmware = "F05.40";
+            _device.Start();
+            HazelnutDeviceMonitor_LANVORIA monitor = connect();
+            Assert.True(waitFor(() => monitor.Agent.getSingleParameter("UTC_DIFFERENCE_A") != null && monitor.Agent.getSingleParameter("UTC_DIFFERENCE_A").HasBeenRetrieved));
+
+            HazelnutParameterData trigger = new HazelnutParameterData("SYNC_SYSTEM_TIMEZONE_TRIGGER_A", "SYNC_SYSTEM_TIMEZONE_TRIGGER_A", "", -1, "60T", true);
+            monitor.Agent.proposeChange("SYNC_SYSTEM_TIMEZONE_TRIGGER_A", trigger);
+            monitor.Agent.flushPendingChange("SYNC_SYSTEM_TIMEZONE_TRIGGER_A");
+
+            Assert.True(waitFor(() => _device.getParameter(3816) != null && BitConverter.ToInt32(_device.getParameter(3816), 0) == 3));
+            Assert.Equal(60, BitConverter.ToInt32(_device.getParameter(3815), 0));
+            Assert.Equal(60, Convert.ToInt32(monitor.Agent.getSingleParameter("UTC_DIFFERENCE_A").CurrentValue));
+            monitor.Dispose();
+        }
+    }
+}
