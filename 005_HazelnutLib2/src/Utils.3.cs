@@ -54,6 +54,9 @@ namespace HazelnutLib2
 				{
 					watchlist.Add("CURRENT_OUTPUT" + side, channel(8 + b, "CURRENT_OUTPUT"));
 					watchlist.Add("CURRENT_OUTPUT_GATE" + side, channel(14 + b, "CURRENT_OUTPUT_GATE"));
+					// The gate's enable is a digital input's fixed value (3650-3657, MiscSystemInitTask);
+					// the tree gives none for the gates: 3656 and 3657.
+					watchlist.Add("ENABLE_GATE" + side, new HazelnutParameterData((3656 + b).ToString(), "ENABLE_GATE" + side, "", 60000, "-1"));
 				}
 				if (all || values.ContainsKey("TEMPERATURE" + side))
 				{
