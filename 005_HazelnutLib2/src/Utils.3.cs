@@ -30,10 +30,8 @@ namespace HazelnutLib2
 			// The tree gives no interval for the error diagnosis: 10 s.
 			watchlist.Add("ERROR_DIAG_A", new HazelnutErrorDiagData(10000));
 
-			// A channel is read by its IO card slot, inputs 0-7 and outputs 8-15. The tree gives the
-			// slots of the analog inputs and extra current outputs (the IOCARDn_PHYS_A values that
-			// initProcessData adds with them) and of CINPUTn (n - 1); it gives none for the channels
-			// of A and B, digester, gas storage and electrical power, so they are set here.
+			// A channel is read by its IO card slot (inputs 0-7, outputs 8-15); CINPUTn and the extra outputs sit where initProcessData puts their IOCARDn_PHYS_A.
+			// The tree gives no slots for the channels of A and B, digester, gas storage and electrical power: set below.
 			Func<int, string, HazelnutChannelData> channel = (slot, kind) =>
 			{
 				HAZELNUT_DATA_TYPES type;
@@ -54,8 +52,7 @@ namespace HazelnutLib2
 				{
 					watchlist.Add("CURRENT_OUTPUT" + side, channel(8 + b, "CURRENT_OUTPUT"));
 					watchlist.Add("CURRENT_OUTPUT_GATE" + side, channel(14 + b, "CURRENT_OUTPUT_GATE"));
-					// The gate's enable is a digital input's fixed value (3650-3657, MiscSystemInitTask);
-					// the tree gives none for the gates: 3656 and 3657.
+					// The tree gives no parameter for the gates' enable (a digital input's, 3650-3657): 3656 and 3657.
 					watchlist.Add("ENABLE_GATE" + side, new HazelnutParameterData((3656 + b).ToString(), "ENABLE_GATE" + side, "", 60000, "-1"));
 				}
 				if (all || values.ContainsKey("TEMPERATURE" + side))
@@ -64,9 +61,8 @@ namespace HazelnutLib2
 					watchlist.Add("CHANNEL_SWAP" + side, new HazelnutParameterData((3370 + b).ToString(), "CHANNEL_SWAP" + side, "", 60000, "0"));
 					watchlist.Add("VOLUMETRIC_FLOW_COUNTER" + side, new HazelnutParameterData("VOLUMETRIC_FLOW_COUNTER" + side, "VOLUMETRIC_FLOW_COUNTER" + side, "", 60000, "0", true));
 				}
-				// A pulse input takes the flow channel's slot; its fixed pulses are the channel's fixed
-				// value (3600 + slot, as the newer read's characteristic line shows). The tree gives no
-				// volume per pulse parameters: 3300 + 3 * slot (integer, tenths, and the newer value at + 2).
+				// A pulse input takes the flow channel's slot and its fixed value (3600 + slot, as the newer read's characteristic line shows).
+				// The tree gives no volume per pulse parameters: 3300 + 3 * slot (integer, tenths, the newer read's value at + 2).
 				if (all || ((b == 0 ? optBits.PulseInputA : optBits.PulseInputB) && values.ContainsKey("VOLUMETRIC_FLOW" + side)))
 				{
 					int slot = 2 + (b * 4);
