@@ -1089,7 +1089,7 @@ namespace HazelnutLib2
                                     // nothing is read and lastBlock stays where it is. Because
                                     // _level was already decremented, level 4 repeats on later
                                     // calls with no progress until both parameters are retrieved.
-                                    if (tmpParameter.HasBeenRetrieved && tmpParameter1.HasBeenRetrieved)
+                                    if ((tmpParameter == null || tmpParameter.HasBeenRetrieved) && (tmpParameter1 == null || tmpParameter1.HasBeenRetrieved))
                                     {
                                         int group = 0;
                                         int groupPos = 0;

@@ -236,9 +236,8 @@ namespace HazelnutLib2
 								lastBlock = startBlock;
 							}
 
-							// Reading stops when lastBlock reaches endBlock, because the
-							// comparison is strict.
-							if (lastBlock < endBlock)
+							// endBlock is the last block read.
+							if (lastBlock <= endBlock)
 							{
 								// These stamps are only taken every 100th and 1000th block.
 								if ((blockCounter - 1) % 100 == 0)
@@ -273,7 +272,7 @@ namespace HazelnutLib2
 
 									// If either group parameter has not been retrieved yet, the
 									// task finishes without reading further blocks.
-									if (gidData.HasBeenRetrieved && gpData.HasBeenRetrieved)
+									if ((gidData == null || gidData.HasBeenRetrieved) && (gpData == null || gpData.HasBeenRetrieved))
 									{
 										try
 										{

@@ -510,7 +510,7 @@ namespace HazelnutLib2
                                 // Blocks are read only after both group parameters have been
                                 // retrieved from the device. Until then each call returns without
                                 // advancing, and so waits.
-                                if (val.HasBeenRetrieved && val2.HasBeenRetrieved)
+                                if ((val == null || val.HasBeenRetrieved) && (val2 == null || val2.HasBeenRetrieved))
                                 {
                                     int level = 0;
                                     int pos = 0;

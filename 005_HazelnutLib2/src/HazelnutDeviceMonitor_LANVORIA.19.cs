@@ -144,9 +144,9 @@ namespace HazelnutLib2
                             if (lastBlock == -1)
                                 lastBlock = startBlock;
 
-                            // endBlock is exclusive here, since the loop stops when lastBlock
-                            // equals it. With start 100 and end 149, blocks 100..148 are read.
-                            if (lastBlock < endBlock)
+                            // endBlock is the last block read: with start 100 and end 149,
+                            // blocks 100..149 are read.
+                            if (lastBlock <= endBlock)
                             {
 
                                 // blockCounter - 1 is a multiple of 100 or of 1000 once every 100
@@ -179,11 +179,10 @@ namespace HazelnutLib2
                                         selGroup = Misc.NotNullInt(gpd.CurrentValue);
                                     if (gpp != null)
                                         selGroupPos = Misc.NotNullInt(gpp.CurrentValue);
-                                    // gpd and gpp are dereferenced here even when the null checks
-                                    // above skipped them. If the group parameters have not been
-                                    // retrieved yet, the task finishes without reading any more
-                                    // blocks.
-                                    if (gpd.HasBeenRetrieved && gpp.HasBeenRetrieved)
+                                    // A group parameter the watchlist lacks counts as group 0. If
+                                    // they have not been retrieved yet, the task finishes without
+                                    // reading any more blocks.
+                                    if ((gpd == null || gpd.HasBeenRetrieved) && (gpp == null || gpp.HasBeenRetrieved))
                                     {
                                         try
                                         {

@@ -232,7 +232,7 @@ namespace HazelnutLib2
                                     // Logging waits until both group parameters have been fetched.
                                     // Otherwise the else branch below finishes the task or tries
                                     // again.
-                                    if (groupA.HasBeenRetrieved && groupPosA.HasBeenRetrieved)
+                                    if ((groupA == null || groupA.HasBeenRetrieved) && (groupPosA == null || groupPosA.HasBeenRetrieved))
                                     {
                                         data = new byte[4];
                                         convNbr = new byte[2];

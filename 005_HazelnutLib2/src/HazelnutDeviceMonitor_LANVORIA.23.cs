@@ -1173,7 +1173,7 @@ namespace HazelnutLib2
 
                                     // Both group parameters must have been retrieved before any
                                     // block is read.
-                                    if (groupA.HasBeenRetrieved && groupPosA.HasBeenRetrieved)
+                                    if ((groupA == null || groupA.HasBeenRetrieved) && (groupPosA == null || groupPosA.HasBeenRetrieved))
                                     {
 
                                         try

@@ -1,0 +1,239 @@
+// Stand-in for the data-logging device: its SD card. The card holds three logs in 512-byte
+// blocks: the event log (page 0), the second data log (page 1) and the data log (page 2). At each
+// logger interval, while the logger is on, the device writes a record of its channel values to
+// both data logs; it writes an event for each change written to it, each reset and each login.
+// It answers the SD card instructions with which the monitor's tasks read the logs.
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using pririVan;
+
+namespace DeviceStandIn
+{
+    public partial class Device
+    {
+        #region SD card
+
+        private const int BLOCK_SIZE = 512;
+
+        private const byte SD_EVENT_LOG_INFO = 0x0C;        // firmware below 5.00: the layout of the event log
+        private const byte SD_EVENT_LOG_FIND = 0x0D;        // firmware below 5.00: the block of a time in the event log
+        private const byte SD_DATA_LOG_INFO = 0x0E;         // firmware below 5.00: the layout of the data log
+        private const byte SD_DATA_LOG_FIND = 0x17;         // firmware below 5.00: the block of a time in the data log
+        private const byte SD_READ_BUFFER = 0x20;           // firmware below 3.00: {offset, count} of the block selected by 0x22
+        private const byte SD_SELECT_BLOCK = 0x22;          // firmware below 3.00: selects a block, answers its fill
+        private const byte SD_READ_BLOCK_OLD = 0x2D;        // firmware 3.00 to 4.99: reads a block by address
+        private const byte SD_INFO = 0x40;                  // {0x40, 0, page, 0}: the layout of a log
+        private const byte SD_FIND = 0x42;                  // {0x42, 0, page, 0, from, to, time}: the block of a time
+        private const byte SD_READ_BLOCK = 0x60;            // {0x60, 0, block}: two bytes, then the block
+
+        private const int EVENT_TURNED_ON = -5;
+        private const int EVENT_RESET = -3;
+        private const int EVENT_LOGGER_CHANGED = -15;       // details: the logger switch
+        private const int EVENT_APPLICATION = -23;          // info: the parameter number written, -1 a login, 0 the nickname or a PIN; details: the value
+
+        public const int VOLUMETRIC_FLOW_A = 196614;        // signal codes of the channels logged, values in thousandths
+        public const int TEMPERATURE_A = 1073938442;
+
+        public double VolumetricFlow;                       // the channel readings: no sensor is attached, so 0 unless set
+        public double Temperature;
+        public int LoggerInterval = 10000;                  // ms; the tree gives no logger interval
+
+        /// <summary>
+        /// One log: blocks Start to End (block numbers), Current the next block to write. Each
+        /// record or event is written to a block of its own (the tree gives no filling rule), so
+        /// every block before Current is complete.
+        /// </summary>
+        private class SdLog
+        {
+            public int Start;
+            public int End;
+            public int Current;
+            public int RollOver;
+
+            public SdLog(int start, int end)
+            {
+                Start = start;
+                End = end;
+                Current = start;
+            }
+        }
+
+        // the tree gives no card layout: 1000 blocks of events, 100000 blocks for each data log
+        private SdLog[] _logs = { new SdLog(1000, 1999), new SdLog(2000, 101999), new SdLog(102000, 201999) };
+        private Dictionary<int, byte[]> _blocks = new Dictionary<int, byte[]>();
+        private int _selectedBlock;                         // the block SD_SELECT_BLOCK chose
+        private Timer _loggerTimer;
+
+        private void startSdCard()
+        {
+            logEvent(EVENT_TURNED_ON, 0, 0);
+            _loggerTimer = new Timer(state => logRecord(), null, LoggerInterval, LoggerInterval);
+        }
+
+        /// <summary>
+        /// The record of one logger interval, in both data logs: an 8-byte BCD stamp, 4 bytes, the
+        /// channel count (4 bytes), then per channel the signal code and the value (4 bytes each).
+        /// </summary>
+        public void logRecord()
+        {
+            lock (_lock)
+            {
+                if (DataLogger == 0)
+                {
+                    return;
+                }
+                byte[] record = new byte[32];
+                Misc.dateTimeToBcdStamp(DateTime.Now, 0, 0).CopyTo(record, 0);
+                BitConverter.GetBytes(2).CopyTo(record, 12);
+                BitConverter.GetBytes(VOLUMETRIC_FLOW_A).CopyTo(record, 16);
+                BitConverter.GetBytes((int)Math.Round(VolumetricFlow * 1000)).CopyTo(record, 20);
+                BitConverter.GetBytes(TEMPERATURE_A).CopyTo(record, 24);
+                BitConverter.GetBytes((int)Math.Round(Temperature * 1000)).CopyTo(record, 28);
+                writeBlock(_logs[1], record);
+                writeBlock(_logs[2], record);
+            }
+        }
+
+        /// <summary>
+        /// An event: an 8-byte BCD stamp, the code, the additional information and, at 28, its
+        /// details (4 bytes each), 32 bytes in all.
+        /// </summary>
+        private void logEvent(int code, int info, int details)
+        {
+            lock (_lock)
+            {
+                byte[] entry = new byte[32];
+                Misc.dateTimeToBcdStamp(DateTime.Now, 0, 0).CopyTo(entry, 0);
+                BitConverter.GetBytes(code).CopyTo(entry, 8);
+                BitConverter.GetBytes(info).CopyTo(entry, 12);
+                BitConverter.GetBytes(details).CopyTo(entry, 28);
+                writeBlock(_logs[0], entry);
+            }
+        }
+
+        private void writeBlock(SdLog log, byte[] content)
+        {
+            byte[] block = new byte[BLOCK_SIZE];
+            content.CopyTo(block, 0);
+            _blocks[log.Current] = block;
+            log.Current++;
+            if (log.Current > log.End)
+            {
+                log.Current = log.Start;
+                log.RollOver++;
+            }
+        }
+
+        private byte[] readBlock(int number)
+        {
+            byte[] block;
+            return _blocks.TryGetValue(number, out block) ? block : new byte[BLOCK_SIZE];
+        }
+
+        private byte[] sdCardInstruction(byte[] data)
+        {
+            switch (data[0])
+            {
+                case SD_INFO:
+                    return logInfo(_logs[data[2]]);
+                case SD_DATA_LOG_INFO:
+                    return logInfoOld(_logs[2]);
+                case SD_EVENT_LOG_INFO:
+                    return logInfoOld(_logs[0]);
+                case SD_FIND:
+                    return BitConverter.GetBytes(findBlock(BitConverter.ToInt32(data, 4), BitConverter.ToInt32(data, 8), bcdTime(data, 12), 1));
+                case SD_DATA_LOG_FIND:
+                case SD_EVENT_LOG_FIND:
+                    return BitConverter.GetBytes(findBlock(BitConverter.ToInt32(data, 2), BitConverter.ToInt32(data, 6), bcdTime(data, 10), BLOCK_SIZE));
+                case SD_SELECT_BLOCK:
+                    // the fill of the block, its hexadecimal digits sent as two decimal numbers (512: 02 00)
+                    _selectedBlock = BitConverter.ToInt32(data, 2) / BLOCK_SIZE;
+                    return new byte[] { (byte)(BLOCK_SIZE >> 8), (byte)(BLOCK_SIZE & 0xFF) };
+                case SD_READ_BUFFER:
+                    int offset = data[2] | data[3] << 8;
+                    byte[] part = new byte[Math.Max(0, Math.Min(data[4] | data[5] << 8, BLOCK_SIZE - offset))];
+                    Array.Copy(readBlock(_selectedBlock), offset, part, 0, part.Length);
+                    return part;
+                case SD_READ_BLOCK_OLD:
+                case SD_READ_BLOCK:
+                    int number = BitConverter.ToInt32(data, 2) / (data[0] == SD_READ_BLOCK ? 1 : BLOCK_SIZE);
+                    return concat(BitConverter.GetBytes((short)BLOCK_SIZE), readBlock(number));
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// Layout from firmware 5.00 on: 1-2 block size, 5-6 step, 15-18 and 27-30 start, 19-22
+        /// and 31-34 end, 55-58 current block, 59-62 position in it, 63-66 rollovers.
+        /// </summary>
+        private byte[] logInfo(SdLog log)
+        {
+            byte[] info = new byte[67];
+            BitConverter.GetBytes((short)BLOCK_SIZE).CopyTo(info, 1);
+            BitConverter.GetBytes((short)1).CopyTo(info, 5);
+            BitConverter.GetBytes(log.Start).CopyTo(info, 15);
+            BitConverter.GetBytes(log.End).CopyTo(info, 19);
+            BitConverter.GetBytes(log.Start).CopyTo(info, 27);
+            BitConverter.GetBytes(log.End).CopyTo(info, 31);
+            BitConverter.GetBytes(log.Current).CopyTo(info, 55);
+            BitConverter.GetBytes(log.RollOver).CopyTo(info, 63);
+            return info;
+        }
+
+        /// <summary>
+        /// Layout below firmware 5.00, in bytes: 13-16 current, 17-20 start, 21-24 end, 27-30
+        /// rollovers, 31-32 step, 33-34 block size.
+        /// </summary>
+        private byte[] logInfoOld(SdLog log)
+        {
+            byte[] info = new byte[35];
+            BitConverter.GetBytes(log.Current * BLOCK_SIZE).CopyTo(info, 13);
+            BitConverter.GetBytes(log.Start * BLOCK_SIZE).CopyTo(info, 17);
+            BitConverter.GetBytes(log.End * BLOCK_SIZE).CopyTo(info, 21);
+            BitConverter.GetBytes(log.RollOver).CopyTo(info, 27);
+            BitConverter.GetBytes((short)BLOCK_SIZE).CopyTo(info, 31);
+            BitConverter.GetBytes((short)BLOCK_SIZE).CopyTo(info, 33);
+            return info;
+        }
+
+        /// <summary>
+        /// The first block from..to (in the given unit) whose stamp is at or after the time, 0
+        /// when there is none.
+        /// </summary>
+        private int findBlock(int from, int to, DateTime time, int unit)
+        {
+            for (int number = from / unit; number <= to / unit; number++)
+            {
+                byte[] block;
+                if (_blocks.TryGetValue(number, out block) && Misc.bcdStampToDateTime(block, 0, 0) >= time)
+                {
+                    return number * unit;
+                }
+            }
+            return 0;
+        }
+
+        /// <summary>
+        /// A time as the find instructions send it: day, month, year, 0, hour, minute, second (BCD).
+        /// </summary>
+        private static DateTime bcdTime(byte[] data, int at)
+        {
+            try
+            {
+                return new DateTime(2000 + fromBcd(data[at + 2]), fromBcd(data[at + 1]), fromBcd(data[at]), fromBcd(data[at + 4]), fromBcd(data[at + 5]), fromBcd(data[at + 6]));
+            }
+            catch (ArgumentException)
+            {
+                return DateTime.MinValue;
+            }
+        }
+
+        private static int fromBcd(byte value)
+        {
+            return (value >> 4) * 10 + (value & 0x0F);
+        }
+
+        #endregion
+    }
+}

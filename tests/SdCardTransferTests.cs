@@ -1,0 +1,82 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using DeviceStandIn;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The SD card transfers of the device's data log and event log into a data pool on the SQL
+    /// Server stand-in, through the monitor, from the device stand-in started in-process.
+    /// </summary>
+    public class SdCardTransferTests : StandInDatabaseTests, IDisposable
+    {
+        private Device _device;
+
+        public SdCardTransferTests() : base("E3SD_")
+        {
+            int discovery;
+            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                discovery = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            _device = new Device { Port = 0, DiscoveryPort = discovery, Serial = "SN0815", LoggerInterval = 3600000 };
+        }
+
+        public new void Dispose()
+        {
+            _device.Stop();
+            base.Dispose();
+        }
+
+        private static bool waitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 600 && !condition(); i++)
+            {
+                Thread.Sleep(100);
+            }
+            return condition();
+        }
+
+        /// <summary>A monitor of the device, logging into a new data pool.</summary>
+        private HazelnutDeviceMonitor_LANVORIA startMonitor(out eeDataSource ds)
+        {
+            ds = NewDatabase();
+            Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
+            Assert.True(con.Open());
+            HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
+            monitor.DataLogger.initDatabaseConnection("127.0.0.1", "SQLEXPRESS", "sa", Password, _db, false);
+            monitor.Connection = con;
+            Assert.True(waitFor(() => monitor.DataLogger.verifyDatabaseConnection()));
+            return monitor;
+        }
+
+        [Fact]
+        public void CompleteTransferMovesTheLoggedRecordsIntoTheDataPool()
+        {
+            _device.Temperature = 21.5;
+            _device.VolumetricFlow = 3.25;
+            _device.Start();
+            _device.logRecord();
+            Thread.Sleep(1100);
+            _device.logRecord();
+            eeDataSource ds;
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+
+            monitor.retrieveDataLogComplete();
+            Assert.True(waitFor(() => !monitor.RetrievingDataLog));
+            monitor.Dispose();
+
+            DataRow[] rows = ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>().ToArray();
+            ds.close();
+            Assert.Equal(2, rows.Count(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.TEMPERATURE_A && Convert.ToDouble(r["HDP_SIGNAL_VALUE"]) == 21.5));
+            Assert.Equal(2, rows.Count(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.VOLUMETRIC_FLOW_A && Convert.ToDouble(r["HDP_SIGNAL_VALUE"]) == 3.25));
+        }
+    }
+}
