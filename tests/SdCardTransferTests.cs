@@ -78,5 +78,25 @@ namespace Tests
             Assert.Equal(2, rows.Count(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.TEMPERATURE_A && Convert.ToDouble(r["HDP_SIGNAL_VALUE"]) == 21.5));
             Assert.Equal(2, rows.Count(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.VOLUMETRIC_FLOW_A && Convert.ToDouble(r["HDP_SIGNAL_VALUE"]) == 3.25));
         }
+
+        [Fact]
+        public void EventLogTransferMovesTheEventsIntoTheDataPool()
+        {
+            _device.Start();
+            Thread.Sleep(1100); // the events of one second are one row
+            eeDataSource ds;
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+            bool finished = false;
+            monitor.DataUpdated += (s, e) => finished |= e.ID == "SD_CARD_READ_FINISHED_A";
+            monitor.retrieveEventLogComplete();
+            Assert.True(waitFor(() => finished && !monitor.RetrieveEventLog));
+            monitor.Dispose();
+
+            // the events: turned on, the monitor's login
+            int[] codes = ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == -5000).Select(r => Convert.ToInt32(r["HDP_SIGNAL_VALUE"])).ToArray();
+            ds.close();
+            Assert.Contains(-5, codes);
+            Assert.Contains(-23, codes);
+        }
     }
 }

@@ -231,7 +231,7 @@ namespace DorveVio
         {
             // While a transfer runs, closing asks first. Yes aborts the transfer and lets the form
             // close, and No cancels the close.
-            if (_displayAgent.ParentMonitor.RetrievingDataLog)
+            if (_displayAgent.ParentMonitor.RetrieveEventLog)
             {
                 DialogResult dr = DevExpress.XtraEditors.XtraMessageBox.Show(Utils.getLocalizedString("REALLY_ABORT_TRANSFER"),
                         Utils.getLocalizedString("CANCEL"), MessageBoxButtons.YesNo);

@@ -557,9 +557,9 @@ namespace HazelnutLib2
 				}
 				
 				// Signals failing this check are written only when WriteUnknownSignalsToDatabase
-				// is set. Otherwise they are dropped without any event.
+				// is set. Otherwise they are dropped without any event. System events (-5000) pass.
 				if(convSigId != "" && convSigId != "UNKNOWN" &&
-				   HazelnutDataTypeUtils.isDataTypeValid(signalId, isDual))
+				   (sigId == -5000 || HazelnutDataTypeUtils.isDataTypeValid(signalId, isDual)))
 				{
 					//Signal is valid, so write it to the database
 					if(_dbCon.open())
