@@ -75,7 +75,7 @@ namespace Tests
 
             DataRow[] rows = ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>().ToArray();
             ds.close();
-            Assert.Equal(2, rows.Count(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.TEMPERATURE_A && Convert.ToDouble(r["HDP_SIGNAL_VALUE"]) == 21.5));
+            Assert.Equal(2, rows.Count(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.TEMPERATURE_A && Convert.ToDouble(r["HDP_SIGNAL_VALUE"]) == 21.5 && Convert.ToDateTime(r["HDP_TIMESTAMP"]).Date == DateTime.Today));
             Assert.Equal(2, rows.Count(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.VOLUMETRIC_FLOW_A && Convert.ToDouble(r["HDP_SIGNAL_VALUE"]) == 3.25));
         }
 
@@ -97,6 +97,33 @@ namespace Tests
             ds.close();
             Assert.Contains(-5, codes);
             Assert.Contains(-23, codes);
+        }
+
+        [Fact]
+        public void RangeTransferOfAnOlderDeviceMovesTheRecordsOfTheRange()
+        {
+            _device.Firmware = "F02.05";
+            _device.Temperature = 21.5;
+            _device.Start();
+            _device.logRecord();
+            Thread.Sleep(1100);
+            DateTime from = DateTime.Now;
+            from = from.AddTicks(-(from.Ticks % TimeSpan.TicksPerSecond)); // the device's stamps are whole seconds
+            _device.logRecord();
+            Thread.Sleep(1100);
+            _device.logRecord();
+            eeDataSource ds;
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+
+            monitor.retrieveDataLog(from, DateTime.Now.AddMinutes(1));
+            Assert.True(waitFor(() => !monitor.RetrievingDataLog));
+            monitor.Dispose();
+
+            DataRow[] rows = ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.TEMPERATURE_A).ToArray();
+            ds.close();
+            Assert.True(rows.Length >= 2);
+            Assert.All(rows, r => Assert.Equal(21.5, Convert.ToDouble(r["HDP_SIGNAL_VALUE"])));
+            Assert.Contains(rows, r => Convert.ToDateTime(r["HDP_TIMESTAMP"]) >= from.AddSeconds(1));
         }
     }
 }

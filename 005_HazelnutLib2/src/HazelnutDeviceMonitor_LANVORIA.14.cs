@@ -1062,7 +1062,7 @@ namespace HazelnutLib2
                                     doIt1 = false;
                                 }
                             }
-                            else if (lastBlock < endBlock)
+                            else if (lastBlock <= endBlock)
                             {
                                 doIt1 = true;
                             }

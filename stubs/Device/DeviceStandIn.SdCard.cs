@@ -84,7 +84,7 @@ namespace DeviceStandIn
                     return;
                 }
                 byte[] record = new byte[32];
-                Misc.dateTimeToBcdStamp(DateTime.Now, 0, 0).CopyTo(record, 0);
+                stamp(DateTime.Now).CopyTo(record, 0);
                 BitConverter.GetBytes(2).CopyTo(record, 12);
                 BitConverter.GetBytes(VOLUMETRIC_FLOW_A).CopyTo(record, 16);
                 BitConverter.GetBytes((int)Math.Round(VolumetricFlow * 1000)).CopyTo(record, 20);
@@ -104,7 +104,7 @@ namespace DeviceStandIn
             lock (_lock)
             {
                 byte[] entry = new byte[32];
-                Misc.dateTimeToBcdStamp(DateTime.Now, 0, 0).CopyTo(entry, 0);
+                stamp(DateTime.Now).CopyTo(entry, 0);
                 BitConverter.GetBytes(code).CopyTo(entry, 8);
                 BitConverter.GetBytes(info).CopyTo(entry, 12);
                 BitConverter.GetBytes(details).CopyTo(entry, 28);
@@ -198,20 +198,21 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// The first block from..to (in the given unit) whose stamp is at or after the time, 0
-        /// when there is none.
+        /// The block from..to (in the given unit) that holds the time: the last one stamped at or
+        /// before it, the first one when the time comes before them all, 0 when none is written.
         /// </summary>
         private int findBlock(int from, int to, DateTime time, int unit)
         {
+            int found = 0;
             for (int number = from / unit; number <= to / unit; number++)
             {
                 byte[] block;
-                if (_blocks.TryGetValue(number, out block) && Misc.bcdStampToDateTime(block, 0, 0) >= time)
+                if (_blocks.TryGetValue(number, out block) && (found == 0 || Misc.bcdStampToDateTime(block, 0, 0) <= time))
                 {
-                    return number * unit;
+                    found = number * unit;
                 }
             }
-            return 0;
+            return found;
         }
 
         /// <summary>
@@ -227,6 +228,16 @@ namespace DeviceStandIn
             {
                 return DateTime.MinValue;
             }
+        }
+
+        /// <summary>
+        /// A stamp as the transfers read it (Misc.bcdStampToDateTime): second, minute, hour, 0,
+        /// day, month, year, flags (BCD).
+        /// </summary>
+        private static byte[] stamp(DateTime time)
+        {
+            return new byte[] { Misc.byteToBcdByte((byte)time.Second), Misc.byteToBcdByte((byte)time.Minute), Misc.byteToBcdByte((byte)time.Hour), 0,
+                Misc.byteToBcdByte((byte)time.Day), Misc.byteToBcdByte((byte)time.Month), Misc.byteToBcdByte((byte)(time.Year - 2000)), 0 };
         }
 
         private static int fromBcd(byte value)
