@@ -210,5 +210,33 @@ namespace Tests
             Assert.False(con.isOpen);
             listener.Stop();
         }
+
+        [Fact]
+        public void ChannelRangeWrittenThroughTheMonitorIsReadBackAfterReconnect()
+        {
+            _device.Start();
+            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
+            Assert.True(con.Open());
+            HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
+            monitor.Connection = con;
+            Func<HazelnutChannelData> temperature = () => monitor.Agent.getSingleConfiguration("TEMPERATURE_A");
+            Assert.True(waitFor(() => temperature() != null));
+            HazelnutChannelData changed = temperature().Clone();
+            changed.Min = -20;
+            changed.Max = 150;
+            monitor.Agent.proposeChange("TEMPERATURE_A", changed);
+            monitor.Agent.flushPendingChanges();
+            Assert.True(waitFor(() => monitor.isTaskActive("TEMPERATURE_A", false)));
+            Assert.True(waitFor(() => !monitor.isTaskActive("TEMPERATURE_A", false)));
+            monitor.Dispose();
+
+            con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
+            Assert.True(con.Open());
+            monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
+            monitor.Connection = con;
+            Assert.True(waitFor(() => temperature() != null && temperature().Max == 150));
+            Assert.Equal(-20, temperature().Min);
+            monitor.Dispose();
+        }
     }
 }

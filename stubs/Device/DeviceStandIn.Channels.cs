@@ -1,0 +1,237 @@
+// Stand-in for the data-logging device: its channel configuration and the instructions beside
+// it. It keeps the characteristics (the range points of each channel), the limit monitors,
+// multiplexers and field bus entries as written, gives the parameters' minimum, maximum and default, and answers the
+// error diagnosis from its readings and their channel ranges.
+using System;
+using System.Collections.Generic;
+using System.Text;
+
+namespace DeviceStandIn
+{
+    public partial class Device
+    {
+        #region Channels
+
+        private const byte FIELDBUS_INSTRUCTION = 12;
+        private const byte LIMITS_INSTRUCTION = 18;
+        private const byte LMUX_INSTRUCTION = 20;
+        private const byte GET_CHARACTERISTIC_INDEX = 34;
+        private const byte CHARACTERISTIC_INTERFACE = 81;   // {1, 0, id}: read, {2, 0, id, ...}: write; {index} alone: a parameter's default
+        private const byte GET_PARAMETER_MIN = 82;
+        private const byte GET_PARAMETER_MAX = 83;
+        private const byte GET_CHARACTERISTIC_X_VALUE = 179;
+        private const byte GET_CHARACTERISTIC_Y_VALUE = 180;
+        private const byte SET_CHARACTERISTIC_X_VALUE = 185;
+        private const byte SET_CHARACTERISTIC_Y_VALUE = 186;
+        private const byte SAVE_CHARACTERISTIC = 188;
+        private const byte ADV_ERROR_DIAG = 90;
+
+        private const int PARAMETER_MIN = 0;                // the tree gives no parameter ranges or defaults
+        private const int PARAMETER_MAX = 0x7FFF;
+        private const int PARAMETER_DEFAULT = 0;
+        private const int LIMITERS = 16;                    // the tree gives no count of limit monitors or multiplexers
+        private const int MULTIPLEXERS = 16;
+
+        // characteristic points written with the older commands: (id, axis, point) -> value
+        private Dictionary<int, byte[]> _points = new Dictionary<int, byte[]>();
+        // characteristic points written with the newer interface: id -> its 8-byte points
+        private Dictionary<int, byte[]> _characteristics = new Dictionary<int, byte[]>();
+        private Dictionary<int, byte[]> _limiters = new Dictionary<int, byte[]>();
+        private Dictionary<int, byte[]> _multiplexers = new Dictionary<int, byte[]>();
+        private byte[] _fieldBus = new byte[128 * 8];       // the field bus entries: signal code (4 bytes), format (4 bytes)
+
+        /// <summary>
+        /// The data answering the channel commands, or null for the other commands.
+        /// </summary>
+        private byte[] channelCommand(byte command, byte[] data)
+        {
+            switch (command)
+            {
+                case GET_CHARACTERISTIC_INDEX:
+                    // the index of a characteristic is its id
+                    return new byte[] { data[0], data[1] };
+                case GET_CHARACTERISTIC_X_VALUE:
+                case GET_CHARACTERISTIC_Y_VALUE:
+                    byte[] point;
+                    return _points.TryGetValue(pointKey(command - GET_CHARACTERISTIC_X_VALUE, data), out point) ? point : new byte[2];
+                case SET_CHARACTERISTIC_X_VALUE:
+                case SET_CHARACTERISTIC_Y_VALUE:
+                    _points[pointKey(command - SET_CHARACTERISTIC_X_VALUE, data)] = new byte[] { data[4], data[5] };
+                    logEvent(EVENT_APPLICATION, data[0] | data[1] << 8, data[4] | data[5] << 8);
+                    return new byte[0];
+                case SAVE_CHARACTERISTIC:
+                    // the points are kept as they are written
+                    return new byte[0];
+                case CHARACTERISTIC_INTERFACE:
+                    if (data.Length == 2)
+                    {
+                        return BitConverter.GetBytes(PARAMETER_DEFAULT);
+                    }
+                    return characteristic(data);
+                case GET_PARAMETER_MIN:
+                    return BitConverter.GetBytes(PARAMETER_MIN);
+                case GET_PARAMETER_MAX:
+                    return BitConverter.GetBytes(PARAMETER_MAX);
+                case LIMITS_INSTRUCTION:
+                    return data[0] == 1 ? write(_limiters, data) : limiters(data[2]);
+                case FIELDBUS_INSTRUCTION:
+                    // {1, 0, first, count}: read; {2, 0, first, entries}: write
+                    int first = (data[2] | data[3] << 8) * 8;
+                    if (data[0] == 2)
+                    {
+                        Array.Copy(data, 4, _fieldBus, first, Math.Min(data.Length - 4, _fieldBus.Length - first));
+                        logEvent(EVENT_APPLICATION, first / 8, 0);
+                        return new byte[0];
+                    }
+                    byte[] entries = new byte[data[4] * 8];
+                    Array.Copy(_fieldBus, first, entries, 0, Math.Min(entries.Length, _fieldBus.Length - first));
+                    return entries;
+                case LMUX_INSTRUCTION:
+                    return data[0] == 1 ? write(_multiplexers, data) : multiplexers(data[2]);
+            }
+            return null;
+        }
+
+        private static int pointKey(int axis, byte[] data)
+        {
+            return (data[0] | data[1] << 8) << 17 | axis << 16 | data[2] | data[3] << 8;
+        }
+
+        /// <summary>
+        /// Write: the points, 8 bytes each (4 bytes, then the value), from byte 12 (from firmware
+        /// 3.19 on after two bytes of access level, from 14). Read: 28 bytes, then the points.
+        /// </summary>
+        private byte[] characteristic(byte[] data)
+        {
+            int id = data[2] | data[3] << 8;
+            if (data[0] == 2)
+            {
+                int start = firmwareVersion() < 319 ? 12 : 14;
+                byte[] points = new byte[Math.Max(0, data.Length - start)];
+                Array.Copy(data, start, points, 0, points.Length);
+                _characteristics[id] = points;
+                logEvent(EVENT_APPLICATION, id, 0);
+                return new byte[0];
+            }
+            byte[] kept;
+            byte[] answer = new byte[28];
+            Array.Copy(data, answer, 4);
+            return concat(answer, _characteristics.TryGetValue(id, out kept) ? kept : new byte[16]);
+        }
+
+        /// <summary>
+        /// A limit monitor or multiplexer as written: {1, 0, index, 0, fields}.
+        /// </summary>
+        private byte[] write(Dictionary<int, byte[]> store, byte[] data)
+        {
+            store[data[2]] = data;
+            logEvent(EVENT_APPLICATION, data[2], 0);
+            return new byte[0];
+        }
+
+        /// <summary>
+        /// Bytes 0-1 the count of limit monitors, then four of them from the first asked for, each
+        /// at its offset (from firmware 3.71 on 4 bytes later): 5 -, 6-9 signal, 14-17 limit A,
+        /// 18-21 hysteresis A, 30-33 limit B, 34-37 hysteresis B, 48-49 type, 50-51 rise time,
+        /// 52-53 fall time; records of 50 bytes, from 5.07 on 51 with the caption's length at 55
+        /// and the caption from 56 on.
+        /// </summary>
+        private byte[] limiters(int first)
+        {
+            int version = firmwareVersion();
+            int size = version >= 507 ? 51 : 50;
+            int offset = version >= 371 ? 4 : 0;
+            byte[] answer = new byte[offset + 4 * (size + 40) + 16];
+            BitConverter.GetBytes((short)LIMITERS).CopyTo(answer, 0);
+            for (int b = 0; b < 4 && first + b < LIMITERS; b++)
+            {
+                int at = offset + b * size;
+                byte[] written;
+                _limiters.TryGetValue(first + b, out written);
+                written = written ?? new byte[31];
+                answer[at + 5] = 0xFF; // the write sets no limitee number: it reads as 0
+                Array.Copy(written, 5, answer, at + 6, 4);
+                Array.Copy(written, 9, answer, at + 14, 8);
+                Array.Copy(written, 17, answer, at + 30, 8);
+                answer[at + 48] = written[4];
+                Array.Copy(written, 25, answer, at + 50, 4);
+                if (version >= 507)
+                {
+                    string caption = written.Length > 32 ? Encoding.ASCII.GetString(written, 32, written.Length - 32).TrimEnd('\0') : "";
+                    answer[at + 55] = (byte)caption.Length;
+                    Encoding.ASCII.GetBytes(caption).CopyTo(answer, at + 56);
+                    offset += caption.Length;
+                }
+            }
+            return answer;
+        }
+
+        /// <summary>
+        /// Bytes 0-1 the count of multiplexers, 3-4 the record length less 3, then three of them
+        /// from the first asked for, from byte 6: type, priority, relay, on time, off time, loops
+        /// (2 bytes each), the caption's length and the caption.
+        /// </summary>
+        private byte[] multiplexers(int first)
+        {
+            const int RECORD = 13;                          // the tree gives no record length: the fields and the caption's length
+            byte[] answer = new byte[6 + 3 * (RECORD + 3 + 32)];
+            BitConverter.GetBytes((short)MULTIPLEXERS).CopyTo(answer, 0);
+            BitConverter.GetBytes((short)RECORD).CopyTo(answer, 3);
+            int at = 6;
+            for (int i = 0; i < 3 && first + i < MULTIPLEXERS; i++)
+            {
+                byte[] written;
+                _multiplexers.TryGetValue(first + i, out written);
+                written = written ?? new byte[17];
+                answer[at] = written[4];
+                Array.Copy(written, 6, answer, at + 2, 10);
+                string caption = written.Length > 17 ? Encoding.UTF8.GetString(written, 17, written.Length - 17).TrimEnd('\0') : "";
+                byte[] text = Encoding.ASCII.GetBytes(caption);
+                answer[at + 12] = (byte)text.Length;
+                text.CopyTo(answer, at + 13);
+                at += RECORD + 3 + text.Length;
+            }
+            return answer;
+        }
+
+        /// <summary>
+        /// {90, 0, part, 0}: the error flags. Part 5, the first integrator: byte 1 flow, 2
+        /// pressure, 3 temperature out of range (bit 1), a reading outside the range of its
+        /// channel (the characteristic's first two points); part 3 a word for each channel; the
+        /// other parts hold no error.
+        /// </summary>
+        private byte[] errorDiag(byte part)
+        {
+            byte[] answer = new byte[32];
+            answer[0] = part;
+            if (part == 5)
+            {
+                answer[1] = outOfRange(2, VolumetricFlow) ? (byte)2 : (byte)0;
+                answer[3] = outOfRange(0, Temperature) ? (byte)2 : (byte)0;
+            }
+            return answer;
+        }
+
+        /// <summary>
+        /// Whether a reading lies outside the range of the input channel (slot 0-7) as written,
+        /// in thousandths through the newer interface or as the older points.
+        /// </summary>
+        private bool outOfRange(int slot, double reading)
+        {
+            byte[] kept;
+            if (_characteristics.TryGetValue(4800 + slot, out kept) && kept.Length >= 16)
+            {
+                return reading * 1000 < BitConverter.ToInt32(kept, 4) || reading * 1000 > BitConverter.ToInt32(kept, 12);
+            }
+            byte[] min, max;
+            byte[] at = BitConverter.GetBytes(4800 + slot);
+            if (_points.TryGetValue(pointKey(1, new byte[] { at[0], at[1], 0, 0 }), out min) && _points.TryGetValue(pointKey(1, new byte[] { at[0], at[1], 1, 0 }), out max))
+            {
+                return reading < BitConverter.ToInt16(min, 0) || reading > BitConverter.ToInt16(max, 0);
+            }
+            return false;
+        }
+
+        #endregion
+    }
+}
