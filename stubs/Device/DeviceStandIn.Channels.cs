@@ -1,7 +1,8 @@
 // Stand-in for the data-logging device: its channel configuration and the instructions beside
 // it. It keeps the characteristics (the range points of each channel), the limit monitors,
-// multiplexers and field bus entries as written, gives the parameters' minimum, maximum and default, and answers the
-// error diagnosis from its readings and their channel ranges.
+// multiplexers, field bus entries and the counters' types and weights as written, gives the
+// parameters' minimum, maximum and default, and answers the error diagnosis from its readings
+// and their channel ranges.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -13,6 +14,7 @@ namespace DeviceStandIn
         #region Channels
 
         private const byte FIELDBUS_INSTRUCTION = 12;
+        private const byte DIGITAL_INTEGRATOR_INSTRUCTION = 17; // {0, 0}: the counters; {6, 0, card, 0, weight}; {7, 0, card, 0, type}
         private const byte LIMITS_INSTRUCTION = 18;
         private const byte LMUX_INSTRUCTION = 20;
         private const byte GET_CHARACTERISTIC_INDEX = 34;
@@ -25,12 +27,14 @@ namespace DeviceStandIn
         private const byte SET_CHARACTERISTIC_Y_VALUE = 186;
         private const byte SAVE_CHARACTERISTIC = 188;
         private const byte ADV_ERROR_DIAG = 90;
+        private const byte ADV_CONVERSION_TYPE_A = 134;     // {134, 0}: read; {135, 0, type}: write; 136 and 137 the second channel
 
         private const int PARAMETER_MIN = 0;                // the tree gives no parameter ranges or defaults
         private const int PARAMETER_MAX = 0x7FFF;
         private const int PARAMETER_DEFAULT = 0;
         private const int LIMITERS = 16;                    // the tree gives no count of limit monitors or multiplexers
         private const int MULTIPLEXERS = 16;
+        private const int COUNTER_RECORD = 20;              // the tree gives no record length of a counter: weight at 11, type at 15
 
         // characteristic points written with the older commands: (id, axis, point) -> value
         private Dictionary<int, byte[]> _points = new Dictionary<int, byte[]>();
@@ -39,6 +43,8 @@ namespace DeviceStandIn
         private Dictionary<int, byte[]> _limiters = new Dictionary<int, byte[]>();
         private Dictionary<int, byte[]> _multiplexers = new Dictionary<int, byte[]>();
         private byte[] _fieldBus = new byte[128 * 8];       // the field bus entries: signal code (4 bytes), format (4 bytes)
+        private byte[][] _conversionTypes = { new byte[2], new byte[2] };
+        private byte[] _counters = new byte[4 + 16 * COUNTER_RECORD]; // the digital integrators of the 16 IO cards
 
         /// <summary>
         /// The data answering the channel commands, or null for the other commands.
@@ -86,8 +92,37 @@ namespace DeviceStandIn
                     byte[] entries = new byte[data[4] * 8];
                     Array.Copy(_fieldBus, first, entries, 0, Math.Min(entries.Length, _fieldBus.Length - first));
                     return entries;
+                case DIGITAL_INTEGRATOR_INSTRUCTION:
+                    if (data[0] == 6 || data[0] == 7)
+                    {
+                        Array.Copy(data, 4, _counters, 4 + data[2] * COUNTER_RECORD + (data[0] == 6 ? 11 : 15), 4);
+                        logEvent(EVENT_APPLICATION, data[2], BitConverter.ToInt32(data, 4));
+                    }
+                    _counters[3] = COUNTER_RECORD;
+                    return data[0] == 0 ? _counters : new byte[0];
                 case LMUX_INSTRUCTION:
                     return data[0] == 1 ? write(_multiplexers, data) : multiplexers(data[2]);
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The data answering the channels' advanced instructions, or null for the others.
+        /// </summary>
+        private byte[] channelInstruction(byte[] data)
+        {
+            switch (data.Length > 0 ? data[0] : -1)
+            {
+                case ADV_ERROR_DIAG:
+                    return errorDiag(data[2]);
+                case ADV_CONVERSION_TYPE_A:
+                case ADV_CONVERSION_TYPE_A + 2:
+                    return _conversionTypes[(data[0] - ADV_CONVERSION_TYPE_A) / 2];
+                case ADV_CONVERSION_TYPE_A + 1:
+                case ADV_CONVERSION_TYPE_A + 3:
+                    _conversionTypes[(data[0] - ADV_CONVERSION_TYPE_A) / 2] = new byte[] { data[2], data[3] };
+                    logEvent(EVENT_APPLICATION, data[0], data[2] | data[3] << 8);
+                    return new byte[0];
             }
             return null;
         }

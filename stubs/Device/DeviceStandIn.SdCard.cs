@@ -20,6 +20,9 @@ namespace DeviceStandIn
         private const byte SD_EVENT_LOG_FIND = 0x0D;        // firmware below 5.00: the block of a time in the event log
         private const byte SD_DATA_LOG_INFO = 0x0E;         // firmware below 5.00: the layout of the data log
         private const byte SD_DATA_LOG_FIND = 0x17;         // firmware below 5.00: the block of a time in the data log
+        private const byte SD_LOGGER_ENTRY = 0x0F;          // {0x0F, 0, entry}: its signal code
+        private const byte SD_SET_LOGGER_ENTRY = 0x10;      // {0x10, 0, entry, signal code, ...}
+        private const byte SD_LOGGER_ENTRIES_USED = 0x1F;   // a bit for each entry in use
         private const byte SD_READ_BUFFER = 0x20;           // firmware below 3.00: {offset, count} of the block selected by 0x22
         private const byte SD_SELECT_BLOCK = 0x22;          // firmware below 3.00: selects a block, answers its fill
         private const byte SD_READ_BLOCK_OLD = 0x2D;        // firmware 3.00 to 4.99: reads a block by address
@@ -64,6 +67,9 @@ namespace DeviceStandIn
         private Dictionary<int, byte[]> _blocks = new Dictionary<int, byte[]>();
         private int _selectedBlock;                         // the block SD_SELECT_BLOCK chose
         private Timer _loggerTimer;
+        // the logger entries: entry -> signal code as written (the top byte may hold its flags);
+        // the tree gives no entries of a new device: its flow and temperature channels
+        private SortedDictionary<int, int> _loggerEntries = new SortedDictionary<int, int> { { 0, VOLUMETRIC_FLOW_A }, { 1, TEMPERATURE_A } };
 
         private void startSdCard()
         {
@@ -73,7 +79,8 @@ namespace DeviceStandIn
 
         /// <summary>
         /// The record of one logger interval, in both data logs: an 8-byte BCD stamp, 4 bytes, the
-        /// channel count (4 bytes), then per channel the signal code and the value (4 bytes each).
+        /// count of entries (4 bytes), then per logger entry its signal code (without the flags of
+        /// the top byte) and the value (4 bytes each).
         /// </summary>
         public void logRecord()
         {
@@ -83,15 +90,20 @@ namespace DeviceStandIn
                 {
                     return;
                 }
-                byte[] record = new byte[32];
-                stamp(DateTime.Now).CopyTo(record, 0);
-                BitConverter.GetBytes(2).CopyTo(record, 12);
-                BitConverter.GetBytes(VOLUMETRIC_FLOW_A).CopyTo(record, 16);
-                BitConverter.GetBytes((int)Math.Round(VolumetricFlow * 1000)).CopyTo(record, 20);
-                BitConverter.GetBytes(TEMPERATURE_A).CopyTo(record, 24);
-                BitConverter.GetBytes((int)Math.Round(Temperature * 1000)).CopyTo(record, 28);
-                writeBlock(_logs[1], record);
-                writeBlock(_logs[2], record);
+                // a record stays in its block: up to 62 entries
+                int count = Math.Min(_loggerEntries.Count, (BLOCK_SIZE - 16) / 8);
+                List<byte> record = new List<byte>(stamp(DateTime.Now));
+                record.AddRange(new byte[4]);
+                record.AddRange(BitConverter.GetBytes(count));
+                foreach (int code in new List<int>(_loggerEntries.Values).GetRange(0, count))
+                {
+                    int signal = code & 0x40FFFFFF;
+                    double reading = signal == VOLUMETRIC_FLOW_A ? VolumetricFlow : signal == TEMPERATURE_A ? Temperature : 0;
+                    record.AddRange(BitConverter.GetBytes(signal));
+                    record.AddRange(BitConverter.GetBytes((int)Math.Round(reading * 1000)));
+                }
+                writeBlock(_logs[1], record.ToArray());
+                writeBlock(_logs[2], record.ToArray());
             }
         }
 
@@ -135,6 +147,31 @@ namespace DeviceStandIn
         {
             switch (data[0])
             {
+                case SD_LOGGER_ENTRIES_USED:
+                    byte[] used = new byte[16];
+                    foreach (int entry in _loggerEntries.Keys)
+                    {
+                        used[entry / 8] |= (byte)(1 << (entry % 8));
+                    }
+                    return used;
+                case SD_LOGGER_ENTRY:
+                    int code;
+                    return BitConverter.GetBytes(_loggerEntries.TryGetValue(data[2] | data[3] << 8, out code) ? code : 0);
+                case SD_SET_LOGGER_ENTRY:
+                    int written = BitConverter.ToInt32(data, 4), old;
+                    if (_loggerEntries.TryGetValue(data[2] | data[3] << 8, out old) ? old != written : written != 0)
+                    {
+                        logEvent(EVENT_APPLICATION, data[2] | data[3] << 8, written);
+                    }
+                    if (written == 0)
+                    {
+                        _loggerEntries.Remove(data[2] | data[3] << 8);
+                    }
+                    else
+                    {
+                        _loggerEntries[data[2] | data[3] << 8] = written;
+                    }
+                    return new byte[0];
                 case SD_INFO:
                     return logInfo(_logs[data[2]]);
                 case SD_DATA_LOG_INFO:
