@@ -204,7 +204,8 @@ namespace Tests
                 HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
                 // The newer Ethernet read fetches the whole block, the newer process data read every value.
                 Assert.True(pump(() => ((HazelnutValueMonitor)agent.getSingleValue("ETHERNET_BROADCAST_PORT_A")).Value != null
-                    && Convert.ToDouble(((HazelnutValueMonitor)agent.getSingleValue("PROCESS_DATA_A_OPERATING_HOURS_RAW")).Value) > 0, 400));
+                    && Convert.ToDouble(((HazelnutValueMonitor)agent.getSingleValue("PROCESS_DATA_A_OPERATING_HOURS_RAW")).Value) > 0
+                    && ((HazelnutValueMonitor)agent.getSingleValue("VOLUMETRIC_FLOW_A_INDEX")).Value != null, 400));
 
                 repConfigurationOverview report = new frmConfigurationOverview(agent, new System.Collections.Hashtable()).Report;
 
