@@ -246,5 +246,61 @@ namespace Tests
             Assert.Null(frmEditCharLine.checkPoints(new List<Point> { new Point(1001, 5) }, line, 1000, 1000000, out message));
             Assert.Null(frmEditCharLine.checkPoints(new List<Point> { new Point(1, 1), new Point(2, 2), new Point(3, 3), new Point(4, 4) }, line, 1000, 1000000, out message));
         }
+
+        /// <summary>
+        /// The configuration screen of a virtual device whose watch list holds a temperature and
+        /// a volumetric flow channel (firmware 5.40, offline).
+        /// </summary>
+        private static frmDeviceConfig virtualChannelScreen(out HazelnutDeviceMonitor monitor)
+        {
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            HazelnutEquipmentOptionBits bits = new HazelnutEquipmentOptionBits();
+            monitor = new HazelnutDeviceCentral(false, true).addDormantDevice("VIRT0001", 1404, 1, bits, 0, new object[0], 540, true);
+            System.Collections.Hashtable watchlist = Utils.initDeviceWatchlist(1404, 1, bits, true);
+            watchlist["TEMPERATURE_A"] = new HazelnutChannelData(1, 0, -20, 120, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
+            watchlist["VOLUMETRIC_FLOW_A"] = new HazelnutChannelData(0, 0, 0, 1000, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
+            foreach (System.Collections.DictionaryEntry entry in watchlist) monitor.Watchlist[entry.Key] = entry.Value;
+            monitor.Agent.setAllData(watchlist, true, true);
+            frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+            screen.Show();
+            return screen;
+        }
+
+        [Fact]
+        public void ChannelPagesShowTheirLayoutsAndTheSensorTypeSwapsTheFlowLayout()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            Control from = findByTag(screen, "TEMPERATURE_A_FROM");
+            Assert.True(pump(() => from.Text == "-20"));
+            Assert.IsType<GenericLayout>(from.Parent.Parent.Parent);
+
+            DevExpress.XtraTab.XtraTabPage flowPage = (DevExpress.XtraTab.XtraTabPage)findByTag(screen, "VOLUMETRIC_FLOW_A_FROM").Parent.Parent.Parent.Parent;
+            Control gd100 = flowPage.Controls[0];
+            Assert.IsType<GenericLayout2>(gd100);
+            ((ComboBoxEdit)findByTag(flowPage, "VOLUMETRIC_FLOW_SENSOR_TYPE_A")).SelectedIndex = 3;
+            Assert.IsType<GenericLayout2>(flowPage.Controls[0]);
+            Assert.NotSame(gd100, flowPage.Controls[0]);
+            screen.Close();
+        }
+
+        [Fact]
+        public void ChannelRangeChangeIsProposedAndTheFilterKeepsToTheDevicesRange()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            ModifiedCalcEdit to = (ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_TO");
+            ModifiedCalcEdit filter = (ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_FILTER");
+            Assert.True(pump(() => to.Text == "120"));
+
+            to.Value = 150;
+            filter.Value = 500;
+
+            Assert.Equal(99m, filter.Value);
+            HazelnutChannelData proposed = (HazelnutChannelData)monitor.Agent.getPendingChanges()["TEMPERATURE_A"];
+            Assert.Equal(150, proposed.Max);
+            Assert.Equal(99, proposed.Filter.CurrentValue);
+            screen.Close();
+        }
     }
 }

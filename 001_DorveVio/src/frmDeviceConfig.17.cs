@@ -6,7 +6,11 @@ using System.Windows.Forms;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
+using DevExpress.CustomEditors;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTab;
 using HazelnutLib2;
 using pririVan;
@@ -26,23 +30,38 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// Builds one page per value category of the agent: every value gets a caption and an
-        /// editor bound to its monitor. Process data is shown read-only; every other value is a
-        /// parameter the user may change.
+        /// Builds the pages from the device's watch list, in the order of its keys: a page per
+        /// channel, pulse channel, limitator and multiplexer with its value group in its layout,
+        /// the fieldbus and logger tables, then one page per value category for the single values
+        /// no layout shows. Process data is shown read-only; every other value is a parameter the
+        /// user may change.
         /// </summary>
         private void initDisplayAgent()
         {
             Hashtable values = _agent.getValueList();
+            Hashtable watchlist = _agent.ParentMonitor.Watchlist;
+            ArrayList keys = new ArrayList(watchlist.Keys);
+            keys.Sort();
+            _frmTypePicker = new frmLimitTypePicker();
+            foreach (string key in keys)
+            {
+                if (watchlist[key] is HazelnutChannelData) initChannelPage(key);
+                else if (watchlist[key] is HazelnutPulseInputChannelData) initPulseChannelPage(key);
+                else if (watchlist[key] is HazelnutLimitatorData) initLimitatorPage(key);
+                else if (watchlist[key] is HazelnutMultiplexerData) initMultiplexerPage(key);
+                else if (watchlist[key] is HazelnutFieldBusEntries) initFieldBusPage(key);
+                else if (watchlist[key] is HazelnutDataLoggerEntries && values.ContainsKey(key)) initDataLoggerPage(key);
+            }
+
             ArrayList ids = new ArrayList(values.Keys);
             ids.Sort();
-
             foreach (string id in ids)
             {
                 HazelnutValueMonitor monitor = values[id] as HazelnutValueMonitor;
                 bool processData = id.StartsWith("PROCESS_DATA_A_");
-                bool parameter = _agent.ParentMonitor.Watchlist[id] is HazelnutParameterData;
-                // Only single values get an editor; the logger entries and the event log are tables.
-                if (monitor == null || !(processData || parameter)) continue;
+                bool parameter = watchlist[id] is HazelnutParameterData;
+                // Only single values get an editor here, and only those no layout shows.
+                if (monitor == null || !(processData || parameter) || _controlsReference.ContainsKey(id)) continue;
                 string category = processData ? "PROCESS_DATA_A" : "PARAMETERS_A";
                 TableLayoutPanel table = getCategoryTable(category);
 
@@ -88,8 +107,299 @@ namespace DorveVio
         }
 
         /// <summary>
+        /// A channel page: range, filter, fixed value and offset in a GenericLayout, the channel's
+        /// value group turning them into the channel data. Volumetric flow gets a GenericLayout2
+        /// per sensor type; the sensor type swaps them on its page.
+        /// </summary>
+        private void initChannelPage(string ch)
+        {
+            Hashtable values = _agent.getValueList();
+            HazelnutValueMonitor fixedFront = new HazelnutValueMonitor(ch + "_FIXED_FRONT");
+            HazelnutValueMonitor fixedCheck = new HazelnutValueMonitor(ch + "_FIXED_CHECK");
+            XtraTabPage page = addLayoutPage(ch, ch.Substring(0, ch.Length - 2), null);
+            if (ch == "VOLUMETRIC_FLOW_A" || ch == "VOLUMETRIC_FLOW_B")
+            {
+                // The tree names no parameter for the sensor type: the combo box keeps it under
+                // this key, and it is proposed when the device's watch list holds it.
+                string sensorId = ch.Replace("VOLUMETRIC_FLOW", "VOLUMETRIC_FLOW_SENSOR_TYPE");
+                HazelnutValueMonitor sensor = values.ContainsKey(sensorId) ? (HazelnutValueMonitor)values[sensorId] : new HazelnutValueMonitor(sensorId);
+                if (values.ContainsKey(sensorId)) addSingleValue(sensorId, sensor, ch);
+                _controlsReference[ch + "_TAB"] = page;
+                foreach (string layoutKey in new string[] { "_DYNAMIC_PRESSURE_PROBE_NM3_LAYOUT", "_DYNAMIC_PRESSURE_PROBE_BM3_LAYOUT", "_ECOFLOW3_LAYOUT", "_GD100_LAYOUT" })
+                {
+                    GenericLayout2 layout = new GenericLayout2();
+                    addChannelItems(layout.addItemGroup, ch, fixedFront, fixedCheck);
+                    ComboBoxEdit cmbSensorType = (ComboBoxEdit)bindEditor(layout.addItemGroup, "ITEM6", sensor, new ComboBoxEdit(), "SENSOR_TYPE", 0);
+                    cmbSensorType.Properties.Items.AddRange(new object[] { new ComboBoxPair("GD100", 0), new ComboBoxPair("DPp Bm3", 1), new ComboBoxPair("EcoFlow3", 2), new ComboBoxPair("DPp Nm3", 3) });
+                    cmbSensorType.SelectedIndexChanged += cmbSensorType_SelectedIndexChanged;
+                    _controlsReference[ch + layoutKey] = layout;
+                }
+                page.Controls.Add((GenericLayout2)_controlsReference[ch + "_GD100_LAYOUT"]);
+                initDockStyle((GenericLayout2)_controlsReference[ch + "_GD100_LAYOUT"]);
+            }
+            else
+            {
+                GenericLayout layout = new GenericLayout();
+                addChannelItems(layout.addItemGroup, ch, fixedFront, fixedCheck);
+                page.Controls.Add(layout);
+                initDockStyle(layout);
+            }
+            HazelnutChannelValueGroup group = new HazelnutChannelValueGroup(ch, (HazelnutValueMonitor)values[ch + "_FROM"], (HazelnutValueMonitor)values[ch + "_TO"], (HazelnutValueMonitor)values[ch + "_FIXED"], fixedFront, (HazelnutValueMonitor)values[ch + "_OFFSET"], fixedCheck, (HazelnutValueMonitor)values[ch + "_FILTER"], null, (HazelnutValueMonitor)values[ch + "_VIRTUAL"], (HazelnutValueMonitor)values[ch + "_OVERWRITE"], 20000);
+            addGroup(ch, group, ch);
+        }
+
+        /// <summary>
+        /// From and to are free; the filter keeps to the range the device reports for it, and the
+        /// fixed value is off (the measured value) or fixed.
+        /// </summary>
+        private void addChannelItems(Action<string, Control, Control, Control> addItemGroup, string ch, HazelnutValueMonitor fixedFront, HazelnutValueMonitor fixedCheck)
+        {
+            Hashtable values = _agent.getValueList();
+            HazelnutChannelData cd = _agent.ParentAgent.getSingleConfiguration(ch, false);
+            bindEditor(addItemGroup, "ITEM0", (HazelnutValueMonitor)values[ch + "_FROM"], newNumberEdit(0, 0, RangeEnforcementMode.None), "FROM", 0);
+            bindEditor(addItemGroup, "ITEM1", (HazelnutValueMonitor)values[ch + "_TO"], newNumberEdit(0, 0, RangeEnforcementMode.None), "TO", 0);
+            bindEditor(addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_FILTER"], cd != null && cd.Filter != null ? newNumberEdit(Convert.ToDecimal(cd.Filter.Min), Convert.ToDecimal(cd.Filter.Max), RangeEnforcementMode.Constraint) : newNumberEdit(0, 0, RangeEnforcementMode.None), "FILTER", 0);
+            ComboBoxEdit cmbFixed = (ComboBoxEdit)bindEditor(addItemGroup, "ITEM3", fixedCheck, new ComboBoxEdit(), "FIXED", 0);
+            cmbFixed.Properties.Items.AddRange(new object[] { new ComboBoxPair(Utils.getLocalizedString("OFF"), 0), new ComboBoxPair(Utils.getLocalizedString("FIXED_VALUE"), 1) });
+            bindEditor(addItemGroup, "ITEM4", fixedFront, newNumberEdit(0, 0, RangeEnforcementMode.None), "FIXED_VALUE", 0);
+            bindEditor(addItemGroup, "ITEM5", (HazelnutValueMonitor)values[ch + "_OFFSET"], newNumberEdit(0, 0, RangeEnforcementMode.None), "OFFSET", 0);
+        }
+
+        /// <summary>
+        /// A pulse channel page: fixed value (kept to its editor's range) and volume per pulse in
+        /// a GenericLayout2, with the button of the channel's characteristic line.
+        /// </summary>
+        private void initPulseChannelPage(string ch)
+        {
+            Hashtable values = _agent.getValueList();
+            HazelnutValueMonitor fixedFront = new HazelnutValueMonitor(ch + "_FIXED_FRONT");
+            HazelnutValueMonitor fixedCheck = new HazelnutValueMonitor(ch + "_FIXED_CHECK");
+            GenericLayout2 layout = new GenericLayout2();
+            bindEditor(layout.addItemGroup, "ITEM0", fixedCheck, new CheckEdit(), "FIXED", 0);
+            // The tree gives no range for a fixed pulse value: 0 to 100000.
+            ModifiedCalcEdit mceFixed = (ModifiedCalcEdit)bindEditor(layout.addItemGroup, "ITEM1", fixedFront, newNumberEdit(0, 100000, RangeEnforcementMode.None), "FIXED_VALUE", 0);
+            mceFixed.EditValueChanging += FixedPulseValue_EditValueChanging;
+            bindEditor(layout.addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_VOLUME_PER_PULSE"], newNumberEdit(0, 0, RangeEnforcementMode.None), "VOLUME_PER_PULSE", 0);
+            SimpleButton sbtCharLine = new SimpleButton();
+            sbtCharLine.Text = Utils.getLocalizedString("EDIT_CHARLINE");
+            sbtCharLine.Tag = ch;
+            sbtCharLine.Click += sbtConfigureCharLine_Click;
+            layout.addItemGroup("ITEM3", null, sbtCharLine, null);
+            _controlsReference[ch + "_CHARLINE_BUTTON"] = sbtCharLine;
+            addLayoutPage(ch, ch.Substring(0, ch.Length - 2), layout);
+            initDockStyle(layout);
+            addGroup(ch, new HazelnutPulseChannelValueGroup(ch, (HazelnutValueMonitor)values[ch + "_FIXED"], fixedFront, fixedCheck, null, (HazelnutValueMonitor)values[ch + "_VOLUME_PER_PULSE"]), ch);
+        }
+
+        /// <summary>
+        /// A limitator page (LIMITATORn_A) with its LimitLayout: signal, type (picked in the limit
+        /// type picker), limits, hysteresis and caption, and the limit chart.
+        /// </summary>
+        private void initLimitatorPage(string id)
+        {
+            Hashtable values = _agent.getValueList();
+            int n = ((HazelnutLimitatorData)_agent.ParentMonitor.Watchlist[id]).Index;
+            string page = "LIMITATOR" + n + "_A";
+            LimitLayout layout = new LimitLayout();
+            TableLayoutPanel table = new TableLayoutPanel();
+            table.ColumnCount = 2;
+            table.AutoSize = true;
+            table.Dock = DockStyle.Top;
+            Action<string, Control, Control, Control> addRow = (item, title, editor, unit) => { table.Controls.Add(title); table.Controls.Add(editor); };
+            DataTable signals = HazelnutLib2.Utils.getLoggedSdCardValues(_agent.ParentMonitor.Connection.DeviceCode, _agent.ParentMonitor.Connection.EquipmentCode, _agent.ParentMonitor.Connection.OptionBits, false, false, true, "*");
+            ComboBoxEdit cmbSignal = (ComboBoxEdit)bindEditor(addRow, "SIGNAL", (HazelnutValueMonitor)values[id + "_SIGNAL"], new ComboBoxEdit(), "SIGNAL", 0);
+            cmbSignal.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString("OFF"), 0));
+            foreach (DataRow row in signals.Rows)
+            {
+                cmbSignal.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString(row["VALUE_ID"].ToString()), Convert.ToInt32(row["VALUE_SD_ID"].ToString(), 16)));
+            }
+            cmbSignal.SelectedIndexChanged += LimitatorSignal_SelectedIndexChanged;
+            SimpleButton sbtType = new SimpleButton();
+            sbtType.Text = "...";
+            sbtType.Tag = id + "_TYPE_BUTTON";
+            sbtType.Click += ChangeType_Click;
+            ImageComboBoxEdit icbType = (ImageComboBoxEdit)bindEditor(addRow, "TYPE", (HazelnutValueMonitor)values[id + "_TYPE"], new ImageComboBoxEdit(), "TYPE", 0);
+            icbType.Properties.Items.AddRange(new object[] { new ImageComboBoxItem(Utils.getLocalizedString("OFF"), 0), new ImageComboBoxItem(Utils.getLocalizedString("OVERRANGE"), 1), new ImageComboBoxItem(Utils.getLocalizedString("UNDERRANGE"), 2), new ImageComboBoxItem(Utils.getLocalizedString("BAND"), 3), new ImageComboBoxItem(Utils.getLocalizedString("NOTCH"), 4) });
+            table.Controls.Add(new Label());
+            table.Controls.Add(sbtType);
+            _controlsReference[id + "_TYPE_COMBOBOX"] = icbType;
+            bindEditor(addRow, "LIMIT_A", (HazelnutValueMonitor)values[id + "_LIMIT_A"], newNumberEdit(0, 0, RangeEnforcementMode.None), "LIMIT", 0);
+            bindEditor(addRow, "HYSTERESIS_A", (HazelnutValueMonitor)values[id + "_HYSTERESIS_A"], newNumberEdit(0, 0, RangeEnforcementMode.None), "HYSTERESIS", 0);
+            bindEditor(addRow, "LIMIT_B", (HazelnutValueMonitor)values[id + "_LIMIT_B"], newNumberEdit(0, 0, RangeEnforcementMode.None), "LIMIT", 0);
+            bindEditor(addRow, "HYSTERESIS_B", (HazelnutValueMonitor)values[id + "_HYSTERESIS_B"], newNumberEdit(0, 0, RangeEnforcementMode.None), "HYSTERESIS", 0);
+            bindEditor(addRow, "CAPTION", (HazelnutValueMonitor)values[id + "_CAPTION"], new TextEdit(), "CAPTION", 0);
+            if (_agent.ParentMonitor.Watchlist.ContainsKey("MULTIPLEXER" + n + "_DATA_A"))
+            {
+                // The limitator's actions: its multiplexer, in the dialog this button opens.
+                SimpleButton sbtActions = new SimpleButton();
+                sbtActions.Text = Utils.getLocalizedString("ACTIONS") + " " + Utils.getLocalizedString("LIMITATOR") + " #" + n;
+                sbtActions.Tag = "LIMITATOR" + n + "_ACTION_BUTTON";
+                sbtActions.Click += sbtLmtsActionButton_Click;
+                table.Controls.Add(new Label());
+                table.Controls.Add(sbtActions);
+                _controlsReference[sbtActions.Tag] = sbtActions;
+            }
+            LimitValueChartControl chart = new LimitValueChartControl();
+            chart.Dock = DockStyle.Fill;
+            layout.Controls.Add(chart);
+            layout.Controls.Add(table);
+            _controlsReference["LIMITATOR" + n + "_VALUES_A_TABLE"] = chart;
+            addLayoutPage(page, "LIMITATOR", layout).Text = Utils.getLocalizedString("LIMITATOR") + " #" + n;
+            initDockStyle(layout);
+            // The tree gives no limit maximum: the group's own getLimitatorData uses 30000.
+            addGroup(page, new HazelnutLimitatorValueGroup(id, n, (HazelnutValueMonitor)values[id + "_SIGNAL"], (HazelnutValueMonitor)values[id + "_TYPE"], (HazelnutValueMonitor)values[id + "_LIMIT_A"], (HazelnutValueMonitor)values[id + "_HYSTERESIS_A"], (HazelnutValueMonitor)values[id + "_LIMIT_B"], (HazelnutValueMonitor)values[id + "_HYSTERESIS_B"], (HazelnutValueMonitor)values[id + "_INC"], (HazelnutValueMonitor)values[id + "_DEC"], (HazelnutValueMonitor)values[id + "_CAPTION"], 30000, signals, chart), page);
+        }
+
+        /// <summary>
+        /// A multiplexer (MULTIPLEXERn_DATA_A) in its MultiplexerLayout: type, priority, relay, on
+        /// and off time, loops and caption, in the dialog of its limitator's action button.
+        /// </summary>
+        private void initMultiplexerPage(string id)
+        {
+            Hashtable values = _agent.getValueList();
+            int n = ((HazelnutMultiplexerData)_agent.ParentMonitor.Watchlist[id]).Index;
+            MultiplexerLayout layout = new MultiplexerLayout();
+            TableLayoutPanel table = new TableLayoutPanel();
+            table.ColumnCount = 2;
+            table.AutoSize = true;
+            table.Dock = DockStyle.Top;
+            Action<string, Control, Control, Control> addRow = (item, title, editor, unit) => { table.Controls.Add(title); table.Controls.Add(editor); };
+            foreach (string field in new string[] { "TYPE", "PRIORITY", "RELAY", "ONTIME", "OFFTIME", "LOOPS" })
+            {
+                bindEditor(addRow, field, (HazelnutValueMonitor)values[id + "_" + field], newNumberEdit(0, 0, RangeEnforcementMode.None), field, 0);
+            }
+            bindEditor(addRow, "CAPTION", (HazelnutValueMonitor)values[id + "_CAPTION"], new TextEdit(), "CAPTION", 0);
+            layout.Controls.Add(table);
+            layout.Dock = DockStyle.Top;
+            layout.Height = 150;
+            if (_multiplexerForms.Length < n) Array.Resize(ref _multiplexerForms, n);
+            _multiplexerForms[n - 1] = new frmLMUX();
+            _multiplexerForms[n - 1].Text = Utils.getLocalizedString("ACTIONS") + " " + Utils.getLocalizedString("LIMITATOR") + " #" + n;
+            _multiplexerForms[n - 1].Controls.Add(layout);
+            addGroup(id, new HazelnutMultiplexerValueGroup(id, n, (HazelnutValueMonitor)values[id + "_TYPE"], (HazelnutValueMonitor)values[id + "_PRIORITY"], (HazelnutValueMonitor)values[id + "_RELAY"], (HazelnutValueMonitor)values[id + "_ONTIME"], (HazelnutValueMonitor)values[id + "_OFFTIME"], (HazelnutValueMonitor)values[id + "_LOOPS"], (HazelnutValueMonitor)values[id + "_CAPTION"]), "LIMITATOR" + n + "_A");
+        }
+
+        /// <summary>
+        /// The fieldbus page: the entries table with its editors, and the buttons that save it to
+        /// a file and load it back.
+        /// </summary>
+        private void initFieldBusPage(string id)
+        {
+            TreeListLayout layout = new TreeListLayout();
+            GridControl grid = newTable(layout, id, "FIELDBUS_ENTRIES_TABLE", null);
+            GridView view = (GridView)grid.DefaultView;
+            view.DataSourceChanged += FieldBusEntriesGrid_DataSourceChanged;
+            view.CustomColumnDisplayText += FieldBusEntriesGrid_CustomColumnDisplayText;
+            view.CustomRowCellEdit += FieldBusEntriesGrid_CustomRowCellEdit;
+            view.FocusedRowChanged += FieldBusEntriesGrid_FocusedRowChanged;
+            view.MouseUp += FieldBusEntriesGrid_MouseUp;
+            grid.KeyUp += FieldBusEntriesGridControl_KeyUp;
+            grid.MouseDown += FieldBusEntriesGridControl_MouseDown;
+            grid.MouseUp += FieldBusEntriesGridControl_MouseUp;
+            FlowLayoutPanel flpButtons = new FlowLayoutPanel();
+            flpButtons.Dock = DockStyle.Top;
+            flpButtons.AutoSize = true;
+            layout.Controls.Add(flpButtons);
+            addCommandButton(flpButtons, "SAVE_FIELDBUS_CONFIGURATION", Utils.getLocalizedString("SAVE"), sbtSaveFieldbusConfiguration_Click);
+            addCommandButton(flpButtons, "LOAD_FIELDBUS_CONFIGURATION", Utils.getLocalizedString("LOAD"), sbtLoadFieldbusConfiguration_Click);
+            addLayoutPage(id, "FIELDBUS", layout);
+            initDockStyle(layout);
+            addGroup(id, new HazelnutCustomFieldBusValue(id, (HazelnutValueMonitor)_agent.getValueList()[id]), id);
+        }
+
+        /// <summary>
+        /// The SD logger page: one row per value the device can log (its interval, differential
+        /// and event flags), the first logger's table under SD_LOGGER_TABLE, the second's under
+        /// SD_LOGGER_TABLE_2.
+        /// </summary>
+        private void initDataLoggerPage(string id)
+        {
+            TreeListLayout layout = new TreeListLayout();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("DLE_KEY", typeof(string));
+            dt.Columns.Add("DLE_SD_VALUE", typeof(string));
+            dt.Columns.Add("DLE_CAPTION", typeof(string));
+            dt.Columns.Add("DLE_GROUP", typeof(string));
+            dt.Columns.Add("DLE_INTERVAL", typeof(int));
+            dt.Columns.Add("DLE_DIFFERENTIAL", typeof(bool));
+            dt.Columns.Add("DLE_EVENT_BASED", typeof(bool));
+            dt.PrimaryKey = new DataColumn[] { dt.Columns["DLE_SD_VALUE"] };
+            foreach (DataRow row in HazelnutLib2.Utils.getLoggedSdCardValues(_agent.ParentMonitor.Connection.DeviceCode, _agent.ParentMonitor.Connection.EquipmentCode, _agent.ParentMonitor.Connection.OptionBits, false, false, true, "*").Rows)
+            {
+                dt.Rows.Add(row["VALUE_ID"], row["VALUE_SD_ID"], Utils.getLocalizedString(row["VALUE_ID"].ToString()), Utils.getLocalizedString(row["VALUE_CATEGORY"].ToString()), 0, false, false);
+            }
+            GridControl grid = newTable(layout, id, id == "DATA_LOGGER_2_ENTRIES_A" ? "SD_LOGGER_TABLE_2" : "SD_LOGGER_TABLE", dt);
+            addLayoutPage(id, "DATA_LOGGER", layout);
+            initDockStyle(layout);
+            addGroup(id, new HazelnutDataLoggerValue(id, (HazelnutValueMonitor)_agent.getValueList()[id]), id);
+        }
+
+        /// <summary>
+        /// A table bound to its monitor, in a panel of its own (a write locks it through its
+        /// parent), registered under the key the code reads.
+        /// </summary>
+        private GridControl newTable(Control layout, string id, string key, DataTable rows)
+        {
+            GridControl grid = new GridControl();
+            grid.MainView = new GridView(grid);
+            if (rows != null)
+            {
+                ((GridView)grid.MainView).DataSourceChanged += DataLoggerEntriesGrid_DataSourceChanged;
+                grid.DataSource = rows;
+            }
+            grid.Tag = id;
+            PanelControl pnl = wrapInPanel(grid);
+            pnl.Dock = DockStyle.Fill;
+            layout.Controls.Add(pnl);
+            HazelnutValueMonitor monitor = (HazelnutValueMonitor)_agent.getValueList()[id];
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(grid, null, null, 1, true, -1, 0);
+            monitor.addWatcher(watcher);
+            _localWatchers.Add(new HazelnutValueMonitorAllocation(monitor, watcher));
+            _controlsReference[key] = grid;
+            return grid;
+        }
+
+        /// <summary>
+        /// An editor bound to its monitor, added as one item (caption, editor) of a layout and
+        /// registered under the monitor's key where nothing holds it yet.
+        /// </summary>
+        private Control bindEditor(Action<string, Control, Control, Control> addItemGroup, string item, HazelnutValueMonitor monitor, Control editor, string captionKey, int toggleMode)
+        {
+            LabelControl title = new LabelControl();
+            title.Text = Utils.getLocalizedString(captionKey);
+            editor.Tag = monitor.ID;
+            editor.Name = monitor.ID;
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(editor, title, null, 1, true, -1, toggleMode);
+            monitor.addWatcher(watcher);
+            _localWatchers.Add(new HazelnutValueMonitorAllocation(monitor, watcher));
+            if (!_controlsReference.ContainsKey(monitor.ID)) _controlsReference[monitor.ID] = editor;
+            addItemGroup(item, title, editor, null);
+            return editor;
+        }
+
+        private ModifiedCalcEdit newNumberEdit(decimal min, decimal max, RangeEnforcementMode mode)
+        {
+            ModifiedCalcEdit mce = new ModifiedCalcEdit();
+            mce.initProperties(min, max, 1, "", DevExpress.Utils.FormatType.Numeric, "", true);
+            mce.RangeEnforcementMode = mode;
+            return mce;
+        }
+
+        private void addGroup(string key, HazelnutValueBase group, string category)
+        {
+            group.Category = category;
+            group.DataChanged += new EventHandler(AnyGroup_DataChanged);
+            _channelDataDisplayGroups[key] = group;
+        }
+
+        private void addSingleValue(string id, HazelnutValueMonitor monitor, string category)
+        {
+            addGroup(id, new HazelnutSingleValue(id, monitor), category);
+        }
+
+        /// <summary>
         /// The device commands of the parameter page: clock and time zone sync, integrator reset,
-        /// the Ethernet commands and one characteristic-line button per pulse channel.
+        /// and the Ethernet commands.
         /// </summary>
         private void initCommandButtons()
         {
@@ -104,14 +414,6 @@ namespace DorveVio
                 addCommandButton(flpCommands, "ETHERNET_SMTP_CONFIG_BUTTON", Utils.getLocalizedString("SMTP_SETTINGS"), sbtSmtpConfig_Click);
                 addCommandButton(flpCommands, "ETHERNET_NTP_TOGGLE_A", Utils.getLocalizedString("NTP_AUTO"), sbtNtpTrigger_Click);
                 addCommandButton(flpCommands, "ETHERNET_RESET_A", Utils.getLocalizedString("DHCP"), sbtDhcpRequest_Click);
-            }
-            foreach (string id in _agent.getValueList().Keys)
-            {
-                if (id.StartsWith("VOLUMETRIC_FLOW_PULSE") && id.EndsWith("VOLUME_PER_PULSE"))
-                {
-                    string channel = id.Replace("_VOLUME_PER_PULSE", "");
-                    addCommandButton(flpCommands, channel, Utils.getLocalizedString("EDIT_CHARLINE") + " (" + channel + ")", sbtConfigureCharLine_Click);
-                }
             }
             XtraTabPage page = (XtraTabPage)getCategoryTable("PARAMETERS_A").Parent;
             page.Controls.Add(flpCommands);
@@ -188,14 +490,15 @@ namespace DorveVio
             initDockStyle(layout);
         }
 
-        private void addLayoutPage(string key, string captionKey, Control layout)
+        private XtraTabPage addLayoutPage(string key, string captionKey, Control layout)
         {
             XtraTabPage page = new XtraTabPage();
             page.Text = Utils.getLocalizedString(captionKey);
-            page.Controls.Add(layout);
+            if (layout != null) page.Controls.Add(layout);
             xtcChannels.TabPages.Add(page);
             _tabPages[key] = page;
             _tabStates[key] = new TabState();
+            return page;
         }
 
         private TableLayoutPanel getCategoryTable(string category)
@@ -218,9 +521,8 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// A value group was changed by the user: single values and logger tables are proposed to
-        /// the device (channel groups are proposed by their callers), and the page of the group
-        /// is marked as edited while changes wait for Write.
+        /// A value group was changed by the user: its value is proposed to the device, and the page
+        /// of the group is marked as edited while changes wait for Write.
         /// </summary>
         private void AnyGroup_DataChanged(object sender, EventArgs e)
         {
@@ -251,6 +553,39 @@ namespace DorveVio
             else if (group != null && group.GetType() == typeof(HazelnutDataLoggerValue))
             {
                 _agent.ParentAgent.proposeChange(group.ID, ((HazelnutDataLoggerValue)group).getValue());
+            }
+            else if (group is HazelnutCustomFieldBusValue)
+            {
+                _agent.ParentAgent.proposeChange(group.ID, ((HazelnutCustomFieldBusValue)group).getValue());
+            }
+            else if (group is HazelnutChannelValueGroup)
+            {
+                // As the default values do: the device's configuration with the five values the
+                // page edits.
+                HazelnutChannelData edited = ((HazelnutChannelValueGroup)group).getChannelData();
+                HazelnutChannelData next = _agent.ParentAgent.getSingleConfiguration(group.ID, false).Clone();
+                next.Min = edited.Min;
+                next.Max = edited.Max;
+                next.CurrentValue = edited.CurrentValue;
+                next.DefaultValue = edited.DefaultValue;
+                next.Filter.CurrentValue = edited.Filter.CurrentValue;
+                _agent.ParentAgent.proposeChange(group.ID, next);
+            }
+            else if (group is HazelnutPulseChannelValueGroup)
+            {
+                HazelnutPulseInputChannelData edited = ((HazelnutPulseChannelValueGroup)group).getChannelData();
+                HazelnutPulseInputChannelData next = _agent.ParentAgent.getSinglePulseInput(group.ID, false).Clone();
+                next.FixedValue = edited.FixedValue;
+                next.VolumePerPulse = edited.VolumePerPulse;
+                _agent.ParentAgent.proposeChange(group.ID, next);
+            }
+            else if (group is HazelnutLimitatorValueGroup)
+            {
+                _agent.ParentAgent.proposeChange(group.ID, ((HazelnutLimitatorValueGroup)group).getLimitatorData());
+            }
+            else if (group is HazelnutMultiplexerValueGroup)
+            {
+                _agent.ParentAgent.proposeChange(group.ID, ((HazelnutMultiplexerValueGroup)group).getMultiplexerData());
             }
 
             if (_agent.ParentMonitor.AutoSubmitInterval == -1 && _agent.ParentAgent.hasPendingChanges())
