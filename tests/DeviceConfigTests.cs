@@ -259,6 +259,7 @@ namespace Tests
             System.Collections.Hashtable watchlist = Utils.initDeviceWatchlist(1404, 1, bits, true);
             watchlist["TEMPERATURE_A"] = new HazelnutChannelData(1, 0, -20, 120, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
             watchlist["VOLUMETRIC_FLOW_A"] = new HazelnutChannelData(0, 0, 0, 1000, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
+            ((HazelnutDataLoggerEntries)watchlist["DATA_LOGGER_ENTRIES_A"]).DataLoggerEntries = new HazelnutDataLoggerEntry[] { new HazelnutDataLoggerEntry(0, 0, "00000000"), new HazelnutDataLoggerEntry(1, 0, "00000000") };
             foreach (System.Collections.DictionaryEntry entry in watchlist) monitor.Watchlist[entry.Key] = entry.Value;
             monitor.Agent.setAllData(watchlist, true, true);
             frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
@@ -300,6 +301,22 @@ namespace Tests
             HazelnutChannelData proposed = (HazelnutChannelData)monitor.Agent.getPendingChanges()["TEMPERATURE_A"];
             Assert.Equal(150, proposed.Max);
             Assert.Equal(99, proposed.Filter.CurrentValue);
+            screen.Close();
+        }
+        [Fact]
+        public void LoggerTableShowsTheLoggableValuesAndAnIntervalBecomesAnEntry()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)findByTag(screen, "DATA_LOGGER_ENTRIES_A");
+            System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
+            Assert.NotEqual(0, rows.Rows.Count);
+            Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Text == "120"));
+
+            ((DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView).SetRowCellValue(0, "DLE_INTERVAL", 60000);
+
+            HazelnutDataLoggerEntries proposed = (HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"];
+            Assert.Contains(proposed.DataLoggerEntries, e => e != null && "0x" + e.SignalCode == rows.Rows[0]["DLE_SD_VALUE"].ToString() && e.Interval == 60000);
             screen.Close();
         }
     }

@@ -100,6 +100,14 @@ namespace DorveVio
                 value.DataChanged += new EventHandler(AnyGroup_DataChanged);
                 _channelDataDisplayGroups[id] = value;
             }
+            if (values.ContainsKey("PROCESS_DATA_A_RELAY1_A"))
+            {
+                // The relays' states, driven by the process data.
+                RelayLayout relayLayout = new RelayLayout();
+                relayLayout.MouseUp += relayLayout_MouseUp;
+                addLayoutPage("RELAY_ICONS_A", "RELAYS", relayLayout);
+                initDockStyle(relayLayout);
+            }
             initCommandButtons();
             initDatabasePage();
             if (_agent.ParentMonitor.Connection.OptionBits.SDCard) initSdCardPage();
