@@ -40,8 +40,17 @@ namespace DorveVio
         {
             Hashtable values = _agent.getValueList();
             Hashtable watchlist = _agent.ParentMonitor.Watchlist;
-            ArrayList keys = new ArrayList(watchlist.Keys);
-            keys.Sort();
+            // The pages follow the channels of A, then of B, the limitators by number, then the
+            // tables.
+            string[] keys = new string[watchlist.Count];
+            string[] order = new string[watchlist.Count];
+            watchlist.Keys.CopyTo(keys, 0);
+            for (int i = 0; i < keys.Length; i++)
+            {
+                string rank = (watchlist[keys[i]] is HazelnutLimitatorData || watchlist[keys[i]] is HazelnutMultiplexerData) ? "2" : (watchlist[keys[i]] is HazelnutFieldBusEntries || watchlist[keys[i]] is HazelnutDataLoggerEntries) ? "3" : "1";
+                order[i] = rank + keys[i].Substring(keys[i].Length - 1) + System.Text.RegularExpressions.Regex.Replace(keys[i], "[0-9]+", m => m.Value.PadLeft(3, '0'));
+            }
+            Array.Sort(order, keys);
             _frmTypePicker = new frmLimitTypePicker();
             foreach (string key in keys)
             {
@@ -125,6 +134,7 @@ namespace DorveVio
             HazelnutValueMonitor fixedFront = new HazelnutValueMonitor(ch + "_FIXED_FRONT");
             HazelnutValueMonitor fixedCheck = new HazelnutValueMonitor(ch + "_FIXED_CHECK");
             XtraTabPage page = addLayoutPage(ch, ch.Substring(0, ch.Length - 2), null);
+            page.Text += " " + ch.Substring(ch.Length - 1);
             if (ch == "VOLUMETRIC_FLOW_A" || ch == "VOLUMETRIC_FLOW_B")
             {
                 // The tree names no parameter for the sensor type: the combo box keeps it under
@@ -194,7 +204,7 @@ namespace DorveVio
             sbtCharLine.Click += sbtConfigureCharLine_Click;
             layout.addItemGroup("ITEM3", null, sbtCharLine, null);
             _controlsReference[ch + "_CHARLINE_BUTTON"] = sbtCharLine;
-            addLayoutPage(ch, ch.Substring(0, ch.Length - 2), layout);
+            addLayoutPage(ch, ch.Substring(0, ch.Length - 2), layout).Text += " " + ch.Substring(ch.Length - 1);
             initDockStyle(layout);
             addGroup(ch, new HazelnutPulseChannelValueGroup(ch, (HazelnutValueMonitor)values[ch + "_FIXED"], fixedFront, fixedCheck, null, (HazelnutValueMonitor)values[ch + "_VOLUME_PER_PULSE"]), ch);
         }
@@ -206,7 +216,7 @@ namespace DorveVio
         private void initLimitatorPage(string id)
         {
             Hashtable values = _agent.getValueList();
-            int n = ((HazelnutLimitatorData)_agent.ParentMonitor.Watchlist[id]).Index;
+            int n = Convert.ToInt32(id.Replace("LIMITATOR", "").Replace("_DATA_A", ""));
             string page = "LIMITATOR" + n + "_A";
             LimitLayout layout = new LimitLayout();
             TableLayoutPanel table = new TableLayoutPanel();
@@ -255,7 +265,7 @@ namespace DorveVio
             addLayoutPage(page, "LIMITATOR", layout).Text = Utils.getLocalizedString("LIMITATOR") + " #" + n;
             initDockStyle(layout);
             // The tree gives no limit maximum: the group's own getLimitatorData uses 30000.
-            addGroup(page, new HazelnutLimitatorValueGroup(id, n, (HazelnutValueMonitor)values[id + "_SIGNAL"], (HazelnutValueMonitor)values[id + "_TYPE"], (HazelnutValueMonitor)values[id + "_LIMIT_A"], (HazelnutValueMonitor)values[id + "_HYSTERESIS_A"], (HazelnutValueMonitor)values[id + "_LIMIT_B"], (HazelnutValueMonitor)values[id + "_HYSTERESIS_B"], (HazelnutValueMonitor)values[id + "_INC"], (HazelnutValueMonitor)values[id + "_DEC"], (HazelnutValueMonitor)values[id + "_CAPTION"], 30000, signals, chart), page);
+            addGroup(page, new HazelnutLimitatorValueGroup(id, ((HazelnutLimitatorData)_agent.ParentMonitor.Watchlist[id]).Index, (HazelnutValueMonitor)values[id + "_SIGNAL"], (HazelnutValueMonitor)values[id + "_TYPE"], (HazelnutValueMonitor)values[id + "_LIMIT_A"], (HazelnutValueMonitor)values[id + "_HYSTERESIS_A"], (HazelnutValueMonitor)values[id + "_LIMIT_B"], (HazelnutValueMonitor)values[id + "_HYSTERESIS_B"], (HazelnutValueMonitor)values[id + "_INC"], (HazelnutValueMonitor)values[id + "_DEC"], (HazelnutValueMonitor)values[id + "_CAPTION"], 30000, signals, chart), page);
         }
 
         /// <summary>
@@ -265,7 +275,7 @@ namespace DorveVio
         private void initMultiplexerPage(string id)
         {
             Hashtable values = _agent.getValueList();
-            int n = ((HazelnutMultiplexerData)_agent.ParentMonitor.Watchlist[id]).Index;
+            int n = Convert.ToInt32(id.Replace("MULTIPLEXER", "").Replace("_DATA_A", ""));
             MultiplexerLayout layout = new MultiplexerLayout();
             TableLayoutPanel table = new TableLayoutPanel();
             table.ColumnCount = 2;
@@ -284,7 +294,7 @@ namespace DorveVio
             _multiplexerForms[n - 1] = new frmLMUX();
             _multiplexerForms[n - 1].Text = Utils.getLocalizedString("ACTIONS") + " " + Utils.getLocalizedString("LIMITATOR") + " #" + n;
             _multiplexerForms[n - 1].Controls.Add(layout);
-            addGroup(id, new HazelnutMultiplexerValueGroup(id, n, (HazelnutValueMonitor)values[id + "_TYPE"], (HazelnutValueMonitor)values[id + "_PRIORITY"], (HazelnutValueMonitor)values[id + "_RELAY"], (HazelnutValueMonitor)values[id + "_ONTIME"], (HazelnutValueMonitor)values[id + "_OFFTIME"], (HazelnutValueMonitor)values[id + "_LOOPS"], (HazelnutValueMonitor)values[id + "_CAPTION"]), "LIMITATOR" + n + "_A");
+            addGroup(id, new HazelnutMultiplexerValueGroup(id, ((HazelnutMultiplexerData)_agent.ParentMonitor.Watchlist[id]).Index, (HazelnutValueMonitor)values[id + "_TYPE"], (HazelnutValueMonitor)values[id + "_PRIORITY"], (HazelnutValueMonitor)values[id + "_RELAY"], (HazelnutValueMonitor)values[id + "_ONTIME"], (HazelnutValueMonitor)values[id + "_OFFTIME"], (HazelnutValueMonitor)values[id + "_LOOPS"], (HazelnutValueMonitor)values[id + "_CAPTION"]), "LIMITATOR" + n + "_A");
         }
 
         /// <summary>
@@ -576,7 +586,8 @@ namespace DorveVio
                 next.Max = edited.Max;
                 next.CurrentValue = edited.CurrentValue;
                 next.DefaultValue = edited.DefaultValue;
-                next.Filter.CurrentValue = edited.Filter.CurrentValue;
+                if (next.Filter == null) next.Filter = edited.Filter;
+                else next.Filter.CurrentValue = edited.Filter.CurrentValue;
                 _agent.ParentAgent.proposeChange(group.ID, next);
             }
             else if (group is HazelnutPulseChannelValueGroup)
