@@ -142,13 +142,15 @@ namespace DorveVio
                 string sensorId = ch.Replace("VOLUMETRIC_FLOW", "VOLUMETRIC_FLOW_SENSOR_TYPE");
                 HazelnutValueMonitor sensor = values.ContainsKey(sensorId) ? (HazelnutValueMonitor)values[sensorId] : new HazelnutValueMonitor(sensorId);
                 if (values.ContainsKey(sensorId)) addSingleValue(sensorId, sensor, ch);
+                else sensor.Value = 0;
                 _controlsReference[ch + "_TAB"] = page;
                 foreach (string layoutKey in new string[] { "_DYNAMIC_PRESSURE_PROBE_NM3_LAYOUT", "_DYNAMIC_PRESSURE_PROBE_BM3_LAYOUT", "_ECOFLOW3_LAYOUT", "_GD100_LAYOUT" })
                 {
                     GenericLayout2 layout = new GenericLayout2();
                     addChannelItems(layout.addItemGroup, ch, fixedFront, fixedCheck);
-                    ComboBoxEdit cmbSensorType = (ComboBoxEdit)bindEditor(layout.addItemGroup, "ITEM6", sensor, new ComboBoxEdit(), "SENSOR_TYPE", 0);
+                    ComboBoxEdit cmbSensorType = new ComboBoxEdit();
                     cmbSensorType.Properties.Items.AddRange(new object[] { new ComboBoxPair("GD100", 0), new ComboBoxPair("DPp Bm3", 1), new ComboBoxPair("EcoFlow3", 2), new ComboBoxPair("DPp Nm3", 3) });
+                    bindEditor(layout.addItemGroup, "ITEM6", sensor, cmbSensorType, "SENSOR_TYPE", 0);
                     cmbSensorType.SelectedIndexChanged += cmbSensorType_SelectedIndexChanged;
                     _controlsReference[ch + layoutKey] = layout;
                 }
