@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -259,6 +260,7 @@ namespace Tests
             System.Collections.Hashtable watchlist = Utils.initDeviceWatchlist(1404, 1, bits, true);
             watchlist["TEMPERATURE_A"] = new HazelnutChannelData(1, 0, -20, 120, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
             watchlist["VOLUMETRIC_FLOW_A"] = new HazelnutChannelData(0, 0, 0, 1000, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
+            watchlist["VOLUMETRIC_FLOW_PULSE_A"] = new HazelnutPulseInputChannelData(500, 0, -1, 1000, 3306, 3307, 3602, false, 2);
             ((HazelnutDataLoggerEntries)watchlist["DATA_LOGGER_ENTRIES_A"]).DataLoggerEntries = new HazelnutDataLoggerEntry[] { new HazelnutDataLoggerEntry(0, 0, "00000000"), new HazelnutDataLoggerEntry(1, 0, "00000000") };
             foreach (System.Collections.DictionaryEntry entry in watchlist) monitor.Watchlist[entry.Key] = entry.Value;
             monitor.Agent.setAllData(watchlist, true, true);
@@ -317,6 +319,33 @@ namespace Tests
 
             HazelnutDataLoggerEntries proposed = (HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"];
             Assert.Contains(proposed.DataLoggerEntries, e => e != null && "0x" + e.SignalCode == rows.Rows[0]["DLE_SD_VALUE"].ToString() && e.Interval == 60000);
+            screen.Close();
+        }
+        [Fact]
+        public void PulseChannelsCharacteristicLineIsWritten()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            SimpleButton charLine = (SimpleButton)findByTag(screen, "VOLUMETRIC_FLOW_PULSE_A");
+            DevExpress.XtraTab.XtraTabPage page = (DevExpress.XtraTab.XtraTabPage)charLine.Parent.Parent.Parent.Parent;
+            ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+            // The dialog is modal: a timer enters two points and saves them.
+            Timer dialog = new Timer { Interval = 200 };
+            dialog.Tick += (s, e) =>
+            {
+                frmEditCharLine editor = Application.OpenForms.OfType<frmEditCharLine>().FirstOrDefault();
+                if (editor == null) return;
+                dialog.Stop();
+                DataGridView points = editor.Controls.OfType<DataGridView>().First();
+                points.Rows.Add(10, 5);
+                points.Rows.Add(20, 7);
+                editor.Controls.OfType<SimpleButton>().First(b => b.Text == Utils.getLocalizedString("SAVE")).PerformClick();
+            };
+            dialog.Start();
+            charLine.PerformClick();
+
+            HazelnutPulseInputChannelData written = (HazelnutPulseInputChannelData)monitor.Agent.getFlushedChanges()["WRITE_CHARLINE_TRIGGER_A_VOLUMETRIC_FLOW_PULSE_A"];
+            Assert.Equal(new[] { new Point(10, 5), new Point(20, 7) }, written.CharLine.CurrentPoints);
             screen.Close();
         }
     }
