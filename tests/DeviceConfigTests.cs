@@ -260,6 +260,7 @@ namespace Tests
             System.Collections.Hashtable watchlist = Utils.initDeviceWatchlist(1404, 1, bits, true);
             watchlist["TEMPERATURE_A"] = new HazelnutChannelData(1, 0, -20, 120, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
             watchlist["VOLUMETRIC_FLOW_A"] = new HazelnutChannelData(0, 0, 0, 1000, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
+            watchlist["FIELDBUS_ENTRIES_A"] = new HazelnutFieldBusEntries(60000);
             watchlist["VOLUMETRIC_FLOW_PULSE_A"] = new HazelnutPulseInputChannelData(500, 0, -1, 1000, 3306, 3307, 3602, false, 2);
             ((HazelnutDataLoggerEntries)watchlist["DATA_LOGGER_ENTRIES_A"]).DataLoggerEntries = new HazelnutDataLoggerEntry[] { new HazelnutDataLoggerEntry(0, 0, "00000000"), new HazelnutDataLoggerEntry(1, 0, "00000000") };
             foreach (System.Collections.DictionaryEntry entry in watchlist) monitor.Watchlist[entry.Key] = entry.Value;
@@ -346,6 +347,47 @@ namespace Tests
 
             HazelnutPulseInputChannelData written = (HazelnutPulseInputChannelData)monitor.Agent.getFlushedChanges()["WRITE_CHARLINE_TRIGGER_A_VOLUMETRIC_FLOW_PULSE_A"];
             Assert.Equal(new[] { new Point(10, 5), new Point(20, 7) }, written.CharLine.CurrentPoints);
+            screen.Close();
+        }
+        /// <summary>
+        /// Clicks a page's button whose file dialog (modal) a timer answers with the given file.
+        /// </summary>
+        private static void clickWithFile(SimpleButton button, string file)
+        {
+            DevExpress.XtraTab.XtraTabPage page = (DevExpress.XtraTab.XtraTabPage)button.Parent.Parent.Parent.Parent;
+            ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+            Timer dialog = new Timer { Interval = 200 };
+            dialog.Tick += (s, e) =>
+            {
+                Form fileDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (fileDialog == null) return;
+                dialog.Stop();
+                fileDialog.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xml") || c.Text == "").Text = file;
+                fileDialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+            dialog.Start();
+            button.PerformClick();
+        }
+
+        [Fact]
+        public void FieldBusTableIsSavedToAFileAndLoadedBack()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SN_test.E3DM_CustomBusConfiguration.xml");
+            HazelnutFieldBusEntries entries = monitor.Agent.getSingleModifiedFieldBusEntries("FIELDBUS_ENTRIES_A").Clone();
+            entries.FieldBusEntries[0].SignalCode = "40040003";
+            monitor.Agent.proposeChange("FIELDBUS_ENTRIES_A", entries);
+            clickWithFile((SimpleButton)findByTag(screen, "SAVE_FIELDBUS_CONFIGURATION"), file);
+            monitor.Agent.cancelPendingChanges();
+            Assert.Equal("00000000", monitor.Agent.getSingleModifiedFieldBusEntries("FIELDBUS_ENTRIES_A").FieldBusEntries[0].SignalCode);
+
+            clickWithFile((SimpleButton)findByTag(screen, "LOAD_FIELDBUS_CONFIGURATION"), file);
+
+            Assert.Equal("40040003", monitor.Agent.getSingleModifiedFieldBusEntries("FIELDBUS_ENTRIES_A").FieldBusEntries[0].SignalCode);
+            System.Data.DataTable rows = (System.Data.DataTable)((DevExpress.XtraGrid.GridControl)findByTag(screen, "FIELDBUS_ENTRIES_A")).DataSource;
+            Assert.Equal("40040003", rows.Select("FBE_IDX=0")[0]["FBE_SIGNAL"]);
+            System.IO.File.Delete(file);
             screen.Close();
         }
     }
