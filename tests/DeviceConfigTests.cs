@@ -276,7 +276,7 @@ namespace Tests
             HazelnutDeviceMonitor monitor;
             frmDeviceConfig screen = virtualChannelScreen(out monitor);
             Control from = findByTag(screen, "TEMPERATURE_A_FROM");
-            Assert.True(pump(() => from.Text == "-20"));
+            Assert.True(pump(() => from.Text == "-20.00"));
             Assert.IsType<GenericLayout>(from.Parent.Parent.Parent);
 
             DevExpress.XtraTab.XtraTabPage flowPage = (DevExpress.XtraTab.XtraTabPage)findByTag(screen, "VOLUMETRIC_FLOW_A_FROM").Parent.Parent.Parent.Parent;
@@ -295,12 +295,12 @@ namespace Tests
             frmDeviceConfig screen = virtualChannelScreen(out monitor);
             ModifiedCalcEdit to = (ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_TO");
             ModifiedCalcEdit filter = (ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_FILTER");
-            Assert.True(pump(() => to.Text == "120"));
+            Assert.True(pump(() => to.Text == "120.00"));
 
             to.Value = 150;
             filter.Value = 500;
 
-            Assert.Equal(99m, filter.Value);
+            Assert.Equal(9.9m, filter.Value);
             HazelnutChannelData proposed = (HazelnutChannelData)monitor.Agent.getPendingChanges()["TEMPERATURE_A"];
             Assert.Equal(150, proposed.Max);
             Assert.Equal(99, proposed.Filter.CurrentValue);
@@ -314,7 +314,7 @@ namespace Tests
             DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)findByTag(screen, "DATA_LOGGER_ENTRIES_A");
             System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
             Assert.NotEqual(0, rows.Rows.Count);
-            Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Text == "120"));
+            Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Text == "120.00"));
 
             ((DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView).SetRowCellValue(0, "DLE_INTERVAL", 60000);
 
@@ -389,6 +389,48 @@ namespace Tests
             Assert.Equal("40040003", rows.Select("FBE_IDX=0")[0]["FBE_SIGNAL"]);
             System.IO.File.Delete(file);
             screen.Close();
+        }
+        private static frmDeviceConfig channelScreen(Device device, out HazelnutDeviceMonitor monitor)
+        {
+            monitor = connect(device);
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+            screen.Show();
+            Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Enabled, 300));
+            return screen;
+        }
+
+        [Fact]
+        public void ChannelRangeFilterAndFixedValueWrittenAreReadBackAfterReconnect()
+        {
+            Device device = start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = channelScreen(device, out monitor);
+                ((ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_FROM")).Value = -20;
+                ((ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_TO")).Value = 150;
+                ((ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_FILTER")).Value = 4;
+                ((ComboBoxEdit)findByTag(screen, "TEMPERATURE_A_FIXED_CHECK")).SelectedIndex = 1;
+                ((ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_FIXED_FRONT")).Value = 25;
+                monitor.Agent.flushPendingChanges();
+                Assert.True(pump(() => monitor.isTaskActive("TEMPERATURE_A", false)));
+                Assert.True(pump(() => !monitor.isTaskActive("TEMPERATURE_A", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                screen = channelScreen(device, out monitor);
+                Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Text == "150.00"));
+                Assert.Equal("-20.00", findByTag(screen, "TEMPERATURE_A_FROM").Text);
+                Assert.Equal("4.0", findByTag(screen, "TEMPERATURE_A_FILTER").Text);
+                Assert.Equal("25.00", findByTag(screen, "TEMPERATURE_A_FIXED_FRONT").Text);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
         }
     }
 }

@@ -150,7 +150,7 @@ namespace DorveVio
                     addChannelItems(layout.addItemGroup, ch, fixedFront, fixedCheck);
                     ComboBoxEdit cmbSensorType = new ComboBoxEdit();
                     cmbSensorType.Properties.Items.AddRange(new object[] { new ComboBoxPair("GD100", 0), new ComboBoxPair("DPp Bm3", 1), new ComboBoxPair("EcoFlow3", 2), new ComboBoxPair("DPp Nm3", 3) });
-                    bindEditor(layout.addItemGroup, "ITEM6", sensor, cmbSensorType, "SENSOR_TYPE", 0);
+                    bindEditor(layout.addItemGroup, "ITEM6", sensor, cmbSensorType, "SENSOR_TYPE", 1);
                     cmbSensorType.SelectedIndexChanged += cmbSensorType_SelectedIndexChanged;
                     _controlsReference[ch + layoutKey] = layout;
                 }
@@ -176,13 +176,15 @@ namespace DorveVio
         {
             Hashtable values = _agent.getValueList();
             HazelnutChannelData cd = _agent.ParentAgent.getSingleConfiguration(ch, false);
-            bindEditor(addItemGroup, "ITEM0", (HazelnutValueMonitor)values[ch + "_FROM"], newNumberEdit(0, 0, RangeEnforcementMode.None), "FROM", 0);
-            bindEditor(addItemGroup, "ITEM1", (HazelnutValueMonitor)values[ch + "_TO"], newNumberEdit(0, 0, RangeEnforcementMode.None), "TO", 0);
-            bindEditor(addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_FILTER"], cd != null && cd.Filter != null ? newNumberEdit(Convert.ToDecimal(cd.Filter.Min), Convert.ToDecimal(cd.Filter.Max), RangeEnforcementMode.Constraint) : newNumberEdit(0, 0, RangeEnforcementMode.None), "FILTER", 0);
-            ComboBoxEdit cmbFixed = (ComboBoxEdit)bindEditor(addItemGroup, "ITEM3", fixedCheck, new ComboBoxEdit(), "FIXED", 0);
+            // As the configuration overview shows them: range and fixed value with two decimals,
+            // the filter in seconds (the device keeps tenths).
+            bindEditor(addItemGroup, "ITEM0", (HazelnutValueMonitor)values[ch + "_FROM"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F2"), "FROM", 1);
+            bindEditor(addItemGroup, "ITEM1", (HazelnutValueMonitor)values[ch + "_TO"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F2"), "TO", 1);
+            bindEditor(addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_FILTER"], cd != null && cd.Filter != null ? newNumberEdit(Convert.ToDecimal(cd.Filter.Min) / 10, Convert.ToDecimal(cd.Filter.Max) / 10, RangeEnforcementMode.Constraint, "F1") : newNumberEdit(0, 0, RangeEnforcementMode.None, "F1"), "FILTER", 10);
+            ComboBoxEdit cmbFixed = (ComboBoxEdit)bindEditor(addItemGroup, "ITEM3", fixedCheck, new ComboBoxEdit(), "FIXED", 1);
             cmbFixed.Properties.Items.AddRange(new object[] { new ComboBoxPair(Utils.getLocalizedString("OFF"), 0), new ComboBoxPair(Utils.getLocalizedString("FIXED_VALUE"), 1) });
-            bindEditor(addItemGroup, "ITEM4", fixedFront, newNumberEdit(0, 0, RangeEnforcementMode.None), "FIXED_VALUE", 0);
-            bindEditor(addItemGroup, "ITEM5", (HazelnutValueMonitor)values[ch + "_OFFSET"], newNumberEdit(0, 0, RangeEnforcementMode.None), "OFFSET", 0);
+            bindEditor(addItemGroup, "ITEM4", fixedFront, newNumberEdit(0, 0, RangeEnforcementMode.None, "F2"), "FIXED_VALUE", 1);
+            bindEditor(addItemGroup, "ITEM5", (HazelnutValueMonitor)values[ch + "_OFFSET"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "OFFSET", 1);
         }
 
         /// <summary>
@@ -195,11 +197,13 @@ namespace DorveVio
             HazelnutValueMonitor fixedFront = new HazelnutValueMonitor(ch + "_FIXED_FRONT");
             HazelnutValueMonitor fixedCheck = new HazelnutValueMonitor(ch + "_FIXED_CHECK");
             GenericLayout2 layout = new GenericLayout2();
-            bindEditor(layout.addItemGroup, "ITEM0", fixedCheck, new CheckEdit(), "FIXED", 0);
-            // The tree gives no range for a fixed pulse value: 0 to 100000.
-            ModifiedCalcEdit mceFixed = (ModifiedCalcEdit)bindEditor(layout.addItemGroup, "ITEM1", fixedFront, newNumberEdit(0, 100000, RangeEnforcementMode.None), "FIXED_VALUE", 0);
+            bindEditor(layout.addItemGroup, "ITEM0", fixedCheck, new CheckEdit(), "FIXED", 1);
+            // As the configuration overview shows them: the fixed value in pulses per second (the
+            // device keeps tens), the volume per pulse in litres (the device keeps thousandths).
+            // The tree gives no range for a fixed pulse value: 0 to 100000 pulses per second.
+            ModifiedCalcEdit mceFixed = (ModifiedCalcEdit)bindEditor(layout.addItemGroup, "ITEM1", fixedFront, newNumberEdit(0, 100000, RangeEnforcementMode.None, "F0"), "FIXED_VALUE", 0.1);
             mceFixed.EditValueChanging += FixedPulseValue_EditValueChanging;
-            bindEditor(layout.addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_VOLUME_PER_PULSE"], newNumberEdit(0, 0, RangeEnforcementMode.None), "VOLUME_PER_PULSE", 0);
+            bindEditor(layout.addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_VOLUME_PER_PULSE"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F4"), "VOLUME_PER_PULSE", 1000);
             SimpleButton sbtCharLine = new SimpleButton();
             sbtCharLine.Text = Utils.getLocalizedString("EDIT_CHARLINE");
             sbtCharLine.Tag = ch;
@@ -227,7 +231,7 @@ namespace DorveVio
             table.Dock = DockStyle.Top;
             Action<string, Control, Control, Control> addRow = (item, title, editor, unit) => { table.Controls.Add(title); table.Controls.Add(editor); };
             DataTable signals = HazelnutLib2.Utils.getLoggedSdCardValues(_agent.ParentMonitor.Connection.DeviceCode, _agent.ParentMonitor.Connection.EquipmentCode, _agent.ParentMonitor.Connection.OptionBits, false, false, true, "*");
-            ComboBoxEdit cmbSignal = (ComboBoxEdit)bindEditor(addRow, "SIGNAL", (HazelnutValueMonitor)values[id + "_SIGNAL"], new ComboBoxEdit(), "SIGNAL", 0);
+            ComboBoxEdit cmbSignal = (ComboBoxEdit)bindEditor(addRow, "SIGNAL", (HazelnutValueMonitor)values[id + "_SIGNAL"], new ComboBoxEdit(), "SIGNAL", 1);
             cmbSignal.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString("OFF"), 0));
             foreach (DataRow row in signals.Rows)
             {
@@ -238,16 +242,16 @@ namespace DorveVio
             sbtType.Text = "...";
             sbtType.Tag = id + "_TYPE_BUTTON";
             sbtType.Click += ChangeType_Click;
-            ImageComboBoxEdit icbType = (ImageComboBoxEdit)bindEditor(addRow, "TYPE", (HazelnutValueMonitor)values[id + "_TYPE"], new ImageComboBoxEdit(), "TYPE", 0);
+            ImageComboBoxEdit icbType = (ImageComboBoxEdit)bindEditor(addRow, "TYPE", (HazelnutValueMonitor)values[id + "_TYPE"], new ImageComboBoxEdit(), "TYPE", 1);
             icbType.Properties.Items.AddRange(new object[] { new ImageComboBoxItem(Utils.getLocalizedString("OFF"), 0), new ImageComboBoxItem(Utils.getLocalizedString("OVERRANGE"), 1), new ImageComboBoxItem(Utils.getLocalizedString("UNDERRANGE"), 2), new ImageComboBoxItem(Utils.getLocalizedString("BAND"), 3), new ImageComboBoxItem(Utils.getLocalizedString("NOTCH"), 4) });
             table.Controls.Add(new Label());
             table.Controls.Add(sbtType);
             _controlsReference[id + "_TYPE_COMBOBOX"] = icbType;
-            bindEditor(addRow, "LIMIT_A", (HazelnutValueMonitor)values[id + "_LIMIT_A"], newNumberEdit(0, 0, RangeEnforcementMode.None), "LIMIT", 0);
-            bindEditor(addRow, "HYSTERESIS_A", (HazelnutValueMonitor)values[id + "_HYSTERESIS_A"], newNumberEdit(0, 0, RangeEnforcementMode.None), "HYSTERESIS", 0);
-            bindEditor(addRow, "LIMIT_B", (HazelnutValueMonitor)values[id + "_LIMIT_B"], newNumberEdit(0, 0, RangeEnforcementMode.None), "LIMIT", 0);
-            bindEditor(addRow, "HYSTERESIS_B", (HazelnutValueMonitor)values[id + "_HYSTERESIS_B"], newNumberEdit(0, 0, RangeEnforcementMode.None), "HYSTERESIS", 0);
-            bindEditor(addRow, "CAPTION", (HazelnutValueMonitor)values[id + "_CAPTION"], new TextEdit(), "CAPTION", 0);
+            bindEditor(addRow, "LIMIT_A", (HazelnutValueMonitor)values[id + "_LIMIT_A"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "LIMIT", 1);
+            bindEditor(addRow, "HYSTERESIS_A", (HazelnutValueMonitor)values[id + "_HYSTERESIS_A"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "HYSTERESIS", 1);
+            bindEditor(addRow, "LIMIT_B", (HazelnutValueMonitor)values[id + "_LIMIT_B"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "LIMIT", 1);
+            bindEditor(addRow, "HYSTERESIS_B", (HazelnutValueMonitor)values[id + "_HYSTERESIS_B"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "HYSTERESIS", 1);
+            bindEditor(addRow, "CAPTION", (HazelnutValueMonitor)values[id + "_CAPTION"], new TextEdit(), "CAPTION", 1);
             if (_agent.ParentMonitor.Watchlist.ContainsKey("MULTIPLEXER" + n + "_DATA_A"))
             {
                 // The limitator's actions: its multiplexer, in the dialog this button opens.
@@ -286,9 +290,9 @@ namespace DorveVio
             Action<string, Control, Control, Control> addRow = (item, title, editor, unit) => { table.Controls.Add(title); table.Controls.Add(editor); };
             foreach (string field in new string[] { "TYPE", "PRIORITY", "RELAY", "ONTIME", "OFFTIME", "LOOPS" })
             {
-                bindEditor(addRow, field, (HazelnutValueMonitor)values[id + "_" + field], newNumberEdit(0, 0, RangeEnforcementMode.None), field, 0);
+                bindEditor(addRow, field, (HazelnutValueMonitor)values[id + "_" + field], newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), field, 1);
             }
-            bindEditor(addRow, "CAPTION", (HazelnutValueMonitor)values[id + "_CAPTION"], new TextEdit(), "CAPTION", 0);
+            bindEditor(addRow, "CAPTION", (HazelnutValueMonitor)values[id + "_CAPTION"], new TextEdit(), "CAPTION", 1);
             layout.Controls.Add(table);
             layout.Dock = DockStyle.Top;
             layout.Height = 150;
@@ -380,16 +384,17 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// An editor bound to its monitor, added as one item (caption, editor) of a layout and
-        /// registered under the monitor's key where nothing holds it yet.
+        /// An editor bound to its monitor (the device's value is the shown value times the
+        /// multiplier), added as one item (caption, editor) of a layout and registered under the
+        /// monitor's key where nothing holds it yet.
         /// </summary>
-        private Control bindEditor(Action<string, Control, Control, Control> addItemGroup, string item, HazelnutValueMonitor monitor, Control editor, string captionKey, int toggleMode)
+        private Control bindEditor(Action<string, Control, Control, Control> addItemGroup, string item, HazelnutValueMonitor monitor, Control editor, string captionKey, double multiplier)
         {
             LabelControl title = new LabelControl();
             title.Text = Utils.getLocalizedString(captionKey);
             editor.Tag = monitor.ID;
             editor.Name = monitor.ID;
-            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(editor, title, null, 1, true, -1, toggleMode);
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(editor, title, null, multiplier, true, -1, 0);
             monitor.addWatcher(watcher);
             _localWatchers.Add(new HazelnutValueMonitorAllocation(monitor, watcher));
             if (!_controlsReference.ContainsKey(monitor.ID)) _controlsReference[monitor.ID] = editor;
@@ -397,10 +402,10 @@ namespace DorveVio
             return editor;
         }
 
-        private ModifiedCalcEdit newNumberEdit(decimal min, decimal max, RangeEnforcementMode mode)
+        private ModifiedCalcEdit newNumberEdit(decimal min, decimal max, RangeEnforcementMode mode, string format)
         {
             ModifiedCalcEdit mce = new ModifiedCalcEdit();
-            mce.initProperties(min, max, 1, "", DevExpress.Utils.FormatType.Numeric, "", true);
+            mce.initProperties(min, max, 1, format, DevExpress.Utils.FormatType.Numeric, format, true);
             mce.RangeEnforcementMode = mode;
             return mce;
         }
