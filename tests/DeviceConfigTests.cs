@@ -432,5 +432,55 @@ namespace Tests
                 device.Stop();
             }
         }
+        private static Control findByName(Control parent, string name)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Name == name) return c;
+                Control found = findByName(c, name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void LimitTypePickerSetsALimitatorsTypeAndItIsWritten()
+        {
+            Device device = start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = channelScreen(device, out monitor);
+                ImageComboBoxEdit type = (ImageComboBoxEdit)findByTag(screen, "LIMITATOR1_DATA_A_TYPE");
+                Assert.True(pump(() => type.SelectedItem != null));
+                SimpleButton change = (SimpleButton)findByTag(screen, "LIMITATOR1_DATA_A_TYPE_BUTTON");
+                DevExpress.XtraTab.XtraTabPage page = (DevExpress.XtraTab.XtraTabPage)change.Parent.Parent.Parent;
+                ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+                // The picker is modal: a timer picks "overrange" and saves.
+                Timer dialog = new Timer { Interval = 200 };
+                dialog.Tick += (s, e) =>
+                {
+                    frmLimitTypePicker picker = Application.OpenForms.OfType<frmLimitTypePicker>().FirstOrDefault();
+                    if (picker == null) return;
+                    dialog.Stop();
+                    ((CheckEdit)findByName(picker, "chkType1")).Checked = true;
+                    ((SimpleButton)findByName(picker, "sbtSaveConfig")).PerformClick();
+                };
+                dialog.Start();
+                change.PerformClick();
+
+                Assert.Equal(1, Convert.ToInt32(((DevExpress.XtraEditors.Controls.ImageComboBoxItem)type.SelectedItem).Value));
+                Assert.Equal(1, ((HazelnutLimitatorData)monitor.Agent.getPendingChanges()["LIMITATOR1_DATA_A"]).Type);
+                monitor.Agent.flushPendingChanges();
+                Assert.True(pump(() => monitor.isTaskActive("LIMITATOR1_DATA_A", false)));
+                Assert.True(pump(() => !monitor.isTaskActive("LIMITATOR1_DATA_A", false)));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
     }
 }

@@ -181,8 +181,9 @@ namespace DorveVio
             bindEditor(addItemGroup, "ITEM0", (HazelnutValueMonitor)values[ch + "_FROM"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F2"), "FROM", 1);
             bindEditor(addItemGroup, "ITEM1", (HazelnutValueMonitor)values[ch + "_TO"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F2"), "TO", 1);
             bindEditor(addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_FILTER"], cd != null && cd.Filter != null ? newNumberEdit(Convert.ToDecimal(cd.Filter.Min) / 10, Convert.ToDecimal(cd.Filter.Max) / 10, RangeEnforcementMode.Constraint, "F1") : newNumberEdit(0, 0, RangeEnforcementMode.None, "F1"), "FILTER", 10);
-            ComboBoxEdit cmbFixed = (ComboBoxEdit)bindEditor(addItemGroup, "ITEM3", fixedCheck, new ComboBoxEdit(), "FIXED", 1);
+            ComboBoxEdit cmbFixed = new ComboBoxEdit();
             cmbFixed.Properties.Items.AddRange(new object[] { new ComboBoxPair(Utils.getLocalizedString("OFF"), 0), new ComboBoxPair(Utils.getLocalizedString("FIXED_VALUE"), 1) });
+            bindEditor(addItemGroup, "ITEM3", fixedCheck, cmbFixed, "FIXED", 1);
             bindEditor(addItemGroup, "ITEM4", fixedFront, newNumberEdit(0, 0, RangeEnforcementMode.None, "F2"), "FIXED_VALUE", 1);
             bindEditor(addItemGroup, "ITEM5", (HazelnutValueMonitor)values[ch + "_OFFSET"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "OFFSET", 1);
         }
@@ -231,19 +232,21 @@ namespace DorveVio
             table.Dock = DockStyle.Top;
             Action<string, Control, Control, Control> addRow = (item, title, editor, unit) => { table.Controls.Add(title); table.Controls.Add(editor); };
             DataTable signals = HazelnutLib2.Utils.getLoggedSdCardValues(_agent.ParentMonitor.Connection.DeviceCode, _agent.ParentMonitor.Connection.EquipmentCode, _agent.ParentMonitor.Connection.OptionBits, false, false, true, "*");
-            ComboBoxEdit cmbSignal = (ComboBoxEdit)bindEditor(addRow, "SIGNAL", (HazelnutValueMonitor)values[id + "_SIGNAL"], new ComboBoxEdit(), "SIGNAL", 1);
+            ComboBoxEdit cmbSignal = new ComboBoxEdit();
             cmbSignal.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString("OFF"), 0));
             foreach (DataRow row in signals.Rows)
             {
                 cmbSignal.Properties.Items.Add(new ComboBoxPair(Utils.getLocalizedString(row["VALUE_ID"].ToString()), Convert.ToInt32(row["VALUE_SD_ID"].ToString(), 16)));
             }
+            bindEditor(addRow, "SIGNAL", (HazelnutValueMonitor)values[id + "_SIGNAL"], cmbSignal, "SIGNAL", 1);
             cmbSignal.SelectedIndexChanged += LimitatorSignal_SelectedIndexChanged;
             SimpleButton sbtType = new SimpleButton();
             sbtType.Text = "...";
             sbtType.Tag = id + "_TYPE_BUTTON";
             sbtType.Click += ChangeType_Click;
-            ImageComboBoxEdit icbType = (ImageComboBoxEdit)bindEditor(addRow, "TYPE", (HazelnutValueMonitor)values[id + "_TYPE"], new ImageComboBoxEdit(), "TYPE", 1);
-            icbType.Properties.Items.AddRange(new object[] { new ImageComboBoxItem(Utils.getLocalizedString("OFF"), 0), new ImageComboBoxItem(Utils.getLocalizedString("OVERRANGE"), 1), new ImageComboBoxItem(Utils.getLocalizedString("UNDERRANGE"), 2), new ImageComboBoxItem(Utils.getLocalizedString("BAND"), 3), new ImageComboBoxItem(Utils.getLocalizedString("NOTCH"), 4) });
+            ImageComboBoxEdit icbType = new ImageComboBoxEdit();
+            icbType.Properties.Items.AddRange(new object[] { new ImageComboBoxItem(Utils.getLocalizedString("OFF"), 0, -1), new ImageComboBoxItem(Utils.getLocalizedString("OVERRANGE"), 1, -1), new ImageComboBoxItem(Utils.getLocalizedString("UNDERRANGE"), 2, -1), new ImageComboBoxItem(Utils.getLocalizedString("BAND"), 3, -1), new ImageComboBoxItem(Utils.getLocalizedString("NOTCH"), 4, -1) });
+            bindEditor(addRow, "TYPE", (HazelnutValueMonitor)values[id + "_TYPE"], icbType, "TYPE", 1);
             table.Controls.Add(new Label());
             table.Controls.Add(sbtType);
             _controlsReference[id + "_TYPE_COMBOBOX"] = icbType;
