@@ -262,7 +262,6 @@ namespace Tests
             watchlist["VOLUMETRIC_FLOW_A"] = new HazelnutChannelData(0, 0, 0, 1000, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
             watchlist["FIELDBUS_ENTRIES_A"] = new HazelnutFieldBusEntries(60000);
             watchlist["VOLUMETRIC_FLOW_PULSE_A"] = new HazelnutPulseInputChannelData(500, 0, -1, 1000, 3306, 3307, 3602, false, 2);
-            ((HazelnutDataLoggerEntries)watchlist["DATA_LOGGER_ENTRIES_A"]).DataLoggerEntries = new HazelnutDataLoggerEntry[] { new HazelnutDataLoggerEntry(0, 0, "00000000"), new HazelnutDataLoggerEntry(1, 0, "00000000") };
             foreach (System.Collections.DictionaryEntry entry in watchlist) monitor.Watchlist[entry.Key] = entry.Value;
             monitor.Agent.setAllData(watchlist, true, true);
             frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
@@ -309,19 +308,29 @@ namespace Tests
         [Fact]
         public void LoggerTableShowsTheLoggableValuesAndAnIntervalBecomesAnEntry()
         {
-            HazelnutDeviceMonitor monitor;
-            frmDeviceConfig screen = virtualChannelScreen(out monitor);
-            DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)findByTag(screen, "DATA_LOGGER_ENTRIES_A");
-            System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
-            Assert.NotEqual(0, rows.Rows.Count);
-            Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Text == "120.00"));
+            Device device = start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = channelScreen(device, out monitor);
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)findByTag(screen, "DATA_LOGGER_ENTRIES_A");
+                System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
+                Assert.NotEqual(0, rows.Rows.Count);
+                Assert.True(pump(() => ((HazelnutValueMonitor)screen.DisplayAgent.getSingleValue("DATA_LOGGER_ENTRIES_A")).Value != null));
 
-            ((DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView).SetRowCellValue(0, "DLE_INTERVAL", 60000);
+                ((DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView).SetRowCellValue(0, "DLE_INTERVAL", 60000);
 
-            HazelnutDataLoggerEntries proposed = (HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"];
-            Assert.Contains(proposed.DataLoggerEntries, e => e != null && "0x" + e.SignalCode == rows.Rows[0]["DLE_SD_VALUE"].ToString() && e.Interval == 60000);
-            screen.Close();
+                HazelnutDataLoggerEntries proposed = (HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"];
+                Assert.Contains(proposed.DataLoggerEntries, e => e != null && "0x" + e.SignalCode == rows.Rows[0]["DLE_SD_VALUE"].ToString() && e.Interval == 60000);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
         }
+
         [Fact]
         public void PulseChannelsCharacteristicLineIsWritten()
         {
