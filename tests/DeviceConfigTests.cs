@@ -130,6 +130,62 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void OverviewOfAStandInDeviceShowsItsChannels()
+        {
+            // No Ethernet or SD card: the overview's channel sections alone.
+            Device device = start(new Device { Firmware = "F02.05", Options = 0 });
+            // Volumetric flow A reads IO card slot 2; its offset parameter (3750 + slot) 1 selects 4-20 mA.
+            device.setParameter(3752, BitConverter.GetBytes(1));
+            try
+            {
+                HazelnutDeviceMonitor monitor = addToCentral(device);
+                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+                string[] channels = { "VOLUMETRIC_FLOW_A", "TEMPERATURE_A", "PRESSURE_A", "HYDROSTATIC_PRESSURE_A", "CURRENT_OUTPUT_A", "CURRENT_OUTPUT_GATE_A" };
+                Assert.True(pump(() => Array.TrueForAll(channels, c => ((HazelnutValueMonitor)agent.getSingleValue(c + "_INDEX")).Value != null), 400));
+
+                repConfigurationOverview report = new frmConfigurationOverview(agent, new System.Collections.Hashtable()).Report;
+
+                Assert.True(findReportControl(report, "drpVolumetricFlow").Visible);
+                Assert.Equal("4-20 mA", findReportControl(report, "xrVolumetricFlowOffset").Text);
+                Assert.Equal("0-20 mA", findReportControl(report, "xrTemperatureOffset").Text);
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void ErrorDiagnosisReportsAFlowOutsideItsRange()
+        {
+            Device device = start(new Device { Firmware = "F02.05", VolumetricFlow = 0 });
+            try
+            {
+                HazelnutDeviceMonitor monitor = addToCentral(device);
+                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+                HazelnutErrorDiagData errors = null;
+                agent.ErrorDataReceived += (s, e) => errors = e.Errors;
+                Assert.True(pump(() => errors != null && monitor.Agent.getSingleConfiguration("VOLUMETRIC_FLOW_A") != null && monitor.Agent.getSingleConfiguration("VOLUMETRIC_FLOW_A").Filter != null, 400));
+                Assert.False(errors.IntegratorA_Flow_Range);
+
+                HazelnutChannelData range = monitor.Agent.getSingleConfiguration("VOLUMETRIC_FLOW_A").Clone();
+                range.Min = 10;
+                range.Max = 100;
+                monitor.Agent.proposeChange("VOLUMETRIC_FLOW_A", range);
+                monitor.Agent.flushPendingChanges();
+
+                Assert.True(pump(() => errors.IntegratorA_Flow_Range, 400));
+                Assert.True(pump(() => !monitor.isTaskActive("VOLUMETRIC_FLOW_A", false)));
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
         private static DevExpress.XtraReports.UI.XRControl findReportControl(DevExpress.XtraReports.UI.XRControl parent, string name)
         {
             System.Collections.ArrayList children = new System.Collections.ArrayList(parent.Controls);
@@ -185,62 +241,6 @@ namespace Tests
                 Assert.Equal("1404", findReportControl(report, "xrDeviceCode").Text);
                 Assert.Equal("127.0.0.1", findReportControl(report, "xrIp").Text);
                 Assert.Equal(device.Port.ToString(), findReportControl(report, "xrPort").Text);
-                monitor.Dispose();
-            }
-            finally
-            {
-                device.Stop();
-            }
-        }
-
-        [Fact]
-        public void OverviewOfAStandInDeviceShowsItsChannels()
-        {
-            // No Ethernet or SD card: the overview's channel sections alone.
-            Device device = start(new Device { Firmware = "F02.05", Options = 0 });
-            // Volumetric flow A reads IO card slot 2; its offset parameter (3750 + slot) 1 selects 4-20 mA.
-            device.setParameter(3752, BitConverter.GetBytes(1));
-            try
-            {
-                HazelnutDeviceMonitor monitor = addToCentral(device);
-                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
-                string[] channels = { "VOLUMETRIC_FLOW_A", "TEMPERATURE_A", "PRESSURE_A", "HYDROSTATIC_PRESSURE_A", "CURRENT_OUTPUT_A", "CURRENT_OUTPUT_GATE_A" };
-                Assert.True(pump(() => Array.TrueForAll(channels, c => ((HazelnutValueMonitor)agent.getSingleValue(c + "_INDEX")).Value != null), 400));
-
-                repConfigurationOverview report = new frmConfigurationOverview(agent, new System.Collections.Hashtable()).Report;
-
-                Assert.True(findReportControl(report, "drpVolumetricFlow").Visible);
-                Assert.Equal("4-20 mA", findReportControl(report, "xrVolumetricFlowOffset").Text);
-                Assert.Equal("0-20 mA", findReportControl(report, "xrTemperatureOffset").Text);
-                monitor.Dispose();
-            }
-            finally
-            {
-                device.Stop();
-            }
-        }
-
-        [Fact]
-        public void ErrorDiagnosisReportsAFlowOutsideItsRange()
-        {
-            Device device = start(new Device { Firmware = "F02.05", VolumetricFlow = 0 });
-            try
-            {
-                HazelnutDeviceMonitor monitor = addToCentral(device);
-                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
-                HazelnutErrorDiagData errors = null;
-                agent.ErrorDataReceived += (s, e) => errors = e.Errors;
-                Assert.True(pump(() => errors != null && monitor.Agent.getSingleConfiguration("VOLUMETRIC_FLOW_A") != null && monitor.Agent.getSingleConfiguration("VOLUMETRIC_FLOW_A").Filter != null, 400));
-                Assert.False(errors.IntegratorA_Flow_Range);
-
-                HazelnutChannelData range = monitor.Agent.getSingleConfiguration("VOLUMETRIC_FLOW_A").Clone();
-                range.Min = 10;
-                range.Max = 100;
-                monitor.Agent.proposeChange("VOLUMETRIC_FLOW_A", range);
-                monitor.Agent.flushPendingChanges();
-
-                Assert.True(pump(() => errors.IntegratorA_Flow_Range, 400));
-                Assert.True(pump(() => !monitor.isTaskActive("VOLUMETRIC_FLOW_A", false)));
                 monitor.Dispose();
             }
             finally
