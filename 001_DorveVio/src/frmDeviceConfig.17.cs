@@ -30,11 +30,11 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// Builds the pages from the device's watch list, in the order of its keys: a page per
-        /// channel, pulse channel, limitator and multiplexer with its value group in its layout,
-        /// the fieldbus and logger tables, then one page per value category for the single values
-        /// no layout shows. Process data is shown read-only; every other value is a parameter the
-        /// user may change.
+        /// Builds the pages from the device's watch list: a page per channel, pulse channel and
+        /// limitator with its value group in its layout (a limitator's multiplexer in the dialog of
+        /// its action button), the fieldbus and logger tables, then one page per value category for
+        /// the single values no layout shows. Process data is shown read-only; every other value is
+        /// a parameter the user may change.
         /// </summary>
         private void initDisplayAgent()
         {
@@ -141,7 +141,7 @@ namespace DorveVio
                 // this key, and it is proposed when the device's watch list holds it.
                 string sensorId = ch.Replace("VOLUMETRIC_FLOW", "VOLUMETRIC_FLOW_SENSOR_TYPE");
                 HazelnutValueMonitor sensor = values.ContainsKey(sensorId) ? (HazelnutValueMonitor)values[sensorId] : new HazelnutValueMonitor(sensorId);
-                if (values.ContainsKey(sensorId)) addSingleValue(sensorId, sensor, ch);
+                if (values.ContainsKey(sensorId)) addGroup(sensorId, new HazelnutSingleValue(sensorId, sensor), ch);
                 else sensor.Value = 0;
                 _controlsReference[ch + "_TAB"] = page;
                 foreach (string layoutKey in new string[] { "_DYNAMIC_PRESSURE_PROBE_NM3_LAYOUT", "_DYNAMIC_PRESSURE_PROBE_BM3_LAYOUT", "_ECOFLOW3_LAYOUT", "_GD100_LAYOUT" })
@@ -418,11 +418,6 @@ namespace DorveVio
             group.Category = category;
             group.DataChanged += new EventHandler(AnyGroup_DataChanged);
             _channelDataDisplayGroups[key] = group;
-        }
-
-        private void addSingleValue(string id, HazelnutValueMonitor monitor, string category)
-        {
-            addGroup(id, new HazelnutSingleValue(id, monitor), category);
         }
 
         /// <summary>
