@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -123,6 +124,62 @@ namespace Tests
                 Assert.Equal(2468, device.OemPin);
                 Assert.True(pump(() => !monitor.isTaskActive("SRVPIN", false)));
                 screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void OverviewOfAStandInDeviceShowsItsChannels()
+        {
+            // No Ethernet or SD card: the overview's channel sections alone.
+            Device device = start(new Device { Firmware = "F02.05", Options = 0 });
+            // Volumetric flow A reads IO card slot 2; its offset parameter (3750 + slot) 1 selects 4-20 mA.
+            device.setParameter(3752, BitConverter.GetBytes(1));
+            try
+            {
+                HazelnutDeviceMonitor monitor = addToCentral(device);
+                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+                string[] channels = { "VOLUMETRIC_FLOW_A", "TEMPERATURE_A", "PRESSURE_A", "HYDROSTATIC_PRESSURE_A", "CURRENT_OUTPUT_A", "CURRENT_OUTPUT_GATE_A" };
+                Assert.True(pump(() => Array.TrueForAll(channels, c => ((HazelnutValueMonitor)agent.getSingleValue(c + "_INDEX")).Value != null), 400));
+
+                repConfigurationOverview report = new frmConfigurationOverview(agent, new System.Collections.Hashtable()).Report;
+
+                Assert.True(findReportControl(report, "drpVolumetricFlow").Visible);
+                Assert.Equal("4-20 mA", findReportControl(report, "xrVolumetricFlowOffset").Text);
+                Assert.Equal("0-20 mA", findReportControl(report, "xrTemperatureOffset").Text);
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void ErrorDiagnosisReportsAFlowOutsideItsRange()
+        {
+            Device device = start(new Device { Firmware = "F02.05", VolumetricFlow = 0 });
+            try
+            {
+                HazelnutDeviceMonitor monitor = addToCentral(device);
+                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+                HazelnutErrorDiagData errors = null;
+                agent.ErrorDataReceived += (s, e) => errors = e.Errors;
+                Assert.True(pump(() => errors != null && monitor.Agent.getSingleConfiguration("VOLUMETRIC_FLOW_A") != null && monitor.Agent.getSingleConfiguration("VOLUMETRIC_FLOW_A").Filter != null, 400));
+                Assert.False(errors.IntegratorA_Flow_Range);
+
+                HazelnutChannelData range = monitor.Agent.getSingleConfiguration("VOLUMETRIC_FLOW_A").Clone();
+                range.Min = 10;
+                range.Max = 100;
+                monitor.Agent.proposeChange("VOLUMETRIC_FLOW_A", range);
+                monitor.Agent.flushPendingChanges();
+
+                Assert.True(pump(() => errors.IntegratorA_Flow_Range, 400));
+                Assert.True(pump(() => !monitor.isTaskActive("VOLUMETRIC_FLOW_A", false)));
                 monitor.Dispose();
             }
             finally
@@ -335,6 +392,250 @@ namespace Tests
             Assert.NotEqual("", message);
             Assert.Null(frmEditCharLine.checkPoints(new List<Point> { new Point(1001, 5) }, line, 1000, 1000000, out message));
             Assert.Null(frmEditCharLine.checkPoints(new List<Point> { new Point(1, 1), new Point(2, 2), new Point(3, 3), new Point(4, 4) }, line, 1000, 1000000, out message));
+        }
+
+        /// <summary>
+        /// The configuration screen of a virtual device whose watch list holds a temperature and
+        /// a volumetric flow channel (firmware 5.40, offline).
+        /// </summary>
+        private static frmDeviceConfig virtualChannelScreen(out HazelnutDeviceMonitor monitor)
+        {
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            HazelnutEquipmentOptionBits bits = new HazelnutEquipmentOptionBits();
+            monitor = new HazelnutDeviceCentral(false, true).addDormantDevice("VIRT0001", 1404, 1, bits, 0, new object[0], 540, true);
+            System.Collections.Hashtable watchlist = Utils.initDeviceWatchlist(1404, 1, bits, true);
+            watchlist["TEMPERATURE_A"] = new HazelnutChannelData(1, 0, -20, 120, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
+            watchlist["VOLUMETRIC_FLOW_A"] = new HazelnutChannelData(0, 0, 0, 1000, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false);
+            watchlist["FIELDBUS_ENTRIES_A"] = new HazelnutFieldBusEntries(60000);
+            watchlist["VOLUMETRIC_FLOW_PULSE_A"] = new HazelnutPulseInputChannelData(500, 0, -1, 1000, 3306, 3307, 3602, false, 2);
+            foreach (System.Collections.DictionaryEntry entry in watchlist) monitor.Watchlist[entry.Key] = entry.Value;
+            monitor.Agent.setAllData(watchlist, true, true);
+            frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+            screen.Show();
+            return screen;
+        }
+
+        [Fact]
+        public void ChannelPagesShowTheirLayoutsAndTheSensorTypeSwapsTheFlowLayout()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            Control from = findByTag(screen, "TEMPERATURE_A_FROM");
+            Assert.True(pump(() => from.Text == "-20.00"));
+            Assert.IsType<GenericLayout>(from.Parent.Parent.Parent);
+
+            DevExpress.XtraTab.XtraTabPage flowPage = (DevExpress.XtraTab.XtraTabPage)findByTag(screen, "VOLUMETRIC_FLOW_A_FROM").Parent.Parent.Parent.Parent;
+            Control gd100 = flowPage.Controls[0];
+            Assert.IsType<GenericLayout2>(gd100);
+            ((ComboBoxEdit)findByTag(flowPage, "VOLUMETRIC_FLOW_SENSOR_TYPE_A")).SelectedIndex = 3;
+            Assert.IsType<GenericLayout2>(flowPage.Controls[0]);
+            Assert.NotSame(gd100, flowPage.Controls[0]);
+            screen.Close();
+        }
+
+        [Fact]
+        public void ChannelRangeChangeIsProposedAndTheFilterKeepsToTheDevicesRange()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            ModifiedCalcEdit to = (ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_TO");
+            ModifiedCalcEdit filter = (ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_FILTER");
+            Assert.True(pump(() => to.Text == "120.00"));
+
+            to.Value = 150;
+            filter.Value = 500;
+
+            Assert.Equal(9.9m, filter.Value);
+            HazelnutChannelData proposed = (HazelnutChannelData)monitor.Agent.getPendingChanges()["TEMPERATURE_A"];
+            Assert.Equal(150, proposed.Max);
+            Assert.Equal(99, proposed.Filter.CurrentValue);
+            screen.Close();
+        }
+        [Fact]
+        public void LoggerTableShowsTheLoggableValuesAndAnIntervalBecomesAnEntry()
+        {
+            Device device = start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = channelScreen(device, out monitor);
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)findByTag(screen, "DATA_LOGGER_ENTRIES_A");
+                System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
+                Assert.NotEqual(0, rows.Rows.Count);
+                Assert.True(pump(() => ((HazelnutValueMonitor)screen.DisplayAgent.getSingleValue("DATA_LOGGER_ENTRIES_A")).Value != null));
+
+                ((DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView).SetRowCellValue(0, "DLE_INTERVAL", 60000);
+
+                HazelnutDataLoggerEntries proposed = (HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"];
+                Assert.Contains(proposed.DataLoggerEntries, e => e != null && "0x" + e.SignalCode == rows.Rows[0]["DLE_SD_VALUE"].ToString() && e.Interval == 60000);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void PulseChannelsCharacteristicLineIsWritten()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            SimpleButton charLine = (SimpleButton)findByTag(screen, "VOLUMETRIC_FLOW_PULSE_A");
+            DevExpress.XtraTab.XtraTabPage page = (DevExpress.XtraTab.XtraTabPage)charLine.Parent.Parent.Parent.Parent;
+            ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+            // The dialog is modal: a timer enters two points and saves them.
+            Timer dialog = new Timer { Interval = 200 };
+            dialog.Tick += (s, e) =>
+            {
+                frmEditCharLine editor = Application.OpenForms.OfType<frmEditCharLine>().FirstOrDefault();
+                if (editor == null) return;
+                dialog.Stop();
+                DataGridView points = editor.Controls.OfType<DataGridView>().First();
+                points.Rows.Add(10, 5);
+                points.Rows.Add(20, 7);
+                editor.Controls.OfType<SimpleButton>().First(b => b.Text == Utils.getLocalizedString("SAVE")).PerformClick();
+            };
+            dialog.Start();
+            charLine.PerformClick();
+
+            HazelnutPulseInputChannelData written = (HazelnutPulseInputChannelData)monitor.Agent.getFlushedChanges()["WRITE_CHARLINE_TRIGGER_A_VOLUMETRIC_FLOW_PULSE_A"];
+            Assert.Equal(new[] { new Point(10, 5), new Point(20, 7) }, written.CharLine.CurrentPoints);
+            screen.Close();
+        }
+        /// <summary>
+        /// Clicks a page's button whose file dialog (modal) a timer answers with the given file.
+        /// </summary>
+        private static void clickWithFile(SimpleButton button, string file)
+        {
+            DevExpress.XtraTab.XtraTabPage page = (DevExpress.XtraTab.XtraTabPage)button.Parent.Parent.Parent.Parent;
+            ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+            Timer dialog = new Timer { Interval = 200 };
+            dialog.Tick += (s, e) =>
+            {
+                Form fileDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (fileDialog == null) return;
+                dialog.Stop();
+                fileDialog.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xml") || c.Text == "").Text = file;
+                fileDialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+            dialog.Start();
+            button.PerformClick();
+        }
+
+        [Fact]
+        public void FieldBusTableIsSavedToAFileAndLoadedBack()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SN_test.E3DM_CustomBusConfiguration.xml");
+            HazelnutFieldBusEntries entries = monitor.Agent.getSingleModifiedFieldBusEntries("FIELDBUS_ENTRIES_A").Clone();
+            entries.FieldBusEntries[0].SignalCode = "40040003";
+            monitor.Agent.proposeChange("FIELDBUS_ENTRIES_A", entries);
+            clickWithFile((SimpleButton)findByTag(screen, "SAVE_FIELDBUS_CONFIGURATION"), file);
+            monitor.Agent.cancelPendingChanges();
+            Assert.Equal("00000000", monitor.Agent.getSingleModifiedFieldBusEntries("FIELDBUS_ENTRIES_A").FieldBusEntries[0].SignalCode);
+
+            clickWithFile((SimpleButton)findByTag(screen, "LOAD_FIELDBUS_CONFIGURATION"), file);
+
+            Assert.Equal("40040003", monitor.Agent.getSingleModifiedFieldBusEntries("FIELDBUS_ENTRIES_A").FieldBusEntries[0].SignalCode);
+            System.Data.DataTable rows = (System.Data.DataTable)((DevExpress.XtraGrid.GridControl)findByTag(screen, "FIELDBUS_ENTRIES_A")).DataSource;
+            Assert.Equal("40040003", rows.Select("FBE_IDX=0")[0]["FBE_SIGNAL"]);
+            System.IO.File.Delete(file);
+            screen.Close();
+        }
+        private static frmDeviceConfig channelScreen(Device device, out HazelnutDeviceMonitor monitor)
+        {
+            monitor = connect(device);
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+            screen.Show();
+            Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Enabled, 300));
+            return screen;
+        }
+
+        [Fact]
+        public void ChannelRangeFilterAndFixedValueWrittenAreReadBackAfterReconnect()
+        {
+            Device device = start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = channelScreen(device, out monitor);
+                ((ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_FROM")).Value = -20;
+                ((ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_TO")).Value = 150;
+                ((ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_FILTER")).Value = 4;
+                ((ComboBoxEdit)findByTag(screen, "TEMPERATURE_A_FIXED_CHECK")).SelectedIndex = 1;
+                ((ModifiedCalcEdit)findByTag(screen, "TEMPERATURE_A_FIXED_FRONT")).Value = 25;
+                monitor.Agent.flushPendingChanges();
+                Assert.True(pump(() => monitor.isTaskActive("TEMPERATURE_A", false)));
+                Assert.True(pump(() => !monitor.isTaskActive("TEMPERATURE_A", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                screen = channelScreen(device, out monitor);
+                Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Text == "150.00"));
+                Assert.Equal("-20.00", findByTag(screen, "TEMPERATURE_A_FROM").Text);
+                Assert.Equal("4.0", findByTag(screen, "TEMPERATURE_A_FILTER").Text);
+                Assert.Equal("25.00", findByTag(screen, "TEMPERATURE_A_FIXED_FRONT").Text);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+        private static Control findByName(Control parent, string name)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (c.Name == name) return c;
+                Control found = findByName(c, name);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void LimitTypePickerSetsALimitatorsTypeAndItIsWritten()
+        {
+            Device device = start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = channelScreen(device, out monitor);
+                ImageComboBoxEdit type = (ImageComboBoxEdit)findByTag(screen, "LIMITATOR1_DATA_A_TYPE");
+                Assert.True(pump(() => type.SelectedItem != null));
+                SimpleButton change = (SimpleButton)findByTag(screen, "LIMITATOR1_DATA_A_TYPE_BUTTON");
+                DevExpress.XtraTab.XtraTabPage page = (DevExpress.XtraTab.XtraTabPage)change.Parent.Parent.Parent;
+                ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
+                // The picker is modal: a timer picks "overrange" and saves.
+                Timer dialog = new Timer { Interval = 200 };
+                dialog.Tick += (s, e) =>
+                {
+                    frmLimitTypePicker picker = Application.OpenForms.OfType<frmLimitTypePicker>().FirstOrDefault();
+                    if (picker == null) return;
+                    dialog.Stop();
+                    ((CheckEdit)findByName(picker, "chkType1")).Checked = true;
+                    ((SimpleButton)findByName(picker, "sbtSaveConfig")).PerformClick();
+                };
+                dialog.Start();
+                change.PerformClick();
+
+                Assert.Equal(1, Convert.ToInt32(((DevExpress.XtraEditors.Controls.ImageComboBoxItem)type.SelectedItem).Value));
+                Assert.Equal(1, ((HazelnutLimitatorData)monitor.Agent.getPendingChanges()["LIMITATOR1_DATA_A"]).Type);
+                monitor.Agent.flushPendingChanges();
+                Assert.True(pump(() => monitor.isTaskActive("LIMITATOR1_DATA_A", false)));
+                Assert.True(pump(() => !monitor.isTaskActive("LIMITATOR1_DATA_A", false)));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
         }
     }
 }
