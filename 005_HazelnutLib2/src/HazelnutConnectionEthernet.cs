@@ -130,15 +130,15 @@ namespace HazelnutLib2
                 // The reply to the start sequence is not used.
                 _sb.SendReceive(start);
 
-                byte[] sentCommand = pririVan.Connection.HazelnutConnectionUtils.CommandStringBuilder((byte)0, new byte[2], _useLongTelegrams, _useNewTelegrams);
+                // The probe is sent and parsed in the short format (false, false), whatever
+                // the flags hold from an earlier Open. The payload length then decides the
+                // format for every later command.
+                byte[] sentCommand = pririVan.Connection.HazelnutConnectionUtils.CommandStringBuilder((byte)0, new byte[2], false, false);
 
                 response2 = _sb.SendReceive(sentCommand);
 
                 if (response2 != null && response2.Length >= 0)
                 {
-                    // The probe reply is always parsed in the short format (false, false),
-                    // whatever the flags currently hold. The payload length then decides the
-                    // format for every later command.
                     response2 = pririVan.Connection.HazelnutConnectionUtils.ExtractReturnValue(response2, sentCommand, false, false);
                     if (response2 != null)
                     {
