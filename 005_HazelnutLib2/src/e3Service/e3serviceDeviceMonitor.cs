@@ -429,7 +429,12 @@ namespace HazelnutLib2.e3Service
                             }
                         }
 
-                        _logger.openDatabaseConnection();
+                        // A database connection left open by the previous tick is kept: opening
+                        // again would close it under the transfer that is about to use it.
+                        if (!_logger.isConnectedToDatabase)
+                        {
+                            _logger.openDatabaseConnection();
+                        }
 
                         if (_connection != null)
                         {
