@@ -1,8 +1,13 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceProcess;
+using System.Text.RegularExpressions;
 using System.Threading;
+using DeviceStandIn;
 using e3service2;
 using HazelnutLib2;
 using HazelnutLib2.e3Service;
@@ -67,11 +72,86 @@ namespace Tests
             return (e3ServiceConfiguration)Field("_config").GetValue(service);
         }
 
-        private static bool WaitFor(Func<bool> condition)
+        private static bool WaitFor(Func<bool> condition, int tenths = 100)
         {
-            for (int i = 0; i < 100 && !condition(); i++)
+            for (int i = 0; i < tenths && !condition(); i++)
                 Thread.Sleep(100);
             return condition();
+        }
+
+        private static eeDataSource Open(string database)
+        {
+            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", database, "sa", StandInPassword);
+            eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
+            Assert.True(ds.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
+            return ds;
+        }
+
+        private static readonly string StandInPassword = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+
+        /// <summary>The data log blocks the device was asked for (SD card instruction 0x22), in order.</summary>
+        private static string[] BlocksRead(Device device, StringWriter log)
+        {
+            // the synchronized writer's methods lock the writer itself
+            lock (device.Log)
+                return Regex.Matches(log.ToString(), "command 7: 22-00-(.*)").Cast<Match>().Select(m => m.Groups[1].Value.Trim()).ToArray();
+        }
+
+        [Fact]
+        public void ServicePollsTheDevicesRecordsPollAfterPollAcrossARestart()
+        {
+            // A control and a storage database as the desktop's database wizard and e3 service
+            // configuration make them, with a device row for a stand-in at firmware 2.05.
+            string id = Guid.NewGuid().ToString("N").Substring(0, 8);
+            string control = "e3cfg_" + id, storage = "e3data_" + id;
+            StringWriter log = new StringWriter();
+            Device device = new Device { Port = 0, Firmware = "F02.05", LoggerInterval = 2000, Log = TextWriter.Synchronized(log) };
+            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                device.DiscoveryPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            device.Start();
+            eeDataSource master = Open("");
+            e3sCore service = new e3sCore();
+            try
+            {
+                Assert.True(master.createDatabase(control) && master.createDatabase(storage));
+                eeDataSource data = Open(storage);
+                Assert.True(data.createDataPoolTable("HAZELNUT_DATA_POOL"));
+                HazelnutDatabaseConnectionPlus login = new HazelnutDatabaseConnectionPlus("127.0.0.1", "SQLEXPRESS", "sa", "", control, false);
+                login.setPassword(StandInPassword);
+                eeDataSource config = Open(control);
+                Assert.True(config.installE3ServiceCoreDatabase(control));
+                Assert.True(config.createE3ServiceDatabase(new object[] { "127.0.0.1", "SQLEXPRESS", storage, "tcp", 15000, "sa", login.DatabasePassword }));
+                int dbId = config.getE3ServiceDatabases().Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["DBen.E3-Storage-DB-Id."])).Max();
+                Assert.True(config.createE3ServiceDevice(new object[] { "127.0.0.1", (double)device.Port, dbId, DateTime.Today, 1800000.0, 0.0, DateTime.Now.AddHours(-1), DBNull.Value, true, 1, "stand-in", (double)device.DiscoveryPort, "", "" }));
+                config.close();
+                Assert.True(e3ServiceFileOperations.doSaveE3ServiceConfigurationFile(ConfigFile, login));
+
+                Call(service, "OnStart", new object[] { new string[0] });
+                // Each block read once, each of its two channel values once in the data pool.
+                Func<int> rows = () => { System.Data.DataTable t = data.getPoolData(0, 0, device.Serial); return t == null ? 0 : t.Rows.Count; };
+                Func<int, bool> polled = (blocksBefore) => BlocksRead(device, log).Length > blocksBefore && rows() == 2 * BlocksRead(device, log).Length;
+                Assert.True(WaitFor(() => polled(0), 400));
+                // The device restarts (its card kept); the next polls open a new connection each
+                // and read the blocks logged since.
+                int firstPolls = BlocksRead(device, log).Length;
+                device.Stop();
+                Thread.Sleep(10000);
+                device.Start();
+                Assert.True(WaitFor(() => polled(firstPolls + 5), 500));
+                string[] blocks = BlocksRead(device, log);
+                Assert.Equal(blocks.Length, blocks.Distinct().Count());
+                data.close();
+            }
+            finally
+            {
+                Call(service, "OnStop");
+                device.Stop();
+                master.dropDatabase(control);
+                master.dropDatabase(storage);
+                master.close();
+            }
         }
 
         [Fact]
