@@ -128,8 +128,6 @@ namespace HazelnutLib2
 				watchlist.Add("DATA_LOGGER_ENABLED_A", new HazelnutParameterData("DATA_LOGGER_ENABLED_A", "DATA_LOGGER_ENABLED", "", 60000, "", true));
 				watchlist.Add("DATA_LOGGER_ENTRIES_A", new HazelnutDataLoggerEntries(60000));
 				watchlist.Add("DATA_LOGGER_2_ENTRIES_A", new HazelnutDataLoggerEntries(60000));
-				// Published by the SD transfer tasks, not polled.
-				watchlist.Add("DATA_LOGGER_LAST_TRANSFER_A", new HazelnutParameterData("DATA_LOGGER_LAST_TRANSFER_A", "DATA_LOGGER_LAST_TRANSFER_A", "", -1, "n/a", true));
 				HazelnutParameterData events = new HazelnutParameterData("EVENT_LOGGER_ENTRIES_A", "EVENT_LOGGER_ENTRIES_A", "", -1, "", true);
 				events.CurrentValue = new ArrayList();
 				watchlist.Add("EVENT_LOGGER_ENTRIES_A", events);
@@ -165,8 +163,8 @@ namespace HazelnutLib2
 		{
 			Hashtable newWatchlist = new Hashtable();
 			
-			// A null value throws here on GetType. Values of any other type pass through
-			// untouched.
+			// A null value throws here on GetType. Limitators and multiplexers are dropped below the
+			// firmware their reads need; values of any other type pass through untouched.
 			foreach (string key in watchlist.Keys)
 			{
 				if (watchlist[key].GetType() == typeof(HazelnutParameterData))
@@ -256,6 +254,11 @@ namespace HazelnutLib2
 							}
 						}
 					}
+				}
+				else if ((watchlist[key].GetType() == typeof(HazelnutLimitatorData) && firmwareVersion < 367) || (watchlist[key].GetType() == typeof(HazelnutMultiplexerData) && firmwareVersion < 512))
+				{
+					// GetLimitatorDataTask reads from 3.67 on, GetMultiplexerDataTask from 5.12 on.
+					newWatchlist.Add(key, "");
 				}
 			}
 			// Removal happens after the scan because changing a Hashtable while enumerating it
