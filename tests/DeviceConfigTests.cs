@@ -158,6 +158,24 @@ namespace Tests
         }
 
         [Fact]
+        public void DisplayAgentCompletesTheDataSetOfAnOlderDevice()
+        {
+            // Below firmware 3.67 the device has no limit monitors or multiplexers to read.
+            Device device = start(new Device { Firmware = "F02.05" });
+            try
+            {
+                HazelnutDeviceMonitor monitor = addToCentral(device);
+                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+                Assert.True(pump(() => agent.CompleteDataAvailable, 400));
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
         public void ErrorDiagnosisReportsAFlowOutsideItsRange()
         {
             Device device = start(new Device { Firmware = "F02.05", VolumetricFlow = 0 });
