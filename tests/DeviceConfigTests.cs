@@ -468,6 +468,19 @@ namespace Tests
 
                 HazelnutDataLoggerEntries proposed = (HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"];
                 Assert.Contains(proposed.DataLoggerEntries, e => e != null && "0x" + e.SignalCode == rows.Rows[0]["DLE_SD_VALUE"].ToString() && e.Interval == 60000);
+                string code = rows.Rows[0]["DLE_SD_VALUE"].ToString().Substring(2);
+                monitor.Agent.flushPendingChanges();
+                Assert.True(pump(() => monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));
+                Assert.True(pump(() => !monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                screen = channelScreen(device, out monitor);
+                Assert.True(pump(() =>
+                {
+                    HazelnutDataLoggerEntries read = (HazelnutDataLoggerEntries)((HazelnutValueMonitor)screen.DisplayAgent.getSingleValue("DATA_LOGGER_ENTRIES_A")).Value;
+                    return read != null && read.DataLoggerEntries.Any(e => e != null && e.SignalCode == code && e.Interval == 60000);
+                }, 300));
                 screen.Close();
                 monitor.Dispose();
             }

@@ -70,6 +70,8 @@ namespace DeviceStandIn
         // the logger entries: entry -> signal code as written (the top byte may hold its flags);
         // the tree gives no entries of a new device: its flow and temperature channels
         private SortedDictionary<int, int> _loggerEntries = new SortedDictionary<int, int> { { 0, VOLUMETRIC_FLOW_A }, { 1, TEMPERATURE_A } };
+        // entry -> what was written after its signal code: its interval (below 5.08), its track (from 5.00)
+        private Dictionary<int, byte[]> _loggerEntryDetails = new Dictionary<int, byte[]>();
 
         private void startSdCard()
         {
@@ -156,20 +158,31 @@ namespace DeviceStandIn
                     return used;
                 case SD_LOGGER_ENTRY:
                     int code;
-                    return BitConverter.GetBytes(_loggerEntries.TryGetValue(data[2] | data[3] << 8, out code) ? code : 0);
+                    byte[] details;
+                    if (!_loggerEntryDetails.TryGetValue(data[2] | data[3] << 8, out details))
+                    {
+                        // an entry not written: the logger interval, track 1 (the first data log)
+                        details = firmwareVersion() < 508 ? concat(BitConverter.GetBytes(LoggerInterval), BitConverter.GetBytes((short)1)) : BitConverter.GetBytes(1);
+                    }
+                    return concat(BitConverter.GetBytes(_loggerEntries.TryGetValue(data[2] | data[3] << 8, out code) ? code : 0), details);
                 case SD_SET_LOGGER_ENTRY:
                     int written = BitConverter.ToInt32(data, 4), old;
-                    if (_loggerEntries.TryGetValue(data[2] | data[3] << 8, out old) ? old != written : written != 0)
+                    // a code without a signal frees the entry, whatever flags its top byte holds
+                    bool free = (written & 0x40FFFFFF) == 0;
+                    if (_loggerEntries.TryGetValue(data[2] | data[3] << 8, out old) ? old != written : !free)
                     {
                         logEvent(EVENT_APPLICATION, data[2] | data[3] << 8, written);
                     }
-                    if (written == 0)
+                    if (free)
                     {
                         _loggerEntries.Remove(data[2] | data[3] << 8);
+                        _loggerEntryDetails.Remove(data[2] | data[3] << 8);
                     }
                     else
                     {
                         _loggerEntries[data[2] | data[3] << 8] = written;
+                        _loggerEntryDetails[data[2] | data[3] << 8] = new byte[Math.Max(4, data.Length - 8)]; // the reply holds at least 8 bytes
+                        Array.Copy(data, 8, _loggerEntryDetails[data[2] | data[3] << 8], 0, data.Length - 8);
                     }
                     return new byte[0];
                 case SD_INFO:
