@@ -644,6 +644,12 @@ namespace Tests
                 Assert.True(pump(() => !monitor.isTaskActive("LIMITATOR1_DATA_A", false)));
                 screen.Close();
                 monitor.Dispose();
+
+                screen = channelScreen(device, out monitor);
+                type = (ImageComboBoxEdit)findByTag(screen, "LIMITATOR1_DATA_A_TYPE");
+                Assert.True(pump(() => type.SelectedItem != null && Convert.ToInt32(((DevExpress.XtraEditors.Controls.ImageComboBoxItem)type.SelectedItem).Value) == 1));
+                screen.Close();
+                monitor.Dispose();
             }
             finally
             {

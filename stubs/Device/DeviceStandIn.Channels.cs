@@ -166,8 +166,8 @@ namespace DeviceStandIn
 
         /// <summary>
         /// Bytes 0-1 the count of limit monitors, then four of them from the first asked for, each
-        /// at its offset (from firmware 3.71 on 4 bytes later): 5 -, 6-9 signal, 14-17 limit A,
-        /// 18-21 hysteresis A, 30-33 limit B, 34-37 hysteresis B, 48-49 type, 50-51 rise time,
+        /// at its offset (from firmware 3.71 on 4 bytes later): 5 type, 6-9 signal, 14-17 limit A,
+        /// 18-21 hysteresis A, 30-33 limit B, 34-37 hysteresis B, 48-49 max, 50-51 rise time,
         /// 52-53 fall time; records of 50 bytes, from 5.07 on 51 with the caption's length at 55
         /// and the caption from 56 on.
         /// </summary>
@@ -184,11 +184,11 @@ namespace DeviceStandIn
                 byte[] written;
                 _limiters.TryGetValue(first + b, out written);
                 written = written ?? new byte[31];
-                answer[at + 5] = 0xFF; // the write sets no limitee number: it reads as 0
+                answer[at + 5] = written[4];
                 Array.Copy(written, 5, answer, at + 6, 4);
                 Array.Copy(written, 9, answer, at + 14, 8);
                 Array.Copy(written, 17, answer, at + 30, 8);
-                answer[at + 48] = written[4];
+                Array.Copy(written, 29, answer, at + 48, 2);
                 Array.Copy(written, 25, answer, at + 50, 4);
                 if (version >= 507)
                 {
