@@ -486,6 +486,19 @@ namespace Tests
 
                 HazelnutDataLoggerEntries proposed = (HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"];
                 Assert.Contains(proposed.DataLoggerEntries, e => e != null && "0x" + e.SignalCode == rows.Rows[0]["DLE_SD_VALUE"].ToString() && e.Interval == 60000);
+                string code = rows.Rows[0]["DLE_SD_VALUE"].ToString().Substring(2);
+                monitor.Agent.flushPendingChanges();
+                Assert.True(pump(() => monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));
+                Assert.True(pump(() => !monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                screen = channelScreen(device, out monitor);
+                Assert.True(pump(() =>
+                {
+                    HazelnutDataLoggerEntries read = (HazelnutDataLoggerEntries)((HazelnutValueMonitor)screen.DisplayAgent.getSingleValue("DATA_LOGGER_ENTRIES_A")).Value;
+                    return read != null && read.DataLoggerEntries.Any(e => e != null && e.SignalCode == code && e.Interval == 60000);
+                }, 300));
                 screen.Close();
                 monitor.Dispose();
             }
@@ -493,6 +506,22 @@ namespace Tests
             {
                 device.Stop();
             }
+        }
+
+        [Fact]
+        public void VirtualDevicesLoggerTableRowCanBeEdited()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = virtualChannelScreen(out monitor);
+            DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)findByTag(screen, "DATA_LOGGER_ENTRIES_A");
+            System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
+            Assert.True(pump(() => ((HazelnutValueMonitor)screen.DisplayAgent.getSingleValue("DATA_LOGGER_ENTRIES_A")).Value != null));
+
+            ((DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView).SetRowCellValue(0, "DLE_INTERVAL", 60000);
+
+            HazelnutDataLoggerEntries proposed = (HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"];
+            Assert.Contains(proposed.DataLoggerEntries, e => e != null && "0x" + e.SignalCode == rows.Rows[0]["DLE_SD_VALUE"].ToString() && e.Interval == 60000);
+            screen.Close();
         }
 
         [Fact]
@@ -647,6 +676,12 @@ namespace Tests
                 monitor.Agent.flushPendingChanges();
                 Assert.True(pump(() => monitor.isTaskActive("LIMITATOR1_DATA_A", false)));
                 Assert.True(pump(() => !monitor.isTaskActive("LIMITATOR1_DATA_A", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                screen = channelScreen(device, out monitor);
+                type = (ImageComboBoxEdit)findByTag(screen, "LIMITATOR1_DATA_A_TYPE");
+                Assert.True(pump(() => type.SelectedItem != null && Convert.ToInt32(((DevExpress.XtraEditors.Controls.ImageComboBoxItem)type.SelectedItem).Value) == 1));
                 screen.Close();
                 monitor.Dispose();
             }
