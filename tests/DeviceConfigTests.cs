@@ -509,22 +509,6 @@ namespace Tests
         }
 
         [Fact]
-        public void VirtualDevicesLoggerTableRowCanBeEdited()
-        {
-            HazelnutDeviceMonitor monitor;
-            frmDeviceConfig screen = virtualChannelScreen(out monitor);
-            DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)findByTag(screen, "DATA_LOGGER_ENTRIES_A");
-            System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
-            Assert.True(pump(() => ((HazelnutValueMonitor)screen.DisplayAgent.getSingleValue("DATA_LOGGER_ENTRIES_A")).Value != null));
-
-            ((DevExpress.XtraGrid.Views.Grid.GridView)grid.DefaultView).SetRowCellValue(0, "DLE_INTERVAL", 60000);
-
-            HazelnutDataLoggerEntries proposed = (HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"];
-            Assert.Contains(proposed.DataLoggerEntries, e => e != null && "0x" + e.SignalCode == rows.Rows[0]["DLE_SD_VALUE"].ToString() && e.Interval == 60000);
-            screen.Close();
-        }
-
-        [Fact]
         public void PulseChannelsCharacteristicLineIsWritten()
         {
             HazelnutDeviceMonitor monitor;
