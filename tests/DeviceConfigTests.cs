@@ -94,7 +94,7 @@ namespace Tests
             return (HazelnutDeviceMonitor)new HazelnutDeviceCentral(false, true).addEthernetDevice("127.0.0.1", device.Port, con)[1];
         }
 
-        private static HazelnutDeviceMonitor connect(Device device)
+        internal static HazelnutDeviceMonitor_LANVORIA connect(Device device)
         {
             HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", device.Port);
             Assert.True(con.Open());

@@ -123,10 +123,7 @@ namespace Tests
         public void MonitorPublishesProcessDataOfTheNewerFirmware()
         {
             _device.Start();
-            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
-            Assert.True(con.Open());
-            HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
-            monitor.Connection = con;
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
             Func<string, double> value = name => ((HazelnutProcessDataDouble)monitor.Agent.getProcessData("PROCESS_DATA_A").HazelnutProcessDataItems[name]).Value;
             Assert.True(waitFor(() => monitor.ServicePin == 1111));
             Assert.Equal(1, monitor.login(1111));
@@ -232,10 +229,7 @@ namespace Tests
         public void ChannelRangeWrittenThroughTheMonitorIsReadBackAfterReconnect()
         {
             _device.Start();
-            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
-            Assert.True(con.Open());
-            HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
-            monitor.Connection = con;
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
             Func<HazelnutChannelData> temperature = () => monitor.Agent.getSingleConfiguration("TEMPERATURE_A");
             Assert.True(waitFor(() => temperature() != null));
             HazelnutChannelData changed = temperature().Clone();
@@ -247,10 +241,7 @@ namespace Tests
             Assert.True(waitFor(() => !monitor.isTaskActive("TEMPERATURE_A", false)));
             monitor.Dispose();
 
-            con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
-            Assert.True(con.Open());
-            monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
-            monitor.Connection = con;
+            monitor = DeviceConfigTests.connect(_device);
             Assert.True(waitFor(() => temperature() != null && temperature().Max == 150));
             Assert.Equal(-20, temperature().Min);
             monitor.Dispose();

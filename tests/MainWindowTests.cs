@@ -20,13 +20,20 @@ namespace Tests
     /// </summary>
     public class MainWindowTests
     {
-        [Fact]
-        public void ClosingSavesWorkspaceAndNextStartRestoresIt()
+        /// <summary>A new, empty workspace folder that the program's code uses from here on.</summary>
+        private static string newWorkspace()
         {
             string dir = Path.Combine(Path.GetTempPath(), "E3DM_workspace_" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(dir);
             Global.WorkspacePath = dir;
             Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            return dir;
+        }
+
+        [Fact]
+        public void ClosingSavesWorkspaceAndNextStartRestoresIt()
+        {
+            string dir = newWorkspace();
             Global.AutoSubmitModeIsStandard = true;
             Global.DefaultAverageThreshold = 2500;
 
@@ -77,10 +84,7 @@ namespace Tests
         [Fact]
         public void EthernetTabOpensTheConfigScreenOnlyWhenItsBoxIsTicked()
         {
-            string dir = Path.Combine(Path.GetTempPath(), "E3DM_workspace_" + Guid.NewGuid().ToString("N")) + "/";
-            Directory.CreateDirectory(dir);
-            Global.WorkspacePath = dir;
-            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            string dir = newWorkspace();
             frmMain main = new frmMain();
             showFor(main, 1000);
             ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiAddDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();

@@ -38,22 +38,13 @@ namespace Tests
             return condition();
         }
 
-        private HazelnutDeviceMonitor_LANVORIA connect()
-        {
-            HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", _device.Port);
-            Assert.True(con.Open());
-            HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
-            monitor.Connection = con;
-            return monitor;
-        }
-
         [Fact]
         public void TimeZoneSyncWritesTheDevicesUtcDifference()
         {
             // The sync sends the parameter frames of firmware 3.19 and later.
             _device.Firmware = "F05.40";
             _device.Start();
-            HazelnutDeviceMonitor_LANVORIA monitor = connect();
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
             Assert.True(waitFor(() => monitor.Agent.getSingleParameter("UTC_DIFFERENCE_A") != null && monitor.Agent.getSingleParameter("UTC_DIFFERENCE_A").HasBeenRetrieved));
 
             HazelnutParameterData trigger = new HazelnutParameterData("SYNC_SYSTEM_TIMEZONE_TRIGGER_A", "SYNC_SYSTEM_TIMEZONE_TRIGGER_A", "", -1, "60T", true);
