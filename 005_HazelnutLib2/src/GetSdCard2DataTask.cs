@@ -495,16 +495,16 @@ namespace HazelnutLib2
                                 this.data[10] = this.convNbr[2];
                                 this.data[11] = this.convNbr[3];
 
-                                // The BCD stamp is sent as bytes 6,5,4 then 0,1,2 of the converted
+                                // The BCD stamp is sent as bytes 6,5,4 then 2,1,0 of the converted
                                 // stamp, each group followed by a zero pad.
                                 byte[] timestamp2 = Misc.dateTimeToBcdStamp(defaultStartTime, 0, 0);
                                 this.data[12] = timestamp2[6];
                                 this.data[13] = timestamp2[5];
                                 this.data[14] = timestamp2[4];
                                 this.data[15] = 0x00;
-                                this.data[16] = timestamp2[0];
+                                this.data[16] = timestamp2[2];
                                 this.data[17] = timestamp2[1];
-                                this.data[18] = timestamp2[2];
+                                this.data[18] = timestamp2[0];
                                 this.data[19] = 0x00;
 
                                 this.retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SD_CARD_INSTRUCTION, this.data, 1500);

@@ -821,15 +821,15 @@ namespace HazelnutLib2 {
 								byte[] bcdStamp = Misc.dateTimeToBcdStamp(queryTime, 0, 0);
 								// The BCD stamp stores the second, minute and hour at indexes 0..2
 								// and the year, month and day at indexes 4..6. The request sends
-								// the date first, then the time, second first as in the device's
-								// own stamps and clock.
+								// day, month, year, then hour, minute, second, as the range
+								// transfers send it.
 								data[10] = bcdStamp[6]; //day
 								data[11] = bcdStamp[5]; //month
 								data[12] = bcdStamp[4]; //year
 								data[13] = 0; //nothing
-								data[14] = bcdStamp[0]; //sec
+								data[14] = bcdStamp[2]; //hour
 								data[15] = bcdStamp[1]; //min
-								data[16] = bcdStamp[2]; //hour
+								data[16] = bcdStamp[0]; //sec
 								data[17] = 0; //nothing
 
 								retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SD_CARD_INSTRUCTION, data, 1500);
@@ -889,9 +889,9 @@ namespace HazelnutLib2 {
 								data[13] = bcdStamp[5]; //month
 								data[14] = bcdStamp[4]; //year
 								data[15] = 0; //nothing
-								data[16] = bcdStamp[0]; //sec
+								data[16] = bcdStamp[2]; //hour
 								data[17] = bcdStamp[1]; //min
-								data[18] = bcdStamp[2]; //hour
+								data[18] = bcdStamp[0]; //sec
 								data[19] = 0; //nothing
 
 								retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SD_CARD_INSTRUCTION, data, 1500);

@@ -829,9 +829,9 @@ namespace HazelnutLib2
                                     data[11] = bcdTime[5];
                                     data[12] = bcdTime[4];
                                     data[13] = 0;
-                                    data[14] = bcdTime[0];
+                                    data[14] = bcdTime[2];
                                     data[15] = bcdTime[1];
-                                    data[16] = bcdTime[2];
+                                    data[16] = bcdTime[0];
                                     data[17] = 0;
 
                                     // This search has a longer timeout of 1500, where the other
@@ -903,9 +903,9 @@ namespace HazelnutLib2
                                     data[13] = bcdTime[5];
                                     data[14] = bcdTime[4];
                                     data[15] = 0;
-                                    data[16] = bcdTime[0];
+                                    data[16] = bcdTime[2];
                                     data[17] = bcdTime[1];
-                                    data[18] = bcdTime[2];
+                                    data[18] = bcdTime[0];
                                     data[19] = 0;
 
                                     retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SD_CARD_INSTRUCTION, data, 1500);

@@ -266,13 +266,13 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// A time as the find instructions send it: day, month, year, 0, second, minute, hour (BCD).
+        /// A time as the find instructions send it: day, month, year, 0, hour, minute, second (BCD).
         /// </summary>
         private static DateTime bcdTime(byte[] data, int at)
         {
             try
             {
-                return new DateTime(2000 + fromBcd(data[at + 2]), fromBcd(data[at + 1]), fromBcd(data[at]), fromBcd(data[at + 6]), fromBcd(data[at + 5]), fromBcd(data[at + 4]));
+                return new DateTime(2000 + fromBcd(data[at + 2]), fromBcd(data[at + 1]), fromBcd(data[at]), fromBcd(data[at + 4]), fromBcd(data[at + 5]), fromBcd(data[at + 6]));
             }
             catch (ArgumentException)
             {
