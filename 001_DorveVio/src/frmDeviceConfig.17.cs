@@ -226,10 +226,7 @@ namespace DorveVio
             int n = Convert.ToInt32(id.Replace("LIMITATOR", "").Replace("_DATA_A", ""));
             string page = "LIMITATOR" + n + "_A";
             LimitLayout layout = new LimitLayout();
-            TableLayoutPanel table = new TableLayoutPanel();
-            table.ColumnCount = 2;
-            table.AutoSize = true;
-            table.Dock = DockStyle.Top;
+            TableLayoutPanel table = newEditorTable();
             Action<string, Control, Control, Control> addRow = (item, title, editor, unit) => { table.Controls.Add(title); table.Controls.Add(editor); };
             DataTable signals = HazelnutLib2.Utils.getLoggedSdCardValues(_agent.ParentMonitor.Connection.DeviceCode, _agent.ParentMonitor.Connection.EquipmentCode, _agent.ParentMonitor.Connection.OptionBits, false, false, true, "*");
             ComboBoxEdit cmbSignal = new ComboBoxEdit();
@@ -286,10 +283,7 @@ namespace DorveVio
             Hashtable values = _agent.getValueList();
             int n = Convert.ToInt32(id.Replace("MULTIPLEXER", "").Replace("_DATA_A", ""));
             MultiplexerLayout layout = new MultiplexerLayout();
-            TableLayoutPanel table = new TableLayoutPanel();
-            table.ColumnCount = 2;
-            table.AutoSize = true;
-            table.Dock = DockStyle.Top;
+            TableLayoutPanel table = newEditorTable();
             Action<string, Control, Control, Control> addRow = (item, title, editor, unit) => { table.Controls.Add(title); table.Controls.Add(editor); };
             foreach (string field in new string[] { "TYPE", "PRIORITY", "RELAY", "ONTIME", "OFFTIME", "LOOPS" })
             {
@@ -493,6 +487,18 @@ namespace DorveVio
         }
 
         /// <summary>
+        /// A table of captions and their editors, two columns, growing downwards.
+        /// </summary>
+        private static TableLayoutPanel newEditorTable()
+        {
+            TableLayoutPanel table = new TableLayoutPanel();
+            table.ColumnCount = 2;
+            table.AutoSize = true;
+            table.Dock = DockStyle.Top;
+            return table;
+        }
+
+        /// <summary>
         /// The page of the SD card loggers (the second one where the device has it).
         /// </summary>
         private void initSdCardPage()
@@ -531,11 +537,7 @@ namespace DorveVio
                 XtraTabPage page = new XtraTabPage();
                 page.Text = Utils.getLocalizedString(category == "PROCESS_DATA_A" ? "PROCESS_DATA" : "SETTINGS");
                 page.AutoScroll = true;
-                TableLayoutPanel table = new TableLayoutPanel();
-                table.ColumnCount = 2;
-                table.AutoSize = true;
-                table.Dock = DockStyle.Top;
-                page.Controls.Add(table);
+                page.Controls.Add(newEditorTable());
                 xtcChannels.TabPages.Add(page);
                 _tabPages[category] = page;
                 _tabStates[category] = new TabState();
