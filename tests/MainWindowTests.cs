@@ -118,6 +118,51 @@ namespace Tests
         }
 
         [Fact]
+        public void LoadedProfileOpensItsOwnChartsAfterAStartThatRestoredOthers()
+        {
+            string dir = newWorkspace();
+            string profile = dir + "p.E3DM_SessionProfile.xml";
+            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+            frmMain first = new frmMain();
+            showFor(first, 1000);
+            DevExpress.XtraBars.BarItem chartButton = (DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiDeviceChart2", own).GetValue(first);
+            chartButton.PerformClick();
+            chartButton.PerformClick();
+            frmChart3[] charts = first.MdiChildren.OfType<frmChart3>().ToArray();
+            charts[0].setTitle("Profile One");
+            charts[1].setTitle("Profile Two");
+            typeof(frmMain).GetMethod("doSaveProfile", own).Invoke(first, new object[] { profile, false, true, false });
+            // The workspace the next start restores holds another chart.
+            charts[1].Close();
+            charts[0].setTitle("Start Chart");
+            first.Close();
+            first.Dispose();
+            // The program ends with its window; here its chart leaves the static list.
+            Global.removeChartScreen(charts[0]);
+
+            frmMain main = new frmMain();
+            try
+            {
+                showFor(main, 1000);
+                chartButton = (DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiDeviceChart2", own).GetValue(main);
+                // A chart opened and closed again earlier in the session, and one still open.
+                chartButton.PerformClick();
+                main.MdiChildren.OfType<frmChart3>().Last().Close();
+                chartButton.PerformClick();
+                typeof(frmMain).GetMethod("doLoadProfile", own).Invoke(main, new object[] { profile, false, false });
+                typeof(frmMain).GetMethod("doOpenScreens", own).Invoke(main, null);
+                showFor(main, 500);
+                Assert.Equal(new[] { "Profile One", "Profile Two" }, main.MdiChildren.OfType<frmChart3>().Select(c => c.Title).OrderBy(t => t));
+            }
+            finally
+            {
+                main.Close();
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void TranslationManagerListsEveryStringWithItsGaps()
         {
             frmTranslationManager manager = new frmTranslationManager();

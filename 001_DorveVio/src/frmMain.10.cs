@@ -984,6 +984,7 @@ namespace DorveVio
                     // as it was loaded.
                     frmChart3 tmp = new frmChart3(this, fsdp);
                     tmp.MdiParent = this;
+                    tmp.FormClosing += new FormClosingEventHandler(fc_FormClosing);
                     // The chart is registered both globally and in _chartList, so EAS/CMT messages
                     // and the clone menu can find it.
                     Global.addChartScreen(tmp);

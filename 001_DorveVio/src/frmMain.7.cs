@@ -1201,13 +1201,6 @@ namespace DorveVio
                         _masterDisplaysToOpen.Add(displayprof);
                     }
                 }
-                if (fsdata.ChartScreens != null)
-                {
-                    foreach (HazelnutChartProfileFileSaveDataPlus chartprof in fsdata.ChartScreens)
-                    {
-                        _chartScreensToOpen.Add(chartprof);
-                    }
-                }
                 if (fsdata.CycleAnalyses != null)
                 {
                     foreach (CycleAnalysisFileSaveDataPlus cadprof in fsdata.CycleAnalyses)

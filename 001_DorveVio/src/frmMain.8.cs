@@ -407,9 +407,14 @@ namespace DorveVio
 
 
 
-            // Only the config list is cleared here, so the next load does not reopen these config
-            // screens.
+            // The lists are cleared here, so the next load opens only its own screens.
             _cfgScreensToOpen = new ArrayList();
+            _masterDisplaysToOpen.Clear();
+            _chartScreensToOpen.Clear();
+            _cycleAnalysesToOpen.Clear();
+            _timeSpanAnalysesToOpen.Clear();
+            _chpPlantAnalysesToOpen.Clear();
+            _chpPlantAnalyses2ToOpen.Clear();
 
             // _lastOpenWindow holds the window text at [0] and the form type name at [1]. The
             // first tab that matches both is selected, and any error leaves the current selection

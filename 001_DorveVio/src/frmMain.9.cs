@@ -499,6 +499,7 @@ namespace DorveVio
         {
             frmChart3 chart = new frmChart3(this);
             chart.FormClosed += new FormClosedEventHandler(AnyChart_FormClosed);
+            chart.FormClosing += new FormClosingEventHandler(fc_FormClosing);
             chart.MdiParent = this;
             Global.addChartScreen(chart);
             this._chartList.Add(chart);
@@ -548,6 +549,7 @@ namespace DorveVio
 
                     frmChart3 chart = new frmChart3(this, dataContainer);
                     chart.MdiParent = this;
+                    chart.FormClosing += new FormClosingEventHandler(fc_FormClosing);
                     Global.addChartScreen(chart);
                     this._chartList.Add(chart);
                     chart.Show();

@@ -134,6 +134,7 @@ namespace DorveVio {
 
                 frmChart3 form = new frmChart3(this, baseChart);
                 form.MdiParent = this;
+                form.FormClosing += new FormClosingEventHandler(fc_FormClosing);
                 Global.addChartScreen(form);
                 _chartList.Add(form);
                 form.Show();
