@@ -598,7 +598,7 @@ namespace DorveVio
                         this.lblDatabasesError.Text = _taskErr;
                     }
 
-                    this.reDrawDatabaseList();
+                    this.refreshE3ServiceControlDatabase();
                 }
 
                 frmDBCfg.Dispose();
