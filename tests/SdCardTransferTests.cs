@@ -43,6 +43,21 @@ namespace Tests
             return condition();
         }
 
+        /// <summary>
+        /// Fills a block of the data logs: 16 records of the two logger entries, stamped with the
+        /// next whole second, which it returns.
+        /// </summary>
+        private DateTime logBlock()
+        {
+            Thread.Sleep(1000 - DateTime.Now.Millisecond);
+            DateTime at = DateTime.Now;
+            for (int i = 0; i < 512 / 32; i++)
+            {
+                _device.logRecord();
+            }
+            return at.AddTicks(-(at.Ticks % TimeSpan.TicksPerSecond));
+        }
+
         /// <summary>A monitor of the device, logging into a new data pool.</summary>
         private HazelnutDeviceMonitor_LANVORIA startMonitor(out eeDataSource ds)
         {
@@ -63,9 +78,8 @@ namespace Tests
             _device.Temperature = 21.5;
             _device.VolumetricFlow = 3.25;
             _device.Start();
-            _device.logRecord();
-            Thread.Sleep(1100);
-            _device.logRecord();
+            logBlock();
+            logBlock();
             eeDataSource ds;
             HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
 
@@ -105,13 +119,9 @@ namespace Tests
             _device.Firmware = "F02.05";
             _device.Temperature = 21.5;
             _device.Start();
-            _device.logRecord();
-            Thread.Sleep(1100);
-            DateTime from = DateTime.Now;
-            from = from.AddTicks(-(from.Ticks % TimeSpan.TicksPerSecond)); // the device's stamps are whole seconds
-            _device.logRecord();
-            Thread.Sleep(1100);
-            _device.logRecord();
+            logBlock();
+            DateTime from = logBlock();
+            logBlock();
             eeDataSource ds;
             HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
 

@@ -89,23 +89,30 @@ namespace Tests
 
         private static readonly string StandInPassword = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
 
-        /// <summary>The data log blocks the device was asked for (SD card instruction 0x22), in order.</summary>
-        private static string[] BlocksRead(Device device, StringWriter log)
+        /// <summary>
+        /// The data log blocks the device was asked for (below firmware 3.00 SD card instruction
+        /// 0x22 with the block's address, from 5.00 on 0x60 with its number), as numbers, in order.
+        /// </summary>
+        private static int[] BlocksRead(Device device, StringWriter log, string instruction)
         {
             // the synchronized writer's methods lock the writer itself
             lock (device.Log)
-                return Regex.Matches(log.ToString(), "command 7: 22-00-(.*)").Cast<Match>().Select(m => m.Groups[1].Value.Trim()).ToArray();
+                return Regex.Matches(log.ToString(), "command 7: " + instruction + "-00-(..)-(..)-(..)-(..)").Cast<Match>()
+                    .Select(m => Convert.ToInt32(m.Groups[4].Value + m.Groups[3].Value + m.Groups[2].Value + m.Groups[1].Value, 16) / (instruction == "22" ? 512 : 1)).ToArray();
         }
 
-        [Fact]
-        public void ServicePollsTheDevicesRecordsPollAfterPollAcrossARestart()
+        [Theory]
+        [InlineData("F02.05", "22")]
+        [InlineData("F05.40", "60")]
+        public void ServicePollsTheDevicesRecordsPollAfterPollAcrossARestart(string firmware, string instruction)
         {
             // A control and a storage database as the desktop's database wizard and e3 service
-            // configuration make them, with a device row for a stand-in at firmware 2.05.
+            // configuration make them, with a device row for a stand-in.
             string id = Guid.NewGuid().ToString("N").Substring(0, 8);
             string control = "e3cfg_" + id, storage = "e3data_" + id;
             StringWriter log = new StringWriter();
-            Device device = new Device { Port = 0, Firmware = "F02.05", LoggerInterval = 2000, Log = TextWriter.Synchronized(log) };
+            // a record a second or so (the data pool keeps one row of a signal a second)
+            Device device = new Device { Port = 0, Firmware = firmware, LoggerInterval = 1100, Log = TextWriter.Synchronized(log) };
             using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
             {
                 device.DiscoveryPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
@@ -129,19 +136,21 @@ namespace Tests
                 Assert.True(e3ServiceFileOperations.doSaveE3ServiceConfigurationFile(ConfigFile, login));
 
                 Call(service, "OnStart", new object[] { new string[0] });
-                // Each block read once, each of its two channel values once in the data pool.
+                // Each block read once, each of its 16 records' two channel values once in the
+                // data pool.
                 Func<int> rows = () => { System.Data.DataTable t = data.getPoolData(0, 0, device.Serial); return t == null ? 0 : t.Rows.Count; };
-                Func<int, bool> polled = (blocksBefore) => BlocksRead(device, log).Length > blocksBefore && rows() == 2 * BlocksRead(device, log).Length;
-                Assert.True(WaitFor(() => polled(0), 400));
+                Func<int, bool> polled = (blocksBefore) => BlocksRead(device, log, instruction).Length > blocksBefore && rows() == 2 * 16 * BlocksRead(device, log, instruction).Length;
+                Assert.True(WaitFor(() => polled(0), 600));
                 // The device restarts (its card kept); the next polls open a new connection each
                 // and read the blocks logged since.
-                int firstPolls = BlocksRead(device, log).Length;
+                int firstPolls = BlocksRead(device, log, instruction).Length;
                 device.Stop();
                 Thread.Sleep(10000);
                 device.Start();
-                Assert.True(WaitFor(() => polled(firstPolls + 5), 500));
-                string[] blocks = BlocksRead(device, log);
-                Assert.Equal(blocks.Length, blocks.Distinct().Count());
+                Assert.True(WaitFor(() => polled(firstPolls + 2), 900));
+                // block after block, none skipped, none read twice
+                int[] blocks = BlocksRead(device, log, instruction);
+                Assert.Equal(Enumerable.Range(blocks[0], blocks.Length), blocks);
                 data.close();
             }
             finally

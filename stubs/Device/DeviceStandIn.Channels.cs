@@ -46,6 +46,60 @@ namespace DeviceStandIn
         private byte[][] _conversionTypes = { new byte[2], new byte[2] };
         private byte[] _counters = new byte[4 + 16 * COUNTER_RECORD]; // the digital integrators of the 16 IO cards
 
+        // the readings of a channel: name, signal code on channel A (on B 0x100 more), offset in
+        // the channel data read and the factor of its whole number there and in the data log
+        private static readonly (string Name, int Code, int At, int Factor)[] CHANNEL_READINGS = {
+            ("TEMPERATURE", TEMPERATURE_A, 0, 1000), ("PRESSURE", 0x40030009, 8, 1000), ("VOLUMETRIC_FLOW", VOLUMETRIC_FLOW_A, 12, 1000),
+            ("VOLUMETRIC_FLOW_NORMALIZED", 0x00030001, 16, 10), ("VOLUMETRIC_FLOW_TOTAL", 0x0003000C, 77, 10) };
+        // name -> value and swing, set at the start; no sensor is attached, so a reading not set is 0
+        private Dictionary<string, double[]> _readings = new Dictionary<string, double[]>();
+
+        public double VolumetricFlow
+        {
+            get { return reading("VOLUMETRIC_FLOW_A"); }
+            set { setReading("VOLUMETRIC_FLOW_A", value, 0); }
+        }
+
+        public double Temperature
+        {
+            get { return reading("TEMPERATURE_A"); }
+            set { setReading("TEMPERATURE_A", value, 0); }
+        }
+
+        /// <summary>
+        /// Sets a reading by the name the process data read gives it (TEMPERATURE_A, PRESSURE_B,
+        /// IOCARD3_A, ...). The tree gives no curve: a swing moves the reading up to that much to
+        /// either side of its value and back, once every 10 minutes.
+        /// </summary>
+        public void setReading(string name, double value, double swing)
+        {
+            lock (_lock)
+            {
+                _readings[name] = new double[] { value, swing };
+            }
+        }
+
+        public double reading(string name)
+        {
+            double[] set;
+            return _readings.TryGetValue(name, out set) ? set[0] + set[1] * Math.Sin(2 * Math.PI * (DateTime.Now - _started).TotalSeconds / 600) : 0;
+        }
+
+        /// <summary>
+        /// The whole number a data log record holds for a channel's signal code, 0 for the others.
+        /// </summary>
+        private int signalValue(int signal)
+        {
+            foreach (var r in CHANNEL_READINGS)
+            {
+                if (signal == r.Code || signal == r.Code + 0x100)
+                {
+                    return (int)Math.Round(reading(r.Name + (signal == r.Code ? "_A" : "_B")) * r.Factor);
+                }
+            }
+            return 0;
+        }
+
         /// <summary>
         /// The data answering the channel commands, or null for the other commands.
         /// </summary>
@@ -115,6 +169,19 @@ namespace DeviceStandIn
             {
                 case ADV_ERROR_DIAG:
                     return errorDiag(data[2]);
+                case ADV_CHANNEL_DATA:
+                    // {0x12, 0, channel, 0}: 1 channel A, 2 channel B
+                    byte[] channel = new byte[92];
+                    foreach (var r in CHANNEL_READINGS)
+                    {
+                        BitConverter.GetBytes(signalValue(r.Code + (data[2] == 2 ? 0x100 : 0))).CopyTo(channel, r.At);
+                    }
+                    return channel;
+                case ADV_IO_CARD_INPUT:
+                    // {62, 0, input, 0}: the input's reading at 4-5
+                    byte[] input = new byte[92];
+                    BitConverter.GetBytes((ushort)Math.Round(reading("IOCARD" + data[2] + "_A"))).CopyTo(input, 4);
+                    return input;
                 case ADV_CONVERSION_TYPE_A:
                 case ADV_CONVERSION_TYPE_A + 2:
                     return _conversionTypes[(data[0] - ADV_CONVERSION_TYPE_A) / 2];
@@ -134,7 +201,9 @@ namespace DeviceStandIn
 
         /// <summary>
         /// Write: the points, 8 bytes each (4 bytes, then the value), from byte 12 (from firmware
-        /// 3.19 on after two bytes of access level, from 14). Read: 28 bytes, then the points.
+        /// 3.19 on after two bytes of access level, from 14). Read: 28 bytes with the count of
+        /// points at 26-27, the points (16 zero bytes, no point, when none was written), then a
+        /// count of default points (none) and the lengths of message, unit and description (0).
         /// </summary>
         private byte[] characteristic(byte[] data)
         {
@@ -151,7 +220,11 @@ namespace DeviceStandIn
             byte[] kept;
             byte[] answer = new byte[28];
             Array.Copy(data, answer, 4);
-            return concat(answer, _characteristics.TryGetValue(id, out kept) ? kept : new byte[16]);
+            if (_characteristics.TryGetValue(id, out kept))
+            {
+                BitConverter.GetBytes((short)(kept.Length / 8)).CopyTo(answer, 26);
+            }
+            return concat(concat(answer, kept ?? new byte[16]), new byte[3]);
         }
 
         /// <summary>

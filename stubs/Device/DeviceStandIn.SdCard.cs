@@ -38,20 +38,18 @@ namespace DeviceStandIn
         public const int VOLUMETRIC_FLOW_A = 196614;        // signal codes of the channels logged, values in thousandths
         public const int TEMPERATURE_A = 1073938442;
 
-        public double VolumetricFlow;                       // the channel readings: no sensor is attached, so 0 unless set
-        public double Temperature;
         public int LoggerInterval = 10000;                  // ms; the tree gives no logger interval
 
         /// <summary>
-        /// One log: blocks Start to End (block numbers), Current the next block to write. Each
-        /// record or event is written to a block of its own (the tree gives no filling rule), so
-        /// every block before Current is complete.
+        /// One log: blocks Start to End (block numbers), Current the block being written, Position
+        /// the bytes written to it. Every block before Current is complete.
         /// </summary>
         private class SdLog
         {
             public int Start;
             public int End;
             public int Current;
+            public int Position;
             public int RollOver;
 
             public SdLog(int start, int end)
@@ -100,12 +98,40 @@ namespace DeviceStandIn
                 foreach (int code in new List<int>(_loggerEntries.Values).GetRange(0, count))
                 {
                     int signal = code & 0x40FFFFFF;
-                    double reading = signal == VOLUMETRIC_FLOW_A ? VolumetricFlow : signal == TEMPERATURE_A ? Temperature : 0;
                     record.AddRange(BitConverter.GetBytes(signal));
-                    record.AddRange(BitConverter.GetBytes((int)Math.Round(reading * 1000)));
+                    record.AddRange(BitConverter.GetBytes(signalValue(signal)));
                 }
-                writeBlock(_logs[1], record.ToArray());
-                writeBlock(_logs[2], record.ToArray());
+                writeRecord(_logs[1], record.ToArray());
+                writeRecord(_logs[2], record.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// A record follows the one before it in the block, as the transfers read a block's
+        /// records up to a count of 0. The tree gives no filling rule: a record that doesn't fit
+        /// in the rest of the block starts the next one, and the rest stays erased (0xFF, a count
+        /// of -1, which the transfers step over), so no block before Current holds a count of 0.
+        /// </summary>
+        private void writeRecord(SdLog log, byte[] record)
+        {
+            if (log.Position + record.Length > BLOCK_SIZE)
+            {
+                nextBlock(log);
+            }
+            if (log.Position == 0)
+            {
+                byte[] erased = new byte[BLOCK_SIZE];
+                for (int i = 0; i < BLOCK_SIZE; i++)
+                {
+                    erased[i] = 0xFF;
+                }
+                _blocks[log.Current] = erased;
+            }
+            record.CopyTo(_blocks[log.Current], log.Position);
+            log.Position += record.Length;
+            if (log.Position + record.Length > BLOCK_SIZE)
+            {
+                nextBlock(log); // full: the next record of this size starts the next block
             }
         }
 
@@ -126,12 +152,21 @@ namespace DeviceStandIn
             }
         }
 
+        /// <summary>
+        /// An event is written to a block of its own (the tree gives no filling rule for events).
+        /// </summary>
         private void writeBlock(SdLog log, byte[] content)
         {
             byte[] block = new byte[BLOCK_SIZE];
             content.CopyTo(block, 0);
             _blocks[log.Current] = block;
+            nextBlock(log);
+        }
+
+        private static void nextBlock(SdLog log)
+        {
             log.Current++;
+            log.Position = 0;
             if (log.Current > log.End)
             {
                 log.Current = log.Start;
@@ -215,7 +250,7 @@ namespace DeviceStandIn
 
         /// <summary>
         /// Layout from firmware 5.00 on: 1-2 block size, 5-6 step, 15-18 and 27-30 start, 19-22
-        /// and 31-34 end, 55-58 current block, 59-62 position in it, 63-66 rollovers.
+        /// and 31-34 end, 55-58 current block, 59-62 the bytes written to it, 63-66 rollovers.
         /// </summary>
         private byte[] logInfo(SdLog log)
         {
@@ -227,6 +262,7 @@ namespace DeviceStandIn
             BitConverter.GetBytes(log.Start).CopyTo(info, 27);
             BitConverter.GetBytes(log.End).CopyTo(info, 31);
             BitConverter.GetBytes(log.Current).CopyTo(info, 55);
+            BitConverter.GetBytes(log.Position).CopyTo(info, 59);
             BitConverter.GetBytes(log.RollOver).CopyTo(info, 63);
             return info;
         }

@@ -1,6 +1,7 @@
 // Stand-in for the data-logging device: starts DeviceStandIn.Device with the settings given as
 // arguments and runs until stopped.
 using System;
+using System.Globalization;
 using System.Threading;
 
 namespace DeviceStandIn
@@ -9,7 +10,10 @@ namespace DeviceStandIn
     {
         private const string USAGE = "Device [--address 127.0.0.1] [--port 1500] [--discovery-port 30303] [--serial SN000001] [--nickname NAME]\n"
             + "       [--firmware F05.40] [--old] [--device-code 1404] [--options 15] [--equipment 1] [--service-pin 1111] [--oem-pin 2222] [--verbose]\n"
-            + "--old: short telegrams and the older commands; give the firmware as Vxx.yy then. --verbose: print each telegram received.";
+            + "       [--reading NAME=VALUE[~SWING]]...\n"
+            + "--old: short telegrams and the older commands; give the firmware as Vxx.yy then. --verbose: print each telegram received.\n"
+            + "--reading: a sensor's reading by its process data name (TEMPERATURE_A, VOLUMETRIC_FLOW_B, IOCARD3_A, ...), with a swing\n"
+            + "           to either side of the value and back every 10 minutes; readings not given are 0.";
 
         public static int Main(string[] args)
         {
@@ -43,6 +47,10 @@ namespace DeviceStandIn
                         case "--equipment": device.Equipment = Convert.ToInt32(value); break;
                         case "--service-pin": device.ServicePin = Convert.ToInt32(value); break;
                         case "--oem-pin": device.OemPin = Convert.ToInt32(value); break;
+                        case "--reading":
+                            string[] set = value.Split('=', '~');
+                            device.setReading(set[0], Convert.ToDouble(set[1], CultureInfo.InvariantCulture), set.Length > 2 ? Convert.ToDouble(set[2], CultureInfo.InvariantCulture) : 0);
+                            break;
                         default: throw new ArgumentException(name);
                     }
                 }
