@@ -211,8 +211,6 @@ namespace DevExpress.XtraBars
                 EditValue = v;
                 if (Edit != null) Edit.RaiseEditValueChanged(c);
             });
-            if (Edit is RepositoryItemButtonEdit && c is ButtonEdit)
-                ((ButtonEdit)c).ButtonPressed += (s, e) => ((RepositoryItemButtonEdit)Edit).RaiseButtonPressed(s, e);
             return c;
         }
 
@@ -221,7 +219,19 @@ namespace DevExpress.XtraBars
     /// <summary>Makes a plain editor control for a repository item, copying the item's list and range settings.</summary>
     internal static class EditorFactory
     {
+        /// <summary>The editor for ri; a button editor's buttons press ri's buttons.</summary>
         public static Control Create(RepositoryItem ri)
+        {
+            Control c = CreateControl(ri);
+            if (ri is RepositoryItemButtonEdit && c is ButtonEdit)
+            {
+                ((ButtonEdit)c).ButtonPressed += (s, e) => ((RepositoryItemButtonEdit)ri).RaiseButtonPressed(s, e);
+                ((ButtonEdit)c).ButtonClick += (s, e) => ((RepositoryItemButtonEdit)ri).RaiseButtonClick(s, e);
+            }
+            return c;
+        }
+
+        private static Control CreateControl(RepositoryItem ri)
         {
             if (ri is RepositoryItemCheckEdit) { CheckEdit c = new CheckEdit(); c.Properties.Caption = ((RepositoryItemCheckEdit)ri).Caption; return c; }
             if (ri is RepositoryItemTrackBar)
@@ -276,7 +286,9 @@ namespace DevExpress.XtraBars
             if (ri is RepositoryItemButtonEdit)
             {
                 ButtonEdit c = new ButtonEdit();
+                c.Properties.Buttons.Clear();
                 c.Properties.Buttons.AddRange(((RepositoryItemButtonEdit)ri).Buttons.ToArray());
+                c.Properties.TextEditStyle = ((RepositoryItemButtonEdit)ri).TextEditStyle;
                 return c;
             }
             TextEdit t2 = new TextEdit();

@@ -78,8 +78,9 @@ namespace DevExpress.XtraEditors
         {
             if (Equals(_editValue, value) || (_editValue != null && value != null && _editValue.GetType() == value.GetType() && _editValue.ToString() == value.ToString() && !(value is Image)))
             {
+                // An equal value leaves the text being typed and its caret alone.
                 _editValue = value;
-                if (updateText) UpdateText();
+                if (updateText && !Focused) UpdateText();
                 return false;
             }
             ChangingEventArgs e = new ChangingEventArgs(_editValue, value);
@@ -546,7 +547,7 @@ namespace DevExpress.XtraEditors
         protected override object ParseEditText(string text)
         {
             decimal d;
-            if (decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return Properties.IsFloatValue ? d : Math.Round(d);
+            if (decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d)) return Clamp(d);
             return string.IsNullOrEmpty(text) && Properties.AllowNullInput ? null : EditValue;
         }
 

@@ -51,7 +51,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ReadOnly { get { return _readOnly; } set { _readOnly = value; ReadOnlyChanged?.Invoke(this, EventArgs.Empty); } }
         public virtual string EditorTypeName { get { return "BaseEdit"; } }
 
-        public void BeginInit() { }
+        public virtual void BeginInit() { }
         public void EndInit() { }
         public void BeginUpdate() { }
         public void EndUpdate() { }
@@ -125,6 +125,12 @@ namespace DevExpress.XtraEditors.Repository
         public event ButtonPressedEventHandler ButtonPressed;
         public event EventHandler TextEditStyleChanged;
 
+        /// <summary>An item made in code holds its default button; a designer's BeginInit clears it, as the designer adds all the buttons.</summary>
+        public RepositoryItemButtonEdit() { CreateDefaultButton(); }
+
+        public virtual void CreateDefaultButton() { Buttons.Add(new EditorButton()); }
+        public override void BeginInit() { Buttons.Clear(); }
+
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
         public TextEditStyles TextEditStyle { get { return _textEditStyle; } set { _textEditStyle = value; TextEditStyleChanged?.Invoke(this, EventArgs.Empty); } }
         public override string EditorTypeName { get { return "ButtonEdit"; } }
@@ -139,6 +145,7 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Closed;
         public event CancelEventHandler QueryPopUp;
 
+        public override void CreateDefaultButton() { Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public bool PopupSizeable { get; set; }
         public bool CloseOnOuterMouseClick { get; set; } = true;
         public bool ShowPopupCloseButton { get; set; }

@@ -255,6 +255,8 @@ namespace DevExpress.XtraTabbedMdi
             _strip.SelectedIndexChanged += (s, e) =>
             {
                 if (_syncing || _strip.SelectedIndex < 0 || _strip.SelectedIndex >= Pages.Count) return;
+                // The tab of a child that hid itself shows it again, so the page chosen is the one in front.
+                if (!Pages[_strip.SelectedIndex].MdiChild.Visible) Pages[_strip.SelectedIndex].MdiChild.Show();
                 SelectedPage = Pages[_strip.SelectedIndex];
             };
             _strip.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
@@ -304,6 +306,14 @@ namespace DevExpress.XtraTabbedMdi
             _syncing = true;
             _strip.SelectedIndex = Pages.IndexOf(page);
             _syncing = false;
+            OnSelectedPageChanged();
+        }
+
+        /// <summary>Another child is active: the form's ribbon gives back the pages merged from the last one first.</summary>
+        private void OnSelectedPageChanged()
+        {
+            foreach (Control c in _parent.Controls)
+                if (c is DevExpress.XtraBars.Ribbon.RibbonControl) ((DevExpress.XtraBars.Ribbon.RibbonControl)c).UnMergeRibbon();
             SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
@@ -352,7 +362,7 @@ namespace DevExpress.XtraTabbedMdi
             _strip.Visible = Pages.Count > 0;
             if (_selected == page) _selected = null;
             if (_selected == null && Pages.Count > 0) SelectedPage = Pages[Pages.Count - 1];
-            else if (_selected == null) SelectedPageChanged?.Invoke(this, EventArgs.Empty);
+            else if (_selected == null) OnSelectedPageChanged();
         }
 
         /// <summary>What lies under a point of the tab strip: a page's header or nothing.</summary>

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
+using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -107,12 +108,18 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             base.Attach(grid);
             grid.CellMouseClick += Grid_CellMouseClick;
+            grid.CellBeginEdit += Grid_CellBeginEdit;
+            grid.CurrentCellChanged += Grid_CloseCellEditor;
+            grid.Scroll += Grid_CloseCellEditor;
         }
 
         protected override void Detach(GridControl grid)
         {
             base.Detach(grid);
             grid.CellMouseClick -= Grid_CellMouseClick;
+            grid.CellBeginEdit -= Grid_CellBeginEdit;
+            grid.CurrentCellChanged -= Grid_CloseCellEditor;
+            grid.Scroll -= Grid_CloseCellEditor;
         }
 
         private void Grid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -122,7 +129,65 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (RowClick != null) RowClick(this, new RowClickEventArgs(new MouseEventArgs(e.Button, e.Clicks, pt.X, pt.Y, e.Delta), e.RowIndex));
             if (RowCellClick != null && e.ColumnIndex >= 0)
                 RowCellClick(this, new RowCellClickEventArgs(new MouseEventArgs(e.Button, e.Clicks, pt.X, pt.Y, e.Delta), e.RowIndex, GridColumnOf(GridControl.Columns[e.ColumnIndex])));
+            // A click opens the editor of a cell that has one, as the grid does on mouse down.
+            if (e.Button == MouseButtons.Left && e.ColumnIndex >= 0 && !(GridControl.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
+                && GridControl.CurrentCell != null && GridControl.CurrentCell.RowIndex == e.RowIndex && GridControl.CurrentCell.ColumnIndex == e.ColumnIndex
+                && (CustomRowCellEdit != null || (GridColumnOf(GridControl.Columns[e.ColumnIndex]) != null && GridColumnOf(GridControl.Columns[e.ColumnIndex]).ColumnEdit != null)))
+                GridControl.BeginEdit(true);
         }
+
+        #region cell editor
+        private Control _cellEditor;
+        private DataGridViewCell _editedCell;
+
+        /// <summary>A cell being edited gets the editor of its column's ColumnEdit or of the item CustomRowCellEdit gives for it,
+        /// laid over the cell; with none it is edited as text.</summary>
+        private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
+        {
+            if (e.Cancel || e.RowIndex < 0 || e.ColumnIndex < 0 || GridControl.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
+            GridColumn column = GridColumnOf(GridControl.Columns[e.ColumnIndex]);
+            CustomRowCellEditEventArgs args = new CustomRowCellEditEventArgs(e.RowIndex, column, column != null ? column.ColumnEdit : null);
+            if (CustomRowCellEdit != null) CustomRowCellEdit(this, args);
+            if (args.RepositoryItem == null) return;
+            e.Cancel = true;
+            CloseCellEditor(true);
+            _editedCell = GridControl.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            Control editor = DevExpress.XtraBars.EditorFactory.Create(args.RepositoryItem);
+            DevExpress.XtraBars.EditorFactory.SetValue(editor, _editedCell.Value is DBNull ? null : _editedCell.Value);
+            editor.Bounds = GridControl.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
+            editor.KeyDown += (s, k) => { if (k.KeyCode == Keys.Enter || k.KeyCode == Keys.Escape) { CloseCellEditor(k.KeyCode == Keys.Enter); GridControl.Focus(); } };
+            // Closed once the focus has gone (a button's dialog may take it while the button is still pressed).
+            editor.Leave += (s, a) => CloseCellEditorLater(editor);
+            _cellEditor = editor;
+            GridControl.Controls.Add(editor);
+            editor.Focus();
+        }
+
+        private void Grid_CloseCellEditor(object sender, EventArgs e) { CloseCellEditorLater(_cellEditor); }
+
+        private void CloseCellEditorLater(Control editor)
+        {
+            if (editor == null || GridControl == null || !GridControl.IsHandleCreated) return;
+            GridControl.BeginInvoke((MethodInvoker)(() => { if (_cellEditor == editor) CloseCellEditor(true); }));
+        }
+
+        /// <summary>Removes the cell editor; post puts a changed value into its cell.</summary>
+        private void CloseCellEditor(bool post)
+        {
+            Control editor = _cellEditor;
+            if (editor == null) return;
+            _cellEditor = null;
+            BaseEdit edit = editor as BaseEdit;
+            if (post && edit != null && !edit.Properties.ReadOnly && _editedCell.DataGridView != null && !_editedCell.ReadOnly
+                && !Equals(edit.EditValue, _editedCell.Value is DBNull ? null : _editedCell.Value))
+            {
+                try { _editedCell.Value = edit.EditValue ?? DBNull.Value; }
+                catch (Exception ex) when (ex is ArgumentException || ex is FormatException || ex is InvalidCastException) { }
+            }
+            if (GridControl != null) GridControl.Controls.Remove(editor);
+            editor.Dispose();
+        }
+        #endregion
 
         /// <summary>A right click raises PopupMenuShowing and shows the items the handlers put into the menu.</summary>
         protected override void OnMouseDown(MouseEventArgs e)
