@@ -79,6 +79,15 @@ namespace DevExpress.XtraCharts
         public RectangleFillStyle FillStyle { get; } = new RectangleFillStyle();
         public BorderOptions BorderOptions { get; } = new BorderOptions();
 
+        /// <summary>The handle is made on the thread of its form's handle, whichever thread first needs it (a chart added,
+        /// shown or recreated from a worker), so the chart and its form agree on InvokeRequired.</summary>
+        protected override void CreateHandle()
+        {
+            Form form = FindForm();
+            if (form != null && form.IsHandleCreated && form.InvokeRequired) form.Invoke((MethodInvoker)(() => base.CreateHandle()));
+            else base.CreateHandle();
+        }
+
         public void BeginInit() { _initializing = true; }
         public void EndInit() { _initializing = false; Invalidate(); }
 
