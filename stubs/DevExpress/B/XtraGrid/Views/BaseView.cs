@@ -13,6 +13,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         private GridControl _gridControl;
         private string _name = "";
+        private bool _raisingDataSourceChanged;
 
         public event EventHandler DataSourceChanged;
         public event MouseEventHandler MouseDown;
@@ -95,10 +96,14 @@ namespace DevExpress.XtraGrid.Views.Base
 
         protected virtual void OnMouseDown(MouseEventArgs e) { }
 
-        /// <summary>Called by the grid after it bound a new data source.</summary>
+        /// <summary>Called by the grid after it bound a new data source. A source bound by a DataSourceChanged handler
+        /// itself raises no second DataSourceChanged, so a handler that rebinds the grid is not entered again.</summary>
         internal virtual void AfterBinding()
         {
-            if (DataSourceChanged != null) DataSourceChanged(this, EventArgs.Empty);
+            if (DataSourceChanged == null || _raisingDataSourceChanged) return;
+            _raisingDataSourceChanged = true;
+            try { DataSourceChanged(this, EventArgs.Empty); }
+            finally { _raisingDataSourceChanged = false; }
         }
         internal virtual void RebuildColumns() { }
         public virtual void PopulateColumns() { }
