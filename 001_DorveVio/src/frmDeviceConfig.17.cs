@@ -75,7 +75,7 @@ namespace DorveVio
                 TableLayoutPanel table = getCategoryTable(category);
 
                 LabelControl label = new LabelControl();
-                label.Text = Utils.getLocalizedString(processData ? id.Replace("PROCESS_DATA_A_", "") : id);
+                label.Text = processData ? HazelnutDataTypeUtils.getDataTypeString(id, false) : Utils.getLocalizedString(id);
                 label.AutoSize = true;
                 // Every value is a button editor whose button (or a right click) opens the value
                 // menu (master display, hot-watch, copy). The device's status and access level
@@ -204,7 +204,7 @@ namespace DorveVio
             // The tree gives no range for a fixed pulse value: 0 to 100000 pulses per second.
             ModifiedCalcEdit mceFixed = (ModifiedCalcEdit)bindEditor(layout.addItemGroup, "ITEM1", fixedFront, newNumberEdit(0, 100000, RangeEnforcementMode.None, "F0"), "FIXED_VALUE", 0.1);
             mceFixed.EditValueChanging += FixedPulseValue_EditValueChanging;
-            bindEditor(layout.addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_VOLUME_PER_PULSE"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F4"), "VOLUME_PER_PULSE", 1000);
+            bindEditor(layout.addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_VOLUME_PER_PULSE"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F4"), "PULSE_OUTPUT_VOLUME", 1000);
             SimpleButton sbtCharLine = new SimpleButton();
             sbtCharLine.Text = Utils.getLocalizedString("EDIT_CHARLINE");
             sbtCharLine.Tag = ch;

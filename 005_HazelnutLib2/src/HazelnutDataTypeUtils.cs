@@ -163,7 +163,7 @@ namespace HazelnutLib2
                     else if (datatype.EndsWith("_DGRT_COUNTER"))
                         s = Utils.getLocalizedString("DIGITAL_INTEGRATOR") + " #" + datatype.Replace("IOCARD", "").Replace("_DGRT_COUNTER", "");
                     else if (datatype.EndsWith("_DGRT_COUNTER_KW"))
-                        s = Utils.getLocalizedString("DIGITAL_INTEGRATOR") + " #" + datatype.Replace("IOCARD", "").Replace("_DGRT_COUNTER", "") + " (KWh)";
+                        s = Utils.getLocalizedString("DIGITAL_INTEGRATOR") + " #" + datatype.Replace("IOCARD", "").Replace("_DGRT_COUNTER_KW", "") + " (KWh)";
 
                 }
 
