@@ -62,6 +62,8 @@ namespace DorveVio
                 else if (watchlist[key] is HazelnutDataLoggerEntries && values.ContainsKey(key)) initDataLoggerPage(key);
             }
 
+            initDeviceKindPages();
+
             ArrayList ids = new ArrayList(values.Keys);
             ids.Sort();
             foreach (string id in ids)
@@ -651,6 +653,258 @@ namespace DorveVio
             bciAutoSubmit.Checked = false;
             _agent.ParentMonitor.AutoSubmitInterval = -1;
             XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSGBOX_RESET_REQUIRED"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
+        }
+
+        #endregion
+
+        #region device kinds
+
+        /// <summary>
+        /// The pages of the BC30 (device code 50), of a gas analyser (its option bit), of the
+        /// BlueBox2 (3020) and of the FMP (1836), each under the key its readers read.
+        /// </summary>
+        private void initDeviceKindPages()
+        {
+            int devCode = _agent.ParentMonitor.Connection.DeviceCode;
+            if (devCode == 50) initBc30Pages();
+            if (_agent.ParentMonitor.Connection.OptionBits.GasAnalyzer) initGasAnalyserPage();
+            if (devCode == 3020) initBlueBox2Pages();
+            if (devCode == 1836) initFmpPage();
+        }
+
+        /// <summary>
+        /// The BC30 pages: the measuring sets' values (ZENDEDOR_MEASURING_SETS, filled from the
+        /// process data), their configuration (enabled, bore, tube length; from firmware 3.45 on
+        /// also the limits switch, in MeasuresetLayout2), the gas limit toggles and the
+        /// diagnosis page with the module commands and the debug table.
+        /// </summary>
+        private void initBc30Pages()
+        {
+            ZendedorValueTable cvt = new ZendedorValueTable();
+            cvt.ZendedorValueTableCellClicked += cvt_ZendedorValueTableCellClicked;
+            cvt.Dock = DockStyle.Fill;
+            addLayoutPage("ZENDEDOR_MEASURING_SETS", "MEASUREMENT_DATA", cvt);
+            _controlsReference["ZENDEDOR_MEASURING_SETS"] = cvt;
+
+            bool limitSwitch = _agent.ParentMonitor.Connection.Firmware >= 345;
+            MeasuresetLayout layout = new MeasuresetLayout();
+            MeasuresetLayout2 layout2 = new MeasuresetLayout2();
+            for (int i = 0; i <= 9; i++)
+            {
+                string set = "BC30_MEASURESET" + i;
+                LabelControl title = new LabelControl();
+                title.Text = Utils.getLocalizedString("MEASURESET") + " #" + (i + 1).ToString("00");
+                CheckEdit enabled = (CheckEdit)bindValue(set + "_CFG_ENABLED_A", new CheckEdit(), "BC30_MEASURESETS_A");
+                enabled.Properties.Caption = Utils.getLocalizedString("ENABLED");
+                enabled.CheckedChanged += AnyBc30MeasurementSetEnabled_CheckedChanged;
+                ArrayList controls = new ArrayList();
+                controls.Add(bindValue(set + "_CFG_BORE_A", newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "BC30_MEASURESETS_A"));
+                controls.Add(bindValue(set + "_CFG_TUBE_LENGTH_A", newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "BC30_MEASURESETS_A"));
+                if (limitSwitch)
+                {
+                    CheckEdit limits = (CheckEdit)bindValue(set + "_CFG_LIMITACTIVE_A", new CheckEdit(), "BC30_MEASURESETS_A");
+                    limits.Properties.Caption = Utils.getLocalizedString("LIMITS_ENABLED");
+                    controls.Add(limits);
+                    layout2.addItemGroup("ITEM" + i, title, enabled, limits, (Control)controls[0], (Control)controls[1]);
+                }
+                else
+                {
+                    layout.addItemGroup("ITEM" + i, title, enabled, (Control)controls[0], (Control)controls[1]);
+                }
+                _controlsReference[set + "_CONTROLS"] = controls;
+            }
+            if (limitSwitch)
+            {
+                addLayoutPage("BC30_MEASURESETS_A", "MEASURESET", layout2);
+                initDockStyle(layout2);
+            }
+            else
+            {
+                addLayoutPage("BC30_MEASURESETS_A", "MEASURESET", layout);
+                initDockStyle(layout);
+            }
+
+            // The toggles of CH4, O2, CO2 and H2S (3930 bits 0-3) beside their limit rows 0-3;
+            // the tree gives no parameter for the limit values, so the rows hold only the toggles.
+            Bc30GasLimitsLayout limitsLayout = new Bc30GasLimitsLayout();
+            string[] gases = { "CH4", "O2", "CO2", "H2S" };
+            for (int g = 0; g < gases.Length; g++)
+            {
+                CheckEdit toggle = (CheckEdit)bindValue("BC30_" + gases[g] + "_LIMIT_TOGGLE_A", new CheckEdit(), "BC30_GAS_LIMITS_A");
+                toggle.Properties.Caption = gases[g];
+                toggle.CheckedChanged += AnyBc30LimitToggle_CheckedChanged;
+                limitsLayout.addItem("pnlItem" + (6 + g) + "Control", toggle);
+            }
+            addLayoutPage("BC30_GAS_LIMITS_A", "LIMITS", limitsLayout);
+            initDockStyle(limitsLayout);
+            _controlsReference["BC30_GAS_LIMITS_A"] = limitsLayout;
+
+            ZendedorDiagLayout diagLayout = new ZendedorDiagLayout();
+            FlowLayoutPanel flpCommands = new FlowLayoutPanel();
+            flpCommands.Dock = DockStyle.Top;
+            flpCommands.AutoSize = true;
+            addCommandButton(flpCommands, "ZENDEDOR_TRIGGER_A_START_MEASUREMENT", Utils.getLocalizedString("START_MEASUREMENT"), sbtSendBC30Command_Click);
+            addCommandButton(flpCommands, "ZENDEDOR_TRIGGER_A_PRECALIBRATION", Utils.getLocalizedString("PRECALIBRATION"), sbtSendBC30Command_Click);
+            addCommandButton(flpCommands, "ZENDEDOR_TRIGGER_A_CALIBRATION", Utils.getLocalizedString("CALIBRATION"), sbtSendBC30Command_Click);
+            addCommandButton(flpCommands, "ZENDEDOR_RETRIEVE_RAW_DATA_A", Utils.getLocalizedString("BC30_MODULE_DATA"), sbtSendBC30DebugCommand_Click).ImageIndex = 18;
+            GridControl grdDebug = new GridControl();
+            grdDebug.MainView = new GridView(grdDebug);
+            ((GridView)grdDebug.MainView).CustomColumnDisplayText += GridView_CustomColumnDisplayText;
+            grdDebug.Dock = DockStyle.Fill;
+            diagLayout.Controls.Add(grdDebug);
+            diagLayout.Controls.Add(flpCommands);
+            _controlsReference["BC30_DEBUG_DATATABLE_A"] = grdDebug;
+            addLayoutPage("ZENDEDOR_DIAG_LAYOUT", "DIAGNOSIS", diagLayout);
+            initDockStyle(diagLayout);
+            _controlsReference["ZENDEDOR_DIAG_LAYOUT"] = diagLayout;
+        }
+
+        /// <summary>
+        /// The gas analyser page: its type (5210) and the grid of its measuring sets
+        /// (GAS_ANALYSER_MEASURESETS_A, rows keyed by GA_ID, filled from the process data). The
+        /// tree gives no parameters for the analyser's fixed value, timeout, extra setting and
+        /// sensor, so the page has no editors for them.
+        /// </summary>
+        private void initGasAnalyserPage()
+        {
+            TreeListLayout layout = new TreeListLayout();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("GA_ID", typeof(string));
+            dt.Columns.Add("GA_IDX", typeof(int));
+            dt.Columns.Add("GA_CAPTION", typeof(string));
+            dt.Columns.Add("GA_VALUE", typeof(object));
+            dt.PrimaryKey = new DataColumn[] { dt.Columns["GA_ID"] };
+            GridControl grid = newGrid(layout, "GAS_ANALYSER_MEASURESETS_A", GasAnalyserGridView_DataSourceChanged, GridView_CustomColumnDisplayText);
+            ((GridView)grid.MainView).MouseDown += MeasuresetGridView_MouseDown;
+            grid.DataSource = dt;
+            if (_agent.getValueList().ContainsKey("GAS_ANALYSER_TYPE_A"))
+            {
+                TableLayoutPanel table = newEditorTable();
+                ComboBoxEdit cmbType = new ComboBoxEdit();
+                foreach (GAS_ANALYSER_TYPE type in Enum.GetValues(typeof(GAS_ANALYSER_TYPE)))
+                {
+                    cmbType.Properties.Items.Add(new ComboBoxPair(DorlaLia.getGasAnalyserTypeCaption((int)type), (int)type));
+                }
+                bindValue("GAS_ANALYSER_TYPE_A", cmbType, "GAS_ANALYSER_A");
+                cmbType.SelectedIndexChanged += cmbGasAnalyserType_SelectedIndexChanged;
+                LabelControl title = new LabelControl();
+                title.Text = Utils.getLocalizedString("GAS_ANALYSER_TYPE");
+                table.Controls.Add(title);
+                table.Controls.Add(wrapInPanel(cmbType));
+                layout.Controls.Add(table);
+            }
+            addLayoutPage("GAS_ANALYSER_A", "GAS_ANALYSER", layout);
+            initDockStyle(layout);
+        }
+
+        /// <summary>
+        /// The BlueBox2 pages: the grid of its ports (BLUEBOX2_PROCESS_DATA_A, rows keyed by
+        /// BBX2_ID, filled from the process data) with the lock of its data source toggles, and
+        /// the block diagram driven by the torch, fan and facility values.
+        /// </summary>
+        private void initBlueBox2Pages()
+        {
+            TreeListLayout layout = new TreeListLayout();
+            DataTable dt = new DataTable();
+            dt.Columns.Add("BBX2_IDX", typeof(int));
+            dt.Columns.Add("BBX2_TOGGLE", typeof(string));
+            dt.Columns.Add("BBX2_ID", typeof(string));
+            dt.Columns.Add("BBX2_CAPTION", typeof(string));
+            foreach (string column in new string[] { "BBX2_MEMO", "BBX2_LOGIC", "BBX2_FIELDBUS", "BBX2_PORT", "BBX2_SOURCE" })
+            {
+                dt.Columns.Add(column, typeof(double));
+            }
+            dt.Columns.Add("BBX2_PORTNUMBER", typeof(int));
+            dt.PrimaryKey = new DataColumn[] { dt.Columns["BBX2_ID"] };
+            GridControl grid = newGrid(layout, "BLUEBOX2_PROCESS_DATA_A", BBX2GridView_DataSourceChanged, BBX2GridView_CustomColumnDisplayText);
+            ((GridView)grid.MainView).CustomDrawCell += BBX2GridView_CustomDrawCell;
+            ribeBBX2DataSourceToggle.ButtonClick += ribeBBX2DataSourceToggle_ButtonClick;
+            grid.DataSource = dt;
+            FlowLayoutPanel flpLock = new FlowLayoutPanel();
+            flpLock.Dock = DockStyle.Top;
+            flpLock.AutoSize = true;
+            layout.Controls.Add(flpLock);
+            SimpleButton sbtLock = addCommandButton(flpLock, "BBX2_DATA_SOURCE_TOGGLE_LOCK", Utils.getLocalizedString("UNLOCK_DATA_SOURCE_TOGGLE"), sbtBBX2DataSourceToggleLock_Click);
+            sbtLock.Tag = "LOCKED";
+            sbtLock.Image = Images.lock32;
+            addLayoutPage("BLUEBOX2_A", "BLUEBOX2", layout);
+            initDockStyle(layout);
+
+            BlueBox2BlockDiagramLayout diagram = new BlueBox2BlockDiagramLayout();
+            _controlsReference["BLUEBOX2_BLOCK_DIAGRAM_LAYOUT"] = diagram;
+            Hashtable values = _agent.getValueList();
+            if (values.ContainsKey("PROCESS_DATA_A_MALFUNCTION_TORCH_A")) ((HazelnutValueMonitor)values["PROCESS_DATA_A_MALFUNCTION_TORCH_A"]).DataRefresh += MalfunctionTorch_DataRefresh;
+            if (values.ContainsKey("PROCESS_DATA_A_MALFUNCTION_FAN_A")) ((HazelnutValueMonitor)values["PROCESS_DATA_A_MALFUNCTION_FAN_A"]).DataRefresh += MalfunctionFan_DataRefresh;
+            if (values.ContainsKey("PROCESS_DATA_A_FACILITY01B_A")) ((HazelnutValueMonitor)values["PROCESS_DATA_A_FACILITY01B_A"]).DataRefresh += Facility01_DataRefresh;
+            addLayoutPage("BLUEBOX2_BLOCK_DIAGRAM_LAYOUT", "BLOCK_DIAGRAM", diagram);
+            initDockStyle(diagram);
+        }
+
+        /// <summary>
+        /// The FMP page: its values (FMP_*) read-only in the FMPLayout's rows, in the order of
+        /// their names; values beyond its rows stay on the process data page.
+        /// </summary>
+        private void initFmpPage()
+        {
+            FMPLayout layout = new FMPLayout();
+            // The rows with a caption; ITEM18 is left out, since two rows share it.
+            int[] rows = { 0, 3, 6, 9, 12, 15, 21, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32 };
+            ArrayList ids = new ArrayList();
+            foreach (string id in _agent.getValueList().Keys)
+            {
+                if (id.StartsWith("PROCESS_DATA_A_FMP_")) ids.Add(id);
+            }
+            ids.Sort();
+            for (int i = 0; i < ids.Count && i < rows.Length; i++)
+            {
+                string id = (string)ids[i];
+                LabelControl title = new LabelControl();
+                title.Text = Utils.getLocalizedString(id.Replace("PROCESS_DATA_A_", ""));
+                ButtonEdit editor = new ButtonEdit();
+                editor.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph));
+                editor.ButtonPressed += AnyButtonEdit_ButtonPressed;
+                editor.MouseDown += AnyButtonEdit_MouseDown;
+                editor.Tag = id;
+                editor.Name = id;
+                editor.ReadOnly = true;
+                HazelnutValueMonitor monitor = (HazelnutValueMonitor)_agent.getValueList()[id];
+                HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(editor, title, null, 1, false, -1, 0);
+                monitor.addWatcher(watcher);
+                _localWatchers.Add(new HazelnutValueMonitorAllocation(monitor, watcher));
+                _controlsReference[id] = editor;
+                layout.addItemGroup("ITEM" + rows[i], title, editor, null);
+            }
+            addLayoutPage("FMP_A", "MEASUREMENT_DATA", layout);
+            initDockStyle(layout);
+        }
+
+        /// <summary>
+        /// A grid the process data fills (no monitor of its own), filling its layout, registered
+        /// under the key its reader reads.
+        /// </summary>
+        private GridControl newGrid(Control layout, string key, EventHandler dataSourceChanged, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler displayText)
+        {
+            GridControl grid = new GridControl();
+            grid.MainView = new GridView(grid);
+            ((GridView)grid.MainView).DataSourceChanged += dataSourceChanged;
+            ((GridView)grid.MainView).CustomColumnDisplayText += displayText;
+            PanelControl pnl = wrapInPanel(grid);
+            pnl.Dock = DockStyle.Fill;
+            layout.Controls.Add(pnl);
+            _controlsReference[key] = grid;
+            return grid;
+        }
+
+        /// <summary>
+        /// An editor bound to its watched value, proposed to the device through its own value
+        /// group (of the page category) when the user changes it.
+        /// </summary>
+        private Control bindValue(string key, Control editor, string category)
+        {
+            HazelnutValueMonitor monitor = (HazelnutValueMonitor)_agent.getValueList()[key];
+            bindEditor((item, title, control, unit) => { }, "", monitor, editor, key, 1);
+            addGroup(key, new HazelnutSingleValue(key, monitor), category);
+            return editor;
         }
 
         #endregion

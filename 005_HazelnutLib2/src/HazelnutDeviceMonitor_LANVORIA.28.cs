@@ -20,6 +20,13 @@ namespace HazelnutLib2
                 {
                     if (_level == 1)
                     {
+                        // The module entries are handed on as they are held; the tree decodes no
+                        // module's production date, serial or version.
+                        foreach (HazelnutParameterData module in retData)
+                        {
+                            module.RefreshCounter = module.RefreshInterval + 1;
+                            _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(module.ParameterIndex, module, true));
+                        }
                         // When raw-data retrieval is off, no command is sent and the task finishes
                         // on its first call with nothing read.
                         if (_monitor.RetrievingBC30RawData)
@@ -309,6 +316,11 @@ namespace HazelnutLib2
                             // The basic calibration value is read from four bytes, so its sign
                             // depends on the top bit of reply byte 12.
                             dt.Rows.Add(new object[] { "BC30_GM_CALIB_BASIC_CALIB_VALUE", BitConverter.ToInt32(new Byte[4] { retVal[9], retVal[10], retVal[11], retVal[12] }, 0) });
+                            // The decoded table goes to the debug grid, its rows found by name.
+                            dt.PrimaryKey = new DataColumn[] { dt.Columns["VARIABLE_NAME"] };
+                            HazelnutParameterData table = new HazelnutParameterData("BC30_DEBUG_DATATABLE_A", "BC30_DEBUG_DATATABLE_A", "", -1, "", true);
+                            table.CurrentValue = dt;
+                            _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("BC30_DEBUG_DATATABLE_A", table, true));
                         }
                         // The task is marked finished only after every command in the block has
                         // returned and been parsed, or right away when retrieval is off.

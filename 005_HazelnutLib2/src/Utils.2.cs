@@ -963,7 +963,7 @@ namespace HazelnutLib2
             {
                 processDataDouble = new HazelnutProcessDataDouble(pydTag + "GA_GOOD_TELEGRAM_COUNT_A", 0);
                 processData.addHazelnutProcessData(processDataDouble);
-                processDataDouble = new HazelnutProcessDataDouble(pydTag + "GA_VALIDITY", 0);
+                processDataDouble = new HazelnutProcessDataDouble(pydTag + "GA_VALIDITY_A", 0);
                 processData.addHazelnutProcessData(processDataDouble);
                 // Ten measurement sets, indexed 0 to 9, with the same nine fields as the BC30
                 // sets, but with the GA_MEASURESET prefix.

@@ -107,6 +107,29 @@ namespace HazelnutLib2
 				}
 			}
 
+			if (all || devCode == 50)
+			{
+				// The measuring sets' configuration and the gas limit toggles, as their reads publish
+				// them; only set 0's enabled flag and the CH4 toggle schedule the reads.
+				for (int m = 0; m <= 9; m++)
+				{
+					foreach (string field in new string[] { "_CFG_ENABLED_A", "_CFG_APPLIED_A", "_CFG_LIMITACTIVE_A", "_CFG_BORE_A", "_CFG_TUBE_LENGTH_A" })
+					{
+						string key = "BC30_MEASURESET" + m + field;
+						watchlist.Add(key, new HazelnutParameterData(key, key, "", 3600000, "0", true));
+					}
+				}
+				foreach (string key in new string[] { "BC30_H2S_SENSOR_A", "BC30_O2_SENSOR_A", "BC30_WL_SENSOR_A", "BC30_CH4_LIMIT_TOGGLE_A", "BC30_O2_LIMIT_TOGGLE_A", "BC30_CO2_LIMIT_TOGGLE_A", "BC30_H2S_LIMIT_TOGGLE_A" })
+				{
+					watchlist.Add(key, new HazelnutParameterData(key, key, "", 3600000, "0", true));
+				}
+			}
+			if (all || (devCode != 50 && optBits.GasAnalyzer))
+			{
+				// Parameter 5210, read and written by the gas analyser type tasks.
+				watchlist.Add("GAS_ANALYSER_TYPE_A", new HazelnutParameterData("GAS_ANALYSER_TYPE_A", "GAS_ANALYSER_TYPE_A", "", 60000, "0", true));
+			}
+
 			// Sixteen limitators (LIMITATORn_VALUES_A) and digital integrators (IOCARDn_DGRT_COUNTER_A)
 			// for every device; the tree gives no multiplexer count: as many as limitators.
 			for (int i = 0; i <= 15; i++)

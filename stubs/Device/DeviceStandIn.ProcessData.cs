@@ -51,6 +51,7 @@ namespace DeviceStandIn
                 byte[] reading = advancedInstruction(new byte[] { ADV_IO_CARD_INPUT, 0, input, 0 });
                 processValue(block, "IOCARD" + input + "_A", 0, reading[4] | reading[5] << 8);
             }
+            moduleValues(block);
             return block.ToArray();
         }
 

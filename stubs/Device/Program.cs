@@ -8,7 +8,8 @@ namespace DeviceStandIn
     public static class Program
     {
         private const string USAGE = "Device [--address 127.0.0.1] [--port 1500] [--discovery-port 30303] [--serial SN000001] [--nickname NAME]\n"
-            + "       [--firmware F05.40] [--old] [--device-code 1404] [--options 15] [--equipment 1] [--service-pin 1111] [--oem-pin 2222] [--verbose]\n"
+            + "       [--firmware F05.40] [--old] [--device-code 1404] [--options 15] [--equipment 1] [--service-pin 1111] [--oem-pin 2222]\n"
+            + "       [--gas CH4,CO2,O2,H2S] [--inputs 0] [--verbose]\n"
             + "--old: short telegrams and the older commands; give the firmware as Vxx.yy then. --verbose: print each telegram received.";
 
         public static int Main(string[] args)
@@ -43,6 +44,8 @@ namespace DeviceStandIn
                         case "--equipment": device.Equipment = Convert.ToInt32(value); break;
                         case "--service-pin": device.ServicePin = Convert.ToInt32(value); break;
                         case "--oem-pin": device.OemPin = Convert.ToInt32(value); break;
+                        case "--gas": device.Gas = Array.ConvertAll(value.Split(','), x => Convert.ToDouble(x, System.Globalization.CultureInfo.InvariantCulture)); break;
+                        case "--inputs": device.Inputs = Convert.ToInt32(value); break;
                         default: throw new ArgumentException(name);
                     }
                 }

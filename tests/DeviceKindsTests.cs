@@ -1,0 +1,86 @@
+using System;
+using System.Collections;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.CustomEditors;
+using DevExpress.XtraEditors;
+using DeviceStandIn;
+using DorveVio;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The configuration screen of the BC30, gas analyser, BlueBox2 and FMP devices against the
+    /// device stand-in acting each of them. Needs a display (Xvfb).
+    /// </summary>
+    public class DeviceKindsTests
+    {
+        private static frmDeviceConfig open(Device device, out HazelnutDeviceMonitor monitor)
+        {
+            monitor = DeviceConfigTests.addToCentral(device);
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+            frmDeviceConfig screen = new frmDeviceConfig(agent);
+            screen.Show();
+            HazelnutDeviceMonitor m = monitor;
+            bool complete = DeviceConfigTests.pump(() => agent.CompleteDataAvailable, 300);
+            Assert.True(complete, m.Agent.getAllData(true).Count + "/" + m.Watchlist.Count + " " + string.Join(",", m.Watchlist.Keys.Cast<string>().Where(k => !m.Agent.getAllData(true).ContainsKey(k))));
+            return screen;
+        }
+
+        /// <summary>
+        /// Shows the page of a control, as the user does before clicking on it.
+        /// </summary>
+        private static Control show(Control control)
+        {
+            Control page = control;
+            while (!(page is DevExpress.XtraTab.XtraTabPage)) page = page.Parent;
+            ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page;
+            return control;
+        }
+
+        [Fact]
+        public void Bc30MeasuringSetsShowTheirValuesAndTheirConfigurationReadsBack()
+        {
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 50, Options = 9, Gas = new double[] { 55.2, 40.1, 0.6, 150 } });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                ((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_ENABLED_A")).Checked = true;
+                ((ModifiedCalcEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_BORE_A")).Value = 80;
+                ((ModifiedCalcEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_TUBE_LENGTH_A")).Value = 1200;
+                ((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_O2_LIMIT_TOGGLE_A")).Checked = true;
+                monitor.Agent.flushPendingChanges();
+                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3930) ?? new byte[4], 0) == 2));
+                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3900) ?? new byte[4], 0) == 4));
+
+                // Set 2 is the table's column A13: its gas read in percent.
+                ZendedorValueTableCell ch4 = (ZendedorValueTableCell)screen.Controls.Find("cvtcA13CH4", true)[0];
+                Assert.True(DeviceConfigTests.pump(() => ch4.Value == (55.2).ToString("#0.00")));
+
+                ((SimpleButton)show(DeviceConfigTests.findByTag(screen, "ZENDEDOR_TRIGGER_A_START_MEASUREMENT"))).PerformClick();
+                Assert.True(DeviceConfigTests.pump(() => device.Measurements == 1));
+                Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("BC30_MEASURESET2_CFG_TUBE_LENGTH_A", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                screen = open(device, out monitor);
+                Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_ENABLED_A")).Checked);
+                Assert.False(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET3_CFG_ENABLED_A")).Checked);
+                Assert.Equal("80", DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_BORE_A").Text);
+                Assert.Equal("1200", DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_TUBE_LENGTH_A").Text);
+                Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_O2_LIMIT_TOGGLE_A")).Checked);
+                Assert.False(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_CH4_LIMIT_TOGGLE_A")).Checked);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+    }
+}
