@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.CustomEditors;
@@ -74,6 +75,37 @@ namespace Tests
                 Assert.Equal("1200", DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_TUBE_LENGTH_A").Text);
                 Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_O2_LIMIT_TOGGLE_A")).Checked);
                 Assert.False(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_CH4_LIMIT_TOGGLE_A")).Checked);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void GasAnalysersGridShowsItsMeasuringSetsAndItsTypeReadsBack()
+        {
+            // Equipment bit 5: a gas analyser.
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 3010, Equipment = 32, Options = 9, Gas = new double[] { 52.5, 45, 1.2, 80 } });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                DataTable sets = (DataTable)((DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "GAS_ANALYSER_MEASURESETS_A")).DataSource;
+                Assert.True(DeviceConfigTests.pump(() => sets.Rows.Find("GA_MEASURESET4_CH4_VALUE_A") != null && Convert.ToDouble(sets.Rows.Find("GA_MEASURESET4_CH4_VALUE_A")["GA_VALUE"]) == 52.5));
+                Assert.True(DeviceConfigTests.pump(() => sets.Rows.Find("GA_VALIDITY_A")["GA_VALUE"].ToString() == Utils.getLocalizedString("VALID")));
+
+                ((ComboBoxEdit)DeviceConfigTests.findByTag(screen, "GAS_ANALYSER_TYPE_A")).SelectedIndex = 3;
+                monitor.Agent.flushPendingChanges();
+                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(5210) ?? new byte[4], 0) == 3));
+                Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("GAS_ANALYSER_TYPE_A", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                screen = open(device, out monitor);
+                Assert.True(DeviceConfigTests.pump(() => ((ComboBoxEdit)DeviceConfigTests.findByTag(screen, "GAS_ANALYSER_TYPE_A")).SelectedIndex == 3));
                 screen.Close();
                 monitor.Dispose();
             }

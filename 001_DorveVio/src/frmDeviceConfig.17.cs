@@ -771,7 +771,7 @@ namespace DorveVio
             DataTable dt = new DataTable();
             dt.Columns.Add("GA_ID", typeof(string));
             dt.Columns.Add("GA_IDX", typeof(int));
-            dt.Columns.Add("GA_CAPTION", typeof(string));
+            dt.Columns.Add("GA_VALUE_ID", typeof(string));
             dt.Columns.Add("GA_VALUE", typeof(object));
             dt.PrimaryKey = new DataColumn[] { dt.Columns["GA_ID"] };
             GridControl grid = newGrid(layout, "GAS_ANALYSER_MEASURESETS_A", GasAnalyserGridView_DataSourceChanged, GridView_CustomColumnDisplayText);
@@ -888,6 +888,7 @@ namespace DorveVio
             grid.MainView = new GridView(grid);
             ((GridView)grid.MainView).DataSourceChanged += dataSourceChanged;
             ((GridView)grid.MainView).CustomColumnDisplayText += displayText;
+            grid.Tag = key;
             PanelControl pnl = wrapInPanel(grid);
             pnl.Dock = DockStyle.Fill;
             layout.Controls.Add(pnl);

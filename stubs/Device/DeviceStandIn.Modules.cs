@@ -94,7 +94,7 @@ namespace DeviceStandIn
             int seconds = (int)(DateTime.Now - _started).TotalSeconds;
             if (DeviceCode == 50)
             {
-                measuringSets(block, "BC30_MEASURESET", 0, 10000);
+                measuringSets(block, "BC30_MEASURESET", 0, 10000, BitConverter.ToInt32(parameterValue(MEASURESET_ENABLED), 0));
                 processValue(block, "BC30_DIAG_CYCLE_A", 0, Measurements);
             }
             else if (gasAnalyser())
@@ -102,7 +102,8 @@ namespace DeviceStandIn
                 _telegrams++;
                 processValue(block, "GA_GOOD_TELEGRAM_COUNT_A", 0, _telegrams);
                 processValue(block, "GA_VALIDITY_A", 0, 1);
-                measuringSets(block, "GA_MEASURESET", 1, 10);
+                // the screen switches no set of an analyser: it delivers all ten
+                measuringSets(block, "GA_MEASURESET", 1, 10, (1 << MEASURESETS) - 1);
             }
             if (DeviceCode == 3020)
             {
@@ -134,13 +135,12 @@ namespace DeviceStandIn
         }
 
         /// <summary>
-        /// Each enabled set (bit n of 3900) holds the gas read, its percentages scaled (a BC30
-        /// gives ten-thousandths), and the temperature in tenths, and is valid; the others hold
-        /// nothing.
+        /// Each enabled set (bit n; a BC30's are those of 3900) holds the gas read, its
+        /// percentages scaled (a BC30 gives ten-thousandths), and the temperature in tenths, and
+        /// is valid; the others hold nothing.
         /// </summary>
-        private void measuringSets(MemoryStream block, string prefix, byte decimals, int scale)
+        private void measuringSets(MemoryStream block, string prefix, byte decimals, int scale, int enabled)
         {
-            int enabled = BitConverter.ToInt32(parameterValue(MEASURESET_ENABLED), 0);
             for (int i = 0; i < MEASURESETS; i++)
             {
                 int on = enabled >> i & 1;
