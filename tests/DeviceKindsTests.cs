@@ -42,6 +42,15 @@ namespace Tests
             return control;
         }
 
+        private static System.Collections.Generic.IEnumerable<Control> descendants(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in descendants(c)) yield return d;
+            }
+        }
+
         [Fact]
         public void Bc30MeasuringSetsShowTheirValuesAndTheirConfigurationReadsBack()
         {
@@ -106,6 +115,37 @@ namespace Tests
 
                 screen = open(device, out monitor);
                 Assert.True(DeviceConfigTests.pump(() => ((ComboBoxEdit)DeviceConfigTests.findByTag(screen, "GAS_ANALYSER_TYPE_A")).SelectedIndex == 3));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void BlueBox2GridShowsItsPortsAndAToggleSwitchesAPortsSource()
+        {
+            // Input 13: the torch reports a malfunction.
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 3020, Equipment = 32, Options = 9, Inputs = 1 << 13 });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "BLUEBOX2_PROCESS_DATA_A");
+                DataTable ports = (DataTable)grid.DataSource;
+                BlueBox2BlockDiagramLayout diagram = descendants(screen).OfType<BlueBox2BlockDiagramLayout>().First();
+                Assert.True(DeviceConfigTests.pump(() => ports.Rows.Find("BBX2_MALFUNCTION_TORCH") != null && Convert.ToDouble(ports.Rows.Find("BBX2_MALFUNCTION_TORCH")["BBX2_LOGIC"]) == 1));
+                Assert.True(DeviceConfigTests.pump(() => diagram.MalfunctionTorch));
+
+                // Unlocked, the toggle of the torch's row switches its source to the field bus, which reports nothing.
+                ((SimpleButton)show(DeviceConfigTests.findByTag(screen, "LOCKED"))).PerformClick();
+                int row = ports.Rows.IndexOf(ports.Rows.Find("BBX2_MALFUNCTION_TORCH"));
+                grid.CurrentCell = grid.Rows[row].Cells[grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index];
+                typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "BBX2_TOGGLE").Index, row) });
+                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(4700) ?? new byte[4], 0) == 1 << 13));
+                Assert.True(DeviceConfigTests.pump(() => !diagram.MalfunctionTorch));
                 screen.Close();
                 monitor.Dispose();
             }

@@ -87,6 +87,15 @@ namespace DevExpress.XtraGrid
         public void ShowPrintPreview() { }
         public void Print() { }
 
+        /// <summary>A click on a cell whose column edits with a button editor presses that button.</summary>
+        protected override void OnCellClick(DataGridViewCellEventArgs e)
+        {
+            base.OnCellClick(e);
+            DevExpress.XtraGrid.Columns.GridColumn column = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? Columns[e.ColumnIndex].Tag as DevExpress.XtraGrid.Columns.GridColumn : null;
+            DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit edit = column != null ? column.ColumnEdit as DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit : null;
+            if (edit != null) edit.RaiseButtonClick(this, new DevExpress.XtraEditors.Controls.ButtonPressedEventArgs(edit.Buttons.Count > 0 ? edit.Buttons[0] : new DevExpress.XtraEditors.Controls.EditorButton()));
+        }
+
         protected override void OnDataError(bool displayErrorDialogIfNoHandler, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
