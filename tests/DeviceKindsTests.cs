@@ -154,5 +154,26 @@ namespace Tests
                 device.Stop();
             }
         }
+
+        [Fact]
+        public void FmpPageShowsItsValues()
+        {
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 1836, Equipment = 32770, Options = 9 });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                FMPLayout layout = descendants(screen).OfType<FMPLayout>().First();
+                Control runtime = DeviceConfigTests.findByTag(layout, "PROCESS_DATA_A_FMP_MOTOR_RUNTIME_A");
+                Assert.True(DeviceConfigTests.pump(() => runtime.Text != "" && Convert.ToDouble(runtime.Text) > 0));
+                Assert.Equal("1", DeviceConfigTests.findByTag(layout, "PROCESS_DATA_A_FMP_DEVICE_STATE_A").Text);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
     }
 }
