@@ -87,7 +87,7 @@ namespace Tests
             return start(new Device { ServicePin = 1357, OemPin = 2468 });
         }
 
-        private static HazelnutDeviceMonitor addToCentral(Device device)
+        internal static HazelnutDeviceMonitor addToCentral(Device device)
         {
             HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", device.Port);
             Assert.True(con.Open());

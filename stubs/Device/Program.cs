@@ -11,6 +11,7 @@ namespace DeviceStandIn
         private const string USAGE = "Device [--address 127.0.0.1] [--port 1500] [--discovery-port 30303] [--serial SN000001] [--nickname NAME]\n"
             + "       [--firmware F05.40] [--old] [--device-code 1404] [--options 15] [--equipment 1] [--service-pin 1111] [--oem-pin 2222] [--verbose]\n"
             + "       [--reading NAME=VALUE[~SWING]]...\n"
+            + "       [--gas CH4,CO2,O2,H2S] [--inputs 0]\n"
             + "--old: short telegrams and the older commands; give the firmware as Vxx.yy then. --verbose: print each telegram received.\n"
             + "--reading: a sensor's reading by its process data name (TEMPERATURE_A, VOLUMETRIC_FLOW_B, IOCARD3_A, ...), with a swing\n"
             + "           to either side of the value and back every 10 minutes; readings not given are 0.";
@@ -51,6 +52,8 @@ namespace DeviceStandIn
                             string[] set = value.Split('=', '~');
                             device.setReading(set[0], Convert.ToDouble(set[1], CultureInfo.InvariantCulture), set.Length > 2 ? Convert.ToDouble(set[2], CultureInfo.InvariantCulture) : 0);
                             break;
+                        case "--gas": device.Gas = Array.ConvertAll(value.Split(','), x => Convert.ToDouble(x, CultureInfo.InvariantCulture)); break;
+                        case "--inputs": device.Inputs = Convert.ToInt32(value); break;
                         default: throw new ArgumentException(name);
                     }
                 }
