@@ -22,7 +22,7 @@ namespace Tests
     /// </summary>
     public class DeviceConfigTests
     {
-        private static bool pump(Func<bool> condition, int tenths = 150)
+        internal static bool pump(Func<bool> condition, int tenths = 150)
         {
             for (int i = 0; i < tenths && !condition(); i++)
             {
@@ -32,7 +32,7 @@ namespace Tests
             return condition();
         }
 
-        private static Control findByTag(Control parent, string tag)
+        internal static Control findByTag(Control parent, string tag)
         {
             foreach (Control c in parent.Controls)
             {
@@ -416,7 +416,7 @@ namespace Tests
         /// The configuration screen of a virtual device whose watch list holds a temperature and
         /// a volumetric flow channel (firmware 5.40, offline).
         /// </summary>
-        private static frmDeviceConfig virtualChannelScreen(out HazelnutDeviceMonitor monitor)
+        internal static frmDeviceConfig virtualChannelScreen(out HazelnutDeviceMonitor monitor)
         {
             Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
             HazelnutEquipmentOptionBits bits = new HazelnutEquipmentOptionBits();
@@ -538,7 +538,7 @@ namespace Tests
         /// <summary>
         /// Clicks a page's button whose file dialog (modal) a timer answers with the given file.
         /// </summary>
-        private static void clickWithFile(SimpleButton button, string file)
+        internal static void clickWithFile(SimpleButton button, string file)
         {
             DevExpress.XtraTab.XtraTabPage page = (DevExpress.XtraTab.XtraTabPage)button.Parent.Parent.Parent.Parent;
             ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;

@@ -48,7 +48,8 @@ namespace DorveVio
             for (int i = 0; i < keys.Length; i++)
             {
                 string rank = (watchlist[keys[i]] is HazelnutLimitatorData || watchlist[keys[i]] is HazelnutMultiplexerData) ? "2" : (watchlist[keys[i]] is HazelnutFieldBusEntries || watchlist[keys[i]] is HazelnutDataLoggerEntries) ? "3" : "1";
-                order[i] = rank + keys[i].Substring(keys[i].Length - 1) + System.Text.RegularExpressions.Regex.Replace(keys[i], "[0-9]+", m => m.Value.PadLeft(3, '0'));
+                // The first logger (DATA_LOGGER_ENTRIES_A) is logger 1, before logger 2.
+                order[i] = rank + keys[i].Substring(keys[i].Length - 1) + System.Text.RegularExpressions.Regex.Replace(keys[i].Replace("DATA_LOGGER_ENTRIES", "DATA_LOGGER_1_ENTRIES"), "[0-9]+", m => m.Value.PadLeft(3, '0'));
             }
             Array.Sort(order, keys);
             _frmTypePicker = new frmLimitTypePicker();
@@ -137,8 +138,8 @@ namespace DorveVio
             page.Text += " " + ch.Substring(ch.Length - 1);
             if (ch == "VOLUMETRIC_FLOW_A" || ch == "VOLUMETRIC_FLOW_B")
             {
-                // The tree names no parameter for the sensor type: the combo box keeps it under
-                // this key, and it is proposed when the device's watch list holds it.
+                // The sensor type is a parameter of the watch list, proposed as the others; a
+                // watch list without it keeps it in the combo box only.
                 string sensorId = ch.Replace("VOLUMETRIC_FLOW", "VOLUMETRIC_FLOW_SENSOR_TYPE");
                 HazelnutValueMonitor sensor = values.ContainsKey(sensorId) ? (HazelnutValueMonitor)values[sensorId] : new HazelnutValueMonitor(sensorId);
                 if (values.ContainsKey(sensorId)) addGroup(sensorId, new HazelnutSingleValue(sensorId, sensor), ch);
@@ -175,17 +176,28 @@ namespace DorveVio
         private void addChannelItems(Action<string, Control, Control, Control> addItemGroup, string ch, HazelnutValueMonitor fixedFront, HazelnutValueMonitor fixedCheck)
         {
             Hashtable values = _agent.getValueList();
-            HazelnutChannelData cd = _agent.ParentAgent.getSingleConfiguration(ch, false);
             // As the configuration overview shows them: range and fixed value with two decimals,
             // the filter in seconds (the device keeps tenths).
             bindEditor(addItemGroup, "ITEM0", (HazelnutValueMonitor)values[ch + "_FROM"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F2"), "FROM", 1);
             bindEditor(addItemGroup, "ITEM1", (HazelnutValueMonitor)values[ch + "_TO"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F2"), "TO", 1);
-            bindEditor(addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_FILTER"], cd != null && cd.Filter != null ? newNumberEdit(Convert.ToDecimal(cd.Filter.Min) / 10, Convert.ToDecimal(cd.Filter.Max) / 10, RangeEnforcementMode.Constraint, "F1") : newNumberEdit(0, 0, RangeEnforcementMode.None, "F1"), "FILTER", 10);
+            ModifiedCalcEdit mceFilter = (ModifiedCalcEdit)bindEditor(addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_FILTER"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F1"), "FILTER", 10);
+            // The channel data may arrive after the page is built: its filter range comes with it.
+            setFilterRange(mceFilter, ch);
+            ((HazelnutValueMonitor)values[ch + "_FILTER"]).DataRefresh += (s, e) => setFilterRange(mceFilter, ch);
             ComboBoxEdit cmbFixed = new ComboBoxEdit();
             cmbFixed.Properties.Items.AddRange(new object[] { new ComboBoxPair(Utils.getLocalizedString("OFF"), 0), new ComboBoxPair(Utils.getLocalizedString("FIXED_VALUE"), 1) });
             bindEditor(addItemGroup, "ITEM3", fixedCheck, cmbFixed, "FIXED", 1);
             bindEditor(addItemGroup, "ITEM4", fixedFront, newNumberEdit(0, 0, RangeEnforcementMode.None, "F2"), "FIXED_VALUE", 1);
             bindEditor(addItemGroup, "ITEM5", (HazelnutValueMonitor)values[ch + "_OFFSET"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "OFFSET", 1);
+        }
+
+        private void setFilterRange(ModifiedCalcEdit mceFilter, string ch)
+        {
+            HazelnutChannelData cd = _agent.ParentAgent.getSingleConfiguration(ch, false);
+            if (mceFilter.RangeEnforcementMode != RangeEnforcementMode.None || cd == null || cd.Filter == null) return;
+            mceFilter.MinimumValue = Convert.ToDecimal(cd.Filter.Min) / 10;
+            mceFilter.MaximumValue = Convert.ToDecimal(cd.Filter.Max) / 10;
+            mceFilter.RangeEnforcementMode = RangeEnforcementMode.Constraint;
         }
 
         /// <summary>
@@ -202,7 +214,7 @@ namespace DorveVio
             // As the configuration overview shows them: the fixed value in pulses per second (the
             // device keeps tens), the volume per pulse in litres (the device keeps thousandths).
             // The tree gives no range for a fixed pulse value: 0 to 100000 pulses per second.
-            ModifiedCalcEdit mceFixed = (ModifiedCalcEdit)bindEditor(layout.addItemGroup, "ITEM1", fixedFront, newNumberEdit(0, 100000, RangeEnforcementMode.None, "F0"), "FIXED_VALUE", 0.1);
+            ModifiedCalcEdit mceFixed = (ModifiedCalcEdit)bindEditor(layout.addItemGroup, "ITEM1", fixedFront, newNumberEdit(0, 100000, RangeEnforcementMode.Constraint, "F0"), "FIXED_VALUE", 0.1);
             mceFixed.EditValueChanging += FixedPulseValue_EditValueChanging;
             bindEditor(layout.addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_VOLUME_PER_PULSE"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F4"), "VOLUME_PER_PULSE", 1000);
             SimpleButton sbtCharLine = new SimpleButton();
@@ -292,9 +304,12 @@ namespace DorveVio
             bindEditor(addRow, "CAPTION", (HazelnutValueMonitor)values[id + "_CAPTION"], new TextEdit(), "CAPTION", 1);
             layout.Controls.Add(table);
             layout.Dock = DockStyle.Top;
-            layout.Height = 150;
+            layout.Height = table.PreferredSize.Height;
             if (_multiplexerForms.Length < n) Array.Resize(ref _multiplexerForms, n);
             _multiplexerForms[n - 1] = new frmLMUX();
+            // The dialog grows to the table, its buttons staying below it.
+            _multiplexerForms[n - 1].OKButton.Anchor = _multiplexerForms[n - 1].CancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+            _multiplexerForms[n - 1].ClientSize = new Size(_multiplexerForms[n - 1].ClientSize.Width, layout.Height + 50);
             _multiplexerForms[n - 1].Text = Utils.getLocalizedString("ACTIONS") + " " + Utils.getLocalizedString("LIMITATOR") + " #" + n;
             _multiplexerForms[n - 1].Controls.Add(layout);
             addGroup(id, new HazelnutMultiplexerValueGroup(id, ((HazelnutMultiplexerData)_agent.ParentMonitor.Watchlist[id]).Index, (HazelnutValueMonitor)values[id + "_TYPE"], (HazelnutValueMonitor)values[id + "_PRIORITY"], (HazelnutValueMonitor)values[id + "_RELAY"], (HazelnutValueMonitor)values[id + "_ONTIME"], (HazelnutValueMonitor)values[id + "_OFFTIME"], (HazelnutValueMonitor)values[id + "_LOOPS"], (HazelnutValueMonitor)values[id + "_CAPTION"]), "LIMITATOR" + n + "_A");
@@ -350,7 +365,7 @@ namespace DorveVio
                 dt.Rows.Add(row["VALUE_ID"], row["VALUE_SD_ID"], Utils.getLocalizedString(row["VALUE_ID"].ToString()), Utils.getLocalizedString(row["VALUE_CATEGORY"].ToString()), 0, false, false);
             }
             GridControl grid = newTable(layout, id, id == "DATA_LOGGER_2_ENTRIES_A" ? "SD_LOGGER_TABLE_2" : "SD_LOGGER_TABLE", dt);
-            addLayoutPage(id, "DATA_LOGGER", layout);
+            addLayoutPage(id, "DATA_LOGGER", layout).Text += id == "DATA_LOGGER_2_ENTRIES_A" ? " #2" : " #1";
             initDockStyle(layout);
             addGroup(id, new HazelnutDataLoggerValue(id, (HazelnutValueMonitor)_agent.getValueList()[id]), id);
         }

@@ -3218,10 +3218,10 @@ namespace DorveVio
                     }
 
                     // 'Reset Volume' button is only enabled while the volume per pulse is 0
-                    if(_controlsReference.ContainsKey("VOLUMETRIC_FLOW_PULSE_A_CHARLINE_BUTTON"))
+                    if(_controlsReference.ContainsKey("VOLUMETRIC_FLOW_PULSE_A_CHARLINE_BUTTON") && _agent.ParentAgent.getSinglePulseInput("VOLUMETRIC_FLOW_PULSE_A") != null)
                     {
-                        // The button is enabled only while the volume per pulse is 0. The pulse
-                        // input must exist, or the property access throws into the outer catch.
+                        // The button is enabled only while the volume per pulse is 0, once the
+                        // pulse input has been read.
                         HazelnutPulseInputChannelData vfp1 = (HazelnutPulseInputChannelData)(_agent.ParentAgent.getSinglePulseInput("VOLUMETRIC_FLOW_PULSE_A"));
                         SimpleButton vfp1Button = (SimpleButton)(_controlsReference["VOLUMETRIC_FLOW_PULSE_A_CHARLINE_BUTTON"]);
 
@@ -3236,7 +3236,7 @@ namespace DorveVio
                     }
 
                     // 'Reset Volume' button is only enabled while the volume per pulse is 0
-                    if (_controlsReference.ContainsKey("VOLUMETRIC_FLOW_PULSE_B_CHARLINE_BUTTON"))
+                    if (_controlsReference.ContainsKey("VOLUMETRIC_FLOW_PULSE_B_CHARLINE_BUTTON") && _agent.ParentAgent.getSinglePulseInput("VOLUMETRIC_FLOW_PULSE_B") != null)
                     {
                         HazelnutPulseInputChannelData vfp2 = (HazelnutPulseInputChannelData)(_agent.ParentAgent.getSinglePulseInput("VOLUMETRIC_FLOW_PULSE_B"));
                         SimpleButton vfp2Button = (SimpleButton)(_controlsReference["VOLUMETRIC_FLOW_PULSE_B_CHARLINE_BUTTON"]);

@@ -237,7 +237,9 @@ namespace DorveVio
             string xml = new StreamReader(stream).ReadToEnd();
             CustomFieldBusConfigurationFileSaveData busConfigurationFileSaveData = CustomFieldBusConfigurationFileSaveData.Deserialize(xml);
             HazelnutValueMonitor singleValue = (HazelnutValueMonitor)this._agent.getSingleValue("FIELDBUS_ENTRIES_A");
-            HazelnutFieldBusEntries modifiedFieldBusEntries = this._agent.ParentMonitor.Agent.getSingleModifiedFieldBusEntries("FIELDBUS_ENTRIES_A");
+            // A copy: without a pending change the agent returns the device's entries, which
+            // the loaded ones must not overwrite, or no change is seen to propose.
+            HazelnutFieldBusEntries modifiedFieldBusEntries = this._agent.ParentMonitor.Agent.getSingleModifiedFieldBusEntries("FIELDBUS_ENTRIES_A").Clone();
             // The loaded entries replace the whole modified set. Nothing is merged with the
             // entries already present.
             modifiedFieldBusEntries.FieldBusEntries = busConfigurationFileSaveData.FieldBusEntries;

@@ -48,6 +48,11 @@ namespace HazelnutLib2
 						watchlist.Add(inputs[i] + side, channel(i + (b * 4), inputs[i]));
 					}
 				}
+				if (all || values.ContainsKey("VOLUMETRIC_FLOW" + side))
+				{
+					// The tree gives no parameter for the flow's sensor type (the write the monitor checks for VOLUMETRIC_FLOW_SENSOR_TYPE): 3382 and 3383.
+					watchlist.Add("VOLUMETRIC_FLOW_SENSOR_TYPE" + side, new HazelnutParameterData((3382 + b).ToString(), "VOLUMETRIC_FLOW_SENSOR_TYPE" + side, "", 60000, "0"));
+				}
 				if (all || values.ContainsKey("CURRENT_OUTPUT" + side))
 				{
 					watchlist.Add("CURRENT_OUTPUT" + side, channel(8 + b, "CURRENT_OUTPUT"));

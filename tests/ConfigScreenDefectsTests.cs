@@ -1,0 +1,93 @@
+using System.Collections;
+using DevExpress.CustomEditors;
+using DevExpress.XtraEditors;
+using DorveVio;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The configuration screen's pages as a user meets them: a filter whose range arrives with
+    /// the channel data, the flow's sensor type, a pulse channel's fixed value and a loaded field
+    /// bus table. Needs a display (Xvfb).
+    /// </summary>
+    public class ConfigScreenDefectsTests
+    {
+        [Fact]
+        public void FilterTakesItsRangeFromChannelDataArrivingAfterThePageIsBuilt()
+        {
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            HazelnutEquipmentOptionBits bits = new HazelnutEquipmentOptionBits();
+            HazelnutDeviceMonitor monitor = new HazelnutDeviceCentral(false, true).addDormantDevice("VIRT0002", 1404, 1, bits, 0, new object[0], 540, true);
+            Hashtable watchlist = Utils.initDeviceWatchlist(1404, 1, bits, true);
+            foreach (DictionaryEntry entry in watchlist) monitor.Watchlist[entry.Key] = entry.Value;
+            // The channel as the watch list starts it: no filter range yet.
+            monitor.Agent.setAllData(watchlist, true, true);
+            frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+            screen.Show();
+            ModifiedCalcEdit filter = (ModifiedCalcEdit)DeviceConfigTests.findByTag(screen, "TEMPERATURE_A_FILTER");
+
+            monitor.Agent.setSingleConfiguration("TEMPERATURE_A", new HazelnutChannelData(1, 0, -20, 120, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false), true);
+            Assert.True(DeviceConfigTests.pump(() => filter.Text == "0.1"));
+            filter.Value = 5000;
+
+            Assert.Equal(9.9m, filter.Value);
+            Assert.Equal(99, ((HazelnutChannelData)monitor.Agent.getPendingChanges()["TEMPERATURE_A"]).Filter.CurrentValue);
+            screen.Close();
+        }
+
+        [Fact]
+        public void PickedSensorTypeIsProposedAsTheFlowsParameter()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = DeviceConfigTests.virtualChannelScreen(out monitor);
+            ComboBoxEdit sensorType = (ComboBoxEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_TYPE_A");
+
+            sensorType.SelectedIndex = 2;
+
+            HazelnutParameterData proposed = (HazelnutParameterData)monitor.Agent.getPendingChanges()["VOLUMETRIC_FLOW_SENSOR_TYPE_A"];
+            Assert.Equal(2, System.Convert.ToInt32(proposed.CurrentValue));
+            screen.Close();
+        }
+
+        [Fact]
+        public void PulseChannelsFixedValueTakesATypedValue()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = DeviceConfigTests.virtualChannelScreen(out monitor);
+            ModifiedCalcEdit fixedValue = (ModifiedCalcEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_PULSE_A_FIXED_FRONT");
+            CheckEdit fixedCheck = (CheckEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_PULSE_A_FIXED_CHECK");
+            Assert.True(DeviceConfigTests.pump(() => fixedCheck.Enabled));
+            fixedCheck.Checked = true;
+            Assert.True(DeviceConfigTests.pump(() => fixedValue.Enabled));
+
+            fixedValue.Value = 50;
+
+            Assert.Equal(50m, fixedValue.Value);
+            Assert.Equal(5, ((HazelnutPulseInputChannelData)monitor.Agent.getPendingChanges()["VOLUMETRIC_FLOW_PULSE_A"]).FixedValue);
+            screen.Close();
+        }
+
+        [Fact]
+        public void LoadedFieldBusTableIsProposedAndLeavesTheDevicesEntries()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = DeviceConfigTests.virtualChannelScreen(out monitor);
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SN_defects.E3DM_CustomBusConfiguration.xml");
+            System.IO.File.Delete(file);
+            HazelnutFieldBusEntries entries = monitor.Agent.getSingleModifiedFieldBusEntries("FIELDBUS_ENTRIES_A").Clone();
+            entries.FieldBusEntries[0].SignalCode = "40040003";
+            monitor.Agent.proposeChange("FIELDBUS_ENTRIES_A", entries);
+            DeviceConfigTests.clickWithFile((SimpleButton)DeviceConfigTests.findByTag(screen, "SAVE_FIELDBUS_CONFIGURATION"), file);
+            monitor.Agent.cancelPendingChanges();
+
+            DeviceConfigTests.clickWithFile((SimpleButton)DeviceConfigTests.findByTag(screen, "LOAD_FIELDBUS_CONFIGURATION"), file);
+
+            Assert.Equal("40040003", ((HazelnutFieldBusEntries)monitor.Agent.getPendingChanges()["FIELDBUS_ENTRIES_A"]).FieldBusEntries[0].SignalCode);
+            Assert.Equal("00000000", monitor.Agent.getSingleFieldBusEntries("FIELDBUS_ENTRIES_A", false).FieldBusEntries[0].SignalCode);
+            System.IO.File.Delete(file);
+            screen.Close();
+        }
+    }
+}
