@@ -720,6 +720,8 @@ namespace DorveVio
 		public void ManualDispose(bool disposing)
 		{
 			this._agent.HasNewData -= new HazelnutLib2.HazelnutDataAgentRefreshEventHandler(AgentHasNewData);
+			// The queued updates go with the agent: the timer would hand them to the cleared table.
+			this._timer.Stop();
 			this._agent = null;
 			this._monitor = null;
 			this._values = null;

@@ -213,8 +213,10 @@ namespace DorveVio
             bindEditor(layout.addItemGroup, "ITEM0", fixedCheck, new CheckEdit(), "FIXED", 1);
             // As the configuration overview shows them: the fixed value in pulses per second (the
             // device keeps tens), the volume per pulse in litres (the device keeps thousandths).
-            // The tree gives no range for a fixed pulse value: 0 to 100000 pulses per second.
+            // The tree gives no range for a fixed pulse value: 0 to 100000 pulses per second, in
+            // steps of the device's tens.
             ModifiedCalcEdit mceFixed = (ModifiedCalcEdit)bindEditor(layout.addItemGroup, "ITEM1", fixedFront, newNumberEdit(0, 100000, RangeEnforcementMode.Constraint, "F0"), "FIXED_VALUE", 0.1);
+            mceFixed.Increment = 10;
             mceFixed.EditValueChanging += FixedPulseValue_EditValueChanging;
             bindEditor(layout.addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_VOLUME_PER_PULSE"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F4"), "VOLUME_PER_PULSE", 1000);
             SimpleButton sbtCharLine = new SimpleButton();
