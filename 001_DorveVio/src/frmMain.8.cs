@@ -104,6 +104,8 @@ namespace DorveVio
                     this._selectedDevice = null;
 
                     this.OnDeviceListRefresh(this, new EventArgs());
+                    // The device list's popup (opened by the device's icon) lists it no more.
+                    popupContainerControl1.Hide();
                 }
             }
         }
