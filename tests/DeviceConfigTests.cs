@@ -416,7 +416,7 @@ namespace Tests
         /// The configuration screen of a virtual device whose watch list holds a temperature and
         /// a volumetric flow channel (firmware 5.40, offline).
         /// </summary>
-        private static frmDeviceConfig virtualChannelScreen(out HazelnutDeviceMonitor monitor)
+        internal static frmDeviceConfig virtualChannelScreen(out HazelnutDeviceMonitor monitor)
         {
             Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
             HazelnutEquipmentOptionBits bits = new HazelnutEquipmentOptionBits();
@@ -538,7 +538,7 @@ namespace Tests
         /// <summary>
         /// Clicks a page's button whose file dialog (modal) a timer answers with the given file.
         /// </summary>
-        private static void clickWithFile(SimpleButton button, string file)
+        internal static void clickWithFile(SimpleButton button, string file)
         {
             DevExpress.XtraTab.XtraTabPage page = (DevExpress.XtraTab.XtraTabPage)button.Parent.Parent.Parent.Parent;
             ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = page;
