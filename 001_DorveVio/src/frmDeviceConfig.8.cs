@@ -587,11 +587,9 @@ namespace DorveVio {
                         currentFieldBusEntries.RefreshCounter = originalFieldBusEntries.RefreshCounter;
                         currentFieldBusEntries.RefreshInterval = originalFieldBusEntries.RefreshInterval;
 
-                        // The group takes the edited entries without rebuilding the table they
-                        // come from (a rebuilt table would come back here, again different). The
-                        // group is then notified by hand through AnyGroup_DataChanged in both
-                        // branches.
-                        monitor.ValueMonitor.Value = currentFieldBusEntries;
+                        // The false argument is passed through updateValue unchanged. The group is
+                        // then notified by hand through AnyGroup_DataChanged in both branches.
+                        monitor.ValueMonitor.updateValue(currentFieldBusEntries, false);
 
                         AnyGroup_DataChanged(monitor, new EventArgs());
 
