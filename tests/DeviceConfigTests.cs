@@ -22,7 +22,7 @@ namespace Tests
     /// </summary>
     public class DeviceConfigTests
     {
-        private static bool pump(Func<bool> condition, int tenths = 150)
+        internal static bool pump(Func<bool> condition, int tenths = 150)
         {
             for (int i = 0; i < tenths && !condition(); i++)
             {
@@ -32,7 +32,7 @@ namespace Tests
             return condition();
         }
 
-        private static Control findByTag(Control parent, string tag)
+        internal static Control findByTag(Control parent, string tag)
         {
             foreach (Control c in parent.Controls)
             {
@@ -72,7 +72,7 @@ namespace Tests
             }
         }
 
-        private static Device start(Device device)
+        internal static Device start(Device device)
         {
             int udpPort;
             using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;

@@ -62,6 +62,7 @@ namespace DorveVio
                 else if (watchlist[key] is HazelnutDataLoggerEntries && values.ContainsKey(key)) initDataLoggerPage(key);
             }
 
+            initHandlerControls();
             ArrayList ids = new ArrayList(values.Keys);
             ids.Sort();
             foreach (string id in ids)
@@ -423,8 +424,9 @@ namespace DorveVio
             FlowLayoutPanel flpCommands = new FlowLayoutPanel();
             flpCommands.Dock = DockStyle.Top;
             flpCommands.AutoSize = true;
-            addCommandButton(flpCommands, "SYNC_SYSTEM_CLOCK", Utils.getLocalizedString("SYNCHRONIZE_SYSTEM_CLOCK"), sbtSyncSystemClock_Click);
-            addCommandButton(flpCommands, "SYNC_SYSTEM_TIMEZONE", Utils.getLocalizedString("SYNCHRONIZE_TIMEZONE"), sbtSyncSystemTimeZone_Click);
+            addCommandButton(flpCommands, "SYNC_SYSTEM_CLOCK_TRIGGER_A", Utils.getLocalizedString("SYNCHRONIZE_SYSTEM_CLOCK"), sbtSyncSystemClock_Click);
+            addCommandButton(flpCommands, "SYNC_SYSTEM_TIMEZONE_TRIGGER_A", Utils.getLocalizedString("SYNCHRONIZE_TIMEZONE"), sbtSyncSystemTimeZone_Click);
+            initSyncControls(flpCommands);
             addCommandButton(flpCommands, "RESET_DIGITAL_INTEGRATOR", Utils.getLocalizedString("RESET_COUNTER"), sbtResetDigitalIntegrator_Click);
             if (_agent.ParentMonitor.Connection.OptionBits.Ethernet)
             {
@@ -515,6 +517,7 @@ namespace DorveVio
             layout.addButton("CLEAR_DATA_LOGGER_A", "CLEAR_LOG").Click += sbtClearDatalogger_Click;
             if (secondLogger) layout.addButton("CLEAR_DATA_LOGGER_2_A", "CLEAR_LOG").Click += sbtClearDatalogger_Click;
             layout.addButton("EXPORT_EVENTS", "EVENT_LOG").Click += sbtExportEvents_Click;
+            initSdCardControls(layout, secondLogger);
             addLayoutPage("SD_CARD_A", "SDCARD", layout);
             initDockStyle(layout);
         }
@@ -651,6 +654,208 @@ namespace DorveVio
             bciAutoSubmit.Checked = false;
             _agent.ParentMonitor.AutoSubmitInterval = -1;
             XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSGBOX_RESET_REQUIRED"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
+        }
+
+        #endregion
+
+        #region controls the handlers read
+
+        /// <summary>
+        /// The controls the screen's handlers read under their own key and type, made before the
+        /// single values so that these skip them: the Ethernet DHCP flag, the NTP, alarm and SMTP
+        /// selectors and the progress of an Ethernet write, the time zone, the event log and the
+        /// error code with its description on the system pages.
+        /// </summary>
+        private void initHandlerControls()
+        {
+            Hashtable values = _agent.getValueList();
+            TableLayoutPanel table = getCategoryTable("PARAMETERS_A");
+            if (values.ContainsKey("ETHERNET_DHCP_FLAG_A"))
+            {
+                CheckEdit chkDhcp = new CheckEdit();
+                chkDhcp.Text = "";
+                addBoundValue(table, "ETHERNET_DHCP_FLAG_A", chkDhcp);
+                chkDhcp.CheckedChanged += chkEthernetDhcp_CheckedChanged;
+                // The device keeps no NTP, alarm or SMTP switch the tree reads: the selectors start on, so what they guard stays editable.
+                addSelector(table, "ETHERNET_USE_NTP_A", cmbUseNtp_SelectedIndexChanged);
+                addSelector(table, "ETHERNET_USE_ALARM_A", cmbUseAlarm_SelectedIndexChanged);
+                addSelector(table, "ETHERNET_USE_SMTP_A", cmbUseSmtp_SelectedIndexChanged);
+                LabelControl lblProgress1 = new LabelControl();
+                lblProgress1.Text = Utils.getLocalizedString("SAVING_ETHERNET_CONFIG");
+                LabelControl lblProgress2 = new LabelControl();
+                lblProgress2.Text = Utils.getLocalizedString("PLEASE_WAIT");
+                MarqueeProgressBarControl pgbProgress = new MarqueeProgressBarControl();
+                // The first label takes the caption column, the second and the bar the editor's.
+                FlowLayoutPanel flpProgress = new FlowLayoutPanel();
+                flpProgress.AutoSize = true;
+                flpProgress.Controls.Add(lblProgress2);
+                flpProgress.Controls.Add(pgbProgress);
+                table.Controls.Add(lblProgress1);
+                table.Controls.Add(flpProgress);
+                foreach (Control c in new Control[] { lblProgress1, lblProgress2, pgbProgress })
+                {
+                    c.Visible = false;
+                }
+                _controlsReference["ETHERNET_PROGRESS_LABEL1"] = lblProgress1;
+                _controlsReference["ETHERNET_PROGRESS_LABEL2"] = lblProgress2;
+                _controlsReference["ETHERNET_PROGRESS_BAR"] = pgbProgress;
+            }
+            if (values.ContainsKey("UTC_DIFFERENCE_A"))
+            {
+                ComboBoxEdit cmbUtc = new ComboBoxEdit();
+                // The tree lists no offsets: UTC-12:00 to UTC+14:00 by quarter hours, in minutes as the time-zone sync writes them.
+                for (int m = -720; m <= 840; m += 15)
+                {
+                    cmbUtc.Properties.Items.Add(new ComboBoxPair("UTC" + (m < 0 ? "-" : "+") + (Math.Abs(m) / 60).ToString("00") + ":" + (Math.Abs(m) % 60).ToString("00"), m));
+                }
+                addBoundValue(table, "UTC_DIFFERENCE_A", cmbUtc);
+                ComboBoxEdit cmbDst = new ComboBoxEdit();
+                // The tree names modes 2 (standard time) and 3 (daylight savings time) only, which the sync writes; 0 and 1 show as numbers.
+                cmbDst.Properties.Items.AddRange(new object[] { new ComboBoxPair("0", 0), new ComboBoxPair("1", 1), new ComboBoxPair("2", 2), new ComboBoxPair("3 (" + Utils.getLocalizedString("DAYLIGHT_SAVINGS_TIME") + ")", 3) });
+                addBoundValue(table, "DAYLIGHT_SAVINGS_MODE_A", cmbDst);
+            }
+            if (values.ContainsKey("EVENT_LOGGER_ENTRIES_A"))
+            {
+                // The event log's entries are rows of its grid, filled as they arrive.
+                TreeListLayout layout = new TreeListLayout();
+                DataTable dt = new DataTable();
+                dt.Columns.Add("ELE_CODE", typeof(int));
+                dt.Columns.Add("ELE_TIMESTAMP", typeof(DateTime));
+                dt.Columns.Add("ELE_ERRORSTRING", typeof(string));
+                dt.Columns.Add("ELE_EVENTCAPTION", typeof(string));
+                GridControl grid = new GridControl();
+                grid.MainView = new GridView(grid);
+                ((GridView)grid.MainView).DataSourceChanged += EventLoggerEntriesGrid_DataSourceChanged;
+                grid.DataSource = dt;
+                grid.Dock = DockStyle.Fill;
+                layout.Controls.Add(grid);
+                _controlsReference["ELOG"] = grid;
+                _controlsReference["EVENT_LOGGER_ENTRIES_A"] = grid;
+                addLayoutPage("EVENT_LOG", "EVENT_LOG", layout);
+                initDockStyle(layout);
+            }
+            if (values.ContainsKey("PROCESS_DATA_A_ERROR_CODE"))
+            {
+                // The error code and its description, on the basic information page and again on
+                // the system page.
+                foreach (string page in new string[] { "BASIC_INFO", "SYSTEM" })
+                {
+                    string n = page == "SYSTEM" ? "2" : "";
+                    GenericLayout layout = new GenericLayout();
+                    ButtonEdit edtCode = new ButtonEdit();
+                    edtCode.ReadOnly = true;
+                    edtCode.Tag = "ERROR_CODE" + n;
+                    LabelControl lblCode = new LabelControl();
+                    lblCode.Text = Utils.getLocalizedString("ERROR_CODE");
+                    HazelnutValueMonitor monitor = (HazelnutValueMonitor)values["PROCESS_DATA_A_ERROR_CODE"];
+                    HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(edtCode, lblCode, null, 1, false, 0, 0);
+                    monitor.addWatcher(watcher);
+                    _localWatchers.Add(new HazelnutValueMonitorAllocation(monitor, watcher));
+                    layout.addItemGroup("ITEM0", lblCode, edtCode, null);
+                    ButtonEdit edtDescription = new ButtonEdit();
+                    edtDescription.ReadOnly = true;
+                    edtDescription.Tag = "ERROR_DESCRIPTION" + n;
+                    LabelControl lblDescription = new LabelControl();
+                    lblDescription.Text = Utils.getLocalizedString("ERROR_DESCRIPTION");
+                    layout.addItemGroup("ITEM1", lblDescription, edtDescription, null);
+                    _controlsReference["ERROR_CODE" + n] = edtCode;
+                    _controlsReference["ERROR_DESCRIPTION" + n] = edtDescription;
+                    addLayoutPage(page, page == "SYSTEM" ? "SYSTEM" : "BASIC_INFORMATION", layout);
+                    initDockStyle(layout);
+                }
+            }
+        }
+
+        /// <summary>
+        /// A parameter's editor in a row of the settings table, bound to its monitor and proposing
+        /// its changes, as the single values are.
+        /// </summary>
+        private void addBoundValue(TableLayoutPanel table, string id, Control editor)
+        {
+            HazelnutValueMonitor monitor = (HazelnutValueMonitor)_agent.getValueList()[id];
+            LabelControl label = new LabelControl();
+            label.Text = Utils.getLocalizedString(id);
+            label.AutoSize = true;
+            editor.Tag = id;
+            editor.Name = id;
+            editor.Width = 160;
+            table.Controls.Add(label);
+            table.Controls.Add(wrapInPanel(editor));
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(editor, label, null, 1, true, -1, 0);
+            monitor.addWatcher(watcher);
+            _localWatchers.Add(new HazelnutValueMonitorAllocation(monitor, watcher));
+            _controlsReference[id] = editor;
+            addGroup(id, new HazelnutSingleValue(id, monitor), "PARAMETERS_A");
+        }
+
+        /// <summary>
+        /// An off/on selector of the screen (no device value) whose handler enables what it guards.
+        /// </summary>
+        private void addSelector(TableLayoutPanel table, string id, EventHandler selectedIndexChanged)
+        {
+            ComboBoxEdit cmb = new ComboBoxEdit();
+            cmb.Properties.Items.AddRange(new object[] { new ComboBoxPair(Utils.getLocalizedString("OFF"), 0), new ComboBoxPair(Utils.getLocalizedString("ON"), 1) });
+            cmb.SelectedIndexChanged += selectedIndexChanged;
+            cmb.Tag = id;
+            cmb.Width = 160;
+            LabelControl label = new LabelControl();
+            label.Text = Utils.getLocalizedString(id.Substring(0, id.Length - 2));
+            label.AutoSize = true;
+            table.Controls.Add(label);
+            table.Controls.Add(wrapInPanel(cmb));
+            _controlsReference[id] = cmb;
+            cmb.SelectedIndex = 1;
+        }
+
+        /// <summary>
+        /// Beside the sync buttons: the time-zone sync's state and the automatic clock and time
+        /// zone sync, as the monitor has them.
+        /// </summary>
+        private void initSyncControls(FlowLayoutPanel flpCommands)
+        {
+            // Each box beside its sync button, the label after the time zone's.
+            flpCommands.Controls.SetChildIndex(addCheckBox(flpCommands, "AUTO_SYNCHRONIZE_CLOCK", Utils.getLocalizedString("AUTO_SYNCHRONIZE_CLOCK"), _agent.ParentMonitor.AutoSynchronizeClock, chkAutoSynchronizeClock_CheckedChanged).Parent, 1);
+            addCheckBox(flpCommands, "AUTO_SYNCHRONIZE_TIMEZONE", Utils.getLocalizedString("AUTO_SYNCHRONIZE_TIMEZONE_SETTINGS"), _agent.ParentMonitor.AutoSynchronizeTimeZoneSettings, chkAutoSynchronizeTimeZone_CheckedChanged);
+            LabelControl lblSync = new LabelControl();
+            lblSync.Visible = false;
+            flpCommands.Controls.Add(lblSync);
+            flpCommands.Controls.SetChildIndex(lblSync, 4);
+            _controlsReference["SYNCHRONIZE_TIMEZONE_LABEL"] = lblSync;
+        }
+
+        /// <summary>
+        /// On the SD card page: the automatic reads of the loggers and the event log, and the
+        /// logger entries in use.
+        /// </summary>
+        private void initSdCardControls(SdCardLayout layout, bool secondLogger)
+        {
+            FlowLayoutPanel flpAuto = new FlowLayoutPanel();
+            flpAuto.Dock = DockStyle.Top;
+            flpAuto.AutoSize = true;
+            string caption = Utils.getLocalizedString("AUTO_RETRIEVE");
+            addCheckBox(flpAuto, "AUTO_RETRIEVE", caption, _agent.ParentMonitor.AutoRetrieveDataLog, chkAutoRetrieve_CheckedChanged);
+            if (secondLogger) addCheckBox(flpAuto, "AUTO_RETRIEVE_2", caption + " 2", _agent.ParentMonitor.AutoRetrieveDataLog2, chkAutoRetrieve_CheckedChanged);
+            addCheckBox(flpAuto, "AUTO_RETRIEVE_ELOG", caption + " (" + Utils.getLocalizedString("EVENT_LOG") + ")", _agent.ParentMonitor.AutoRetrieveEventLog, chkAutoRetrieveElog_CheckedChanged);
+            ButtonEdit edtUsed = new ButtonEdit();
+            edtUsed.ReadOnly = true;
+            edtUsed.Tag = "DATA_LOGGER_ENTRIES_USED";
+            edtUsed.Width = 100;
+            flpAuto.Controls.Add(edtUsed);
+            _controlsReference["DATA_LOGGER_ENTRIES_USED"] = edtUsed;
+            layout.Controls.Add(flpAuto);
+        }
+
+        private CheckEdit addCheckBox(FlowLayoutPanel panel, string tag, string caption, bool state, EventHandler checkedChanged)
+        {
+            CheckEdit chk = new CheckEdit();
+            chk.Tag = tag;
+            chk.Text = caption;
+            chk.AutoSize = true;
+            chk.Checked = state;
+            chk.CheckedChanged += checkedChanged;
+            panel.Controls.Add(wrapInPanel(chk));
+            _controlsReference[tag] = chk;
+            return chk;
         }
 
         #endregion
