@@ -1,4 +1,6 @@
 using System;
+using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -52,6 +54,131 @@ namespace Tests
                 screen = open(device, out monitor);
                 gateway = DeviceConfigTests.findByTag(screen, "ETHERNET_GATEWAY_A");
                 Assert.True(DeviceConfigTests.pump(() => gateway.Text == "127.0.0.9", 300));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+        /// <summary>
+        /// Clicks a button whose save dialog (modal) a timer answers with the given file.
+        /// </summary>
+        /// <summary>
+        /// Shows the page of a control: a button clicks only while its page is shown.
+        /// </summary>
+        private static void show(Control control)
+        {
+            Control page = control;
+            while (!(page is DevExpress.XtraTab.XtraTabPage)) page = page.Parent;
+            ((DevExpress.XtraTab.XtraTabControl)page.Parent).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)page;
+        }
+
+        private static void clickSaving(SimpleButton button, string file)
+        {
+            show(button);
+            Timer dialog = new Timer { Interval = 200 };
+            dialog.Tick += (s, e) =>
+            {
+                Form fileDialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (fileDialog == null) return;
+                dialog.Stop();
+                fileDialog.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".csv")).Text = file;
+                fileDialog.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            dialog.Start();
+            button.PerformClick();
+        }
+
+        [Fact]
+        public void EventLogReadAutomaticallyShowsItsEventsInItsGridAndExportsThem()
+        {
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ConfigScreenControlsTests.csv");
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                ((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_RETRIEVE_ELOG")).Checked = true;
+                Assert.True(monitor.AutoRetrieveEventLog);
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "ELOG");
+                Assert.True(DeviceConfigTests.pump(() => grid.DataSource is DataTable && ((DataTable)grid.DataSource).Rows.Count > 0, 300));
+                int events = ((DataTable)grid.DataSource).Rows.Count;
+                // The export names its file after the device's nickname.
+                Assert.True(DeviceConfigTests.pump(() => monitor.Nickname != null));
+
+                clickSaving((SimpleButton)DeviceConfigTests.findByTag(screen, "EXPORT_EVENTS"), file);
+                string[] lines = System.IO.File.ReadAllLines(file, System.Text.Encoding.Unicode);
+                Assert.Equal(events, lines.Length);
+                Assert.Contains(lines, l => l.EndsWith(DorlaLia.getEventCaption(-5)));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void AutomaticReadAndSyncBoxesShowAndSetTheMonitorsFlags()
+        {
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor = DeviceConfigTests.connect(device);
+                // As the workspace restores them on the connect.
+                monitor.AutoRetrieveDataLog = true;
+                monitor.AutoSynchronizeClock = true;
+                Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+                frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+                screen.Show();
+                Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_RETRIEVE")).Checked);
+                Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_SYNCHRONIZE_CLOCK")).Checked);
+                Assert.False(((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_RETRIEVE_2")).Checked);
+
+                ((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_RETRIEVE")).Checked = false;
+                ((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_RETRIEVE_2")).Checked = true;
+                ((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_SYNCHRONIZE_TIMEZONE")).Checked = true;
+                Assert.False(monitor.AutoRetrieveDataLog);
+                Assert.True(monitor.AutoRetrieveDataLog2);
+                Assert.True(monitor.AutoSynchronizeTimeZoneSettings);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void SecondTimeZoneSyncSaysAlreadySynchronized()
+        {
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711", ServicePin = 1357 });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                // The log-in compares with the PINs read from the device.
+                Assert.True(DeviceConfigTests.pump(() => monitor.login(1357) == 1, 300));
+                ComboBoxEdit utc = (ComboBoxEdit)DeviceConfigTests.findByTag(screen, "UTC_DIFFERENCE_A");
+                ComboBoxEdit dst = (ComboBoxEdit)DeviceConfigTests.findByTag(screen, "DAYLIGHT_SAVINGS_MODE_A");
+                Func<string, bool> retrieved = id => monitor.Agent.getSingleParameter(id) != null && monitor.Agent.getSingleParameter(id).HasBeenRetrieved;
+                Assert.True(DeviceConfigTests.pump(() => retrieved("UTC_DIFFERENCE_A") && retrieved("DAYLIGHT_SAVINGS_MODE_A"), 300));
+                SimpleButton sync = (SimpleButton)DeviceConfigTests.findByTag(screen, "SYNC_SYSTEM_TIMEZONE_TRIGGER_A");
+                LabelControl state = (LabelControl)DeviceConfigTests.findByTag(screen, "SYNCHRONIZE_TIMEZONE_LABEL");
+                int minutes = Convert.ToInt32((DateTime.Now - DateTime.Now.ToUniversalTime()).TotalMinutes) - (DateTime.Now.IsDaylightSavingTime() ? 60 : 0);
+
+                show(sync);
+                sync.PerformClick();
+                Assert.True(DeviceConfigTests.pump(() => sync.Enabled && utc.SelectedItem != null && ((ComboBoxPair)utc.SelectedItem).Value.ToString() == minutes.ToString()
+                    && ((ComboBoxPair)dst.SelectedItem).Value.ToString() == (DateTime.Now.IsDaylightSavingTime() ? "3" : "2")));
+                sync.PerformClick();
+                Assert.Equal(Utils.getLocalizedString("ALREADY_SYNCHRONIZED"), state.Text);
+                Assert.True(state.Visible);
                 screen.Close();
                 monitor.Dispose();
             }

@@ -728,6 +728,7 @@ namespace DorveVio
                 ((GridView)grid.MainView).DataSourceChanged += EventLoggerEntriesGrid_DataSourceChanged;
                 grid.DataSource = dt;
                 grid.Dock = DockStyle.Fill;
+                grid.Tag = "ELOG";
                 layout.Controls.Add(grid);
                 _controlsReference["ELOG"] = grid;
                 _controlsReference["EVENT_LOGGER_ENTRIES_A"] = grid;
@@ -818,6 +819,7 @@ namespace DorveVio
             addCheckBox(flpCommands, "AUTO_SYNCHRONIZE_TIMEZONE", Utils.getLocalizedString("AUTO_SYNCHRONIZE_TIMEZONE_SETTINGS"), _agent.ParentMonitor.AutoSynchronizeTimeZoneSettings, chkAutoSynchronizeTimeZone_CheckedChanged);
             LabelControl lblSync = new LabelControl();
             lblSync.Visible = false;
+            lblSync.Tag = "SYNCHRONIZE_TIMEZONE_LABEL";
             flpCommands.Controls.Add(lblSync);
             flpCommands.Controls.SetChildIndex(lblSync, 4);
             _controlsReference["SYNCHRONIZE_TIMEZONE_LABEL"] = lblSync;
@@ -850,7 +852,7 @@ namespace DorveVio
             CheckEdit chk = new CheckEdit();
             chk.Tag = tag;
             chk.Text = caption;
-            chk.AutoSize = true;
+            chk.Width = TextRenderer.MeasureText(caption, chk.Font).Width + 24;
             chk.Checked = state;
             chk.CheckedChanged += checkedChanged;
             panel.Controls.Add(wrapInPanel(chk));
