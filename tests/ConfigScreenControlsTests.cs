@@ -214,5 +214,100 @@ namespace Tests
                 device.Stop();
             }
         }
+        [Fact]
+        public void IntegratorTypeWrittenShowsItsCounterFactors()
+        {
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                Control type = DeviceConfigTests.findByTag(screen, "IOCARD0_INTEGRATOR_TYPE_A");
+                Control kf = DeviceConfigTests.findByTag(screen, "IOCARD0_INTEGRATOR_TYPE_A_KF");
+                Assert.True(DeviceConfigTests.pump(() => type.Text == "0", 300));
+                Assert.False(kf.Visible);
+
+                show(type);
+                type.Text = "5005";
+                monitor.Agent.flushPendingChanges();
+                Assert.True(DeviceConfigTests.pump(() => kf.Visible && kf.Text == "80", 300));
+                Assert.Equal("250", DeviceConfigTests.findByTag(screen, "IOCARD0_INTEGRATOR_TYPE_A_KWPH").Text);
+                Assert.False(DeviceConfigTests.findByTag(screen, "IOCARD1_INTEGRATOR_TYPE_A_KF").Visible);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void ConversionTypeWrittenIsReadBackAndShowsNormalizationDisabled()
+        {
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                LookUpEdit type = (LookUpEdit)DeviceConfigTests.findByTag(screen, "CONVERSION_TYPE_A");
+                Assert.True(DeviceConfigTests.pump(() => monitor.Agent.getSingleParameter("CONVERSION_TYPE_A") != null, 300));
+                type.EditValue = 4;
+                monitor.Agent.flushPendingChanges();
+                Assert.True(DeviceConfigTests.pump(() => monitor.isTaskActive("CONVERSION_TYPE_A", false)));
+                Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("CONVERSION_TYPE_A", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                screen = open(device, out monitor);
+                show(DeviceConfigTests.findByTag(screen, "CONVERSION_TYPE_A"));
+                Control indicator = DeviceConfigTests.findByTag(screen, "NORMALIZATION_DISABLED_INDICATOR_A");
+                Assert.True(DeviceConfigTests.pump(() => indicator.Visible, 300));
+                Assert.Equal("4", Convert.ToString(((LookUpEdit)DeviceConfigTests.findByTag(screen, "CONVERSION_TYPE_A")).EditValue));
+                // The sensor layout shown on the volumetric flow page shows it too.
+                Control onLayout = DeviceConfigTests.findByTag(screen, "NORMALIZATION_DISABLED_INDICATOR_A4");
+                show(onLayout);
+                Assert.True(onLayout.Visible);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void LocalLoggingTableIntervalGoesToTheProgramsDataLogger()
+        {
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "LOCAL_LOGGER_TABLE");
+                DataTable rows = (DataTable)grid.DataSource;
+                DataRow pressure = rows.Select("DLE_KEY='PRESSURE_A'")[0];
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                view.SetRowCellValue(rows.Rows.IndexOf(pressure), view.Columns["DLE_INTERVAL"], 60000);
+
+                HazelnutDataLoggerEntry entry = monitor.DataLogger.getRuntimeDataLoggerEntries().Single();
+                Assert.Equal(pressure["DLE_SD_VALUE"].ToString(), entry.SignalCode);
+                Assert.Equal(60000, entry.Interval);
+                screen.Close();
+
+                // A screen opened again shows the interval the data logger has.
+                screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+                screen.Show();
+                rows = (DataTable)((DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "LOCAL_LOGGER_TABLE")).DataSource;
+                Assert.Equal(60000, rows.Select("DLE_KEY='PRESSURE_A'")[0]["DLE_INTERVAL"]);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
     }
 }

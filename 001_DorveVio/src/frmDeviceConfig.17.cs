@@ -337,12 +337,7 @@ namespace DorveVio
         private void initDataLoggerPage(string id)
         {
             TreeListLayout layout = new TreeListLayout();
-            DataTable dt = new DataTable();
-            dt.Columns.Add("DLE_KEY", typeof(string));
-            dt.Columns.Add("DLE_SD_VALUE", typeof(string));
-            dt.Columns.Add("DLE_CAPTION", typeof(string));
-            dt.Columns.Add("DLE_GROUP", typeof(string));
-            dt.Columns.Add("DLE_INTERVAL", typeof(int));
+            DataTable dt = newLoggerTable();
             dt.Columns.Add("DLE_DIFFERENTIAL", typeof(bool));
             dt.Columns.Add("DLE_EVENT_BASED", typeof(bool));
             dt.PrimaryKey = new DataColumn[] { dt.Columns["DLE_SD_VALUE"] };
@@ -484,6 +479,7 @@ namespace DorveVio
                 _controlsReference[item.Key] = item.Value;
             }
             ((CheckEdit)layout.Items["MONITOR_DATABASE_STATUS"]).CheckedChanged += (s, ev) => { _monitorDbState = ((CheckEdit)s).Checked; };
+            initLocalLoggerTable(layout);
             addLayoutPage("DATABASE_CONFIG", "DATABASE", layout);
             initDockStyle(layout);
         }
@@ -735,6 +731,8 @@ namespace DorveVio
                 addLayoutPage("EVENT_LOG", "EVENT_LOG", layout);
                 initDockStyle(layout);
             }
+            initIntegratorFactors();
+            initConversionTypes(table);
             if (values.ContainsKey("PROCESS_DATA_A_ERROR_CODE"))
             {
                 // The error code and its description, on the basic information page and again on
@@ -765,6 +763,138 @@ namespace DorveVio
                     initDockStyle(layout);
                 }
             }
+        }
+
+        /// <summary>
+        /// The digital integrators' page: each IO card's integrator type with the counter factors
+        /// of its counter type (meter constant, primary and secondary voltage and current, and the
+        /// counter's constant), shown for the counter types that have them.
+        /// </summary>
+        private void initIntegratorFactors()
+        {
+            // The tree gives no captions for the meter constant and the counter's constant, nor units: pulses per kWh, V, A.
+            string[] factors = { "KWPH", "UP", "US", "IP", "IS", "KF" };
+            string[] captions = { "kWh", Utils.getLocalizedString("U_PRIMARY"), Utils.getLocalizedString("U_SECONDARY"), Utils.getLocalizedString("I_PRIMARY"), Utils.getLocalizedString("I_SECONDARY"), "Kf" };
+            string[] units = { "1/kWh", "V", "V", "A", "A", null };
+            TableLayoutPanel table = newEditorTable();
+            table.ColumnCount = 3;
+            for (int i = 0; i < 16; i++)
+            {
+                if (!_agent.getValueList().ContainsKey("IOCARD" + i + "_INTEGRATOR_TYPE_A")) continue;
+                addBoundValue(table, "IOCARD" + i + "_INTEGRATOR_TYPE_A", new TextEdit());
+                table.Controls[table.Controls.Count - 2].Text = Utils.getLocalizedString("DIGITAL_INTEGRATOR") + " " + i;
+                table.Controls.Add(new Label());
+                for (int f = 0; f < factors.Length; f++)
+                {
+                    string key = "IOCARD" + i + "_INTEGRATOR_TYPE_A_" + factors[f];
+                    LabelControl lblFactor = new LabelControl();
+                    lblFactor.Text = captions[f];
+                    TextEdit txtFactor = new TextEdit();
+                    txtFactor.ReadOnly = true;
+                    txtFactor.Tag = key;
+                    LabelControl lblUnit = new LabelControl();
+                    lblUnit.Text = units[f];
+                    foreach (Control c in new Control[] { lblFactor, txtFactor, lblUnit })
+                    {
+                        c.Visible = false;
+                        table.Controls.Add(c);
+                    }
+                    _controlsReference[key] = txtFactor;
+                    _controlsReference[key + "_LABEL"] = lblFactor;
+                    if (units[f] != null) _controlsReference[key + "_UNIT"] = lblUnit;
+                }
+            }
+            if (table.Controls.Count == 0) return;
+            addLayoutPage("DIGITAL_INTEGRATOR", "DIGITAL_INTEGRATOR", table).AutoScroll = true;
+        }
+
+        /// <summary>
+        /// The conversion type of each side's volumetric flow, with the hint that normalization is
+        /// off beside it and on each of the side's sensor layouts.
+        /// </summary>
+        private void initConversionTypes(TableLayoutPanel table)
+        {
+            foreach (string side in new string[] { "A", "B" })
+            {
+                if (!_agent.getValueList().ContainsKey("CONVERSION_TYPE_" + side)) continue;
+                DataTable types = new DataTable();
+                types.Columns.Add("Caption", typeof(string));
+                types.Columns.Add("Value", typeof(int));
+                // The tree names type 4 only (normalization off): the others show as numbers.
+                for (int t = 0; t <= 4; t++)
+                {
+                    types.Rows.Add(t == 4 ? Utils.getLocalizedString("NORMALIZATION_DISABLED") : t.ToString(), t);
+                }
+                LookUpEdit lueType = new LookUpEdit();
+                lueType.Properties.DisplayMember = "Caption";
+                lueType.Properties.ValueMember = "Value";
+                lueType.Properties.DataSource = types;
+                addBoundValue(table, "CONVERSION_TYPE_" + side, lueType);
+                LabelControl lblIndicator = newNormalizationIndicator("NORMALIZATION_DISABLED_INDICATOR_" + side);
+                table.Controls.Add(lblIndicator);
+                table.Controls.Add(new Label());
+                // The sensor layouts in the order the channel page makes them: NM3, BM3, EcoFlow3, GD100.
+                string[] layouts = { "_DYNAMIC_PRESSURE_PROBE_NM3_LAYOUT", "_DYNAMIC_PRESSURE_PROBE_BM3_LAYOUT", "_ECOFLOW3_LAYOUT", "_GD100_LAYOUT" };
+                for (int n = 0; n < layouts.Length; n++)
+                {
+                    GenericLayout2 layout = _controlsReference["VOLUMETRIC_FLOW_" + side + layouts[n]] as GenericLayout2;
+                    if (layout != null) layout.addItem("pnlError", newNormalizationIndicator("NORMALIZATION_DISABLED_INDICATOR_" + side + (n + 1)));
+                }
+            }
+        }
+
+        private LabelControl newNormalizationIndicator(string key)
+        {
+            LabelControl lbl = new LabelControl();
+            lbl.Text = Utils.getLocalizedString("NORMALIZATION_DISABLED");
+            lbl.Appearance.ForeColor = Color.Red;
+            lbl.Tag = key;
+            lbl.Visible = false;
+            _controlsReference[key] = lbl;
+            return lbl;
+        }
+
+        /// <summary>
+        /// A logger table's columns: the value's key and SD id, caption, group and interval.
+        /// </summary>
+        private static DataTable newLoggerTable()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("DLE_KEY", typeof(string));
+            dt.Columns.Add("DLE_SD_VALUE", typeof(string));
+            dt.Columns.Add("DLE_CAPTION", typeof(string));
+            dt.Columns.Add("DLE_GROUP", typeof(string));
+            dt.Columns.Add("DLE_INTERVAL", typeof(int));
+            return dt;
+        }
+
+        /// <summary>
+        /// On the database page, the values the program logs itself into the database: one row
+        /// per value the device can log with the interval its data logger has for it.
+        /// </summary>
+        private void initLocalLoggerTable(DatabaseLayout layout)
+        {
+            DataTable dt = newLoggerTable();
+            HazelnutDeviceMonitor monitor = _agent.ParentMonitor;
+            foreach (DataRow row in HazelnutLib2.Utils.getLoggedSdCardValues(monitor.Connection.DeviceCode, monitor.Connection.EquipmentCode, monitor.Connection.OptionBits, false, false, true, "*").Rows)
+            {
+                int interval = 0;
+                foreach (HazelnutDataLoggerEntry entry in monitor.DataLogger.getRuntimeDataLoggerEntries())
+                {
+                    if (entry.SignalCode == row["VALUE_SD_ID"].ToString()) interval = entry.Interval;
+                }
+                dt.Rows.Add(row["VALUE_ID"], row["VALUE_SD_ID"], Utils.getLocalizedString(row["VALUE_ID"].ToString()), Utils.getLocalizedString(row["VALUE_CATEGORY"].ToString()), interval);
+            }
+            GridControl grid = new GridControl();
+            grid.MainView = new GridView(grid);
+            ((GridView)grid.MainView).DataSourceChanged += LocalDataLoggerEntries_DataSourceChanged;
+            ((GridView)grid.MainView).CellValueChanged += LocalLoggerEntries_CellValueChanged;
+            grid.DataSource = dt;
+            grid.Dock = DockStyle.Fill;
+            grid.Tag = "LOCAL_LOGGER_TABLE";
+            layout.Controls.Add(grid);
+            grid.BringToFront();
+            _controlsReference["LOCAL_LOGGER_TABLE"] = grid;
         }
 
         /// <summary>

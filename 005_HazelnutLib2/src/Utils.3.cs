@@ -55,6 +55,11 @@ namespace HazelnutLib2
 					// The tree gives no parameter for the gates' enable (a digital input's, 3650-3657): 3656 and 3657.
 					watchlist.Add("ENABLE_GATE" + side, new HazelnutParameterData((3656 + b).ToString(), "ENABLE_GATE" + side, "", 60000, "-1"));
 				}
+				if (all || values.ContainsKey("VOLUMETRIC_FLOW_NORMALIZED" + side))
+				{
+					// The conversion type of the side's normalized flow, which the monitor reads and writes by this key.
+					watchlist.Add("CONVERSION_TYPE" + side, new HazelnutParameterData("CONVERSION_TYPE" + side, "CONVERSION_TYPE", "", 60000, "", true));
+				}
 				if (all || values.ContainsKey("TEMPERATURE" + side))
 				{
 					// Parameters 3370 and 3371 swap temperature and pressure (MiscSystemInitTask).
