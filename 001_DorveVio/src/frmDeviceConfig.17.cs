@@ -65,6 +65,7 @@ namespace DorveVio
 
             initDeviceKindPages();
 
+            initHandlerControls();
             ArrayList ids = new ArrayList(values.Keys);
             ids.Sort();
             foreach (string id in ids)
@@ -355,12 +356,7 @@ namespace DorveVio
         private void initDataLoggerPage(string id)
         {
             TreeListLayout layout = new TreeListLayout();
-            DataTable dt = new DataTable();
-            dt.Columns.Add("DLE_KEY", typeof(string));
-            dt.Columns.Add("DLE_SD_VALUE", typeof(string));
-            dt.Columns.Add("DLE_CAPTION", typeof(string));
-            dt.Columns.Add("DLE_GROUP", typeof(string));
-            dt.Columns.Add("DLE_INTERVAL", typeof(int));
+            DataTable dt = newLoggerTable();
             dt.Columns.Add("DLE_DIFFERENTIAL", typeof(bool));
             dt.Columns.Add("DLE_EVENT_BASED", typeof(bool));
             dt.PrimaryKey = new DataColumn[] { dt.Columns["DLE_SD_VALUE"] };
@@ -442,8 +438,9 @@ namespace DorveVio
             FlowLayoutPanel flpCommands = new FlowLayoutPanel();
             flpCommands.Dock = DockStyle.Top;
             flpCommands.AutoSize = true;
-            addCommandButton(flpCommands, "SYNC_SYSTEM_CLOCK", Utils.getLocalizedString("SYNCHRONIZE_SYSTEM_CLOCK"), sbtSyncSystemClock_Click);
-            addCommandButton(flpCommands, "SYNC_SYSTEM_TIMEZONE", Utils.getLocalizedString("SYNCHRONIZE_TIMEZONE"), sbtSyncSystemTimeZone_Click);
+            addCommandButton(flpCommands, "SYNC_SYSTEM_CLOCK_TRIGGER_A", Utils.getLocalizedString("SYNCHRONIZE_SYSTEM_CLOCK"), sbtSyncSystemClock_Click);
+            addCommandButton(flpCommands, "SYNC_SYSTEM_TIMEZONE_TRIGGER_A", Utils.getLocalizedString("SYNCHRONIZE_TIMEZONE"), sbtSyncSystemTimeZone_Click);
+            initSyncControls(flpCommands);
             addCommandButton(flpCommands, "RESET_DIGITAL_INTEGRATOR", Utils.getLocalizedString("RESET_COUNTER"), sbtResetDigitalIntegrator_Click);
             if (_agent.ParentMonitor.Connection.OptionBits.Ethernet)
             {
@@ -501,6 +498,7 @@ namespace DorveVio
                 _controlsReference[item.Key] = item.Value;
             }
             ((CheckEdit)layout.Items["MONITOR_DATABASE_STATUS"]).CheckedChanged += (s, ev) => { _monitorDbState = ((CheckEdit)s).Checked; };
+            initLocalLoggerTable(layout);
             addLayoutPage("DATABASE_CONFIG", "DATABASE", layout);
             initDockStyle(layout);
         }
@@ -534,6 +532,7 @@ namespace DorveVio
             layout.addButton("CLEAR_DATA_LOGGER_A", "CLEAR_LOG").Click += sbtClearDatalogger_Click;
             if (secondLogger) layout.addButton("CLEAR_DATA_LOGGER_2_A", "CLEAR_LOG").Click += sbtClearDatalogger_Click;
             layout.addButton("EXPORT_EVENTS", "EVENT_LOG").Click += sbtExportEvents_Click;
+            initSdCardControls(layout, secondLogger);
             addLayoutPage("SD_CARD_A", "SDCARD", layout);
             initDockStyle(layout);
         }
@@ -923,6 +922,344 @@ namespace DorveVio
             bindEditor((item, title, control, unit) => { }, "", monitor, editor, key, 1);
             addGroup(key, new HazelnutSingleValue(key, monitor), category);
             return editor;
+        }
+
+        #endregion
+
+        #region controls the handlers read
+
+        /// <summary>
+        /// The controls the screen's handlers read under their own key and type, made before the
+        /// single values so that these skip them: the Ethernet DHCP flag, the NTP, alarm and SMTP
+        /// selectors and the progress of an Ethernet write, the time zone, the event log and the
+        /// error code with its description on the system pages.
+        /// </summary>
+        private void initHandlerControls()
+        {
+            Hashtable values = _agent.getValueList();
+            TableLayoutPanel table = getCategoryTable("PARAMETERS_A");
+            if (values.ContainsKey("ETHERNET_DHCP_FLAG_A"))
+            {
+                CheckEdit chkDhcp = new CheckEdit();
+                chkDhcp.Text = "";
+                addBoundValue(table, "ETHERNET_DHCP_FLAG_A", chkDhcp);
+                chkDhcp.CheckedChanged += chkEthernetDhcp_CheckedChanged;
+                // The device keeps no NTP, alarm or SMTP switch the tree reads: the selectors start on, so what they guard stays editable.
+                addSelector(table, "ETHERNET_USE_NTP_A", cmbUseNtp_SelectedIndexChanged);
+                addSelector(table, "ETHERNET_USE_ALARM_A", cmbUseAlarm_SelectedIndexChanged);
+                addSelector(table, "ETHERNET_USE_SMTP_A", cmbUseSmtp_SelectedIndexChanged);
+                LabelControl lblProgress1 = new LabelControl();
+                lblProgress1.Text = Utils.getLocalizedString("SAVING_ETHERNET_CONFIG");
+                LabelControl lblProgress2 = new LabelControl();
+                lblProgress2.Text = Utils.getLocalizedString("PLEASE_WAIT");
+                MarqueeProgressBarControl pgbProgress = new MarqueeProgressBarControl();
+                // The first label takes the caption column, the second and the bar the editor's.
+                FlowLayoutPanel flpProgress = new FlowLayoutPanel();
+                flpProgress.AutoSize = true;
+                flpProgress.Controls.Add(lblProgress2);
+                flpProgress.Controls.Add(pgbProgress);
+                table.Controls.Add(lblProgress1);
+                table.Controls.Add(flpProgress);
+                foreach (Control c in new Control[] { lblProgress1, lblProgress2, pgbProgress })
+                {
+                    c.Visible = false;
+                }
+                _controlsReference["ETHERNET_PROGRESS_LABEL1"] = lblProgress1;
+                _controlsReference["ETHERNET_PROGRESS_LABEL2"] = lblProgress2;
+                _controlsReference["ETHERNET_PROGRESS_BAR"] = pgbProgress;
+            }
+            if (values.ContainsKey("UTC_DIFFERENCE_A"))
+            {
+                ComboBoxEdit cmbUtc = new ComboBoxEdit();
+                // The tree lists no offsets: UTC-12:00 to UTC+14:00 by quarter hours, in minutes as the time-zone sync writes them.
+                for (int m = -720; m <= 840; m += 15)
+                {
+                    cmbUtc.Properties.Items.Add(new ComboBoxPair("UTC" + (m < 0 ? "-" : "+") + (Math.Abs(m) / 60).ToString("00") + ":" + (Math.Abs(m) % 60).ToString("00"), m));
+                }
+                addBoundValue(table, "UTC_DIFFERENCE_A", cmbUtc);
+                ComboBoxEdit cmbDst = new ComboBoxEdit();
+                // The tree names modes 2 (standard time) and 3 (daylight savings time) only, which the sync writes; 0 and 1 show as numbers.
+                cmbDst.Properties.Items.AddRange(new object[] { new ComboBoxPair("0", 0), new ComboBoxPair("1", 1), new ComboBoxPair("2", 2), new ComboBoxPair("3 (" + Utils.getLocalizedString("DAYLIGHT_SAVINGS_TIME") + ")", 3) });
+                addBoundValue(table, "DAYLIGHT_SAVINGS_MODE_A", cmbDst);
+            }
+            if (values.ContainsKey("EVENT_LOGGER_ENTRIES_A"))
+            {
+                // The event log's entries are rows of its grid, filled as they arrive.
+                TreeListLayout layout = new TreeListLayout();
+                DataTable dt = new DataTable();
+                dt.Columns.Add("ELE_CODE", typeof(int));
+                dt.Columns.Add("ELE_TIMESTAMP", typeof(DateTime));
+                dt.Columns.Add("ELE_ERRORSTRING", typeof(string));
+                dt.Columns.Add("ELE_EVENTCAPTION", typeof(string));
+                GridControl grid = new GridControl();
+                grid.MainView = new GridView(grid);
+                ((GridView)grid.MainView).DataSourceChanged += EventLoggerEntriesGrid_DataSourceChanged;
+                grid.DataSource = dt;
+                grid.Dock = DockStyle.Fill;
+                grid.Tag = "ELOG";
+                layout.Controls.Add(grid);
+                _controlsReference["ELOG"] = grid;
+                _controlsReference["EVENT_LOGGER_ENTRIES_A"] = grid;
+                addLayoutPage("EVENT_LOG", "EVENT_LOG", layout);
+                initDockStyle(layout);
+            }
+            initIntegratorFactors();
+            initConversionTypes(table);
+            if (values.ContainsKey("PROCESS_DATA_A_ERROR_CODE"))
+            {
+                // The error code and its description, on the basic information page and again on
+                // the system page.
+                foreach (string page in new string[] { "BASIC_INFO", "SYSTEM" })
+                {
+                    string n = page == "SYSTEM" ? "2" : "";
+                    GenericLayout layout = new GenericLayout();
+                    ButtonEdit edtCode = new ButtonEdit();
+                    edtCode.ReadOnly = true;
+                    edtCode.Tag = "ERROR_CODE" + n;
+                    LabelControl lblCode = new LabelControl();
+                    lblCode.Text = Utils.getLocalizedString("ERROR_CODE");
+                    HazelnutValueMonitor monitor = (HazelnutValueMonitor)values["PROCESS_DATA_A_ERROR_CODE"];
+                    HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(edtCode, lblCode, null, 1, false, 0, 0);
+                    monitor.addWatcher(watcher);
+                    _localWatchers.Add(new HazelnutValueMonitorAllocation(monitor, watcher));
+                    layout.addItemGroup("ITEM0", lblCode, edtCode, null);
+                    ButtonEdit edtDescription = new ButtonEdit();
+                    edtDescription.ReadOnly = true;
+                    edtDescription.Tag = "ERROR_DESCRIPTION" + n;
+                    LabelControl lblDescription = new LabelControl();
+                    lblDescription.Text = Utils.getLocalizedString("ERROR_DESCRIPTION");
+                    layout.addItemGroup("ITEM1", lblDescription, edtDescription, null);
+                    _controlsReference["ERROR_CODE" + n] = edtCode;
+                    _controlsReference["ERROR_DESCRIPTION" + n] = edtDescription;
+                    addLayoutPage(page, page == "SYSTEM" ? "SYSTEM" : "BASIC_INFORMATION", layout);
+                    initDockStyle(layout);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The digital integrators' page: each IO card's integrator type with the counter factors
+        /// of its counter type (meter constant, primary and secondary voltage and current, and the
+        /// counter's constant), shown for the counter types that have them.
+        /// </summary>
+        private void initIntegratorFactors()
+        {
+            // The tree gives no captions for the meter constant and the counter's constant, nor units: pulses per kWh, V, A.
+            string[] factors = { "KWPH", "UP", "US", "IP", "IS", "KF" };
+            string[] captions = { "kWh", Utils.getLocalizedString("U_PRIMARY"), Utils.getLocalizedString("U_SECONDARY"), Utils.getLocalizedString("I_PRIMARY"), Utils.getLocalizedString("I_SECONDARY"), "Kf" };
+            string[] units = { "1/kWh", "V", "V", "A", "A", null };
+            TableLayoutPanel table = newEditorTable();
+            table.ColumnCount = 3;
+            for (int i = 0; i < 16; i++)
+            {
+                if (!_agent.getValueList().ContainsKey("IOCARD" + i + "_INTEGRATOR_TYPE_A")) continue;
+                addBoundValue(table, "IOCARD" + i + "_INTEGRATOR_TYPE_A", new TextEdit());
+                table.Controls[table.Controls.Count - 2].Text = Utils.getLocalizedString("DIGITAL_INTEGRATOR") + " " + i;
+                table.Controls.Add(new Label());
+                for (int f = 0; f < factors.Length; f++)
+                {
+                    string key = "IOCARD" + i + "_INTEGRATOR_TYPE_A_" + factors[f];
+                    LabelControl lblFactor = new LabelControl();
+                    lblFactor.Text = captions[f];
+                    TextEdit txtFactor = new TextEdit();
+                    txtFactor.ReadOnly = true;
+                    txtFactor.Tag = key;
+                    LabelControl lblUnit = new LabelControl();
+                    lblUnit.Text = units[f];
+                    foreach (Control c in new Control[] { lblFactor, txtFactor, lblUnit })
+                    {
+                        c.Visible = false;
+                        table.Controls.Add(c);
+                    }
+                    _controlsReference[key] = txtFactor;
+                    _controlsReference[key + "_LABEL"] = lblFactor;
+                    if (units[f] != null) _controlsReference[key + "_UNIT"] = lblUnit;
+                }
+            }
+            if (table.Controls.Count == 0) return;
+            addLayoutPage("DIGITAL_INTEGRATOR", "DIGITAL_INTEGRATOR", table).AutoScroll = true;
+        }
+
+        /// <summary>
+        /// The conversion type of each side's volumetric flow, with the hint that normalization is
+        /// off beside it and on each of the side's sensor layouts.
+        /// </summary>
+        private void initConversionTypes(TableLayoutPanel table)
+        {
+            foreach (string side in new string[] { "A", "B" })
+            {
+                if (!_agent.getValueList().ContainsKey("CONVERSION_TYPE_" + side)) continue;
+                DataTable types = new DataTable();
+                types.Columns.Add("Caption", typeof(string));
+                types.Columns.Add("Value", typeof(int));
+                // The tree names type 4 only (normalization off): the others show as numbers.
+                for (int t = 0; t <= 4; t++)
+                {
+                    types.Rows.Add(t == 4 ? Utils.getLocalizedString("NORMALIZATION_DISABLED") : t.ToString(), t);
+                }
+                LookUpEdit lueType = new LookUpEdit();
+                lueType.Properties.DisplayMember = "Caption";
+                lueType.Properties.ValueMember = "Value";
+                lueType.Properties.DataSource = types;
+                addBoundValue(table, "CONVERSION_TYPE_" + side, lueType);
+                LabelControl lblIndicator = newNormalizationIndicator("NORMALIZATION_DISABLED_INDICATOR_" + side);
+                table.Controls.Add(lblIndicator);
+                table.Controls.Add(new Label());
+                // The sensor layouts in the order the channel page makes them: NM3, BM3, EcoFlow3, GD100.
+                string[] layouts = { "_DYNAMIC_PRESSURE_PROBE_NM3_LAYOUT", "_DYNAMIC_PRESSURE_PROBE_BM3_LAYOUT", "_ECOFLOW3_LAYOUT", "_GD100_LAYOUT" };
+                for (int n = 0; n < layouts.Length; n++)
+                {
+                    GenericLayout2 layout = _controlsReference["VOLUMETRIC_FLOW_" + side + layouts[n]] as GenericLayout2;
+                    if (layout != null) layout.addItem("pnlError", newNormalizationIndicator("NORMALIZATION_DISABLED_INDICATOR_" + side + (n + 1)));
+                }
+            }
+        }
+
+        private LabelControl newNormalizationIndicator(string key)
+        {
+            LabelControl lbl = new LabelControl();
+            lbl.Text = Utils.getLocalizedString("NORMALIZATION_DISABLED");
+            lbl.Appearance.ForeColor = Color.Red;
+            lbl.Tag = key;
+            lbl.Visible = false;
+            _controlsReference[key] = lbl;
+            return lbl;
+        }
+
+        /// <summary>
+        /// A logger table's columns: the value's key and SD id, caption, group and interval.
+        /// </summary>
+        private static DataTable newLoggerTable()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("DLE_KEY", typeof(string));
+            dt.Columns.Add("DLE_SD_VALUE", typeof(string));
+            dt.Columns.Add("DLE_CAPTION", typeof(string));
+            dt.Columns.Add("DLE_GROUP", typeof(string));
+            dt.Columns.Add("DLE_INTERVAL", typeof(int));
+            return dt;
+        }
+
+        /// <summary>
+        /// On the database page, the values the program logs itself into the database: one row
+        /// per value the device can log with the interval its data logger has for it.
+        /// </summary>
+        private void initLocalLoggerTable(DatabaseLayout layout)
+        {
+            DataTable dt = newLoggerTable();
+            HazelnutDeviceMonitor monitor = _agent.ParentMonitor;
+            foreach (DataRow row in HazelnutLib2.Utils.getLoggedSdCardValues(monitor.Connection.DeviceCode, monitor.Connection.EquipmentCode, monitor.Connection.OptionBits, false, false, true, "*").Rows)
+            {
+                int interval = 0;
+                foreach (HazelnutDataLoggerEntry entry in monitor.DataLogger.getRuntimeDataLoggerEntries())
+                {
+                    if (entry.SignalCode == row["VALUE_SD_ID"].ToString()) interval = entry.Interval;
+                }
+                dt.Rows.Add(row["VALUE_ID"], row["VALUE_SD_ID"], Utils.getLocalizedString(row["VALUE_ID"].ToString()), Utils.getLocalizedString(row["VALUE_CATEGORY"].ToString()), interval);
+            }
+            GridControl grid = new GridControl();
+            grid.MainView = new GridView(grid);
+            ((GridView)grid.MainView).DataSourceChanged += LocalDataLoggerEntries_DataSourceChanged;
+            ((GridView)grid.MainView).CellValueChanged += LocalLoggerEntries_CellValueChanged;
+            grid.DataSource = dt;
+            grid.Dock = DockStyle.Fill;
+            grid.Tag = "LOCAL_LOGGER_TABLE";
+            layout.Controls.Add(grid);
+            grid.BringToFront();
+            _controlsReference["LOCAL_LOGGER_TABLE"] = grid;
+        }
+
+        /// <summary>
+        /// A parameter's editor in a row of the settings table, bound to its monitor and proposing
+        /// its changes, as the single values are.
+        /// </summary>
+        private void addBoundValue(TableLayoutPanel table, string id, Control editor)
+        {
+            HazelnutValueMonitor monitor = (HazelnutValueMonitor)_agent.getValueList()[id];
+            LabelControl label = new LabelControl();
+            label.Text = Utils.getLocalizedString(id);
+            label.AutoSize = true;
+            editor.Tag = id;
+            editor.Name = id;
+            editor.Width = 160;
+            table.Controls.Add(label);
+            table.Controls.Add(wrapInPanel(editor));
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(editor, label, null, 1, true, -1, 0);
+            monitor.addWatcher(watcher);
+            _localWatchers.Add(new HazelnutValueMonitorAllocation(monitor, watcher));
+            _controlsReference[id] = editor;
+            addGroup(id, new HazelnutSingleValue(id, monitor), "PARAMETERS_A");
+        }
+
+        /// <summary>
+        /// An off/on selector of the screen (no device value) whose handler enables what it guards.
+        /// </summary>
+        private void addSelector(TableLayoutPanel table, string id, EventHandler selectedIndexChanged)
+        {
+            ComboBoxEdit cmb = new ComboBoxEdit();
+            cmb.Properties.Items.AddRange(new object[] { new ComboBoxPair(Utils.getLocalizedString("OFF"), 0), new ComboBoxPair(Utils.getLocalizedString("ON"), 1) });
+            cmb.SelectedIndexChanged += selectedIndexChanged;
+            cmb.Tag = id;
+            cmb.Width = 160;
+            LabelControl label = new LabelControl();
+            label.Text = Utils.getLocalizedString(id.Substring(0, id.Length - 2));
+            label.AutoSize = true;
+            table.Controls.Add(label);
+            table.Controls.Add(wrapInPanel(cmb));
+            _controlsReference[id] = cmb;
+            cmb.SelectedIndex = 1;
+        }
+
+        /// <summary>
+        /// Beside the sync buttons: the time-zone sync's state and the automatic clock and time
+        /// zone sync, as the monitor has them.
+        /// </summary>
+        private void initSyncControls(FlowLayoutPanel flpCommands)
+        {
+            // Each box beside its sync button, the label after the time zone's.
+            flpCommands.Controls.SetChildIndex(addCheckBox(flpCommands, "AUTO_SYNCHRONIZE_CLOCK", Utils.getLocalizedString("AUTO_SYNCHRONIZE_CLOCK"), _agent.ParentMonitor.AutoSynchronizeClock, chkAutoSynchronizeClock_CheckedChanged).Parent, 1);
+            addCheckBox(flpCommands, "AUTO_SYNCHRONIZE_TIMEZONE", Utils.getLocalizedString("AUTO_SYNCHRONIZE_TIMEZONE_SETTINGS"), _agent.ParentMonitor.AutoSynchronizeTimeZoneSettings, chkAutoSynchronizeTimeZone_CheckedChanged);
+            LabelControl lblSync = new LabelControl();
+            lblSync.Visible = false;
+            lblSync.Tag = "SYNCHRONIZE_TIMEZONE_LABEL";
+            flpCommands.Controls.Add(lblSync);
+            flpCommands.Controls.SetChildIndex(lblSync, 4);
+            _controlsReference["SYNCHRONIZE_TIMEZONE_LABEL"] = lblSync;
+        }
+
+        /// <summary>
+        /// On the SD card page: the automatic reads of the loggers and the event log, and the
+        /// logger entries in use.
+        /// </summary>
+        private void initSdCardControls(SdCardLayout layout, bool secondLogger)
+        {
+            FlowLayoutPanel flpAuto = new FlowLayoutPanel();
+            flpAuto.Dock = DockStyle.Top;
+            flpAuto.AutoSize = true;
+            string caption = Utils.getLocalizedString("AUTO_RETRIEVE");
+            addCheckBox(flpAuto, "AUTO_RETRIEVE", caption, _agent.ParentMonitor.AutoRetrieveDataLog, chkAutoRetrieve_CheckedChanged);
+            if (secondLogger) addCheckBox(flpAuto, "AUTO_RETRIEVE_2", caption + " 2", _agent.ParentMonitor.AutoRetrieveDataLog2, chkAutoRetrieve_CheckedChanged);
+            addCheckBox(flpAuto, "AUTO_RETRIEVE_ELOG", caption + " (" + Utils.getLocalizedString("EVENT_LOG") + ")", _agent.ParentMonitor.AutoRetrieveEventLog, chkAutoRetrieveElog_CheckedChanged);
+            ButtonEdit edtUsed = new ButtonEdit();
+            edtUsed.ReadOnly = true;
+            edtUsed.Tag = "DATA_LOGGER_ENTRIES_USED";
+            edtUsed.Width = 100;
+            flpAuto.Controls.Add(edtUsed);
+            _controlsReference["DATA_LOGGER_ENTRIES_USED"] = edtUsed;
+            layout.Controls.Add(flpAuto);
+        }
+
+        private CheckEdit addCheckBox(FlowLayoutPanel panel, string tag, string caption, bool state, EventHandler checkedChanged)
+        {
+            CheckEdit chk = new CheckEdit();
+            chk.Tag = tag;
+            chk.Text = caption;
+            chk.Width = TextRenderer.MeasureText(caption, chk.Font).Width + 24;
+            chk.Checked = state;
+            chk.CheckedChanged += checkedChanged;
+            panel.Controls.Add(wrapInPanel(chk));
+            _controlsReference[tag] = chk;
+            return chk;
         }
 
         #endregion
