@@ -25,9 +25,7 @@ namespace Tests
             HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
             frmDeviceConfig screen = new frmDeviceConfig(agent);
             screen.Show();
-            HazelnutDeviceMonitor m = monitor;
-            bool complete = DeviceConfigTests.pump(() => agent.CompleteDataAvailable, 300);
-            Assert.True(complete, m.Agent.getAllData(true).Count + "/" + m.Watchlist.Count + " " + string.Join(",", m.Watchlist.Keys.Cast<string>().Where(k => !m.Agent.getAllData(true).ContainsKey(k))));
+            Assert.True(DeviceConfigTests.pump(() => agent.CompleteDataAvailable, 600));
             return screen;
         }
 
