@@ -22,7 +22,7 @@ namespace Tests
     /// </summary>
     public class DeviceConfigTests
     {
-        private static bool pump(Func<bool> condition, int tenths = 150)
+        internal static bool pump(Func<bool> condition, int tenths = 150)
         {
             for (int i = 0; i < tenths && !condition(); i++)
             {
@@ -32,7 +32,7 @@ namespace Tests
             return condition();
         }
 
-        private static Control findByTag(Control parent, string tag)
+        internal static Control findByTag(Control parent, string tag)
         {
             foreach (Control c in parent.Controls)
             {
@@ -72,7 +72,7 @@ namespace Tests
             }
         }
 
-        private static Device start(Device device)
+        internal static Device start(Device device)
         {
             int udpPort;
             using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
@@ -101,35 +101,6 @@ namespace Tests
             HazelnutDeviceMonitor_LANVORIA monitor = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits);
             monitor.Connection = con;
             return monitor;
-        }
-
-        [Fact]
-        public void ServicePinChangedOnTheScreenBecomesTheDevicesServicePin()
-        {
-            Device device = startDevice();
-            try
-            {
-                HazelnutDeviceMonitor monitor = connect(device);
-                Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
-                frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
-                screen.Show();
-                TextEdit pin = (TextEdit)findByTag(screen, "SRVPIN");
-                Assert.NotNull(pin);
-                Assert.True(pump(() => pin.Text == "1357"));
-
-                pin.Text = "4321";
-                monitor.Agent.flushPendingChanges();
-
-                Assert.True(pump(() => device.ServicePin == 4321));
-                Assert.Equal(2468, device.OemPin);
-                Assert.True(pump(() => !monitor.isTaskActive("SRVPIN", false)));
-                screen.Close();
-                monitor.Dispose();
-            }
-            finally
-            {
-                device.Stop();
-            }
         }
 
         [Fact]
@@ -576,7 +547,7 @@ namespace Tests
             System.IO.File.Delete(file);
             screen.Close();
         }
-        private static frmDeviceConfig channelScreen(Device device, out HazelnutDeviceMonitor monitor)
+        internal static frmDeviceConfig channelScreen(Device device, out HazelnutDeviceMonitor monitor)
         {
             monitor = connect(device);
             Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);

@@ -62,6 +62,7 @@ namespace DorveVio
                 else if (watchlist[key] is HazelnutDataLoggerEntries && values.ContainsKey(key)) initDataLoggerPage(key);
             }
 
+            initPinEditors();
             ArrayList ids = new ArrayList(values.Keys);
             ids.Sort();
             foreach (string id in ids)
@@ -143,6 +144,9 @@ namespace DorveVio
                 HazelnutValueMonitor sensor = values.ContainsKey(sensorId) ? (HazelnutValueMonitor)values[sensorId] : new HazelnutValueMonitor(sensorId);
                 if (values.ContainsKey(sensorId)) addGroup(sensorId, new HazelnutSingleValue(sensorId, sensor), ch);
                 else sensor.Value = 0;
+                string densityId = ch.Replace("VOLUMETRIC_FLOW", "VOLUMETRIC_FLOW_SENSOR_DENSITY");
+                HazelnutValueMonitor densityFront = new HazelnutValueMonitor(densityId + "_FIXED_FRONT");
+                HazelnutValueMonitor densityCheck = new HazelnutValueMonitor(densityId + "_FIXED_CHECK");
                 _controlsReference[ch + "_TAB"] = page;
                 foreach (string layoutKey in new string[] { "_DYNAMIC_PRESSURE_PROBE_NM3_LAYOUT", "_DYNAMIC_PRESSURE_PROBE_BM3_LAYOUT", "_ECOFLOW3_LAYOUT", "_GD100_LAYOUT" })
                 {
@@ -152,7 +156,19 @@ namespace DorveVio
                     cmbSensorType.Properties.Items.AddRange(new object[] { new ComboBoxPair("GD100", 0), new ComboBoxPair("DPp Bm3", 1), new ComboBoxPair("EcoFlow3", 2), new ComboBoxPair("DPp Nm3", 3) });
                     bindEditor(layout.addItemGroup, "ITEM6", sensor, cmbSensorType, "SENSOR_TYPE", 1);
                     cmbSensorType.SelectedIndexChanged += cmbSensorType_SelectedIndexChanged;
+                    if (values.ContainsKey(densityId))
+                    {
+                        bindEditor(layout.addItemGroup, "ITEM7", densityCheck, new CheckEdit(), "FIXED", 1);
+                        bindEditor(layout.addItemGroup, "ITEM8", densityFront, newNumberEdit(0, 0, RangeEnforcementMode.None, "F0"), "VOLUMETRIC_FLOW_SENSOR_DENSITY", 1);
+                    }
                     _controlsReference[ch + layoutKey] = layout;
+                }
+                if (values.ContainsKey(densityId))
+                {
+                    // The sensor's density: fixed to the value given, or -1 (not fixed) when the
+                    // check is off; the sensor type may switch the fixed state off.
+                    addGroup(densityId, new HazelnutFixableValue(densityId, (HazelnutValueMonitor)values[densityId], densityFront, densityCheck), ch);
+                    _controlsReference[densityId] = _controlsReference[densityFront.ID];
                 }
                 page.Controls.Add((GenericLayout2)_controlsReference[ch + "_GD100_LAYOUT"]);
                 initDockStyle((GenericLayout2)_controlsReference[ch + "_GD100_LAYOUT"]);
@@ -399,6 +415,24 @@ namespace DorveVio
             return editor;
         }
 
+        /// <summary>
+        /// The service and OEM PIN on the settings page, each in its PIN editor (the old PIN, then
+        /// the new one twice); the PIN set there is proposed as the parameter's new value.
+        /// </summary>
+        private void initPinEditors()
+        {
+            TableLayoutPanel table = getCategoryTable("PARAMETERS_A");
+            foreach (string id in new string[] { "SRVPIN", "OEMPIN" })
+            {
+                HazelnutValueMonitor monitor = _agent.getValueList()[id] as HazelnutValueMonitor;
+                if (monitor == null) continue;
+                PinPopupEdit15 pin = new PinPopupEdit15(_agent);
+                pin.PinChanged += OemPin_PinChanged;
+                bindEditor((item, title, editor, unit) => { table.Controls.Add(title); table.Controls.Add(wrapInPanel(editor)); }, id, monitor, pin, id, 1);
+                addGroup(id, new HazelnutSingleValue(id, monitor), "PARAMETERS_A");
+            }
+        }
+
         private ModifiedCalcEdit newNumberEdit(decimal min, decimal max, RangeEnforcementMode mode, string format)
         {
             ModifiedCalcEdit mce = new ModifiedCalcEdit();
@@ -555,7 +589,7 @@ namespace DorveVio
             // pending changes.
             HazelnutValueBase group = sender as HazelnutValueBase;
 
-            if (group != null && group.GetType() == typeof(HazelnutSingleValue))
+            if (group != null && (group.GetType() == typeof(HazelnutSingleValue) || group is HazelnutFixableValue))
             {
                 HazelnutParameterData current = _agent.ParentAgent.getSingleParameter(group.ID);
                 if (current != null)
@@ -563,7 +597,7 @@ namespace DorveVio
                     // The new value keeps the type the device delivered, so "42" typed into a
                     // text editor is proposed as the number 42.
                     HazelnutParameterData pd = current.Clone();
-                    object value = ((HazelnutSingleValue)group).getValue();
+                    object value = group is HazelnutFixableValue ? ((HazelnutFixableValue)group).getValue() : ((HazelnutSingleValue)group).getValue();
                     try
                     {
                         pd.CurrentValue = current.CurrentValue == null ? value : Convert.ChangeType(value, current.CurrentValue.GetType());
@@ -723,16 +757,19 @@ namespace DorveVio
         #region ribbon commands
 
         /// <summary>
-        /// Asks for the PIN and logs in with it; a PIN the device does not hold is refused and the
-        /// access level stays as it was.
+        /// Asks for the PIN in the login dialog and logs in with it once the dialog is finished; a
+        /// PIN the device does not hold is refused and the access level stays as it was.
         /// </summary>
         private void bbiLogin_ItemClick(object sender, ItemClickEventArgs e)
         {
-            int pin;
-            if (!askPin(out pin)) return;
-            if (_agent.ParentMonitor.login(pin) == 0xff)
+            using (frmLogin2 login = new frmLogin2())
             {
-                XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("INVALID_DATA"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
+                login.ShowDialog(this);
+                if (!login.Finished) return;
+                if (_agent.ParentMonitor.login(login.PIN) == 0xff)
+                {
+                    XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("INVALID_DATA"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
+                }
             }
             bbiLogout.Enabled = _agent.ParentMonitor.AccessLevel > 0;
             updateParentRibbon();
@@ -743,30 +780,6 @@ namespace DorveVio
             _agent.ParentMonitor.logout();
             bbiLogout.Enabled = false;
             updateParentRibbon();
-        }
-
-        private bool askPin(out int pin)
-        {
-            pin = 0;
-            using (XtraForm dlg = new XtraForm())
-            {
-                TextEdit txtPin = new TextEdit();
-                SimpleButton sbtOk = new SimpleButton();
-                dlg.Text = Utils.getLocalizedString("PLEASE_ENTER_PIN");
-                dlg.FormBorderStyle = FormBorderStyle.FixedDialog;
-                dlg.ClientSize = new Size(200, 40);
-                txtPin.Properties.PasswordChar = '*';
-                txtPin.Properties.MaxLength = 4;
-                txtPin.SetBounds(8, 10, 100, 20);
-                sbtOk.Text = Utils.getLocalizedString("OK");
-                sbtOk.SetBounds(116, 8, 76, 24);
-                sbtOk.DialogResult = DialogResult.OK;
-                dlg.Controls.Add(txtPin);
-                dlg.Controls.Add(sbtOk);
-                dlg.AcceptButton = sbtOk;
-                if (dlg.ShowDialog(this) != DialogResult.OK) return false;
-                return int.TryParse(txtPin.Text, out pin);
-            }
         }
 
         private void bbiExportELOG_ItemClick(object sender, ItemClickEventArgs e)

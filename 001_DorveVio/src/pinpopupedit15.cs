@@ -91,6 +91,7 @@ namespace DorveVio {
 			// Raised after Value is set, so handlers read the new PIN. It is suppressed while
 			// _internal is true.
 			this.OnEditValueChanged(new EventArgs());
+			this.OnPinChanged(new EventArgs());
 		}
 
 		private void sbtCancel_Click(object sender, EventArgs e) {

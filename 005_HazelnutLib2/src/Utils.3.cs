@@ -61,6 +61,11 @@ namespace HazelnutLib2
 					watchlist.Add("CHANNEL_SWAP" + side, new HazelnutParameterData((3370 + b).ToString(), "CHANNEL_SWAP" + side, "", 60000, "0"));
 					watchlist.Add("VOLUMETRIC_FLOW_COUNTER" + side, new HazelnutParameterData("VOLUMETRIC_FLOW_COUNTER" + side, "VOLUMETRIC_FLOW_COUNTER" + side, "", 60000, "0", true));
 				}
+				if (all || values.ContainsKey("VOLUMETRIC_FLOW" + side))
+				{
+					// The tree gives no parameter for the flow sensor's density: 3372 and 3373.
+					watchlist.Add("VOLUMETRIC_FLOW_SENSOR_DENSITY" + side, new HazelnutParameterData((3372 + b).ToString(), "VOLUMETRIC_FLOW_SENSOR_DENSITY" + side, "", 60000, "-1"));
+				}
 				// A pulse input takes the flow channel's slot and its fixed value (3600 + slot, as the newer read's characteristic line shows).
 				// The tree gives no volume per pulse parameters: 3300 + 3 * slot (integer, tenths, the newer read's value at + 2).
 				if (all || ((b == 0 ? optBits.PulseInputA : optBits.PulseInputB) && values.ContainsKey("VOLUMETRIC_FLOW" + side)))

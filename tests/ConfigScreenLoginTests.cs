@@ -1,0 +1,153 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.CustomEditors;
+using DevExpress.XtraEditors;
+using DeviceStandIn;
+using DorveVio;
+using HazelnutLib2;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The configuration screen's log-in through the login dialog, the service PIN set in its PIN
+    /// editor and the flow sensor's fixed density, against the device stand-in (in-process,
+    /// 127.0.0.1). Needs a display (Xvfb).
+    /// </summary>
+    public class ConfigScreenLoginTests
+    {
+        private static T field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Types the four digits into the boxes named prefix1 to prefix4.
+        /// </summary>
+        private static void enter(Control owner, string prefix, string digits)
+        {
+            for (int i = 0; i < 4; i++) field<TextEdit>(owner, prefix + (i + 1)).EditValue = digits.Substring(i, 1);
+        }
+
+        /// <summary>
+        /// Clicks the ribbon's log-in; a timer enters the PIN in the login dialog (modal), confirms
+        /// it and closes the warning a refused PIN brings.
+        /// </summary>
+        private static void logIn(frmDeviceConfig screen, string pin)
+        {
+            Timer dialog = new Timer { Interval = 200 };
+            dialog.Tick += (s, e) =>
+            {
+                Form warning = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (warning != null) warning.Close();
+                frmLogin2 login = Application.OpenForms.OfType<frmLogin2>().FirstOrDefault();
+                if (login == null || !login.Visible) return;
+                enter(login, "txtOldPin", pin);
+                field<SimpleButton>(login, "sbtApply").PerformClick();
+            };
+            dialog.Start();
+            field<DevExpress.XtraBars.BarItem>(screen, "bbiLogin").PerformClick();
+            dialog.Stop();
+        }
+
+        private static frmDeviceConfig open(HazelnutDeviceMonitor monitor)
+        {
+            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+            frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+            screen.Show();
+            return screen;
+        }
+
+        [Fact]
+        public void LoginDialogRefusesAWrongPinAndLogsInWithTheServicePin()
+        {
+            Device device = DeviceConfigTests.start(new Device());
+            try
+            {
+                HazelnutDeviceMonitor monitor = DeviceConfigTests.connect(device);
+                frmDeviceConfig screen = open(monitor);
+                Assert.True(DeviceConfigTests.pump(() => monitor.ServicePin == 1111));
+
+                logIn(screen, "1234");
+                Assert.Equal(0, monitor.AccessLevel);
+                logIn(screen, "1111");
+                Assert.Equal(1, monitor.AccessLevel);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void ServicePinSetInThePinEditorIsWrittenAndALaterLoginTakesIt()
+        {
+            Device device = DeviceConfigTests.start(new Device { ServicePin = 1357, OemPin = 2468 });
+            try
+            {
+                HazelnutDeviceMonitor monitor = DeviceConfigTests.connect(device);
+                frmDeviceConfig screen = open(monitor);
+                PinPopupEdit15 pin = (PinPopupEdit15)DeviceConfigTests.findByTag(screen, "SRVPIN");
+                Assert.True(DeviceConfigTests.pump(() => pin.Value == 1357));
+
+                pin.ShowPopup();
+                enter(pin, "txtOldPin", "1357");
+                enter(pin, "txtNewPin", "4321");
+                enter(pin, "txtNewPinAgain", "4321");
+                field<SimpleButton>(pin, "sbtApply").PerformClick();
+                monitor.Agent.flushPendingChanges();
+
+                Assert.True(DeviceConfigTests.pump(() => device.ServicePin == 4321));
+                Assert.Equal(2468, device.OemPin);
+                Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("SRVPIN", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                // The monitor takes the PINs the device holds when it reads them.
+                monitor = DeviceConfigTests.connect(device);
+                screen = open(monitor);
+                Assert.True(DeviceConfigTests.pump(() => monitor.ServicePin == 4321));
+                logIn(screen, "4321");
+                Assert.Equal(1, monitor.AccessLevel);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void FlowSensorDensityFixedOnTheFlowPageIsWrittenAndReadBack()
+        {
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = DeviceConfigTests.channelScreen(device, out monitor);
+                ModifiedCalcEdit density = (ModifiedCalcEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_FRONT");
+                Assert.True(DeviceConfigTests.pump(() => ((CheckEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_CHECK")).Checked));
+                density.Value = 11500;
+                monitor.Agent.flushPendingChanges();
+                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3372) ?? new byte[4], 0) == 11500));
+                Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("VOLUMETRIC_FLOW_SENSOR_DENSITY_A", false)));
+                screen.Close();
+                monitor.Dispose();
+
+                screen = DeviceConfigTests.channelScreen(device, out monitor);
+                Assert.True(DeviceConfigTests.pump(() => DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_FRONT").Text == "11500"));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+    }
+}
