@@ -427,6 +427,8 @@ namespace DorveVio
                 HazelnutValueMonitor monitor = _agent.getValueList()[id] as HazelnutValueMonitor;
                 if (monitor == null) continue;
                 PinPopupEdit15 pin = new PinPopupEdit15(_agent);
+                // One line, as the other single values; the designer's size holds its popup.
+                pin.Size = new Size(160, 20);
                 pin.PinChanged += OemPin_PinChanged;
                 bindEditor((item, title, editor, unit) => { table.Controls.Add(title); table.Controls.Add(wrapInPanel(editor)); }, id, monitor, pin, id, 1);
                 addGroup(id, new HazelnutSingleValue(id, monitor), "PARAMETERS_A");
