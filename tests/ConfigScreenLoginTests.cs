@@ -149,5 +149,53 @@ namespace Tests
                 device.Stop();
             }
         }
+        [Fact]
+        public void PinEditorKeepsApplyOffWhileTheOldPinIsWrong()
+        {
+            Device device = DeviceConfigTests.start(new Device { ServicePin = 1357 });
+            try
+            {
+                HazelnutDeviceMonitor monitor = DeviceConfigTests.connect(device);
+                frmDeviceConfig screen = open(monitor);
+                PinPopupEdit15 pin = (PinPopupEdit15)DeviceConfigTests.findByTag(screen, "SRVPIN");
+                Assert.True(DeviceConfigTests.pump(() => pin.Value == 1357));
+
+                pin.ShowPopup();
+                enter(pin, "txtOldPin", "1111");
+                enter(pin, "txtNewPin", "4321");
+                enter(pin, "txtNewPinAgain", "4321");
+                Assert.False(field<SimpleButton>(pin, "sbtApply").Enabled);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void FlowSensorDensityNotFixedIsWrittenAsMinusOne()
+        {
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = DeviceConfigTests.channelScreen(device, out monitor);
+                CheckEdit fixedDensity = (CheckEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_CHECK");
+                Assert.True(DeviceConfigTests.pump(() => fixedDensity.Checked));
+                fixedDensity.Checked = false;
+                monitor.Agent.flushPendingChanges();
+                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3372) ?? new byte[4], 0) == -1));
+                Assert.False(DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_FRONT").Enabled);
+                Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("VOLUMETRIC_FLOW_SENSOR_DENSITY_A", false)));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
     }
 }
