@@ -95,15 +95,20 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => pin.Value == 1357));
 
                 pin.ShowPopup();
-                enter(pin, "txtOldPin", "1357");
+                enter(pin, "txtOldPin", "1111");
                 enter(pin, "txtNewPin", "4321");
                 enter(pin, "txtNewPinAgain", "4321");
+                // Apply stays off while the old PIN is not the device's.
+                Assert.False(field<SimpleButton>(pin, "sbtApply").Enabled);
+                enter(pin, "txtOldPin", "1357");
                 field<SimpleButton>(pin, "sbtApply").PerformClick();
                 monitor.Agent.flushPendingChanges();
 
                 Assert.True(DeviceConfigTests.pump(() => device.ServicePin == 4321));
                 Assert.Equal(2468, device.OemPin);
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("SRVPIN", false)));
+                // The stand-in's popup keeps the PIN pad once shown: it goes with the screen.
+                field<PopupContainerControl>(pin, "popupContainerControl1").Dispose();
                 screen.Close();
                 monitor.Dispose();
 
@@ -141,52 +146,11 @@ namespace Tests
 
                 screen = DeviceConfigTests.channelScreen(device, out monitor);
                 Assert.True(DeviceConfigTests.pump(() => DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_FRONT").Text == "11500"));
-                screen.Close();
-                monitor.Dispose();
-            }
-            finally
-            {
-                device.Stop();
-            }
-        }
-        [Fact]
-        public void PinEditorKeepsApplyOffWhileTheOldPinIsWrong()
-        {
-            Device device = DeviceConfigTests.start(new Device { ServicePin = 1357 });
-            try
-            {
-                HazelnutDeviceMonitor monitor = DeviceConfigTests.connect(device);
-                frmDeviceConfig screen = open(monitor);
-                PinPopupEdit15 pin = (PinPopupEdit15)DeviceConfigTests.findByTag(screen, "SRVPIN");
-                Assert.True(DeviceConfigTests.pump(() => pin.Value == 1357));
 
-                pin.ShowPopup();
-                enter(pin, "txtOldPin", "1111");
-                enter(pin, "txtNewPin", "4321");
-                enter(pin, "txtNewPinAgain", "4321");
-                Assert.False(field<SimpleButton>(pin, "sbtApply").Enabled);
-                screen.Close();
-                monitor.Dispose();
-            }
-            finally
-            {
-                device.Stop();
-            }
-        }
-
-        [Fact]
-        public void FlowSensorDensityNotFixedIsWrittenAsMinusOne()
-        {
-            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
-            try
-            {
-                HazelnutDeviceMonitor monitor;
-                frmDeviceConfig screen = DeviceConfigTests.channelScreen(device, out monitor);
-                CheckEdit fixedDensity = (CheckEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_CHECK");
-                Assert.True(DeviceConfigTests.pump(() => fixedDensity.Checked));
-                fixedDensity.Checked = false;
+                // Not fixed: the device keeps -1 and the value is not edited.
+                ((CheckEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_CHECK")).Checked = false;
                 monitor.Agent.flushPendingChanges();
-                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3372) ?? new byte[4], 0) == -1));
+                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3372), 0) == -1));
                 Assert.False(DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_FRONT").Enabled);
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("VOLUMETRIC_FLOW_SENSOR_DENSITY_A", false)));
                 screen.Close();
