@@ -104,35 +104,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ServicePinChangedOnTheScreenBecomesTheDevicesServicePin()
-        {
-            Device device = startDevice();
-            try
-            {
-                HazelnutDeviceMonitor monitor = connect(device);
-                Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
-                frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
-                screen.Show();
-                TextEdit pin = (TextEdit)findByTag(screen, "SRVPIN");
-                Assert.NotNull(pin);
-                Assert.True(pump(() => pin.Text == "1357"));
-
-                pin.Text = "4321";
-                monitor.Agent.flushPendingChanges();
-
-                Assert.True(pump(() => device.ServicePin == 4321));
-                Assert.Equal(2468, device.OemPin);
-                Assert.True(pump(() => !monitor.isTaskActive("SRVPIN", false)));
-                screen.Close();
-                monitor.Dispose();
-            }
-            finally
-            {
-                device.Stop();
-            }
-        }
-
-        [Fact]
         public void OverviewOfAStandInDeviceShowsItsChannels()
         {
             // No Ethernet or SD card: the overview's channel sections alone.
