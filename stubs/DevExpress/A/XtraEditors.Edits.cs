@@ -132,10 +132,11 @@ namespace DevExpress.XtraEditors
             set { base.Text = value; }
         }
 
+        /// <summary>A typed text becomes the value before TextChanged is raised, so a handler that moves the focus on keeps it.</summary>
         protected override void OnTextChanged(EventArgs e)
         {
-            base.OnTextChanged(e);
             if (!_settingText) SetEditValue(_properties.RaiseParseEditValue(this, ParseEditText(base.Text)), false);
+            base.OnTextChanged(e);
         }
 
         protected override void OnLeave(EventArgs e)
