@@ -190,22 +190,15 @@ namespace Tests
         [Fact]
         public void DeviceErrorCodeShowsWithItsDescriptionOnBothSystemPages()
         {
-            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711", ErrorCode = 1010 });
             try
             {
                 HazelnutDeviceMonitor monitor;
                 frmDeviceConfig screen = open(device, out monitor);
                 ButtonEdit description = (ButtonEdit)DeviceConfigTests.findByTag(screen, "ERROR_DESCRIPTION");
-                Assert.True(DeviceConfigTests.pump(() => description.Text == Utils.getLocalizedString("NO_ERROR"), 300));
-
-                // The stand-in reports no error: the code 100 arrives as the device's error code
-                // would, and the next error diagnosis describes it.
-                HazelnutDisplayAgent agent = (HazelnutDisplayAgent)typeof(frmDeviceConfig).GetField("_agent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
-                ((HazelnutValueMonitor)agent.getValueList()["PROCESS_DATA_A_ERROR_CODE"]).updateValue(100, true);
-                Assert.Equal("100", DeviceConfigTests.findByTag(screen, "ERROR_CODE2").Text);
-                typeof(frmDeviceConfig).GetMethod("DisplayAgent_ErrorDataReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { agent, new ErrorDataReceivedEventArgs(new HazelnutErrorDiagData(10000)) });
-                Assert.Equal(DorlaLia.getEventCaption(100), description.Text);
-                Assert.Equal(DorlaLia.getEventCaption(100), DeviceConfigTests.findByTag(screen, "ERROR_DESCRIPTION2").Text);
+                Assert.True(DeviceConfigTests.pump(() => description.Text == DorlaLia.getEventCaption(1010), 300));
+                Assert.Equal("1010", DeviceConfigTests.findByTag(screen, "ERROR_CODE2").Text);
+                Assert.Equal(DorlaLia.getEventCaption(1010), DeviceConfigTests.findByTag(screen, "ERROR_DESCRIPTION2").Text);
                 screen.Close();
                 monitor.Dispose();
             }

@@ -10,6 +10,7 @@ namespace DeviceStandIn
     public partial class Device
     {
         private const int PROCESS_DATA = 6000;
+        public int ErrorCode;                               // the error code the process data reports
 
         /// <summary>
         /// Operating time, status and error, relays, and the readings that the channel and IO card
@@ -23,7 +24,7 @@ namespace DeviceStandIn
             processValue(block, "OPERATING_HOURS_RAW", 0, seconds);
             // 1 running, 0 stopped, -1 fault
             processValue(block, "DEVICE_STATUS", 0, Status == 0x02 ? 1 : Status == 0x08 ? 0 : -1);
-            processValue(block, "ERROR_CODE", 0, 0);
+            processValue(block, "ERROR_CODE", 0, ErrorCode);
 
             // bytes 10 and 12 of the relay settings: relay states and active relays, bit 0 the last relay
             byte[] relays = advancedInstruction(new byte[] { ADV_RELAY_SETTINGS, 0 });

@@ -9,7 +9,7 @@ namespace DeviceStandIn
     public static class Program
     {
         private const string USAGE = "Device [--address 127.0.0.1] [--port 1500] [--discovery-port 30303] [--serial SN000001] [--nickname NAME]\n"
-            + "       [--firmware F05.40] [--old] [--device-code 1404] [--options 15] [--equipment 1] [--service-pin 1111] [--oem-pin 2222] [--verbose]\n"
+            + "       [--firmware F05.40] [--old] [--device-code 1404] [--options 15] [--equipment 1] [--service-pin 1111] [--oem-pin 2222] [--error-code 0] [--verbose]\n"
             + "       [--reading NAME=VALUE[~SWING]]...\n"
             + "       [--gas CH4,CO2,O2,H2S] [--inputs 0]\n"
             + "--old: short telegrams and the older commands; give the firmware as Vxx.yy then. --verbose: print each telegram received.\n"
@@ -48,6 +48,7 @@ namespace DeviceStandIn
                         case "--equipment": device.Equipment = Convert.ToInt32(value); break;
                         case "--service-pin": device.ServicePin = Convert.ToInt32(value); break;
                         case "--oem-pin": device.OemPin = Convert.ToInt32(value); break;
+                        case "--error-code": device.ErrorCode = Convert.ToInt32(value); break;
                         case "--reading":
                             string[] set = value.Split('=', '~');
                             device.setReading(set[0], Convert.ToDouble(set[1], CultureInfo.InvariantCulture), set.Length > 2 ? Convert.ToDouble(set[2], CultureInfo.InvariantCulture) : 0);
