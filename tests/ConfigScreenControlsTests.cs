@@ -208,6 +208,33 @@ namespace Tests
             }
         }
         [Fact]
+        public void GateValuesOfA1201ShowOnItsLimitatorsByPacTypeGroup()
+        {
+            Device device = new Device { Serial = "SN4711", DeviceCode = 1201, Equipment = 15 };
+            device.setReading("GATE_VALUE_A", 42, 0);
+            device.setReading("GATE_VALUE_B", 17, 0);
+            device.setReading("GATE_DURATION_B", 12, 0);
+            DeviceConfigTests.start(device);
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                Control value4 = DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_VALUE");
+                Assert.True(DeviceConfigTests.pump(() => value4.Text == "17", 300));
+                // PAC type 0: limitators 0 to 3 show gate A, 4 to 7 gate B.
+                Assert.Equal("42", DeviceConfigTests.findByTag(screen, "LIMITATOR0_GATE_VALUE").Text);
+                Assert.Equal("12", DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_DURATION").Text);
+                Assert.Equal("m³", DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_VALUE_UNIT").Text);
+                Assert.Null(DeviceConfigTests.findByTag(screen, "LIMITATOR8_GATE_VALUE"));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+        [Fact]
         public void IntegratorTypeWrittenShowsItsCounterFactors()
         {
             Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });

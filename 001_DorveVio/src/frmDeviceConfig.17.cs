@@ -1005,6 +1005,20 @@ namespace DorveVio
             }
             initIntegratorFactors();
             initConversionTypes(table);
+            initGateControls();
+            foreach (string side in new string[] { "_A", "_B" })
+            {
+                if (values.ContainsKey("VOLUMETRIC_FLOW_DISPLAY_UNIT" + side))
+                {
+                    // The tree names no display units: 0 to 3 by the unit of the calculation unit each gives (2 and 3 skip permil and %).
+                    ComboBoxEdit cmbUnit = new ComboBoxEdit();
+                    for (int u = 0; u <= 3; u++)
+                    {
+                        cmbUnit.Properties.Items.Add(new ComboBoxPair(u + " (" + HazelnutDataTypeUtils.getDataTypeUnit(u % 2 == 0 ? "VOLUMETRIC_FLOW_LITRES" : "VOLUMETRIC_FLOW_LITRESMIN") + ")", u));
+                    }
+                    addBoundValue(table, "VOLUMETRIC_FLOW_DISPLAY_UNIT" + side, cmbUnit);
+                }
+            }
             if (values.ContainsKey("PROCESS_DATA_A_ERROR_CODE"))
             {
                 // The error code and its description, on the basic information page and again on
@@ -1034,6 +1048,44 @@ namespace DorveVio
                     addLayoutPage(page, page == "SYSTEM" ? "SYSTEM" : "BASIC_INFORMATION", layout);
                     initDockStyle(layout);
                 }
+            }
+        }
+
+        /// <summary>
+        /// A 1201's gate value with its unit and the gate duration on the pages of its limitators 0
+        /// to 7 (the device's numbering), which the process data handler fills.
+        /// </summary>
+        private void initGateControls()
+        {
+            if (!_agent.getValueList().ContainsKey("PROCESS_DATA_A_GATE_VALUE_A")) return;
+            foreach (DictionaryEntry entry in _agent.ParentMonitor.Watchlist)
+            {
+                HazelnutLimitatorData limitator = entry.Value as HazelnutLimitatorData;
+                string chart = entry.Key.ToString().Replace("_DATA_A", "_VALUES_A_TABLE");
+                if (limitator == null || limitator.Index > 7 || !_controlsReference.ContainsKey(chart)) continue;
+                TableLayoutPanel table = System.Linq.Enumerable.First(System.Linq.Enumerable.OfType<TableLayoutPanel>(((Control)_controlsReference[chart]).Parent.Controls));
+                string key = "LIMITATOR" + limitator.Index;
+                FlowLayoutPanel flpValue = null;
+                foreach (string field in new string[] { "_GATE_VALUE", "_GATE_DURATION" })
+                {
+                    ButtonEdit edt = new ButtonEdit();
+                    edt.ReadOnly = true;
+                    edt.Tag = key + field;
+                    edt.Width = 160;
+                    LabelControl lbl = new LabelControl();
+                    lbl.Text = Utils.getLocalizedString(field.Substring(1));
+                    FlowLayoutPanel flp = new FlowLayoutPanel();
+                    flp.AutoSize = true;
+                    flp.Controls.Add(edt);
+                    table.Controls.Add(lbl);
+                    table.Controls.Add(flp);
+                    _controlsReference[key + field] = edt;
+                    flpValue = flpValue ?? flp;
+                }
+                LabelControl lblUnit = new LabelControl();
+                lblUnit.Tag = key + "_GATE_VALUE_UNIT";
+                flpValue.Controls.Add(lblUnit);
+                _controlsReference[key + "_GATE_VALUE_UNIT"] = lblUnit;
             }
         }
 

@@ -65,6 +65,18 @@ namespace HazelnutLib2
 					// The conversion type of the side's normalized flow, which the monitor reads and writes by this key.
 					watchlist.Add("CONVERSION_TYPE" + side, new HazelnutParameterData("CONVERSION_TYPE" + side, "CONVERSION_TYPE", "", 60000, "", true));
 				}
+				if (all || (optBits.Precision && values.ContainsKey("VOLUMETRIC_FLOW" + side)))
+				{
+					// The tree gives no parameters for the flow's precision and display unit (firmware 3.64 on): 3384/3385 and 3386/3387.
+					watchlist.Add("VOLUMETRIC_FLOW_PRECISION" + side, new HazelnutParameterData((3384 + b).ToString(), "VOLUMETRIC_FLOW_PRECISION" + side, "", 60000, "0"));
+					watchlist.Add("VOLUMETRIC_FLOW_DISPLAY_UNIT" + side, new HazelnutParameterData((3386 + b).ToString(), "VOLUMETRIC_FLOW_DISPLAY_UNIT" + side, "", 60000, "0"));
+				}
+				if (devCode == 1201 && (eqpCode == 9 || eqpCode == 11 || eqpCode == 15))
+				{
+					// The gate's value and duration, which a 1201's limitators show from the process data.
+					processData.addHazelnutProcessData(new HazelnutProcessDataDouble("GATE_VALUE" + side, 0));
+					processData.addHazelnutProcessData(new HazelnutProcessDataDouble("GATE_DURATION" + side, 0));
+				}
 				if (all || values.ContainsKey("TEMPERATURE" + side))
 				{
 					// Parameters 3370 and 3371 swap temperature and pressure (MiscSystemInitTask).
@@ -133,6 +145,11 @@ namespace HazelnutLib2
 				{
 					watchlist.Add(key, new HazelnutParameterData(key, key, "", 3600000, "0", true));
 				}
+			}
+			if (all || devCode == 1201)
+			{
+				// The tree gives no parameter for a 1201's PAC type (0: limitators 0-3 show gate A, 4-7 gate B): 3388.
+				watchlist.Add("PAC_TYPE_SELECTION_A", new HazelnutParameterData("3388", "PAC_TYPE_SELECTION", "", 60000, "0"));
 			}
 			if (all || (devCode != 50 && optBits.GasAnalyzer))
 			{

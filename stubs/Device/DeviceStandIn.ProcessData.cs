@@ -47,6 +47,15 @@ namespace DeviceStandIn
                 processValue(block, "VOLUMETRIC_FLOW_TOTAL" + suffix, 1, BitConverter.ToInt32(reading, 77));
             }
 
+            if (DeviceCode == 1201)
+            {
+                // a 1201's gate value and duration, from the readings by these names
+                foreach (string name in new string[] { "GATE_VALUE_A", "GATE_DURATION_A", "GATE_VALUE_B", "GATE_DURATION_B" })
+                {
+                    processValue(block, name, 0, (int)Math.Round(reading(name)));
+                }
+            }
+
             for (byte input = 0; input < 16; input++)
             {
                 byte[] reading = advancedInstruction(new byte[] { ADV_IO_CARD_INPUT, 0, input, 0 });
