@@ -235,6 +235,30 @@ namespace Tests
             }
         }
         [Fact]
+        public void FlowDisplayUnitIsChosenOnlyWithItsSidesPrecisionOn()
+        {
+            Device device = new Device { Serial = "SN4711", DeviceCode = 1201, Equipment = 15 };
+            device.setParameter(3384, BitConverter.GetBytes(1));
+            device.setParameter(3386, BitConverter.GetBytes(1));
+            DeviceConfigTests.start(device);
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                ComboBoxEdit unitA = (ComboBoxEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_DISPLAY_UNIT_A");
+                ComboBoxEdit unitB = (ComboBoxEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_DISPLAY_UNIT_B");
+                Assert.True(DeviceConfigTests.pump(() => unitA.Text.StartsWith("1 ") && unitA.Parent.Enabled && !unitB.Parent.Enabled, 300));
+                // Precision 1 on side A: the gate values of its limitators count in litres.
+                Assert.True(DeviceConfigTests.pump(() => DeviceConfigTests.findByTag(screen, "LIMITATOR0_GATE_VALUE_UNIT").Text == "l", 100));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+        [Fact]
         public void IntegratorTypeWrittenShowsItsCounterFactors()
         {
             Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });

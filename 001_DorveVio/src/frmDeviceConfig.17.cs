@@ -1014,7 +1014,7 @@ namespace DorveVio
                     ComboBoxEdit cmbUnit = new ComboBoxEdit();
                     for (int u = 0; u <= 3; u++)
                     {
-                        cmbUnit.Properties.Items.Add(new ComboBoxPair(u + " (" + HazelnutDataTypeUtils.getDataTypeUnit(u % 2 == 0 ? "VOLUMETRIC_FLOW_LITRES" : "VOLUMETRIC_FLOW_LITRESMIN") + ")", u));
+                        cmbUnit.Properties.Items.Add(new ComboBoxPair(u + " (" + HazelnutDataTypeUtils.getDataTypeUnit(u % 2 == 0 ? "DEFAULT_VOLUMETRIC_FLOW_LITRES" : "DEFAULT_VOLUMETRIC_FLOW_LITRESMIN") + ")", u));
                     }
                     addBoundValue(table, "VOLUMETRIC_FLOW_DISPLAY_UNIT" + side, cmbUnit);
                 }
