@@ -190,22 +190,66 @@ namespace Tests
         [Fact]
         public void DeviceErrorCodeShowsWithItsDescriptionOnBothSystemPages()
         {
-            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711", ErrorCode = 1010 });
             try
             {
                 HazelnutDeviceMonitor monitor;
                 frmDeviceConfig screen = open(device, out monitor);
                 ButtonEdit description = (ButtonEdit)DeviceConfigTests.findByTag(screen, "ERROR_DESCRIPTION");
-                Assert.True(DeviceConfigTests.pump(() => description.Text == Utils.getLocalizedString("NO_ERROR"), 300));
-
-                // The stand-in reports no error: the code 100 arrives as the device's error code
-                // would, and the next error diagnosis describes it.
-                HazelnutDisplayAgent agent = (HazelnutDisplayAgent)typeof(frmDeviceConfig).GetField("_agent", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
-                ((HazelnutValueMonitor)agent.getValueList()["PROCESS_DATA_A_ERROR_CODE"]).updateValue(100, true);
-                Assert.Equal("100", DeviceConfigTests.findByTag(screen, "ERROR_CODE2").Text);
-                typeof(frmDeviceConfig).GetMethod("DisplayAgent_ErrorDataReceived", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { agent, new ErrorDataReceivedEventArgs(new HazelnutErrorDiagData(10000)) });
-                Assert.Equal(DorlaLia.getEventCaption(100), description.Text);
-                Assert.Equal(DorlaLia.getEventCaption(100), DeviceConfigTests.findByTag(screen, "ERROR_DESCRIPTION2").Text);
+                Assert.True(DeviceConfigTests.pump(() => description.Text == DorlaLia.getEventCaption(1010), 300));
+                Assert.Equal("1010", DeviceConfigTests.findByTag(screen, "ERROR_CODE2").Text);
+                Assert.Equal(DorlaLia.getEventCaption(1010), DeviceConfigTests.findByTag(screen, "ERROR_DESCRIPTION2").Text);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+        [Fact]
+        public void GateValuesOfA1201ShowOnItsLimitatorsByPacTypeGroup()
+        {
+            Device device = new Device { Serial = "SN4711", DeviceCode = 1201, Equipment = 15 };
+            device.setReading("GATE_VALUE_A", 42, 0);
+            device.setReading("GATE_VALUE_B", 17, 0);
+            device.setReading("GATE_DURATION_B", 12, 0);
+            DeviceConfigTests.start(device);
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                Control value4 = DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_VALUE");
+                Assert.True(DeviceConfigTests.pump(() => value4.Text == "17", 300));
+                // PAC type 0: limitators 0 to 3 show gate A, 4 to 7 gate B.
+                Assert.Equal("42", DeviceConfigTests.findByTag(screen, "LIMITATOR0_GATE_VALUE").Text);
+                Assert.Equal("12", DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_DURATION").Text);
+                Assert.Equal("m³", DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_VALUE_UNIT").Text);
+                Assert.Null(DeviceConfigTests.findByTag(screen, "LIMITATOR8_GATE_VALUE"));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+        [Fact]
+        public void FlowDisplayUnitIsChosenOnlyWithItsSidesPrecisionOn()
+        {
+            Device device = new Device { Serial = "SN4711", DeviceCode = 1201, Equipment = 15 };
+            device.setParameter(3384, BitConverter.GetBytes(1));
+            device.setParameter(3386, BitConverter.GetBytes(1));
+            DeviceConfigTests.start(device);
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                ComboBoxEdit unitA = (ComboBoxEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_DISPLAY_UNIT_A");
+                ComboBoxEdit unitB = (ComboBoxEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_DISPLAY_UNIT_B");
+                Assert.True(DeviceConfigTests.pump(() => unitA.Text.StartsWith("1 ") && unitA.Parent.Enabled && !unitB.Parent.Enabled, 300));
+                // Precision 1 on side A: the gate values of its limitators count in litres.
+                Assert.True(DeviceConfigTests.pump(() => DeviceConfigTests.findByTag(screen, "LIMITATOR0_GATE_VALUE_UNIT").Text == "l", 100));
                 screen.Close();
                 monitor.Dispose();
             }

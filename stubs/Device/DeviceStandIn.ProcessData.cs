@@ -10,6 +10,7 @@ namespace DeviceStandIn
     public partial class Device
     {
         private const int PROCESS_DATA = 6000;
+        public int ErrorCode;                               // the error code the process data reports
 
         /// <summary>
         /// Operating time, status and error, relays, and the readings that the channel and IO card
@@ -23,7 +24,7 @@ namespace DeviceStandIn
             processValue(block, "OPERATING_HOURS_RAW", 0, seconds);
             // 1 running, 0 stopped, -1 fault
             processValue(block, "DEVICE_STATUS", 0, Status == 0x02 ? 1 : Status == 0x08 ? 0 : -1);
-            processValue(block, "ERROR_CODE", 0, 0);
+            processValue(block, "ERROR_CODE", 0, ErrorCode);
 
             // bytes 10 and 12 of the relay settings: relay states and active relays, bit 0 the last relay
             byte[] relays = advancedInstruction(new byte[] { ADV_RELAY_SETTINGS, 0 });
@@ -44,6 +45,15 @@ namespace DeviceStandIn
                 processValue(block, "VOLUMETRIC_FLOW" + suffix, 3, BitConverter.ToInt32(reading, 12));
                 processValue(block, "VOLUMETRIC_FLOW_NORMALIZED" + suffix, 1, BitConverter.ToInt32(reading, 16));
                 processValue(block, "VOLUMETRIC_FLOW_TOTAL" + suffix, 1, BitConverter.ToInt32(reading, 77));
+            }
+
+            if (DeviceCode == 1201)
+            {
+                // a 1201's gate value and duration, from the readings by these names
+                foreach (string name in new string[] { "GATE_VALUE_A", "GATE_DURATION_A", "GATE_VALUE_B", "GATE_DURATION_B" })
+                {
+                    processValue(block, name, 0, (int)Math.Round(reading(name)));
+                }
             }
 
             for (byte input = 0; input < 16; input++)
