@@ -38,16 +38,30 @@ namespace Tests
         }
 
         [Fact]
-        public void PickedSensorTypeIsProposedAsTheFlowsParameter()
+        public void PickedSensorTypeIsProposedAsTheFlowsParameterAndShowsItsLayout()
         {
             HazelnutDeviceMonitor monitor;
             frmDeviceConfig screen = DeviceConfigTests.virtualChannelScreen(out monitor);
             ComboBoxEdit sensorType = (ComboBoxEdit)DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_TYPE_A");
+            LookUpEdit conversionType = (LookUpEdit)DeviceConfigTests.findByTag(screen, "CONVERSION_TYPE_A");
+            System.Windows.Forms.Control page = sensorType.Parent.Parent.Parent.Parent;
 
-            sensorType.SelectedIndex = 2;
+            sensorType.SelectedIndex = 3;
 
             HazelnutParameterData proposed = (HazelnutParameterData)monitor.Agent.getPendingChanges()["VOLUMETRIC_FLOW_SENSOR_TYPE_A"];
-            Assert.Equal(2, System.Convert.ToInt32(proposed.CurrentValue));
+            Assert.Equal(3, System.Convert.ToInt32(proposed.CurrentValue));
+            // DPp Nm3: its own layout with its normalization hint, the conversion type forced to
+            // normalization off and locked.
+            GenericLayout2 nm3 = (GenericLayout2)page.Controls[0];
+            Assert.NotNull(DeviceConfigTests.findByTag(nm3, "NORMALIZATION_DISABLED_INDICATOR_A1"));
+            Assert.True(DeviceConfigTests.pump(() => DeviceConfigTests.findByTag(nm3, "VOLUMETRIC_FLOW_SENSOR_TYPE_A").Text == "DPp Nm3"));
+            Assert.False(conversionType.Parent.Enabled);
+            Assert.Equal(4, System.Convert.ToInt32(((HazelnutParameterData)monitor.Agent.getPendingChanges()["CONVERSION_TYPE_A"]).CurrentValue));
+
+            ((ComboBoxEdit)DeviceConfigTests.findByTag(nm3, "VOLUMETRIC_FLOW_SENSOR_TYPE_A")).SelectedIndex = 0;
+
+            Assert.NotSame(nm3, page.Controls[0]);
+            Assert.True(conversionType.Parent.Enabled);
             screen.Close();
         }
 
