@@ -20,10 +20,7 @@ namespace Tests
         private static frmDeviceConfig open(Device device, out HazelnutDeviceMonitor monitor)
         {
             monitor = DeviceConfigTests.connect(device);
-            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
-            frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
-            screen.Show();
-            return screen;
+            return DeviceConfigTests.showScreen(monitor);
         }
 
         private static void click(object form, string item)
@@ -132,9 +129,7 @@ namespace Tests
                 // As the workspace restores them on the connect.
                 monitor.AutoRetrieveDataLog = true;
                 monitor.AutoSynchronizeClock = true;
-                Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
-                frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
-                screen.Show();
+                frmDeviceConfig screen = DeviceConfigTests.showScreen(monitor);
                 Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_RETRIEVE")).Checked);
                 Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_SYNCHRONIZE_CLOCK")).Checked);
                 Assert.False(((CheckEdit)DeviceConfigTests.findByTag(screen, "AUTO_RETRIEVE_2")).Checked);

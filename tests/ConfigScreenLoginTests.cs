@@ -52,14 +52,6 @@ namespace Tests
             dialog.Stop();
         }
 
-        private static frmDeviceConfig open(HazelnutDeviceMonitor monitor)
-        {
-            Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
-            frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
-            screen.Show();
-            return screen;
-        }
-
         [Fact]
         public void LoginDialogRefusesAWrongPinAndLogsInWithTheServicePin()
         {
@@ -67,7 +59,7 @@ namespace Tests
             try
             {
                 HazelnutDeviceMonitor monitor = DeviceConfigTests.connect(device);
-                frmDeviceConfig screen = open(monitor);
+                frmDeviceConfig screen = DeviceConfigTests.showScreen(monitor);
                 Assert.True(DeviceConfigTests.pump(() => monitor.ServicePin == 1111));
 
                 logIn(screen, "1234");
@@ -90,7 +82,7 @@ namespace Tests
             try
             {
                 HazelnutDeviceMonitor monitor = DeviceConfigTests.connect(device);
-                frmDeviceConfig screen = open(monitor);
+                frmDeviceConfig screen = DeviceConfigTests.showScreen(monitor);
                 PinPopupEdit15 pin = (PinPopupEdit15)DeviceConfigTests.findByTag(screen, "SRVPIN");
                 Assert.True(DeviceConfigTests.pump(() => pin.Value == 1357));
 
@@ -114,7 +106,7 @@ namespace Tests
 
                 // The monitor takes the PINs the device holds when it reads them.
                 monitor = DeviceConfigTests.connect(device);
-                screen = open(monitor);
+                screen = DeviceConfigTests.showScreen(monitor);
                 Assert.True(DeviceConfigTests.pump(() => monitor.ServicePin == 4321));
                 logIn(screen, "4321");
                 Assert.Equal(1, monitor.AccessLevel);

@@ -547,12 +547,21 @@ namespace Tests
             System.IO.File.Delete(file);
             screen.Close();
         }
-        internal static frmDeviceConfig channelScreen(Device device, out HazelnutDeviceMonitor monitor)
+        /// <summary>
+        /// The configuration screen of a monitor, shown as the program shows it.
+        /// </summary>
+        internal static frmDeviceConfig showScreen(HazelnutDeviceMonitor monitor)
         {
-            monitor = connect(device);
             Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
             frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
             screen.Show();
+            return screen;
+        }
+
+        internal static frmDeviceConfig channelScreen(Device device, out HazelnutDeviceMonitor monitor)
+        {
+            monitor = connect(device);
+            frmDeviceConfig screen = showScreen(monitor);
             Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Enabled, 300));
             return screen;
         }
