@@ -52,7 +52,7 @@ namespace Tests
         [Fact]
         public void Bc30MeasuringSetsShowTheirValuesAndTheirConfigurationReadsBack()
         {
-            Device device = DeviceConfigTests.start(new Device { DeviceCode = 50, Options = 9, Gas = new double[] { 55.2, 40.1, 0.6, 150 } });
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 50, Gas = new double[] { 55.2, 40.1, 0.6, 150 } });
             try
             {
                 HazelnutDeviceMonitor monitor;
@@ -95,7 +95,7 @@ namespace Tests
         public void GasAnalysersGridShowsItsMeasuringSetsAndItsTypeReadsBack()
         {
             // Equipment bit 5: a gas analyser.
-            Device device = DeviceConfigTests.start(new Device { DeviceCode = 3010, Equipment = 32, Options = 9, Gas = new double[] { 52.5, 45, 1.2, 80 } });
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 3010, Equipment = 32, Gas = new double[] { 52.5, 45, 1.2, 80 } });
             try
             {
                 HazelnutDeviceMonitor monitor;
@@ -126,7 +126,7 @@ namespace Tests
         public void BlueBox2GridShowsItsPortsAndAToggleSwitchesAPortsSource()
         {
             // Input 13: the torch reports a malfunction.
-            Device device = DeviceConfigTests.start(new Device { DeviceCode = 3020, Equipment = 32, Options = 9, Inputs = 1 << 13 });
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 3020, Equipment = 32, Inputs = 1 << 13 });
             try
             {
                 HazelnutDeviceMonitor monitor;
@@ -156,7 +156,7 @@ namespace Tests
         [Fact]
         public void FmpPageShowsItsValues()
         {
-            Device device = DeviceConfigTests.start(new Device { DeviceCode = 1836, Equipment = 32770, Options = 9 });
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 1836, Equipment = 32770 });
             try
             {
                 HazelnutDeviceMonitor monitor;

@@ -28,7 +28,8 @@ namespace HazelnutLib2
             /// <summary>
             /// One call reads all Ethernet settings (instruction 20, id 0) and publishes address,
             /// subnet and gateway from reply bytes 16-19, 20-23 and 24-27, and the DHCP flag (byte 1,
-            /// bit 0x40), broadcast port (bytes 2-3) and port (bytes 8-9) at the ids the write
+            /// bit 0x40), broadcast port (bytes 2-3), port (bytes 8-9), NTP address and port, alarm
+            /// address and port, NetBIOS name and SMTP string at the ids the write
             /// (SetEthernetDataTask, instruction 21) sends them to.
             /// </summary>
             public override void doSomeWork()
@@ -54,6 +55,13 @@ namespace HazelnutLib2
                         publish(3, "ETHERNET_PORT_A", retVal[8] | retVal[9] << 8);
                         publish(4, "ETHERNET_DHCP_FLAG_A", (retVal[1] & 0x40) != 0 ? 1 : 0);
                         publish(11, "ETHERNET_BROADCAST_PORT_A", retVal[2] | retVal[3] << 8);
+                        publish(5, "ETHERNET_NTP_IP_A", address(12));
+                        publish(6, "ETHERNET_NTP_PORT_A", retVal[6] | retVal[7] << 8);
+                        publish(7, "ETHERNET_ALARM_IP_A", address(44));
+                        publish(8, "ETHERNET_ALARM_PORT_A", retVal[10] | retVal[11] << 8);
+                        publish(9, "ETHERNET_NETBIOS_NAME_A", text(49, 16).Trim());
+                        // The write sends the SMTP string's parts NUL-separated; they come back '|'-separated.
+                        publish(10, "ETHERNET_SMTP_STRING_A", text(65, 126).Replace("\0", "|"));
                     }
                     _finished = true;
                 }
@@ -63,7 +71,18 @@ namespace HazelnutLib2
                 }
             }
 
-            private void publish(int slot, string id, int value)
+            private string address(int offset)
+            {
+                return offset + 4 > retVal.Length ? "" : retVal[offset] + "." + retVal[offset + 1] + "." + retVal[offset + 2] + "." + retVal[offset + 3];
+            }
+
+            private string text(int offset, int length)
+            {
+                length = Math.Max(0, Math.Min(length, retVal.Length - offset));
+                return System.Text.Encoding.UTF8.GetString(retVal, Math.Min(offset, retVal.Length), length).TrimEnd('\0');
+            }
+
+            private void publish(int slot, string id, object value)
             {
                 if (slot < retData.Length && retData[slot] != null)
                 {
