@@ -5,10 +5,11 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build DorveVio.slnx -c Release -v q -nologo
 set +e
-# The tests need a display: an Xvfb of their own, without an authority file, on the first free number.
+# The tests need a display: an Xvfb of their own, without an authority file, on the first free number;
+# -noreset keeps it from resetting when its last client leaves, when a new client would be refused.
 d=99
 while [ -e /tmp/.X$d-lock ] || [ -e /tmp/.X11-unix/X$d ]; do d=$((d + 1)); done
-Xvfb :$d -screen 0 1280x1024x24 -nolisten tcp >/tmp/xvfb-$d.log 2>&1 &
+Xvfb :$d -screen 0 1280x1024x24 -nolisten tcp -noreset >/tmp/xvfb-$d.log 2>&1 &
 xvfb=$!
 for i in $(seq 100); do [ -S /tmp/.X11-unix/X$d ] && break; sleep 0.1; done
 [ -S /tmp/.X11-unix/X$d ] || { echo "Xvfb did not start:"; cat /tmp/xvfb-$d.log; }
