@@ -41,17 +41,9 @@ namespace HazelnutLib2
                     retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                     if (retVal != null && retVal.Length >= 28)
                     {
-                        string[] keys = { "ETHERNET_IP_A", "ETHERNET_SUBNET_A", "ETHERNET_GATEWAY_A" };
-                        for (int i = 0; i < keys.Length && i < retData.Length; i++)
-                        {
-                            if (retData[i] != null)
-                            {
-                                int o = 16 + i * 4;
-                                retData[i].RefreshCounter = retData[i].RefreshInterval + 1;
-                                retData[i].CurrentValue = retVal[o] + "." + retVal[o + 1] + "." + retVal[o + 2] + "." + retVal[o + 3];
-                                _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(keys[i], retData[i], true));
-                            }
-                        }
+                        publish(0, "ETHERNET_IP_A", address(16));
+                        publish(1, "ETHERNET_SUBNET_A", address(20));
+                        publish(2, "ETHERNET_GATEWAY_A", address(24));
                         publish(3, "ETHERNET_PORT_A", retVal[8] | retVal[9] << 8);
                         publish(4, "ETHERNET_DHCP_FLAG_A", (retVal[1] & 0x40) != 0 ? 1 : 0);
                         publish(11, "ETHERNET_BROADCAST_PORT_A", retVal[2] | retVal[3] << 8);
