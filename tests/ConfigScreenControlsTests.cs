@@ -317,6 +317,40 @@ namespace Tests
         }
 
         [Fact]
+        public void ValueEditorsOpenTheValueMenuByARightClickAndByTheirButton()
+        {
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711", Temperature = 21.5 });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = open(device, out monitor);
+                Func<string, object> field = name => typeof(frmDeviceConfig).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
+                ContextMenuStrip menu = (ContextMenuStrip)field("cmsLabel");
+                ButtonEdit temperature = (ButtonEdit)DeviceConfigTests.findByTag(screen, "PROCESS_DATA_A_TEMPERATURE_A");
+                Assert.True(DeviceConfigTests.pump(() => temperature.Text == "21.5", 300));
+
+                // A right click on a read-only value: the menu with its master display entry.
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(temperature, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+                Assert.True(menu.Visible);
+                Assert.Same(temperature, ((ToolStripMenuItem)field("tmiWatch")).Tag);
+                menu.Close();
+
+                // The button of a writable value.
+                ButtonEdit nickname = (ButtonEdit)DeviceConfigTests.findByTag(screen, "NICKNAME_A");
+                Assert.False(nickname.ReadOnly);
+                nickname.PerformClick(Assert.Single(nickname.Properties.Buttons));
+                Assert.True(menu.Visible);
+                menu.Close();
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
         public void LocalLoggingTableIntervalGoesToTheProgramsDataLogger()
         {
             Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });

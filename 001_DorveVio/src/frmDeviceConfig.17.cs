@@ -86,7 +86,7 @@ namespace DorveVio
                 // menu (master display, hot-watch, copy). The device's status and access level
                 // drive the status item and the log-in/log-out state of the ribbon.
                 ButtonEdit editor = new ButtonEdit();
-                editor.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph));
+                editor.Properties.Buttons[0].Kind = DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph;
                 editor.ButtonPressed += AnyButtonEdit_ButtonPressed;
                 editor.MouseDown += AnyButtonEdit_MouseDown;
                 if (id == "PROCESS_DATA_A_ACCESS_LEVEL")
