@@ -913,7 +913,7 @@ namespace DorveVio
                 LabelControl title = new LabelControl();
                 title.Text = Utils.getLocalizedString(id.Replace("PROCESS_DATA_A_", ""));
                 ButtonEdit editor = new ButtonEdit();
-                editor.Properties.Buttons.Add(new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph));
+                editor.Properties.Buttons[0].Kind = DevExpress.XtraEditors.Controls.ButtonPredefines.Glyph;
                 editor.ButtonPressed += AnyButtonEdit_ButtonPressed;
                 editor.MouseDown += AnyButtonEdit_MouseDown;
                 editor.Tag = id;
