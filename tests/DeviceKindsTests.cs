@@ -57,13 +57,16 @@ namespace Tests
             {
                 HazelnutDeviceMonitor monitor;
                 frmDeviceConfig screen = open(device, out monitor);
-                ((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_ENABLED_A")).Checked = true;
+                foreach (int set in new int[] { 0, 2, 9 })
+                {
+                    ((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET" + set + "_CFG_ENABLED_A")).Checked = true;
+                }
                 ((ModifiedCalcEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_BORE_A")).Value = 80;
                 ((ModifiedCalcEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_TUBE_LENGTH_A")).Value = 1200;
                 ((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_O2_LIMIT_TOGGLE_A")).Checked = true;
                 monitor.Agent.flushPendingChanges();
                 Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3930) ?? new byte[4], 0) == 2));
-                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3900) ?? new byte[4], 0) == 4));
+                Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3900) ?? new byte[4], 0) == (1 | 4 | 512)));
 
                 // Set 2 is the table's column A13: its gas read in percent.
                 ZendedorValueTableCell ch4 = (ZendedorValueTableCell)screen.Controls.Find("cvtcA13CH4", true)[0];
@@ -76,7 +79,9 @@ namespace Tests
                 monitor.Dispose();
 
                 screen = open(device, out monitor);
+                Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET0_CFG_ENABLED_A")).Checked);
                 Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_ENABLED_A")).Checked);
+                Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET9_CFG_ENABLED_A")).Checked);
                 Assert.False(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET3_CFG_ENABLED_A")).Checked);
                 Assert.Equal("80", DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_BORE_A").Text);
                 Assert.Equal("1200", DeviceConfigTests.findByTag(screen, "BC30_MEASURESET2_CFG_TUBE_LENGTH_A").Text);

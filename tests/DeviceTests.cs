@@ -134,6 +134,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ProcessDataCarriesTheDevicesClockWhichTheClockSyncSets()
+        {
+            _device.Start();
+            // F05.40 keeps its clock in UTC.
+            _device.Clock = new DateTime(2021, 3, 4, 5, 6, 7);
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
+            Assert.True(waitFor(() => monitor.Agent.getProcessData("PROCESS_DATA_A") != null));
+            Func<DateTime, bool> shows = time => Math.Abs((new DateTime((long)((HazelnutProcessDataDouble)monitor.Agent.getProcessData("PROCESS_DATA_A").HazelnutProcessDataItems["REAL_TIME_CLOCK_A"]).Value) - time).TotalMinutes) < 1;
+            Assert.True(waitFor(() => shows(new DateTime(2021, 3, 4, 5, 6, 7, DateTimeKind.Utc).ToLocalTime())));
+
+            HazelnutParameterData trigger = new HazelnutParameterData("SYNC_SYSTEM_CLOCK_TRIGGER_A", "SYNC_SYSTEM_CLOCK_TRIGGER_A", "", -1, "", true);
+            monitor.Agent.proposeChange("SYNC_SYSTEM_CLOCK_TRIGGER_A", trigger);
+            monitor.Agent.flushPendingChange("SYNC_SYSTEM_CLOCK_TRIGGER_A");
+            Assert.True(waitFor(() => shows(DateTime.Now)));
+            monitor.Dispose();
+        }
+
+        [Fact]
         public void DiscoveryFindsTheDeviceOnThisMachine()
         {
             _device.Start();

@@ -94,6 +94,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AutomaticRetrievalStoresTheRecordsUnderTheDevicesGroupAndPosition()
+        {
+            _device.setParameter(Device.GROUP, BitConverter.GetBytes(3));
+            _device.setParameter(Device.POSITION, BitConverter.GetBytes(4));
+            _device.Start();
+            logBlock();
+            logBlock();
+            eeDataSource ds;
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+
+            monitor.AutoRetrieveDataLog = true;
+            Func<DataTable> pool = () => ds.getPoolData(3, 4, "SN0815") ?? new DataTable();
+            Assert.True(waitFor(() => pool().Rows.Cast<DataRow>().Count(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.TEMPERATURE_A) == 2));
+            monitor.Dispose();
+            ds.close();
+        }
+
+        [Fact]
         public void EventLogTransferMovesTheEventsIntoTheDataPool()
         {
             _device.Start();

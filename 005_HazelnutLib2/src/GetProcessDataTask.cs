@@ -55,6 +55,12 @@ namespace HazelnutLib2
                             i += 5;
                         }
                         _deviceValues["ACCESS_LEVEL"] = Convert.ToDouble(this._monitor.AccessLevel);
+                        // The tree gives no form for the clock: seconds since 1 Jan 2000 as the clock sync sets it (UTC from 3.45 on), published as local DateTime ticks.
+                        if (_deviceValues.ContainsKey("REAL_TIME_CLOCK_A"))
+                        {
+                            DateTime _clock = new DateTime(2000, 1, 1).AddSeconds((double)_deviceValues["REAL_TIME_CLOCK_A"]);
+                            _deviceValues["REAL_TIME_CLOCK_A"] = Convert.ToDouble((_monitor.Connection.Firmware >= 345 ? DateTime.SpecifyKind(_clock, DateTimeKind.Utc).ToLocalTime() : _clock).Ticks);
+                        }
 
                         // Every value of the collection is published; one the device does not hold
                         // keeps the value it had.

@@ -410,11 +410,6 @@ namespace HazelnutLib2 {
                             data[2] = convNbr[0];
                             data[3] = convNbr[1];
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.PARAMETER_INTERFACE, data);
-                            // The base key is published again here, but retData now holds the last
-                            // APPLIED set (set 9), not the cloned base data.
-                            retData.RefreshCounter = retData.RefreshInterval + 1;
-                            _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(key, retData, true));
-
                             boArray = new BitArray(new byte[] { retVal[4], retVal[5], 0x00, 0x00 });
                             for (int i = 0; i <= 9; i++) //10 sets (sometimes less!)
                             {

@@ -23,6 +23,9 @@ namespace HazelnutLib2
 			watchlist.Add("FIRMWARE_VERSION_A", new HazelnutParameterData("FIRMWARE", "FIRMWARE", "", 300000, "", true));
 			watchlist.Add("SRVPIN", new HazelnutParameterData("SRVPIN", "SERVICE_PIN", "", 300000, "", true));
 			watchlist.Add("OEMPIN", new HazelnutParameterData("OEMPIN", "OEM_PIN", "", 300000, "", true));
+			// The tree gives no parameters for the device's group and position (the keys of its records in the data pool): 3389 and 3390.
+			watchlist.Add("GROUP_A", new HazelnutParameterData("3389", "GROUP", "", 60000, "0"));
+			watchlist.Add("GROUP_POSITION_A", new HazelnutParameterData("3390", "GROUP_POSITION", "", 60000, "0"));
 			// The live values: the monitor polls the collection, the display agent shows each item.
 			HazelnutProcessDataCollection processData = initProcessData(devCode, eqpCode, optBits, 1000);
 			watchlist.Add("PROCESS_DATA_A", processData);

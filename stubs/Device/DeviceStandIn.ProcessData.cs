@@ -1,6 +1,7 @@
 // Stand-in for the data-logging device, which is not to be had here: the process data read of
 // firmware 2.10 and later. Parameter 6000 holds every value the device has, one record per value:
-// name length, name (ASCII), decimal places, value (Int32, little-endian).
+// name length, name (ASCII), decimal places, value (Int32, little-endian). The device's clock,
+// which the clock sync sets, is answered in it as its seconds since 1 Jan 2000.
 using System;
 using System.IO;
 using System.Text;
@@ -11,6 +12,17 @@ namespace DeviceStandIn
     {
         private const int PROCESS_DATA = 6000;
         public int ErrorCode;                               // the error code the process data reports
+        private TimeSpan _clock;                            // how far the device's clock is from the PC's
+
+        /// <summary>
+        /// The device's clock, running on from the time last set: at first the PC's, in the form
+        /// the clock sync sends (UTC from firmware 3.45 on, local time before).
+        /// </summary>
+        public DateTime Clock
+        {
+            get { return (firmwareVersion() >= 345 ? DateTime.UtcNow : DateTime.Now) + _clock; }
+            set { _clock = value - (firmwareVersion() >= 345 ? DateTime.UtcNow : DateTime.Now); }
+        }
 
         /// <summary>
         /// Operating time, status and error, relays, and the readings that the channel and IO card
@@ -25,6 +37,7 @@ namespace DeviceStandIn
             // 1 running, 0 stopped, -1 fault
             processValue(block, "DEVICE_STATUS", 0, Status == 0x02 ? 1 : Status == 0x08 ? 0 : -1);
             processValue(block, "ERROR_CODE", 0, ErrorCode);
+            processValue(block, "REAL_TIME_CLOCK_A", 0, (int)(Clock - new DateTime(2000, 1, 1)).TotalSeconds);
 
             // bytes 10 and 12 of the relay settings: relay states and active relays, bit 0 the last relay
             byte[] relays = advancedInstruction(new byte[] { ADV_RELAY_SETTINGS, 0 });
@@ -63,6 +76,14 @@ namespace DeviceStandIn
             }
             moduleValues(block);
             return block.ToArray();
+        }
+
+        /// <summary>
+        /// The clock sync: {0x0B, 0, 7, second, minute, hour, weekday, day, month, year} (BCD).
+        /// </summary>
+        private void setClock(byte[] data)
+        {
+            Clock = new DateTime(2000 + fromBcd(data[9]), fromBcd(data[8]), fromBcd(data[7]), fromBcd(data[5]), fromBcd(data[4]), fromBcd(data[3]));
         }
 
         private static void processValue(MemoryStream block, string name, byte decimals, int value)

@@ -10,15 +10,18 @@ namespace DeviceStandIn
     {
         private const string USAGE = "Device [--address 127.0.0.1] [--port 1500] [--discovery-port 30303] [--serial SN000001] [--nickname NAME]\n"
             + "       [--firmware F05.40] [--old] [--device-code 1404] [--options 15] [--equipment 1] [--service-pin 1111] [--oem-pin 2222] [--error-code 0] [--verbose]\n"
+            + "       [--group 0] [--position 0] [--clock 2024-01-31T12:00:00]\n"
             + "       [--reading NAME=VALUE[~SWING]]...\n"
             + "       [--gas CH4,CO2,O2,H2S] [--inputs 0]\n"
             + "--old: short telegrams and the older commands; give the firmware as Vxx.yy then. --verbose: print each telegram received.\n"
             + "--reading: a sensor's reading by its process data name (TEMPERATURE_A, VOLUMETRIC_FLOW_B, IOCARD3_A, ...), with a swing\n"
-            + "           to either side of the value and back every 10 minutes; readings not given are 0.";
+            + "           to either side of the value and back every 10 minutes; readings not given are 0.\n"
+            + "--clock: the device's clock at the start, as the clock sync sets it (UTC from firmware F03.45 on); the PC's when left out.";
 
         public static int Main(string[] args)
         {
             Device device = new Device();
+            string clock = null;
             try
             {
                 for (int i = 0; i < args.Length; i++)
@@ -49,6 +52,9 @@ namespace DeviceStandIn
                         case "--service-pin": device.ServicePin = Convert.ToInt32(value); break;
                         case "--oem-pin": device.OemPin = Convert.ToInt32(value); break;
                         case "--error-code": device.ErrorCode = Convert.ToInt32(value); break;
+                        case "--group": device.setParameter(Device.GROUP, BitConverter.GetBytes(Convert.ToInt32(value))); break;
+                        case "--position": device.setParameter(Device.POSITION, BitConverter.GetBytes(Convert.ToInt32(value))); break;
+                        case "--clock": clock = value; break;
                         case "--reading":
                             string[] set = value.Split('=', '~');
                             device.setReading(set[0], Convert.ToDouble(set[1], CultureInfo.InvariantCulture), set.Length > 2 ? Convert.ToDouble(set[2], CultureInfo.InvariantCulture) : 0);
@@ -57,6 +63,11 @@ namespace DeviceStandIn
                         case "--inputs": device.Inputs = Convert.ToInt32(value); break;
                         default: throw new ArgumentException(name);
                     }
+                }
+                if (clock != null)
+                {
+                    // after the firmware, which gives the clock's form
+                    device.Clock = DateTime.Parse(clock, CultureInfo.InvariantCulture);
                 }
             }
             catch (Exception)
