@@ -9,8 +9,8 @@ namespace Tests
 {
     /// <summary>
     /// The configuration screen's pages as a user meets them: a filter whose range arrives with
-    /// the channel data, the flow's sensor type, a pulse channel's fixed value and a loaded field
-    /// bus table. Needs a display (Xvfb).
+    /// the channel data, the flow's sensor type, a pulse channel's fixed value, the screen opened
+    /// again and closed on its device's agent, and a loaded field bus table. Needs a display (Xvfb).
     /// </summary>
     public class ConfigScreenDefectsTests
     {
@@ -84,6 +84,50 @@ namespace Tests
         }
 
         [Fact]
+        public void ScreenOpenedAgainOnTheDevicesAgentIsFilledAsTheFirst()
+        {
+            DeviceStandIn.Device device = DeviceConfigTests.start(new DeviceStandIn.Device());
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = DeviceConfigTests.channelScreen(device, out monitor);
+                HazelnutDisplayAgent agent = screen.DisplayAgent;
+                Assert.True(DeviceConfigTests.pump(() => ((ComboBoxEdit)DeviceConfigTests.findByTag(screen, "CURRENT_OUTPUT_A_FIXED_CHECK")).SelectedIndex == 1));
+                // Closed as the main window closes it, which disposes the screen; the device's agent stays.
+                screen.FormClosed += (s, e) => ((frmDeviceConfig)s).Dispose();
+                screen.Close();
+
+                screen = new frmDeviceConfig(agent);
+                screen.Show();
+                ComboBoxEdit fixedCheck = (ComboBoxEdit)DeviceConfigTests.findByTag(screen, "CURRENT_OUTPUT_A_FIXED_CHECK");
+                Assert.True(DeviceConfigTests.pump(() => fixedCheck.Enabled && fixedCheck.SelectedIndex == 1));
+                fixedCheck.SelectedIndex = 0;
+
+                Assert.Equal(-1, ((HazelnutChannelData)monitor.Agent.getPendingChanges()["CURRENT_OUTPUT_A"]).CurrentValue);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void ClosedScreensDeviceAgentHandsOnALimitatorsValues()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = DeviceConfigTests.virtualChannelScreen(out monitor);
+            HazelnutDisplayAgent agent = screen.DisplayAgent;
+            screen.FormClosed += (s, e) => ((frmDeviceConfig)s).Dispose();
+            screen.Close();
+
+            monitor.Agent.setSingleConfiguration("LIMITATOR1_DATA_A", new HazelnutLimitatorData(1, 0, 0, 50, 5, 0, 0, 1, 1, 100, 60000, "Boiler"), true);
+
+            Assert.True(DeviceConfigTests.pump(() => "Boiler".Equals(((HazelnutValueMonitor)agent.getSingleValue("LIMITATOR1_DATA_A_CAPTION")).Value)));
+        }
+
+        [Fact]
         public void LoadedFieldBusTableIsProposedAndLeavesTheDevicesEntries()
         {
             HazelnutDeviceMonitor monitor;
@@ -95,6 +139,9 @@ namespace Tests
             monitor.Agent.proposeChange("FIELDBUS_ENTRIES_A", entries);
             DeviceConfigTests.clickWithFile((SimpleButton)DeviceConfigTests.findByTag(screen, "SAVE_FIELDBUS_CONFIGURATION"), file);
             monitor.Agent.cancelPendingChanges();
+            DeviceConfigTests.pump(() => false, 10);
+            // The monitor re-reads the table in blocks of 32 into the same entries: the slots not yet read are empty.
+            System.Array.Clear(monitor.Agent.getSingleFieldBusEntries("FIELDBUS_ENTRIES_A", false).FieldBusEntries, 32, 96);
 
             DeviceConfigTests.clickWithFile((SimpleButton)DeviceConfigTests.findByTag(screen, "LOAD_FIELDBUS_CONFIGURATION"), file);
 

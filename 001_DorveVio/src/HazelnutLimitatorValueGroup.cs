@@ -676,8 +676,7 @@ namespace DorveVio {
 
         /// <summary>
         /// Each handler removal creates a new delegate, which still unsubscribes because delegates
-        /// compare by target and method. The limit refresh handlers added in init are not removed
-        /// here.
+        /// compare by target and method.
         /// </summary>
         public override void Dispose() {
             if(_signal != null) {
@@ -692,18 +691,22 @@ namespace DorveVio {
             }
             if(_limitA != null) {
                 _limitA.DataChanged -= new EventHandler(AnyValue_Changed);
+                _limitA.DataRefresh -= new HazelnutDataAgentRefreshEventHandler(Limit_DataRefresh);
                 _limitA = null;
             }
             if(_hysteresisA != null) {
                 _hysteresisA.DataChanged -= new EventHandler(AnyValue_Changed);
+                _hysteresisA.DataRefresh -= new HazelnutDataAgentRefreshEventHandler(Limit_DataRefresh);
                 _hysteresisA = null;
             }
             if(_limitB != null) {
                 _limitB.DataChanged -= new EventHandler(AnyValue_Changed);
+                _limitB.DataRefresh -= new HazelnutDataAgentRefreshEventHandler(Limit_DataRefresh);
                 _limitB = null;
             }
             if(_hysteresisB != null) {
                 _hysteresisB.DataChanged -= new EventHandler(AnyValue_Changed);
+                _hysteresisB.DataRefresh -= new HazelnutDataAgentRefreshEventHandler(Limit_DataRefresh);
                 _hysteresisB = null;
             }
             if(_inc != null) {

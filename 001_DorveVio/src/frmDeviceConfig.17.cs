@@ -202,7 +202,10 @@ namespace DorveVio
             ModifiedCalcEdit mceFilter = (ModifiedCalcEdit)bindEditor(addItemGroup, "ITEM2", (HazelnutValueMonitor)values[ch + "_FILTER"], newNumberEdit(0, 0, RangeEnforcementMode.None, "F1"), "FILTER", 10);
             // The channel data may arrive after the page is built: its filter range comes with it.
             setFilterRange(mceFilter, ch);
-            ((HazelnutValueMonitor)values[ch + "_FILTER"]).DataRefresh += (s, e) => setFilterRange(mceFilter, ch);
+            HazelnutDataAgentRefreshEventHandler filterRange = (s, e) => setFilterRange(mceFilter, ch);
+            ((HazelnutValueMonitor)values[ch + "_FILTER"]).DataRefresh += filterRange;
+            // The value outlives the screen (the agent is the device's): the handler goes with the screen.
+            FormClosed += (s, e) => ((HazelnutValueMonitor)values[ch + "_FILTER"]).DataRefresh -= filterRange;
             ComboBoxEdit cmbFixed = new ComboBoxEdit();
             cmbFixed.Properties.Items.AddRange(new object[] { new ComboBoxPair(Utils.getLocalizedString("OFF"), 0), new ComboBoxPair(Utils.getLocalizedString("FIXED_VALUE"), 1) });
             bindEditor(addItemGroup, "ITEM3", fixedCheck, cmbFixed, "FIXED", 1);

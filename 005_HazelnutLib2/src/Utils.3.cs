@@ -494,9 +494,9 @@ namespace HazelnutLib2
 				{
 					foreach (HazelnutFieldBusEntry fb in entries1.FieldBusEntries)
 					{
-						// Only "00000000" is skipped here, so "xxxxxxxx" entries are compared. A
-						// repeated code and Index pair throws ArgumentException from Add.
-						if (fb != null && fb.SignalCode != "00000000")
+						// Empty ("00000000") and unassigned ("xxxxxxxx", index -1) slots are not
+						// compared, as in dataLoggerEntriesDifferent.
+						if (fb != null && fb.SignalCode != "00000000" && fb.SignalCode != "xxxxxxxx")
 						{
 							e1.Add(fb.SignalCode + "_" + fb.Index, fb);
 						}
@@ -506,7 +506,7 @@ namespace HazelnutLib2
 				{
 					foreach (HazelnutFieldBusEntry fb in entries2.FieldBusEntries)
 					{
-						if (fb != null && fb.SignalCode != "00000000")
+						if (fb != null && fb.SignalCode != "00000000" && fb.SignalCode != "xxxxxxxx")
 						{
 							e2.Add(fb.SignalCode + "_" + fb.Index, fb);
 						}
