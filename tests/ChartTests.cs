@@ -81,55 +81,69 @@ namespace Tests
             Assert.True(saved.VisibleDataChartSets == null || saved.VisibleDataChartSets.Length == 0);
         }
 
-        [Fact]
-        public void VisibleSeriesOfAProfileShowsItsPointsFromTheDataPool()
+        /// <summary>A data pool on the SQL Server stand-in with an hour of battery voltage readings from
+        /// yesterday 2:00 on, and a chart profile that shows them (series key in key).</summary>
+        internal static HazelnutChartProfileFileSaveDataPlus databaseChart(string db, string password, out string key)
         {
-            // a data pool on the SQL Server stand-in with an hour of battery voltage readings
-            string db = "charttest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
-            string password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
+            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", db, "sa", password);
+            eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
+            Assert.True(ds.open());
+            Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
+            DateTime t0 = DateTime.Today.AddDays(-1).AddHours(2);
+            ds.startBulkInsert();
+            for (int i = 0; i < 60; i++) ds.writeBulkValue("SN000001", t0.AddMinutes(i), 0x00020002, 1 + i / 30.0, 1, 1, 0, 0);
+            ds.endBulkInsert();
+            ds.close();
+
+            HazelnutChartProfileFileSaveDataPlus p = new HazelnutChartProfileFileSaveDataPlus();
+            p.WindowTitle = "Battery";
+            p.Width = 900;
+            p.Height = 600;
+            p.TimerInterval = 5000;
+            p.TimerMode = 5; // one hour, from the saved focus on: the whole hour is in view
+            p.FocusedMinDate = t0;
+            // the scales as an empty chart saves them
+            using (frmChart3 empty = new frmChart3(null))
+            {
+                p.ChartData = empty.getFileChartData();
+            }
+            FileDataChartSetPlus set = new FileDataChartSetPlus(0, "BATTERY_VOLTAGE_A", 0x00020002, "Battery", "SCALE_DEFAULT_BATTERY_VOLTAGE",
+                new BasicDataChartValue[] { new BasicDataChartValue(t0, 1.0), new BasicDataChartValue(t0.AddMinutes(59), 1 + 59 / 30.0) });
+            set.AverageThreshold = 10000; // the data picker's default threshold
+            set.Group = 1;
+            set.Position = 1;
+            set.Source = 0;
+            set.Server = "127.0.0.1";
+            set.Instance = "SQLEXPRESS";
+            set.Database = db;
+            set.User = "sa";
+            set.setPassword(password);
+            p.ChartData.addValueSet(set);
+            key = "BATTERY_VOLTAGE_A_1_1_0_127.0.0.1_SQLEXPRESS_" + db + "_False";
+            p.ChartData.addVisibleValueSet(key);
+            return p;
+        }
+
+        /// <summary>The SQL Server stand-in's master database and a new database on it, named in db.</summary>
+        internal static eeDataSource newDatabase(out string db, out string password)
+        {
+            db = "charttest_" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            password = Environment.GetEnvironmentVariable("SQLSERVER_SA_PASSWORD") ?? "StandIn.1";
             string master = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", "", "sa", password);
             eeDataSource m = new eeDataSource(new eeDataSourceConfig(master), new eeDataSourceConfig(master));
             Assert.True(m.open(), "no SQL Server answers at 127.0.0.1\\SQLEXPRESS (stubs/SqlServer/start.sh)");
             Assert.True(m.createDatabase(db));
+            return m;
+        }
+
+        [Fact]
+        public void VisibleSeriesOfAProfileShowsItsPointsFromTheDataPool()
+        {
+            string db, password, key;
+            eeDataSource m = newDatabase(out db, out password);
             try
             {
-                string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", db, "sa", password);
-                eeDataSource ds = new eeDataSource(new eeDataSourceConfig(cs), new eeDataSourceConfig(cs));
-                Assert.True(ds.open());
-                Assert.True(ds.createDataPoolTable("HAZELNUT_DATA_POOL"));
-                DateTime t0 = DateTime.Today.AddDays(-1).AddHours(2);
-                ds.startBulkInsert();
-                for (int i = 0; i < 60; i++) ds.writeBulkValue("SN000001", t0.AddMinutes(i), 0x00020002, 1 + i / 30.0, 1, 1, 0, 0);
-                ds.endBulkInsert();
-                ds.close();
-
-                HazelnutChartProfileFileSaveDataPlus p = new HazelnutChartProfileFileSaveDataPlus();
-                p.WindowTitle = "Battery";
-                p.Width = 900;
-                p.Height = 600;
-                p.TimerInterval = 5000;
-                p.TimerMode = 5; // one hour, from the saved focus on: the whole hour is in view
-                p.FocusedMinDate = t0;
-                // the scales as an empty chart saves them
-                using (frmChart3 empty = new frmChart3(null))
-                {
-                    p.ChartData = empty.getFileChartData();
-                }
-                FileDataChartSetPlus set = new FileDataChartSetPlus(0, "BATTERY_VOLTAGE_A", 0x00020002, "Battery", "SCALE_DEFAULT_BATTERY_VOLTAGE",
-                    new BasicDataChartValue[] { new BasicDataChartValue(t0, 1.0), new BasicDataChartValue(t0.AddMinutes(59), 1 + 59 / 30.0) });
-                set.AverageThreshold = 10000; // the data picker's default threshold
-                set.Group = 1;
-                set.Position = 1;
-                set.Source = 0;
-                set.Server = "127.0.0.1";
-                set.Instance = "SQLEXPRESS";
-                set.Database = db;
-                set.User = "sa";
-                set.setPassword(password);
-                p.ChartData.addValueSet(set);
-                string key = "BATTERY_VOLTAGE_A_1_1_0_127.0.0.1_SQLEXPRESS_" + db + "_False";
-                p.ChartData.addVisibleValueSet(key);
-
+                HazelnutChartProfileFileSaveDataPlus p = databaseChart(db, password, out key);
                 using (frmChart3 chart = new frmChart3(null, SerializationBase<HazelnutChartProfileFileSaveDataPlus>.Deserialize(p.Serialize())))
                 {
                     chart.Show();
@@ -145,6 +159,9 @@ namespace Tests
                     Assert.NotNull(series);
                     Assert.Equal(60, series.Points.Count);
                     Assert.Equal(1.0, series.Points.Cast<DevExpress.XtraCharts.SeriesPoint>().Min(pt => pt.Values[0]), 3);
+                    // the Data tab lists the rows under the captions the chart gives their columns
+                    DevExpress.XtraGrid.GridControl rows = chart.Controls.Find("gctRawData", true).OfType<DevExpress.XtraGrid.GridControl>().Single();
+                    Assert.Equal(Utils.getLocalizedString("POINT_IN_TIME"), ((DevExpress.XtraGrid.Views.Grid.GridView)rows.MainView).Columns["HDP_TIMESTAMP"].Caption);
                     chart.Hide();
                     // the import runs on a pool thread; let it finish before the window goes
                     sw.Restart();

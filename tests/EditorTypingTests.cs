@@ -1,5 +1,9 @@
+using System;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.CustomEditors;
+using DevExpress.XtraEditors;
 using DeviceStandIn;
 using DorveVio;
 using HazelnutLib2;
@@ -8,19 +12,40 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Numbers typed into the editors of the device configuration screen, whose value monitor
-    /// writes each typed value back into the editor. Needs a display (Xvfb).
+    /// Input into the editors of the device configuration screen: numbers typed into a channel
+    /// range, whose value monitor writes each typed value back into the editor, PIN digits typed
+    /// into the PIN editor's popup, and the menu button of a read-only value. Needs a display (Xvfb).
     /// </summary>
     public class EditorTypingTests
     {
-        [Fact]
-        public void DigitsTypedIntoAChannelRangeStayInTheOrderTyped()
+        /// <summary>Runs use on the configuration screen of the device stand-in, then closes both.</summary>
+        private static void onScreen(Device device, Action<frmDeviceConfig, HazelnutDeviceMonitor> use)
         {
-            Device device = DeviceConfigTests.start(new Device { Serial = "SN4711" });
+            DeviceConfigTests.start(device);
             try
             {
                 HazelnutDeviceMonitor monitor;
                 frmDeviceConfig screen = DeviceConfigTests.channelScreen(device, out monitor);
+                use(screen, monitor);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        private static T field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
+        }
+
+        [Fact]
+        public void DigitsTypedIntoAChannelRangeStayInTheOrderTyped()
+        {
+            onScreen(new Device { Serial = "SN4711" }, (screen, monitor) =>
+            {
                 ModifiedCalcEdit to = (ModifiedCalcEdit)DeviceConfigTests.findByTag(screen, "TEMPERATURE_A_TO");
                 Control page = to.Parent;
                 while (!(page is DevExpress.XtraTab.XtraTabPage)) page = page.Parent;
@@ -39,13 +64,78 @@ namespace Tests
                 Assert.Equal("120", to.Text);
                 Assert.Equal(120m, to.Value);
                 Assert.Equal(120, ((HazelnutChannelData)monitor.Agent.getPendingChanges()["TEMPERATURE_A"]).Max);
-                screen.Close();
-                monitor.Dispose();
-            }
-            finally
+            });
+        }
+
+        /// <summary>The control in parent that has the focus.</summary>
+        private static Control focusedIn(Control parent)
+        {
+            foreach (Control c in parent.Controls)
             {
-                device.Stop();
+                if (c.Focused) return c;
+                Control found = focusedIn(c);
+                if (found != null) return found;
             }
+            return null;
+        }
+
+        /// <summary>Raises OnKeyDown or OnKeyUp of a digit's key on the control in parent that has the focus.</summary>
+        private static void key(Control parent, string handler, char digit)
+        {
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focusedIn(parent), new object[] { new KeyEventArgs((Keys)digit) });
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void PinDigitsTypedFromTheKeyboardFillThePinBoxesInTurn()
+        {
+            Device device = new Device { ServicePin = 1357 };
+            onScreen(device, (screen, monitor) =>
+            {
+                PinPopupEdit15 pin = (PinPopupEdit15)DeviceConfigTests.findByTag(screen, "SRVPIN");
+                Assert.True(DeviceConfigTests.pump(() => pin.Value == 1357));
+                pin.ShowPopup();
+                Control pad = field<Control>(pin, "popupContainerControl1");
+                Control first = field<Control>(pin, "txtOldPin1");
+                Assert.True(DeviceConfigTests.pump(() => first.Focus() && first.Focused));
+
+                // Each key goes down in the box that has the focus, puts its digit there and comes up
+                // in the box that has the focus then.
+                foreach (char digit in "135743214321")
+                {
+                    key(pad, "OnKeyDown", digit);
+                    ((TextBox)focusedIn(pad)).SelectedText = digit.ToString();
+                    Application.DoEvents();
+                    key(pad, "OnKeyUp", digit);
+                }
+                field<SimpleButton>(pin, "sbtApply").PerformClick();
+                monitor.Agent.flushPendingChanges();
+
+                Assert.True(DeviceConfigTests.pump(() => device.ServicePin == 4321));
+                Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("SRVPIN", false)));
+                // Once shown, the pad is in its popup, not on the screen that closes.
+                pad.Dispose();
+            });
+        }
+
+        [Fact]
+        public void MenuButtonOfAReadOnlyProcessValueOpensItsValueMenu()
+        {
+            onScreen(new Device { Serial = "SN4711" }, (screen, monitor) =>
+            {
+                ButtonEdit value = (ButtonEdit)DeviceConfigTests.findByTag(screen, "PROCESS_DATA_A_TEMPERATURE_A");
+                Assert.True(value.Properties.ReadOnly);
+
+                foreach (DevExpress.XtraEditors.Controls.EditorButton button in value.Properties.Buttons) value.PerformClick(button);
+
+                ContextMenuStrip menu = field<ContextMenuStrip>(screen, "cmsLabel");
+                Assert.True(DeviceConfigTests.pump(() => menu.Visible));
+                // Master display > Add master display, for this value.
+                ToolStripMenuItem watch = field<ToolStripMenuItem>(screen, "tmiWatch");
+                Assert.Same(value, watch.Tag);
+                Assert.Contains(watch.DropDown.Items.Cast<ToolStripItem>(), i => "NEW".Equals(i.Tag));
+                menu.Close();
+            });
         }
     }
 }

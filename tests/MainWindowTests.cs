@@ -163,6 +163,49 @@ namespace Tests
         }
 
         [Fact]
+        public void WorkspaceWithADatabaseChartReopensItAtTheNextStart()
+        {
+            string dir = newWorkspace();
+            string db, password, key;
+            HazelnutLib2.eeDataSource m = ChartTests.newDatabase(out db, out password);
+            try
+            {
+                frmMain main = new frmMain();
+                showFor(main, 1000);
+                main.OpenChartScreen(ChartTests.databaseChart(db, password, out key));
+                showFor(main, 1000);
+                main.Close();
+                main.Dispose();
+
+                main = new frmMain();
+                // The chart's refresh sets its legend from its own thread while the reopened window is
+                // still making its handles, as on a slow start.
+                bool legendSet = false;
+                main.Controls.OfType<MdiClient>().Single().ControlAdded += (s, e) =>
+                {
+                    frmChart3 chart = (frmChart3)e.Control;
+                    chart.Load += (s2, e2) =>
+                    {
+                        Thread refresh = new Thread(() => chart.setLegendText(key, "Battery"));
+                        refresh.Start();
+                        legendSet = refresh.Join(10000);
+                    };
+                };
+                showFor(main, 1500);
+                Assert.True(legendSet);
+                Assert.Equal("Battery", main.MdiChildren.OfType<frmChart3>().Single().Title);
+                main.Close();
+                main.Dispose();
+            }
+            finally
+            {
+                m.dropDatabase(db);
+                m.close();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void TranslationManagerListsEveryStringWithItsGaps()
         {
             frmTranslationManager manager = new frmTranslationManager();

@@ -275,10 +275,10 @@ namespace DevExpress.XtraEditors
             }
         }
 
-        /// <summary>Presses a button: ButtonPressed, then ButtonClick.</summary>
+        /// <summary>Presses a button: ButtonPressed, then ButtonClick; a read-only editor's buttons work too (a button is
+        /// turned off through its own Enabled).</summary>
         public void PerformClick(EditorButton button)
         {
-            if (Properties.ReadOnly) return;
             ButtonPressedEventArgs e = new ButtonPressedEventArgs(button);
             Properties.RaiseButtonPressed(this, e);
             ButtonPressed?.Invoke(this, e);
@@ -368,11 +368,17 @@ namespace DevExpress.XtraEditors
             return menu;
         }
 
-        /// <summary>A popup holding one control.</summary>
+        /// <summary>A popup holding one control, in a container as on a form, so that its controls get Enter and Leave as
+        /// the focus moves among them.</summary>
         protected ToolStripDropDown CreateControlPopup(Control content)
         {
             ToolStripDropDown dd = new ToolStripDropDown();
-            ToolStripControlHost host = new ToolStripControlHost(content);
+            // The content fills the popup from its corner, wherever its designer put it on its form.
+            content.Location = Point.Empty;
+            ContainerControl box = new ContainerControl();
+            box.Size = content.Size;
+            box.Controls.Add(content);
+            ToolStripControlHost host = new ToolStripControlHost(box);
             host.Margin = Padding.Empty;
             host.AutoSize = false;
             host.Size = content.Size;
@@ -535,6 +541,7 @@ namespace DevExpress.XtraEditors
         protected override void OnClickButton(ButtonPressedEventArgs e)
         {
             base.OnClickButton(e);
+            if (Properties.ReadOnly) return;
             if (e.Button.Kind == ButtonPredefines.SpinUp) Value = Clamp(Value + Properties.Increment);
             else if (e.Button.Kind == ButtonPredefines.SpinDown) Value = Clamp(Value - Properties.Increment);
         }
@@ -592,6 +599,7 @@ namespace DevExpress.XtraEditors
         protected override void OnClickButton(ButtonPressedEventArgs e)
         {
             base.OnClickButton(e);
+            if (Properties.ReadOnly) return;
             if (e.Button.Kind == ButtonPredefines.SpinUp) Time = Time.AddMinutes(1);
             else if (e.Button.Kind == ButtonPredefines.SpinDown) Time = Time.AddMinutes(-1);
         }

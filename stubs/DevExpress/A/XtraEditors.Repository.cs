@@ -315,6 +315,7 @@ namespace DevExpress.XtraEditors.Repository
 
         public override string GetDisplayText(object editValue)
         {
+            if (editValue is int) editValue = Color.FromArgb((int)editValue);
             if (editValue is Color) return ((Color)editValue).IsNamedColor ? ((Color)editValue).Name : ColorTranslator.ToHtml((Color)editValue);
             return base.GetDisplayText(editValue);
         }

@@ -220,6 +220,7 @@ namespace DevExpress.XtraTabbedMdi
     {
         internal XtraMdiTabPage(Form child) { MdiChild = child; }
         public Form MdiChild { get; private set; }
+        internal TabPage Tab { get; set; }
         public string Text { get { return MdiChild.Text; } set { MdiChild.Text = value; } }
         public int ImageIndex { get; set; } = -1;
         public Image Image { get; set; }
@@ -254,10 +255,8 @@ namespace DevExpress.XtraTabbedMdi
             _strip.Visible = false;
             _strip.SelectedIndexChanged += (s, e) =>
             {
-                if (_syncing || _strip.SelectedIndex < 0 || _strip.SelectedIndex >= Pages.Count) return;
-                // The tab of a child that hid itself shows it again, so the page chosen is the one in front.
-                if (!Pages[_strip.SelectedIndex].MdiChild.Visible) Pages[_strip.SelectedIndex].MdiChild.Show();
-                SelectedPage = Pages[_strip.SelectedIndex];
+                if (_syncing || _strip.SelectedTab == null) return;
+                SelectedPage = (XtraMdiTabPage)_strip.SelectedTab.Tag;
             };
             _strip.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
             _strip.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
@@ -304,7 +303,7 @@ namespace DevExpress.XtraTabbedMdi
             if (page == _selected) return;
             _selected = page;
             _syncing = true;
-            _strip.SelectedIndex = Pages.IndexOf(page);
+            if (_strip.TabPages.Contains(page.Tab)) _strip.SelectedTab = page.Tab;
             _syncing = false;
             OnSelectedPageChanged();
         }
@@ -328,7 +327,10 @@ namespace DevExpress.XtraTabbedMdi
                 page = new XtraMdiTabPage(active);
                 Pages.Add(page);
                 TabPage tp = new TabPage(active.Text);
+                tp.Tag = page;
+                page.Tab = tp;
                 _strip.TabPages.Add(tp);
+                active.VisibleChanged += (s, a) => ShowTab(page, active.Visible);
                 active.TextChanged += (s, a) => tp.Text = active.Text;
                 active.FormClosed += (s, a) => RemovePage(page, tp);
                 // A child that hides instead of closing hands the selection on to the last shown page, as a closed one does.
@@ -338,6 +340,29 @@ namespace DevExpress.XtraTabbedMdi
                 _parent.BeginInvoke((MethodInvoker)(() => { if (!active.IsDisposed) active.WindowState = FormWindowState.Maximized; }));
             }
             SetSelected(page);
+        }
+
+        /// <summary>A page's tab is on the strip, in the order of the pages, while its child is shown; a hidden child's tab
+        /// leaves the strip. Shown again, the child is maximized in front as a new one is.</summary>
+        private void ShowTab(XtraMdiTabPage page, bool shown)
+        {
+            _syncing = true;
+            if (!shown) _strip.TabPages.Remove(page.Tab);
+            else if (!_strip.TabPages.Contains(page.Tab) && Pages.Contains(page))
+            {
+                _strip.TabPages.Insert(Pages.FindAll(p => Pages.IndexOf(p) < Pages.IndexOf(page) && _strip.TabPages.Contains(p.Tab)).Count, page.Tab);
+                Form child = page.MdiChild;
+                _parent.BeginInvoke((MethodInvoker)(() =>
+                {
+                    if (child.IsDisposed) return;
+                    child.WindowState = FormWindowState.Maximized;
+                    // Windows Forms here leaves the window of a child already first in the list where it lies when it is
+                    // brought to the front, below the one it restored; sent back first, it is raised.
+                    child.SendToBack();
+                    child.BringToFront();
+                }));
+            }
+            _syncing = false;
         }
 
         /// <summary>Docks the strip right above the MDI client area: docking runs from the last control to the first,
@@ -370,8 +395,8 @@ namespace DevExpress.XtraTabbedMdi
         {
             DevExpress.XtraTab.ViewInfo.BaseTabHitInfo hi = new DevExpress.XtraTab.ViewInfo.BaseTabHitInfo();
             hi.HitPoint = pt;
-            for (int i = 0; i < _strip.TabCount && i < Pages.Count; i++)
-                if (_strip.GetTabRect(i).Contains(pt)) { hi.Page = Pages[i]; hi.HitTest = DevExpress.XtraTab.ViewInfo.XtraTabHitTest.PageHeader; }
+            for (int i = 0; i < _strip.TabCount; i++)
+                if (_strip.GetTabRect(i).Contains(pt)) { hi.Page = (XtraMdiTabPage)_strip.TabPages[i].Tag; hi.HitTest = DevExpress.XtraTab.ViewInfo.XtraTabHitTest.PageHeader; }
             return hi;
         }
     }

@@ -79,13 +79,12 @@ namespace DevExpress.XtraCharts
         public RectangleFillStyle FillStyle { get; } = new RectangleFillStyle();
         public BorderOptions BorderOptions { get; } = new BorderOptions();
 
-        /// <summary>The handle is made on the thread of its form's handle, whichever thread first needs it (a chart added,
-        /// shown or recreated from a worker), so the chart and its form agree on InvokeRequired.</summary>
-        protected override void CreateHandle()
+        /// <summary>Answers as the form it sits on, whose Invoke its callers route through, as a control on a form does:
+        /// Windows Forms here gives a form the thread of its handle only once its controls' handles are made, and runs an
+        /// Invoke at once till then. A chart on no form answers for itself.</summary>
+        public new bool InvokeRequired
         {
-            Form form = FindForm();
-            if (form != null && form.IsHandleCreated && form.InvokeRequired) form.Invoke((MethodInvoker)(() => base.CreateHandle()));
-            else base.CreateHandle();
+            get { Form form = FindForm(); return form != null ? form.InvokeRequired : base.InvokeRequired; }
         }
 
         public void BeginInit() { _initializing = true; }
@@ -109,8 +108,8 @@ namespace DevExpress.XtraCharts
             if (hi.InLegend)
             {
                 int i = (y - LegendBounds().Top - 4) / 16;
-                List<Series> shown = ShownSeries();
-                if (i >= 0 && i < shown.Count) hi.Series = shown[i];
+                List<Series> listed = LegendSeries();
+                if (i >= 0 && i < listed.Count) hi.Series = listed[i];
             }
             return hi;
         }
@@ -146,9 +145,12 @@ namespace DevExpress.XtraCharts
             return list;
         }
 
+        /// <summary>The shown series that the legend lists: those with ShowInLegend.</summary>
+        private List<Series> LegendSeries() { return ShownSeries().FindAll(s => s.ShowInLegend); }
+
         private Rectangle LegendBounds()
         {
-            int n = ShownSeries().Count;
+            int n = LegendSeries().Count;
             return new Rectangle(Width - 170, 10, 160, n * 16 + 8);
         }
 
@@ -211,15 +213,16 @@ namespace DevExpress.XtraCharts
                 first = false;
             }
             DrawAnnotations(g, plot);
-            if (Legend.Visible && shown.Count > 0)
+            List<Series> listed = LegendSeries();
+            if (Legend.Visible && listed.Count > 0)
             {
                 Rectangle lb = LegendBounds();
                 g.FillRectangle(Brushes.White, lb);
                 g.DrawRectangle(Pens.Gray, lb);
-                for (int i = 0; i < shown.Count; i++)
+                for (int i = 0; i < listed.Count; i++)
                 {
-                    using (Brush b = new SolidBrush(SeriesColor(shown[i], i))) g.FillRectangle(b, lb.Left + 4, lb.Top + 6 + i * 16, 10, 10);
-                    g.DrawString(shown[i].LegendText ?? shown[i].Name ?? "", Legend.Font ?? Font, Brushes.Black, lb.Left + 18, lb.Top + 4 + i * 16);
+                    using (Brush b = new SolidBrush(SeriesColor(listed[i], i))) g.FillRectangle(b, lb.Left + 4, lb.Top + 6 + i * 16, 10, 10);
+                    g.DrawString(listed[i].LegendText ?? listed[i].Name ?? "", Legend.Font ?? Font, Brushes.Black, lb.Left + 18, lb.Top + 4 + i * 16);
                 }
             }
         }

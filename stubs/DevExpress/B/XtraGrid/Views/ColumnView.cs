@@ -119,7 +119,7 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (typeof(IList).IsAssignableFrom(pd.PropertyType) && pd.PropertyType != typeof(byte[])) continue;
                 GridColumn col = new GridColumn();
                 col.FieldName = pd.Name;
-                col.Caption = pd.Name;
+                col.Caption = DataSourceHelper.GetCaption(GridControl.DataSource, pd);
                 col.Name = "col" + pd.Name;
                 col.VisibleIndex = i++;
                 _columns.Add(col);
@@ -505,6 +505,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (col == null) return;
             object value = GridControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             string text = e.Value is string ? (string)e.Value : FormatValue(value, e.CellStyle.Format);
+            // A column with an editor (a lookup, a colour) shows the editor's text for the value.
+            if (col.ColumnEdit != null && !(GridControl.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && string.IsNullOrEmpty(e.CellStyle.Format))
+            {
+                text = col.ColumnEdit.GetDisplayText(value is DBNull ? null : value);
+                e.Value = text;
+                e.FormattingApplied = true;
+            }
             if (CustomColumnDisplayText != null)
             {
                 CustomColumnDisplayTextEventArgs args = new CustomColumnDisplayTextEventArgs(col, value, text, e.RowIndex, GetDataSourceRowIndex(e.RowIndex));
@@ -546,6 +553,13 @@ namespace DevExpress.XtraGrid.Views.Base
             if (typed != null) return typed.GetItemProperties(null);
             if (list != null && list.Count > 0) return TypeDescriptor.GetProperties(list[0]);
             return new PropertyDescriptorCollection(null);
+        }
+
+        /// <summary>The caption of a field: a DataTable column's Caption, else the field's name.</summary>
+        internal static string GetCaption(object dataSource, PropertyDescriptor field)
+        {
+            DataView view = GetList(dataSource) as DataView;
+            return view != null && view.Table.Columns.Contains(field.Name) ? view.Table.Columns[field.Name].Caption : field.Name;
         }
     }
 
