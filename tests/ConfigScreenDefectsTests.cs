@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Linq;
 using DevExpress.CustomEditors;
 using DevExpress.XtraEditors;
 using DorveVio;
@@ -10,7 +11,8 @@ namespace Tests
     /// <summary>
     /// The configuration screen's pages as a user meets them: a filter whose range arrives with
     /// the channel data, the flow's sensor type, a pulse channel's fixed value, the screen opened
-    /// again and closed on its device's agent, and a loaded field bus table. Needs a display (Xvfb).
+    /// again and closed on its device's agent, a loaded field bus table and the data logger's
+    /// table. Needs a display (Xvfb).
     /// </summary>
     public class ConfigScreenDefectsTests
     {
@@ -148,6 +150,28 @@ namespace Tests
             Assert.Equal("40040003", ((HazelnutFieldBusEntries)monitor.Agent.getPendingChanges()["FIELDBUS_ENTRIES_A"]).FieldBusEntries[0].SignalCode);
             Assert.Equal("00000000", monitor.Agent.getSingleFieldBusEntries("FIELDBUS_ENTRIES_A", false).FieldBusEntries[0].SignalCode);
             System.IO.File.Delete(file);
+            screen.Close();
+        }
+
+        [Fact]
+        public void DataLoggerTableShowsWordedHeadersAndAMinuteRowsOwnInterval()
+        {
+            HazelnutDeviceMonitor monitor;
+            frmDeviceConfig screen = DeviceConfigTests.virtualChannelScreen(out monitor);
+            DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "DATA_LOGGER_ENTRIES_A");
+            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+            System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
+            // The tree gives no SD id for the minute values: one that no other row has.
+            rows.Rows.Add("VOLUMETRIC_FLOW_MIG01_1404_A", "0x0003F001", "MIG01", "GENERAL", 0, false, false);
+            System.Func<string, System.Windows.Forms.ToolStripMenuItem> item = name => (System.Windows.Forms.ToolStripMenuItem)typeof(frmDeviceConfig).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+            item("tmiLogSD_Alt").Tag = "VOLUMETRIC_FLOW_MIG01_1404_A";
+            Assert.True(DeviceConfigTests.pump(() => ((HazelnutValueMonitor)screen.DisplayAgent.getValueList()["DATA_LOGGER_ENTRIES_A"]).Value != null));
+
+            item("tmiLogSdYesNo").Checked = true;
+
+            Assert.Equal(new[] { "SIGNAL", "GROUP", "INTERVAL" }.Select(Utils.getLocalizedString), grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Select(c => c.HeaderText));
+            Assert.Equal("1 " + Localization.getLocalizedString("MINUTE_ABR"), view.GetRowCellDisplayText(view.GetRowHandle(rows.Rows.Count - 1), "DLE_INTERVAL"));
+            Assert.Contains(((HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"]).DataLoggerEntries, entry => entry.SignalCode == "0003F001" && entry.Interval == -1);
             screen.Close();
         }
     }

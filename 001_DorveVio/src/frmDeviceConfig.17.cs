@@ -376,14 +376,15 @@ namespace DorveVio
         {
             TreeListLayout layout = new TreeListLayout();
             DataTable dt = newLoggerTable();
-            dt.Columns.Add("DLE_DIFFERENTIAL", typeof(bool));
-            dt.Columns.Add("DLE_EVENT_BASED", typeof(bool));
+            dt.Columns.Add("DLE_DIFFERENTIAL", typeof(bool)).Caption = Utils.getLocalizedString("DIFFERENTIAL");
+            dt.Columns.Add("DLE_EVENT_BASED", typeof(bool)).Caption = Utils.getLocalizedString("EVENT_BASED");
             dt.PrimaryKey = new DataColumn[] { dt.Columns["DLE_SD_VALUE"] };
             foreach (DataRow row in HazelnutLib2.Utils.getLoggedSdCardValues(_agent.ParentMonitor.Connection.DeviceCode, _agent.ParentMonitor.Connection.EquipmentCode, _agent.ParentMonitor.Connection.OptionBits, false, false, true, "*").Rows)
             {
                 dt.Rows.Add(row["VALUE_ID"], row["VALUE_SD_ID"], Utils.getLocalizedString(row["VALUE_ID"].ToString()), Utils.getLocalizedString(row["VALUE_CATEGORY"].ToString()), 0, false, false);
             }
             GridControl grid = newTable(layout, id, id == "DATA_LOGGER_2_ENTRIES_A" ? "SD_LOGGER_TABLE_2" : "SD_LOGGER_TABLE", dt);
+            ((GridView)grid.MainView).CustomRowCellEdit += gvSDSignals_CustomRowCellEdit;
             addLayoutPage(id, "DATA_LOGGER", layout).Text += id == "DATA_LOGGER_2_ENTRIES_A" ? " #2" : " #1";
             initDockStyle(layout);
             addGroup(id, new HazelnutDataLoggerValue(id, (HazelnutValueMonitor)_agent.getValueList()[id]), id);
@@ -1218,16 +1219,17 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// A logger table's columns: the value's key and SD id, caption, group and interval.
+        /// A logger table's columns: the value's key and SD id, caption, group and interval, the
+        /// shown ones under their worded headers.
         /// </summary>
         private static DataTable newLoggerTable()
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("DLE_KEY", typeof(string));
             dt.Columns.Add("DLE_SD_VALUE", typeof(string));
-            dt.Columns.Add("DLE_CAPTION", typeof(string));
-            dt.Columns.Add("DLE_GROUP", typeof(string));
-            dt.Columns.Add("DLE_INTERVAL", typeof(int));
+            dt.Columns.Add("DLE_CAPTION", typeof(string)).Caption = Utils.getLocalizedString("SIGNAL");
+            dt.Columns.Add("DLE_GROUP", typeof(string)).Caption = Utils.getLocalizedString("GROUP");
+            dt.Columns.Add("DLE_INTERVAL", typeof(int)).Caption = Utils.getLocalizedString("INTERVAL");
             return dt;
         }
 
@@ -1496,9 +1498,9 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// A yes/no logger row (MIG01, MIG15, MIG60) is logged every 1, 15 or 60 minutes when
-        /// switched on, and not at all when off; the rebuilt entries are republished as for
-        /// interval changes.
+        /// A yes/no logger row (MIG01, MIG15, MIG60) gets its fixed interval (-1, every 1, 15 or 60
+        /// minutes, as its own interval list holds it) when switched on, and 0 (not logged) when
+        /// off; the rebuilt entries are republished as for interval changes.
         /// </summary>
         private void setLoggerYesNo(string tableKey, string groupKey, string rowKey, bool on)
         {
@@ -1511,8 +1513,7 @@ namespace DorveVio
                     {
                         if (dataRow[0].ToString() == rowKey)
                         {
-                            int minutes = rowKey.Contains("MIG01") ? 1 : rowKey.Contains("MIG15") ? 15 : 60;
-                            int interval = on ? minutes * 60000 : 0;
+                            int interval = on ? -1 : 0;
                             if (dataRow[4].ToString() == interval.ToString()) { break; }
                             dataRow[4] = interval;
                             HazelnutDataLoggerValue ddg = (HazelnutDataLoggerValue)this._channelDataDisplayGroups[groupKey];

@@ -505,10 +505,11 @@ namespace DevExpress.XtraGrid.Views.Base
             if (col == null) return;
             object value = GridControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
             string text = e.Value is string ? (string)e.Value : FormatValue(value, e.CellStyle.Format);
-            // A column with an editor (a lookup, a colour) shows the editor's text for the value.
-            if (col.ColumnEdit != null && !(GridControl.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && string.IsNullOrEmpty(e.CellStyle.Format))
+            // A cell with an editor (a lookup, a colour) shows the editor's text for the value.
+            DevExpress.XtraEditors.Repository.RepositoryItem edit = CellEdit(e.RowIndex, col);
+            if (edit != null && !(GridControl.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) && string.IsNullOrEmpty(e.CellStyle.Format))
             {
-                text = col.ColumnEdit.GetDisplayText(value is DBNull ? null : value);
+                text = edit.GetDisplayText(value is DBNull ? null : value);
                 e.Value = text;
                 e.FormattingApplied = true;
             }
@@ -525,6 +526,9 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             OnCellFormatting(e, col, value, text);
         }
+
+        /// <summary>The editor of a cell: its column's ColumnEdit.</summary>
+        internal virtual DevExpress.XtraEditors.Repository.RepositoryItem CellEdit(int rowHandle, GridColumn column) { return column != null ? column.ColumnEdit : null; }
 
         internal static string FormatValue(object value, string format)
         {

@@ -6,6 +6,7 @@ using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
@@ -145,14 +146,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
         {
             if (e.Cancel || e.RowIndex < 0 || e.ColumnIndex < 0 || GridControl.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn) return;
-            GridColumn column = GridColumnOf(GridControl.Columns[e.ColumnIndex]);
-            CustomRowCellEditEventArgs args = new CustomRowCellEditEventArgs(e.RowIndex, column, column != null ? column.ColumnEdit : null);
-            if (CustomRowCellEdit != null) CustomRowCellEdit(this, args);
-            if (args.RepositoryItem == null) return;
+            RepositoryItem item = CellEdit(e.RowIndex, GridColumnOf(GridControl.Columns[e.ColumnIndex]));
+            if (item == null) return;
             e.Cancel = true;
             CloseCellEditor(true);
             _editedCell = GridControl.Rows[e.RowIndex].Cells[e.ColumnIndex];
-            Control editor = DevExpress.XtraBars.EditorFactory.Create(args.RepositoryItem);
+            Control editor = DevExpress.XtraBars.EditorFactory.Create(item);
             DevExpress.XtraBars.EditorFactory.SetValue(editor, _editedCell.Value is DBNull ? null : _editedCell.Value);
             editor.Bounds = GridControl.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
             editor.KeyDown += (s, k) => { if (k.KeyCode == Keys.Enter || k.KeyCode == Keys.Escape) { CloseCellEditor(k.KeyCode == Keys.Enter); GridControl.Focus(); } };
@@ -161,6 +160,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             _cellEditor = editor;
             GridControl.Controls.Add(editor);
             editor.Focus();
+        }
+
+        private readonly RepositoryItemTextEdit _noEdit = new RepositoryItemTextEdit();
+
+        /// <summary>The editor of a cell: the item CustomRowCellEdit gives for it, handed the column's ColumnEdit or, where the
+        /// column has none, a plain text item (never null, as handlers read it) that stands for none.</summary>
+        internal override RepositoryItem CellEdit(int rowHandle, GridColumn column)
+        {
+            CustomRowCellEditEventArgs args = new CustomRowCellEditEventArgs(rowHandle, column, base.CellEdit(rowHandle, column) ?? _noEdit);
+            if (CustomRowCellEdit != null) CustomRowCellEdit(this, args);
+            return args.RepositoryItem != _noEdit ? args.RepositoryItem : null;
         }
 
         private void Grid_CloseCellEditor(object sender, EventArgs e) { CloseCellEditorLater(_cellEditor); }
