@@ -152,6 +152,21 @@ namespace Tests
         }
 
         [Fact]
+        public void DefaultLoggerEntriesOfTheNewerFirmwareReadWithTheLoggerInterval()
+        {
+            _device.Start();
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
+            Func<HazelnutDataLoggerEntries> read = () => monitor.Agent.getSingleDataLoggerEntries("DATA_LOGGER_ENTRIES_A");
+            Assert.True(waitFor(() => read() != null && read().DataLoggerEntries != null));
+
+            // F05.40 codes the interval in the signal code's top byte; the flow and temperature entries log every 10 s.
+            HazelnutDataLoggerEntry[] entries = read().DataLoggerEntries;
+            Assert.Equal("00030006 10000", entries[0].SignalCode + " " + entries[0].Interval);
+            Assert.Equal("4003000A 10000", entries[1].SignalCode + " " + entries[1].Interval);
+            monitor.Dispose();
+        }
+
+        [Fact]
         public void DiscoveryFindsTheDeviceOnThisMachine()
         {
             _device.Start();

@@ -194,12 +194,15 @@ namespace DeviceStandIn
                 case SD_LOGGER_ENTRY:
                     int code;
                     byte[] details;
+                    _loggerEntries.TryGetValue(data[2] | data[3] << 8, out code);
                     if (!_loggerEntryDetails.TryGetValue(data[2] | data[3] << 8, out details))
                     {
-                        // an entry not written: the logger interval, track 1 (the first data log)
+                        // an entry not written: the logger interval, track 1 (the first data log); from 5.08
+                        // the interval is coded in the top byte as the program writes it: bit 5 and 3 (10 s, the default interval)
                         details = firmwareVersion() < 508 ? concat(BitConverter.GetBytes(LoggerInterval), BitConverter.GetBytes((short)1)) : BitConverter.GetBytes(1);
+                        code |= firmwareVersion() < 508 || code == 0 ? 0 : 0x23000000;
                     }
-                    return concat(BitConverter.GetBytes(_loggerEntries.TryGetValue(data[2] | data[3] << 8, out code) ? code : 0), details);
+                    return concat(BitConverter.GetBytes(code), details);
                 case SD_SET_LOGGER_ENTRY:
                     int written = BitConverter.ToInt32(data, 4), old;
                     // a code without a signal frees the entry, whatever flags its top byte holds
