@@ -243,6 +243,7 @@ namespace DevExpress.XtraTabbedMdi
         private readonly TabControl _strip = new TabControl();
         private XtraMdiTabPage _selected;
         private bool _syncing;
+        private bool _activating;
 
         public event EventHandler SelectedPageChanged;
         public event MouseEventHandler MouseDown;
@@ -258,7 +259,12 @@ namespace DevExpress.XtraTabbedMdi
                 if (_syncing || _strip.SelectedTab == null) return;
                 SelectedPage = (XtraMdiTabPage)_strip.SelectedTab.Tag;
             };
-            _strip.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
+            _strip.MouseDown += (s, e) =>
+            {
+                // A click on the tab already selected changes no index: its child is brought forward here.
+                if (e.Button == MouseButtons.Left && _strip.SelectedTab != null) SelectedPage = (XtraMdiTabPage)_strip.SelectedTab.Tag;
+                MouseDown?.Invoke(this, e);
+            };
             _strip.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
         }
 
@@ -288,9 +294,11 @@ namespace DevExpress.XtraTabbedMdi
             get { return _selected; }
             set
             {
-                if (value == null || value == _selected) return;
+                if (value == null) return;
+                _activating = true;
                 value.MdiChild.Activate();
                 if (value.MdiChild.WindowState != FormWindowState.Maximized) value.MdiChild.WindowState = FormWindowState.Maximized;
+                _activating = false;
                 SetSelected(value);
             }
         }
@@ -316,11 +324,12 @@ namespace DevExpress.XtraTabbedMdi
             SelectedPageChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        /// <summary>Adds a tab for each new child and selects the active one's.</summary>
+        /// <summary>Adds a tab for each new child and selects the active one's; a child already known that becomes active is
+        /// shown maximized in front, as a click on its tab shows it. The activation SelectedPage itself makes is left to it.</summary>
         private void OnMdiChildActivate(object sender, EventArgs e)
         {
             Form active = _parent.ActiveMdiChild;
-            if (active == null) return;
+            if (active == null || _activating) return;
             XtraMdiTabPage page = Pages[active];
             if (page == null)
             {
@@ -337,8 +346,10 @@ namespace DevExpress.XtraTabbedMdi
                 active.FormClosing += (s, a) => { if (a.Cancel && !active.Visible && _selected == page) { _selected = null; SelectedPage = Pages.FindLast(p => p.MdiChild.Visible); } };
                 _strip.Visible = true;
                 PlaceStrip();
-                _parent.BeginInvoke((MethodInvoker)(() => { if (!active.IsDisposed) active.WindowState = FormWindowState.Maximized; }));
+                // Maximized once shown, if still the selected one: a child maximized while not in front keeps its size.
+                _parent.BeginInvoke((MethodInvoker)(() => { if (!active.IsDisposed && _selected == page) SelectedPage = page; }));
             }
+            else SelectedPage = page;
             SetSelected(page);
         }
 
