@@ -154,25 +154,40 @@ namespace Tests
         }
 
         [Fact]
-        public void DataLoggerTableShowsWordedHeadersAndAMinuteRowsOwnInterval()
+        public void MinuteValueSwitchedOnFromItsMenuIsLoggedAtItsOwnIntervalUnderWordedHeaders()
         {
-            HazelnutDeviceMonitor monitor;
-            frmDeviceConfig screen = DeviceConfigTests.virtualChannelScreen(out monitor);
-            DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "DATA_LOGGER_ENTRIES_A");
-            DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
-            System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
-            // The tree gives no SD id for the minute values: one that no other row has.
-            rows.Rows.Add("VOLUMETRIC_FLOW_MIG01_1404_A", "0x0003F001", "MIG01", "GENERAL", 0, false, false);
-            System.Func<string, System.Windows.Forms.ToolStripMenuItem> item = name => (System.Windows.Forms.ToolStripMenuItem)typeof(frmDeviceConfig).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
-            item("tmiLogSD_Alt").Tag = "VOLUMETRIC_FLOW_MIG01_1404_A";
-            Assert.True(DeviceConfigTests.pump(() => ((HazelnutValueMonitor)screen.DisplayAgent.getValueList()["DATA_LOGGER_ENTRIES_A"]).Value != null));
+            DeviceStandIn.Device device = DeviceConfigTests.start(new DeviceStandIn.Device { DeviceCode = 1403 });
+            try
+            {
+                HazelnutDeviceMonitor monitor;
+                frmDeviceConfig screen = DeviceConfigTests.channelScreen(device, out monitor);
+                DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "DATA_LOGGER_ENTRIES_A");
+                Assert.Equal(new[] { "SIGNAL", "GROUP", "INTERVAL" }.Select(Utils.getLocalizedString), grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
+                System.Func<string, System.Windows.Forms.ToolStripMenuItem> item = name => (System.Windows.Forms.ToolStripMenuItem)typeof(frmDeviceConfig).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
+                Assert.True(DeviceConfigTests.pump(() => ((HazelnutValueMonitor)screen.DisplayAgent.getValueList()["DATA_LOGGER_ENTRIES_A"]).Value != null, 300));
+                // The value menu's yes/no item of the one-minute flow, as a right click on the value sets it up.
+                item("tmiLogSD_Alt").Tag = "VOLUMETRIC_FLOW_MIG01_1403_A";
+                item("tmiLogSdYesNo").Checked = true;
+                Assert.Contains(((HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"]).DataLoggerEntries, entry => entry.SignalCode == "000E0040" && entry.Interval == -1);
+                monitor.Agent.flushPendingChanges();
+                Assert.True(DeviceConfigTests.pump(() => monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));
+                Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false), 300));
+                screen.Close();
+                monitor.Dispose();
 
-            item("tmiLogSdYesNo").Checked = true;
-
-            Assert.Equal(new[] { "SIGNAL", "GROUP", "INTERVAL" }.Select(Utils.getLocalizedString), grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Select(c => c.HeaderText));
-            Assert.Equal("1 " + Localization.getLocalizedString("MINUTE_ABR"), view.GetRowCellDisplayText(view.GetRowHandle(rows.Rows.Count - 1), "DLE_INTERVAL"));
-            Assert.Contains(((HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"]).DataLoggerEntries, entry => entry.SignalCode == "0003F001" && entry.Interval == -1);
-            screen.Close();
+                screen = DeviceConfigTests.channelScreen(device, out monitor);
+                grid = (DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "DATA_LOGGER_ENTRIES_A");
+                DevExpress.XtraGrid.Views.Grid.GridView view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                System.Data.DataTable rows = (System.Data.DataTable)grid.DataSource;
+                int row = view.GetRowHandle(rows.Rows.IndexOf(rows.Rows.Find("0x000E0040")));
+                Assert.True(DeviceConfigTests.pump(() => view.GetRowCellDisplayText(row, "DLE_INTERVAL") == "1 " + Localization.getLocalizedString("MINUTE_ABR"), 300));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
         }
     }
 }

@@ -194,11 +194,28 @@ namespace HazelnutLib2
 				loggedValues.Add("RELAY2_A", "0x40040004");
 				loggedValues.Add("RELAY3_A", "0x40040005");
 				loggedValues.Add("RELAY4_A", "0x40040006");
+				// The minute values (MIG01, MIG15, MIG60) under the codes processSignalValue reads them by.
+				loggedValues.Add("VOLUMETRIC_FLOW_MIG01_1403_A", "0x000E0040");
+				loggedValues.Add("VOLUMETRIC_FLOW_MIG01_1403_B", "0x000E0041");
+				loggedValues.Add("VOLUMETRIC_FLOW_LITRES_MIG01_1403_A", "0x000E0070");
+				loggedValues.Add("VOLUMETRIC_FLOW_LITRES_MIG01_1403_B", "0x000E0071");
+				loggedValues.Add("VOLUMETRIC_FLOW_MIG15_1403_A", "0x000E0050");
+				loggedValues.Add("VOLUMETRIC_FLOW_MIG15_1403_B", "0x000E0051");
+				loggedValues.Add("VOLUMETRIC_FLOW_LITRES_MIG15_1403_A", "0x000E0080");
+				loggedValues.Add("VOLUMETRIC_FLOW_LITRES_MIG15_1403_B", "0x000E0081");
+				loggedValues.Add("VOLUMETRIC_FLOW_MIG60_1403_A", "0x000E0060");
+				loggedValues.Add("VOLUMETRIC_FLOW_MIG60_1403_B", "0x000E0061");
+				loggedValues.Add("VOLUMETRIC_FLOW_LITRES_MIG60_1403_A", "0x000E0090");
+				loggedValues.Add("VOLUMETRIC_FLOW_LITRES_MIG60_1403_B", "0x000E0091");
 			}
 			else if (devCode == 1404)
 			{
 				loggedValues.Add("RELAY1_A", "0x40040003");
 				loggedValues.Add("RELAY2_A", "0x40040004");
+				// The minute values (MIG01, MIG15, MIG60) under the codes processSignalValue reads them by.
+				loggedValues.Add("VOLUMETRIC_FLOW_MIG01_1404_A", "0x000F0040");
+				loggedValues.Add("VOLUMETRIC_FLOW_MIG15_1404_A", "0x000F0050");
+				loggedValues.Add("VOLUMETRIC_FLOW_MIG60_1404_A", "0x000F0060");
 			}
 			else if (devCode == 1406)
 			{
