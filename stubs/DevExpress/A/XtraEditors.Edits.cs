@@ -334,10 +334,21 @@ namespace DevExpress.XtraEditors
             ClosePopup();
             Properties.RaisePopup(this);
             Popup?.Invoke(this, EventArgs.Empty);
+            ToolStripDropDown last = _popup;
             _popup = CreatePopup();
             if (_popup == null) { OnPopupClosed(); return; }
             _popup.Closed += (s, e) => OnPopupClosed();
             _popup.Show(this, new Point(0, Height));
+            // The last opening's popup goes once this one is shown (CreatePopup has taken a kept content out of it), so none is
+            // left to the finalizers, which under Mono may run after the display is gone; not at its closing, as Mono keeps a
+            // popup closed by Close() as the strip that gets the keys and clicks until another is shown or a click dismisses it.
+            if (last != null) last.Dispose();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _popup != null) _popup.Dispose();
+            base.Dispose(disposing);
         }
 
         private void OnPopupClosed()
