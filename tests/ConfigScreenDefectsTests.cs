@@ -163,11 +163,10 @@ namespace Tests
                 frmDeviceConfig screen = DeviceConfigTests.channelScreen(device, out monitor);
                 DevExpress.XtraGrid.GridControl grid = (DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "DATA_LOGGER_ENTRIES_A");
                 Assert.Equal(new[] { "SIGNAL", "GROUP", "INTERVAL" }.Select(Utils.getLocalizedString), grid.Columns.Cast<System.Windows.Forms.DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText));
-                System.Func<string, System.Windows.Forms.ToolStripMenuItem> item = name => (System.Windows.Forms.ToolStripMenuItem)typeof(frmDeviceConfig).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(screen);
                 Assert.True(DeviceConfigTests.pump(() => ((HazelnutValueMonitor)screen.DisplayAgent.getValueList()["DATA_LOGGER_ENTRIES_A"]).Value != null, 300));
                 // The value menu's yes/no item of the one-minute flow, as a right click on the value sets it up.
-                item("tmiLogSD_Alt").Tag = "VOLUMETRIC_FLOW_MIG01_1403_A";
-                item("tmiLogSdYesNo").Checked = true;
+                ConfigScreenLoginTests.field<System.Windows.Forms.ToolStripMenuItem>(screen, "tmiLogSD_Alt").Tag = "VOLUMETRIC_FLOW_MIG01_1403_A";
+                ConfigScreenLoginTests.field<System.Windows.Forms.ToolStripMenuItem>(screen, "tmiLogSdYesNo").Checked = true;
                 Assert.Contains(((HazelnutDataLoggerEntries)monitor.Agent.getPendingChanges()["DATA_LOGGER_ENTRIES_A"]).DataLoggerEntries, entry => entry.SignalCode == "000E0040" && entry.Interval == -1);
                 monitor.Agent.flushPendingChanges();
                 Assert.True(DeviceConfigTests.pump(() => monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));

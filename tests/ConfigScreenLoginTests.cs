@@ -18,7 +18,7 @@ namespace Tests
     /// </summary>
     public class ConfigScreenLoginTests
     {
-        private static T field<T>(object owner, string name)
+        internal static T field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
         }

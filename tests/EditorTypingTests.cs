@@ -36,11 +36,6 @@ namespace Tests
             }
         }
 
-        private static T field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
-        }
-
         [Fact]
         public void DigitsTypedIntoAChannelRangeStayInTheOrderTyped()
         {
@@ -95,8 +90,8 @@ namespace Tests
                 PinPopupEdit15 pin = (PinPopupEdit15)DeviceConfigTests.findByTag(screen, "SRVPIN");
                 Assert.True(DeviceConfigTests.pump(() => pin.Value == 1357));
                 pin.ShowPopup();
-                Control pad = field<Control>(pin, "popupContainerControl1");
-                Control first = field<Control>(pin, "txtOldPin1");
+                Control pad = ConfigScreenLoginTests.field<Control>(pin, "popupContainerControl1");
+                Control first = ConfigScreenLoginTests.field<Control>(pin, "txtOldPin1");
                 Assert.True(DeviceConfigTests.pump(() => first.Focus() && first.Focused));
 
                 // Each key goes down in the box that has the focus, puts its digit there and comes up
@@ -108,7 +103,7 @@ namespace Tests
                     Application.DoEvents();
                     key(pad, "OnKeyUp", digit);
                 }
-                field<SimpleButton>(pin, "sbtApply").PerformClick();
+                ConfigScreenLoginTests.field<SimpleButton>(pin, "sbtApply").PerformClick();
                 monitor.Agent.flushPendingChanges();
 
                 Assert.True(DeviceConfigTests.pump(() => device.ServicePin == 4321));
@@ -128,10 +123,10 @@ namespace Tests
 
                 foreach (DevExpress.XtraEditors.Controls.EditorButton button in value.Properties.Buttons) value.PerformClick(button);
 
-                ContextMenuStrip menu = field<ContextMenuStrip>(screen, "cmsLabel");
+                ContextMenuStrip menu = ConfigScreenLoginTests.field<ContextMenuStrip>(screen, "cmsLabel");
                 Assert.True(DeviceConfigTests.pump(() => menu.Visible));
                 // Master display > Add master display, for this value.
-                ToolStripMenuItem watch = field<ToolStripMenuItem>(screen, "tmiWatch");
+                ToolStripMenuItem watch = ConfigScreenLoginTests.field<ToolStripMenuItem>(screen, "tmiWatch");
                 Assert.Same(value, watch.Tag);
                 Assert.Contains(watch.DropDown.Items.Cast<ToolStripItem>(), i => "NEW".Equals(i.Tag));
                 menu.Close();
