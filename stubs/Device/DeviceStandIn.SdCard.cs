@@ -200,7 +200,7 @@ namespace DeviceStandIn
                         // an entry not written: the logger interval, track 1 (the first data log); from 5.08
                         // the interval is coded in the top byte as the program writes it: bit 5 and 3 (10 s, the default interval)
                         details = firmwareVersion() < 508 ? concat(BitConverter.GetBytes(LoggerInterval), BitConverter.GetBytes((short)1)) : BitConverter.GetBytes(1);
-                        code |= firmwareVersion() < 508 || code == 0 ? 0 : 0x23000000;
+                        if (firmwareVersion() >= 508 && code != 0) code |= 0x23000000;
                     }
                     return concat(BitConverter.GetBytes(code), details);
                 case SD_SET_LOGGER_ENTRY:
