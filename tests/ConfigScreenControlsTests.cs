@@ -39,6 +39,8 @@ namespace Tests
                 Control gateway = DeviceConfigTests.findByTag(screen, "ETHERNET_GATEWAY_A");
                 Assert.True(DeviceConfigTests.pump(() => gateway.Text == "127.0.0.1", 300));
                 Assert.IsType<CheckEdit>(DeviceConfigTests.findByTag(screen, "ETHERNET_DHCP_FLAG_A"));
+                Assert.True(DeviceConfigTests.pump(() => monitor.ServicePin == 1111));
+                ConfigScreenLoginTests.logIn(screen, "1111");
 
                 gateway.Text = "127.0.0.9";
                 click(screen, "bbiWriteChanges");

@@ -12,8 +12,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// The configuration screen's log-in through the login dialog, the service PIN set in its PIN
-    /// editor and the flow sensor's fixed density, against the device stand-in (in-process,
+    /// The configuration screen's log-in through the login dialog, a change made before it, the
+    /// service PIN set in its PIN editor and the flow sensor's fixed density, against the device stand-in (in-process,
     /// 127.0.0.1). Needs a display (Xvfb).
     /// </summary>
     public class ConfigScreenLoginTests
@@ -35,7 +35,7 @@ namespace Tests
         /// Clicks the ribbon's log-in; a timer enters the PIN in the login dialog (modal), confirms
         /// it and closes the warning a refused PIN brings.
         /// </summary>
-        private static void logIn(frmDeviceConfig screen, string pin)
+        internal static void logIn(frmDeviceConfig screen, string pin)
         {
             Timer dialog = new Timer { Interval = 200 };
             dialog.Tick += (s, e) =>
@@ -66,6 +66,39 @@ namespace Tests
                 Assert.Equal(0, monitor.AccessLevel);
                 logIn(screen, "1111");
                 Assert.Equal(1, monitor.AccessLevel);
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
+        public void AChangeMadeBeforeLoginLeavesWriteOffAndIsWrittenAfterIt()
+        {
+            Device device = DeviceConfigTests.start(new Device { Nickname = "Boiler 2" });
+            try
+            {
+                HazelnutDeviceMonitor monitor = DeviceConfigTests.connect(device);
+                frmDeviceConfig screen = DeviceConfigTests.showScreen(monitor);
+                TextEdit nickname = (TextEdit)DeviceConfigTests.findByTag(screen, "NICKNAME_A");
+                Assert.True(DeviceConfigTests.pump(() => nickname.Text == "Boiler 2" && monitor.ServicePin == 1111));
+                DevExpress.XtraBars.BarItem write = field<DevExpress.XtraBars.BarItem>(screen, "bbiWriteChanges");
+
+                nickname.Text = "Kessel 3";
+                Assert.False(write.Enabled);
+                Assert.False(field<DevExpress.XtraBars.BarItem>(screen, "bbiCancelChanges").Enabled);
+                write.PerformClick();
+                DeviceConfigTests.pump(() => false, 10);
+                Assert.Equal("Boiler 2", device.Nickname);
+
+                logIn(screen, "1111");
+                Assert.True(DeviceConfigTests.pump(() => write.Enabled));
+                write.PerformClick();
+                Assert.True(DeviceConfigTests.pump(() => device.Nickname == "Kessel 3"));
+                Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("NICKNAME_A", false)));
                 screen.Close();
                 monitor.Dispose();
             }

@@ -672,7 +672,8 @@ namespace DorveVio
                 _agent.ParentAgent.proposeChange(group.ID, ((HazelnutMultiplexerValueGroup)group).getMultiplexerData());
             }
 
-            if (_agent.ParentMonitor.AutoSubmitInterval == -1 && _agent.ParentAgent.hasPendingChanges())
+            // Before log-in (access level 0) a change stays pending but marks nothing; log-in enables Write for it.
+            if (_agent.ParentMonitor.AccessLevel > 0 && _agent.ParentMonitor.AutoSubmitInterval == -1 && _agent.ParentAgent.hasPendingChanges())
             {
                 if (group != null && _tabStates.ContainsKey(group.Category))
                 {
