@@ -23,11 +23,6 @@ namespace Tests
             return DeviceConfigTests.showScreen(monitor);
         }
 
-        private static void click(object form, string item)
-        {
-            ((DevExpress.XtraBars.BarItem)form.GetType().GetField(item, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
-        }
-
         [Fact]
         public void EthernetSettingsWrittenComeBackAndTheFieldsEnableAgain()
         {
@@ -43,7 +38,7 @@ namespace Tests
                 ConfigScreenLoginTests.logIn(screen, "1111");
 
                 gateway.Text = "127.0.0.9";
-                click(screen, "bbiWriteChanges");
+                ConfigScreenLoginTests.field<DevExpress.XtraBars.BarItem>(screen, "bbiWriteChanges").PerformClick();
                 Assert.False(gateway.Parent.Enabled);
                 Assert.True(DeviceConfigTests.pump(() => gateway.Parent.Enabled, 600));
                 Assert.True(DeviceConfigTests.findByTag(screen, "ETHERNET_NTP_IP_A").Parent.Enabled);
@@ -326,15 +321,14 @@ namespace Tests
             {
                 HazelnutDeviceMonitor monitor;
                 frmDeviceConfig screen = open(device, out monitor);
-                Func<string, object> field = name => typeof(frmDeviceConfig).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen);
-                ContextMenuStrip menu = (ContextMenuStrip)field("cmsLabel");
+                ContextMenuStrip menu = ConfigScreenLoginTests.field<ContextMenuStrip>(screen, "cmsLabel");
                 ButtonEdit temperature = (ButtonEdit)DeviceConfigTests.findByTag(screen, "PROCESS_DATA_A_TEMPERATURE_A");
                 Assert.True(DeviceConfigTests.pump(() => temperature.Text == "21.5", 300));
 
                 // A right click on a read-only value: the menu with its master display entry.
                 typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(temperature, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
                 Assert.True(menu.Visible);
-                Assert.Same(temperature, ((ToolStripMenuItem)field("tmiWatch")).Tag);
+                Assert.Same(temperature, ConfigScreenLoginTests.field<ToolStripMenuItem>(screen, "tmiWatch").Tag);
                 menu.Close();
 
                 // The button of a writable value.

@@ -13,8 +13,8 @@ namespace Tests
 {
     /// <summary>
     /// The configuration screen's log-in through the login dialog, a change made before it, the
-    /// service PIN set in its PIN editor and the flow sensor's fixed density, against the device stand-in (in-process,
-    /// 127.0.0.1). Needs a display (Xvfb).
+    /// service PIN set in its PIN editor and the flow sensor's fixed density, against the device
+    /// stand-in (in-process, 127.0.0.1). Needs a display (Xvfb).
     /// </summary>
     public class ConfigScreenLoginTests
     {
@@ -91,6 +91,7 @@ namespace Tests
                 Assert.False(write.Enabled);
                 Assert.False(field<DevExpress.XtraBars.BarItem>(screen, "bbiCancelChanges").Enabled);
                 write.PerformClick();
+                // A second for a write that must not come.
                 DeviceConfigTests.pump(() => false, 10);
                 Assert.Equal("Boiler 2", device.Nickname);
 
