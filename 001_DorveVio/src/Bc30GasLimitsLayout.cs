@@ -69,12 +69,17 @@ namespace DorveVio
         {
             if (this.ActiveControl != null && this.ActiveControl.Parent != null)
             {
-                // The active editor's parent is taken as its slot. Parse throws if that parent's
+                // The active editor's parent is taken as its slot. Nothing happens if that parent's
                 // tag is not "ITEMn".
-                var index = Int32.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+                int index;
+                if (this.ActiveControl.Parent.Tag == null || !Int32.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out index))
+                {
+                    return;
+                }
                 var next = index;
                 bool done = false;
-                while (!done)
+                int tries = 0;
+                while (!done && tries++ < 18)
                 {
                     next++;
                     // Only indexes 0..17 are tried, wrapping after 17. Slots with no Control panel
