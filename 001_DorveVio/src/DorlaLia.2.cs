@@ -213,7 +213,7 @@ namespace DorveVio
                     variant.OptionBits.ChannelA = true;
                     variant.OptionBits.ChannelB = false;
                     variant.OptionBits.PulseInputA = true;
-                    variant.OptionBits.PulseInputB = true;
+                    variant.OptionBits.PulseInputB = false;
                     variant.OptionBits.CurrentOutputA = true;
                     variant.OptionBits.Economy = true;
                     list.Add(variant);
@@ -269,7 +269,7 @@ namespace DorveVio
                     variant = new EquipmentTypeItem(deviceType, 581, new HazelnutEquipmentOptionBits());
                     variant.OptionBits.ChannelA = true;
                     variant.OptionBits.PulseInputA = true;
-                    variant.OptionBits.PulseInputB = true;
+                    variant.OptionBits.PulseInputB = false;
                     variant.OptionBits.GateInput = true;
                     variant.OptionBits.Precision = true;
                     list.Add(variant);
@@ -412,8 +412,8 @@ namespace DorveVio
                     variant = new EquipmentTypeItem(deviceType, 971, new HazelnutEquipmentOptionBits());
                     variant.OptionBits.ChannelA = true;
                     variant.OptionBits.ChannelB = true;
-                    variant.OptionBits.CurrentOutputA = true;
-                    variant.OptionBits.CurrentOutputB = true;
+                    variant.OptionBits.PulseInputA = true;
+                    variant.OptionBits.PulseInputB = true;
                     variant.OptionBits.CurrentOutputA = true;
                     variant.OptionBits.Economy = true;
                     variant.OptionBits.Precision = true;
