@@ -187,21 +187,19 @@ namespace DorveVio
             else if(bitMode != -1 && ctrl.GetType() != typeof(WatchlistItemContainer))
                 // BitArray transformation and visualization
             {
-                // The double's eight bytes become 64 bits, lowest byte first, so the last entries
-                // of bits are its highest bits (sign, then exponent). An integer value is
-                // converted to double first, so its own bit pattern is not what gets shown.
-                BitArray bits = new BitArray(BitConverter.GetBytes(Convert.ToDouble(tempValue)));
+                // The value is taken as a 64-bit integer whose eight bytes become 64 bits, lowest
+                // byte first, so the first entries of bits are its lowest bits.
+                BitArray bits = new BitArray(BitConverter.GetBytes(Convert.ToInt64(tempValue)));
 
                 BitArray trimBits = new BitArray(bitMode);
 
                 int index;
                 for(index = 0; index < trimBits.Length; index ++)
                 {
-                    // This copies the top bitMode bits of that 64-bit pattern and keeps their
-                    // order. With bitMode 12 you get the sign bit and the 11 exponent bits. A
-                    // bitMode above 64 indexes bits below zero and throws, and a bitMode of 0
-                    // gives an empty string.
-                    trimBits[trimBits.Length - 1 - index] = bits[bits.Length - 1 - index];
+                    // This copies the lowest bitMode bits of that 64-bit pattern and keeps their
+                    // order. A bitMode above 64 indexes past the last bit and throws, and a
+                    // bitMode of 0 gives an empty string.
+                    trimBits[trimBits.Length - 1 - index] = bits[trimBits.Length - 1 - index];
                 }
 
                 String str = "";
