@@ -432,8 +432,8 @@ namespace DorveVio
                         HazelnutOnDemandData hod = (HazelnutOnDemandData)value;
                         if (hod.DataId == "ELOG")
                         {
-                            // Only the rows are cleared. The new rows built below are never added
-                            // to the table or bound to the grid.
+                            // The rows are cleared and rebuilt below, and the table is then bound
+                            // to the grid.
                             dt.Rows.Clear();
                             ArrayList eeList = (ArrayList)hod.Content;
                             foreach (HazelnutEventLoggerEntry het in eeList)
@@ -450,8 +450,12 @@ namespace DorveVio
 
                                 DataRow dr = dt.NewRow();
                                 dr.ItemArray = new object[] { het.ErrorCode, het.TimeStamp, sEventCode, getEventCaption(het.ErrorCode) };
+                                dt.Rows.Add(dr);
                                 Global.MainForm.keepAlive();
                             }
+
+                            gc.DataSource = dt;
+                            gc.RefreshDataSource();
                         }
                     }
                     else if (value.GetType() == typeof(HazelnutDataLoggerEntries)) // DATALOGGER
@@ -474,6 +478,7 @@ namespace DorveVio
                             dt.Columns.Add("DLE_INTERVAL", typeof(int));
                             dt.Columns.Add("DLE_DIFFERENTIAL", typeof(bool));
                             dt.Columns.Add("DLE_EVENT_BASED", typeof(bool));
+                            dt.PrimaryKey = new DataColumn[] { dt.Columns["DLE_SD_VALUE"] };
                         }
 
                         var htKeys = new Hashtable();
@@ -481,7 +486,7 @@ namespace DorveVio
                         {
                             // Rows.Find needs a primary key on the table. It is expected to be on
                             // DLE_SD_VALUE, the "0x"-prefixed code, and a freshly created table
-                            // has none, so Find throws on it.
+                            // is given one when it is built.
                             DataRow row1 = dt.Rows.Find("0x" + tle.SignalCode);
                             if (row1 != null)
                             {
@@ -500,13 +505,14 @@ namespace DorveVio
                             {
                                 // An all-zero code and the "xxxxxxxx" placeholder mark unused
                                 // slots and get no row. Other codes without a row are added as
-                                // UNKNOWN. An added row is not recorded in htKeys, so the pass
-                                // below treats it as not reported.
+                                // UNKNOWN. An added row is recorded in htKeys, so the pass below
+                                // keeps its reported values.
                                 if (tle.SignalCode != "00000000" && tle.SignalCode != "xxxxxxxx")
                                 {
                                     dt.Rows.Add("UNKNOWN_" + tle.SignalCode, "0x" + tle.SignalCode,
                                         Utils.getLocalizedString("UNKNOWN") + " (0x" + tle.SignalCode + ")",
                                         Utils.getLocalizedString("UNKNOWN"), tle.Interval, tle.Differential, tle.EventBased);
+                                    htKeys.Add("0x" + tle.SignalCode, "");
                                 }
                             }
                         }
@@ -663,9 +669,8 @@ namespace DorveVio
             else if (ctrl.GetType() == typeof(LimitValueChartControl))
             {
                 LimitValueChartControl lvc = (LimitValueChartControl)ctrl;
-                // A null value throws here, because GetType is called on it. Values that are not a
-                // DataTable are ignored.
-                if (value.GetType() == typeof(DataTable))
+                // A null value, like any value that is not a DataTable, is ignored.
+                if (value != null && value.GetType() == typeof(DataTable))
                     lvc.assignValueTable((DataTable)value);
             }
         }
