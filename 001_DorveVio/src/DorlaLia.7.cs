@@ -937,7 +937,7 @@ namespace DorveVio
 
             mce.initProperties(Convert.ToDecimal(Int64.MinValue),
                 Convert.ToDecimal(Int64.MaxValue),
-                Decimal.Parse(incr), 
+                Decimal.Parse(incr, System.Globalization.CultureInfo.InvariantCulture), 
                 editFormat, 
                 DevExpress.Utils.FormatType.Numeric, 
                 editFormat, 
