@@ -64,11 +64,16 @@ namespace DorveVio
         {
             if (ActiveControl != null && ActiveControl.Parent != null)
             {
-                // The focused control's parent must carry an ITEMn tag, or int.Parse throws.
-                int currentpanel = int.Parse(ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+                // Only a focused control whose parent carries an ITEMn tag is moved from.
+                int currentpanel;
+                if (ActiveControl.Parent.Tag == null || !int.TryParse(ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out currentpanel))
+                {
+                    return;
+                }
                 int panel = currentpanel;
                 bool done = false;
-                while (!done)
+                int tries = 0;
+                while (!done && tries++ < 18)
                 {
                     panel++;
                     // Only slots 0 to 17 take part in the cycle; from a higher slot the search
@@ -93,11 +98,15 @@ namespace DorveVio
         {
             if (ActiveControl != null && ActiveControl.Parent != null)
             {
-
-                int currentpanel = int.Parse(ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+                int currentpanel;
+                if (ActiveControl.Parent.Tag == null || !int.TryParse(ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out currentpanel))
+                {
+                    return;
+                }
                 int panel = currentpanel;
                 bool done = false;
-                while (!done)
+                int tries = 0;
+                while (!done && tries++ < 18)
                 {
                     panel--;
                     if (panel < 0)
