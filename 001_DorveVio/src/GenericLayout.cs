@@ -70,20 +70,24 @@ namespace DorveVio
 
         /// <summary>
         /// Focuses the first control of the next filled input panel, wrapping from 17 to 0, so
-        /// items 18 and 19 are never chosen. At least one of pnlItem0Control to pnlItem17Control
-        /// must hold a control, or the search does not end.
+        /// items 18 and 19 are never chosen. The search gives up once each of pnlItem0Control to
+        /// pnlItem17Control has been tried.
         /// </summary>
         public void selectNextControl()
         {
             if ((this.ActiveControl != null) && (this.ActiveControl.Parent != null))
             {
-                // The focused control's parent must carry an "ITEMn" tag. int.Parse throws on a
-                // null or any other tag.
-                int currTabIndex = int.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", "")); ;
+                // Only a focused control whose parent carries an "ITEMn" tag is moved from.
+                int currTabIndex;
+                if ((this.ActiveControl.Parent.Tag == null) || !int.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out currTabIndex))
+                {
+                    return;
+                }
                 int tabIndex = currTabIndex;
                 bool selected = false;
+                int tries = 0;
 
-                while (selected == false)
+                while ((selected == false) && (tries++ < 18))
                 {
                     tabIndex = tabIndex + 1;
 
@@ -112,11 +116,16 @@ namespace DorveVio
         {
             if ((this.ActiveControl != null) && (this.ActiveControl.Parent != null))
             {
-                int currTabIndex = int.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", "")); ;
+                int currTabIndex;
+                if ((this.ActiveControl.Parent.Tag == null) || !int.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out currTabIndex))
+                {
+                    return;
+                }
                 int tabIndex = currTabIndex;
                 bool selected = false;
+                int tries = 0;
 
-                while (selected == false)
+                while ((selected == false) && (tries++ < 18))
                 {
                     tabIndex = tabIndex - 1;
 
@@ -258,13 +267,13 @@ namespace DorveVio
                 tableLayoutPanel1.SetColumnSpan(pnlItem18Title, 4);
                 tableLayoutPanel1.SetCellPosition(pnlItem18Control, new TableLayoutPanelCellPosition(18, 9));
                 tableLayoutPanel1.SetColumnSpan(pnlItem18Control, 4);
-                tableLayoutPanel1.SetCellPosition(pnlItem18Unit, new TableLayoutPanelCellPosition(20, 9));
+                tableLayoutPanel1.SetCellPosition(pnlItem18Unit, new TableLayoutPanelCellPosition(22, 9));
                 tableLayoutPanel1.SetColumnSpan(pnlItem18Unit, 2);
                 tableLayoutPanel1.SetCellPosition(pnlItem19Title, new TableLayoutPanelCellPosition(14, 10));
                 tableLayoutPanel1.SetColumnSpan(pnlItem19Title, 4);
                 tableLayoutPanel1.SetCellPosition(pnlItem19Control, new TableLayoutPanelCellPosition(18, 10));
                 tableLayoutPanel1.SetColumnSpan(pnlItem19Control, 4);
-                tableLayoutPanel1.SetCellPosition(pnlItem19Unit, new TableLayoutPanelCellPosition(20, 10));
+                tableLayoutPanel1.SetCellPosition(pnlItem19Unit, new TableLayoutPanelCellPosition(22, 10));
                 tableLayoutPanel1.SetColumnSpan(pnlItem19Unit, 2);
 
                 this.pnlItem18Title.Visible = true;
