@@ -191,6 +191,7 @@ namespace DorveVio
 				}
 				catch (Exception ee)
 				{
+					_internal = false;
 					string msg = ee.Message;
 					SysaTiaErrors.addError(new SysaTiaError("HazelnutModBusConfigurationValue", "AnyValue_Changed", msg));
 				}
