@@ -176,8 +176,9 @@ namespace DorveVio
                 }
                 else
                 {
-                    // Any type other than -1, 0, 1 or 2 throws. _internal stays true afterwards,
-                    // so later type refreshes and value changes of this group are ignored.
+                    // Any type other than -1, 0, 1 or 2 throws. _internal is cleared first,
+                    // so later type refreshes and value changes of this group are still processed.
+                    _internal = false;
                     throw new Exception();
                 }
 
