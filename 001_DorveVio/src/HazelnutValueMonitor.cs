@@ -237,6 +237,7 @@ namespace DorveVio
                 if (watcher.Control.InvokeRequired == true || Global.MainForm.InvokeRequired == true)
                 {
                     object[] args = new object[] { visible };
+                    Global.MainForm.Invoke(Delegate.CreateDelegate(typeof(DelegateSetVisible), watcher.LabelControl, "set_Visible", true), args);
                 }
                 else
                 {
@@ -254,6 +255,7 @@ namespace DorveVio
                 if (watcher.Control.InvokeRequired == true || Global.MainForm.InvokeRequired == true)
                 {
                     object[] args = new object[] { decimalPlaces, multiplier };
+                    Global.MainForm.Invoke(Delegate.CreateDelegate(typeof(DelegateSetDecimalPlaces), watcher, "setDecimalPlaces", true), args);
                 }
                 else
                 {
@@ -403,15 +405,15 @@ namespace DorveVio
 
 
         /// <summary>
-        /// A user edit in one control is copied to the other controls first, then stored, then
+        /// A user edit in one control is stored first, then copied to the other controls, then
         /// reported as DataChanged.
         /// </summary>
         private void Watcher_ValueChanged(object sender, EventArgs e)
         {
             if (!this._internal)
             {
-                refreshWatchers(((HazelnutValueMonitorControl)sender).ProcessedValue, sender, true);
                 Value = ((HazelnutValueMonitorControl)sender).ProcessedValue;
+                refreshWatchers(((HazelnutValueMonitorControl)sender).ProcessedValue, sender, true);
                 OnDataChanged(e);
             }
         }
