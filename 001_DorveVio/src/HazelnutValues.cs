@@ -796,6 +796,7 @@ namespace DorveVio
                 catch (Exception ex)
                 {
                     string msg = ex.Message; 
+                    _internal = false;
                     SysaTiaErrors.addError(new SysaTiaError("HazelnutChannelValueGroup", "AnyValue_Changed", msg));
                 }
             }
@@ -878,7 +879,7 @@ namespace DorveVio
                 {
                     bool wasOverwriteEnabled = false;
 
-                    if (fix != -1)
+                    if (fix != -1 && fix != -2)
                     {
                         int iFix = Convert.ToInt32(fix);
                         // BitConverter.GetBytes on an int always returns four bytes, so the length
@@ -889,8 +890,8 @@ namespace DorveVio
                         {
                             System.Collections.BitArray bitFix = new System.Collections.BitArray(fixB);
                             // A set top bit in the 32-bit raw fixed value is read as an overwrite
-                            // entry. Every negative int has it, so -1, -2 and -3 land here too,
-                            // before the fix == -1 and fix >= 0 branches below.
+                            // entry. Every negative int has it, so -3 lands here too; -1 and -2
+                            // are kept out by the test above.
                             if (bitFix[31] == true)
                             {
                                 wasOverwriteEnabled = true;
@@ -1237,9 +1238,9 @@ namespace DorveVio
                     }
                 }
 
-                // No ID is known to end in VPP_CHECK. The constructor documentation names the
-                // check VOL_PER_PULSE_CHECK, and that ID does not match here.
-                if (vm.ID.EndsWith("VPP_CHECK"))
+                // The constructor documentation names the check VOL_PER_PULSE_CHECK, so both
+                // suffixes are matched here.
+                if (vm.ID.EndsWith("VPP_CHECK") || vm.ID.EndsWith("VOL_PER_PULSE_CHECK"))
                 {
                     // actually checked it is not set and should be enabled
                     if (vppChk)
