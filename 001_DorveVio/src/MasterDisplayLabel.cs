@@ -110,7 +110,7 @@ namespace DorveVio
             System.Drawing.Color clr = this.Parent.BackColor;
 
             // This maps 0-100 onto 0-255 with integer division, e.g. opacity 50 gives 127.
-            alpha = (opacity * 255) / 100;
+            alpha = (Opacity * 255) / 100;
             //do simple islem if its a permanent locigal control
             if (!drag) {
                 System.Drawing.Brush brs = new System.Drawing.SolidBrush(System.Drawing.Color.FromArgb(alpha, fillColor));
@@ -146,7 +146,6 @@ namespace DorveVio
                 brs.Dispose();
                 backBrush.Dispose();
             }
-            gr.Dispose();
         }
         protected override void OnBackColorChanged(EventArgs e) {
             //try parent invalidate for color change case
