@@ -46,8 +46,11 @@ namespace DorveVio {
     //----------------------------------------------------------------------
     public void selectNextControl() {
       if (this.ActiveControl != null && this.ActiveControl.Parent != null) {
-        // The focused editor's parent panel must carry an "ITEMn" tag, or int.Parse throws.
-        int curIndex = int.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+        // Only a focused editor whose parent panel carries an "ITEMn" tag is moved from.
+        int curIndex;
+        if (this.ActiveControl.Parent.Tag == null || !int.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out curIndex)) {
+          return;
+        }
         // Starts one below the current row because the first pass adds one, which brings the
         // search back to the current row.
         int newIndex = curIndex - 1;
@@ -65,7 +68,10 @@ namespace DorveVio {
           skipCtrl3 = true;
         }
         bool done = false;
-        while (!done) {
+        // At most one pass per row 0-17 plus a return to the starting row.
+        int passes = 0;
+        while (!done && passes < 19) {
+          passes = passes + 1;
           //.........
           newIndex = newIndex + 1;
           // The search wraps after row 17, so rows 18 and 19 are never reached.
@@ -113,7 +119,10 @@ namespace DorveVio {
     }
     public void selectPrevControl() {
       if (this.ActiveControl != null && this.ActiveControl.Parent != null) {
-        int curIndex = int.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+        int curIndex;
+        if (this.ActiveControl.Parent.Tag == null || !int.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out curIndex)) {
+          return;
+        }
         // Starts one above the current row because the first pass subtracts one.
         int newIndex = curIndex + 1;
         bool skipCtrl = false, skipCtrl2 = false, skipCtrl3 = false;
@@ -130,7 +139,10 @@ namespace DorveVio {
           skipCtrl3 = true;
         }
         bool done = false;
-        while (!done) {
+        // Within 20 passes every row has been tried, from any starting row.
+        int passes = 0;
+        while (!done && passes < 20) {
+          passes = passes + 1;
           //.........
           newIndex = newIndex - 1;
           if (newIndex < 0) {
