@@ -87,9 +87,14 @@ namespace DorveVio
                             {
                                 foreach (Process killProcess in processList)
                                 {
-                                    killProcess.Kill();
+                                    if (killProcess.Id != System.Diagnostics.Process.GetCurrentProcess().Id)
+                                    {
+                                        killProcess.Kill();
+                                        killProcess.WaitForExit(5000);
+                                    }
                                 }
-
+                                retryCount--;
+                                continue;
                             }
                             string otherProcessOwner = "";
                             if (System.Diagnostics.Process.GetCurrentProcess().Id == processList[0].Id)
