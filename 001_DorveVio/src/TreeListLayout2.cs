@@ -61,11 +61,11 @@ namespace DorveVio
             if (ctrl == null)
                 return;
             
-            if(pnl.TabIndex == 0)
+            int idx;
+            if(pnl.TabIndex == 0 && pnl.Tag != null && int.TryParse(pnl.Tag.ToString().Replace("ITEM", ""), out idx))
             {
                 // The Tag must read ITEM followed by a number; any other tag, such as GATE_STATUS,
-                // makes int.Parse throw.
-                int idx = int.Parse(pnl.Tag.ToString().Replace("ITEM", ""));
+                // leaves the tab order unset.
 
                 // Slot 12 gives title 130, control 131 and unit 132, so tabbing follows the slot
                 // number.
