@@ -61,12 +61,17 @@ namespace DorveVio
         {
             if (this.ActiveControl != null && this.ActiveControl.Parent != null)
             {
-                // The active control's parent must carry an "ITEM<n>" tag, or int.Parse throws.
-                int currIndex = int.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+                // Only an active control whose parent carries an "ITEM<n>" tag is moved from.
+                int currIndex;
+                if (this.ActiveControl.Parent.Tag == null || !int.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out currIndex))
+                {
+                    return;
+                }
                 int i = currIndex;
 
                 bool found = false;
-                while (!found)
+                int tries = 0;
+                while (!found && tries++ < 18)
                 {
                     i++;
                     // The search covers items 0 to 17 and wraps around, so items 18 and 19 are
@@ -93,11 +98,16 @@ namespace DorveVio
         {
             if (this.ActiveControl != null && this.ActiveControl.Parent != null)
             {
-                int currIndex = int.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+                int currIndex;
+                if (this.ActiveControl.Parent.Tag == null || !int.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out currIndex))
+                {
+                    return;
+                }
                 int i = currIndex;
 
                 bool found = false;
-                while (!found)
+                int tries = 0;
+                while (!found && tries++ < 18)
                 {
                     i--;
                     if (i < 0)
