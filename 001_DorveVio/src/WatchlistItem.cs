@@ -367,10 +367,13 @@ namespace DorveVio
 
                         // Writes the upper limit and then the lower limit to the container
                         // control, so the lower limit is the value left set.
-                        DorlaLia.setControlValue((Control)wlic, this.UpperLimit);
-                        DorlaLia.setControlValue((Control)wlic, this.LowerLimit);                        
-                        // Trend history is cleared after the limits change.
-                        wlic.clearTrendCharts();
+                        if (wlic != null)
+                        {
+                            DorlaLia.setControlValue((Control)wlic, this.UpperLimit);
+                            DorlaLia.setControlValue((Control)wlic, this.LowerLimit);                        
+                            // Trend history is cleared after the limits change.
+                            wlic.clearTrendCharts();
+                        }
                         
                         this._control.Size = this.scaleGaugeControl(this.Zoom);
                     }
