@@ -274,7 +274,7 @@ namespace DorveVio
             // Painting assumes the control has a parent.
             Color parentColor = base.Parent.BackColor;
             // Maps percent to a 0..255 alpha with integer division, for example 50 gives 127.
-            alpha = (opacity * 255) / 100;
+            alpha = (Opacity * 255) / 100;
 
             Brush bs;
             Brush buttonBackBrush;
