@@ -334,11 +334,11 @@ namespace DorveVio
                 ZendedorValueTableCell zendedorValueTableCell;
                 
                 // Update Time
-                zendedorValueTableCell = ((ZendedorValueTableCell)this.Controls["cvtc" + controlNameScheme + "Time"]);
+                zendedorValueTableCell = ((ZendedorValueTableCell)this.Controls.Find("cvtc" + controlNameScheme + "Time", true)[0]);
                 zendedorValueTableCell.Value = timeStamp.ToShortTimeString();
 
                 // Update Date
-                zendedorValueTableCell = ((ZendedorValueTableCell)this.Controls["cvtc" + controlNameScheme + "Date"]);
+                zendedorValueTableCell = ((ZendedorValueTableCell)this.Controls.Find("cvtc" + controlNameScheme + "Date", true)[0]);
                 zendedorValueTableCell.Value = timeStamp.ToShortDateString();
             }
             catch (Exception ex)
