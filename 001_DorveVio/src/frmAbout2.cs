@@ -70,6 +70,7 @@ namespace DorveVio
 			catch (Exception ex)
 			{
 				string s = ex.Message;
+				MessageBox.Show(this, s, Global.getApplicationTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -199,6 +200,8 @@ namespace DorveVio
 		private void gvChangeLog_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
 		{
 			bool addMenu = false;
+			if (e.Menu == null)
+				return;
 			// The item is added only if this menu does not already hold it.
 			foreach (DXMenuItem dmi in e.Menu.Items)
 			{
