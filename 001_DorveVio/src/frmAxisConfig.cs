@@ -996,8 +996,8 @@ namespace DorveVio
                 DialogResult qRes = XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("APPLY_CHANGES"), Utils.getLocalizedString("APPLY_CHANGES") + "?", MessageBoxButtons.YesNo);
                 if (qRes == DialogResult.Yes)
                 {
-                    _finished = true;
-                    this.Close();
+                    // Saving takes the edited values as the Save button does, and closes.
+                    sbtSaveAxis_Click(sender, e);
                 }
                 else
                 {
@@ -1022,8 +1022,8 @@ namespace DorveVio
                 DialogResult qRes = XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("APPLY_CHANGES"), Utils.getLocalizedString("APPLY_CHANGES") + "?", MessageBoxButtons.YesNo);
                 if (qRes == DialogResult.Yes)
                 {
-                    _finished = true;
-                    this.Close();
+                    // Saving takes the edited values as the Save button does, and closes.
+                    sbtSaveAxis_Click(sender, e);
                 }
                 else
                 {
