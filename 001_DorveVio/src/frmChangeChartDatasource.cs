@@ -658,8 +658,8 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// While "keep datasource" is checked this returns the baseline, dropping every applied
-        /// change, including group and position.
+        /// While "keep datasource" is checked this returns the baseline with the applied group and
+        /// position values, keeping the original database connections.
         /// </summary>
         public FileChartDataCollectionPlus NewChartData
         {
@@ -667,7 +667,15 @@ namespace DorveVio
             {
                 if(this.chkKeepDatasource.Checked)
                 {
-                    return _oldChartData;
+                    FileChartDataCollectionPlus tmpData = _oldChartData.Clone();
+                    int index = 0;
+                    foreach(FileDataChartSetPlus tmpSet in this._newChartData.DataChartSets)
+                    {
+                        tmpData.DataChartSets[index].Group = tmpSet.Group;
+                        tmpData.DataChartSets[index].Position = tmpSet.Position;
+                        index++;
+                    }
+                    return tmpData;
                 }
                 return _newChartData;
             }
