@@ -37,8 +37,8 @@ namespace DorveVio {
                     _autoMode = false;
 
                     // From here on this holds a visible index. On the first pass it is seeded from
-                    // the node Id, and every later step is resolved through GetNodeByVisibleIndex.
-                    int tmpFocusedNodeId = trlAvailableData.FocusedNode.Id;
+                    // the focused node's visible index, and every later step is resolved through GetNodeByVisibleIndex.
+                    int tmpFocusedNodeId = trlAvailableData.GetVisibleIndexByNode(trlAvailableData.FocusedNode);
 
                     frmSeriesConfig frmSeriesConfig = new frmSeriesConfig((HazelnutLib2.BasicDataChartSet) trlAvailableData.FocusedNode["tlcSeriesObject"], (Boolean) trlAvailableData.FocusedNode["tlcVisible"], _definedScales);
                     frmSeriesConfig.StartPosition = FormStartPosition.CenterParent;
