@@ -164,24 +164,14 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// Overwrites the profile at the last saved location without showing a dialog. Any
-        /// exception is swallowed without a message, so a failed re-save is silent.
+        /// Overwrites the profile at the last saved location without showing a dialog.
         /// </summary>
         private void bbiReSaveVisualisation_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             try
             {
-                if (File.Exists(_lastExportLocation))
-                {
-                    File.Delete(_lastExportLocation);
-                }
-
-                // saveChart runs only if the old file is really gone. If the delete did not
-                // succeed, the last profile is left untouched.
-                if (!File.Exists(_lastExportLocation))
-                {
-                    saveChart(_lastExportLocation);
-                }
+                // saveChart replaces the old file only once the new profile is written.
+                saveChart(_lastExportLocation);
             }
             catch (Exception ex)
             {
@@ -191,7 +181,7 @@ namespace DorveVio
 
         /// <summary>
         /// Writes the complete chart state to fullFileName as serialized XML. It then remembers the
-        /// directory as Global.LastPath and the file as the re-save target. Errors are swallowed
+        /// directory as Global.LastPath and the file as the re-save target. Errors are reported
         /// and those two values are left unchanged.
         /// </summary>
         private void saveChart(string fullFileName)
@@ -232,27 +222,35 @@ namespace DorveVio
                 // current directory.
                 saveData.LastExportLocation = FI.FullName;
 
-                // Does the file exist already?
-                if (File.Exists(FI.FullName))
-                {
-                    File.Delete(FI.FullName);
-                }
-
-                // The existing file is deleted first because OpenWrite does not truncate. A
-                // shorter profile would otherwise leave old bytes at the end.
-                FileStream fileStream = File.OpenWrite(FI.FullName);
+                // The profile is written to a temporary file first, so the existing file stays
+                // intact until the new one is complete.
+                string serializedData = saveData.Serialize();
+                string tempFileName = FI.FullName + ".tmp";
+                FileStream fileStream = File.Create(tempFileName);
                 StreamWriter myWriter = new StreamWriter(fileStream);
-                myWriter.Write(saveData.Serialize());
+                myWriter.Write(serializedData);
                 myWriter.Flush();
 
                 myWriter.Close();
                 fileStream.Close();
 
+                // Does the file exist already?
+                if (File.Exists(FI.FullName))
+                {
+                    File.Delete(FI.FullName);
+                }
+                File.Move(tempFileName, FI.FullName);
+
                 Global.LastPath = FI.Directory.FullName;
 
                 LastExportLocation = FI.FullName;
             }
-            catch (Exception ex) { string _error = ex.Message; }
+            catch (Exception ex)
+            {
+                string _error = ex.Message;
+                SysaTiaErrors.addError(new SysaTiaError("frmChart3", "saveChart", _error));
+                XtraMessageBox.Show(HazelnutLib2.Utils.getLocalizedString("MSGBOX_SAVE_PROFILE_FAILED"), HazelnutLib2.Utils.getLocalizedString("ERROR"));
+            }
         }
 
 
