@@ -768,6 +768,9 @@ namespace DorveVio {
         DevExpress.XtraCharts.SwiftPlotDiagram diagram;
         diagram = (DevExpress.XtraCharts.SwiftPlotDiagram)chartControl1.Diagram;
 
+        if (cursorLine != null && diagram.AxisX.ConstantLines.Contains(cursorLine)) {
+          diagram.AxisX.ConstantLines.Remove(cursorLine);
+        }
         cursorLine = new DevExpress.XtraCharts.ConstantLine();
         cursorLine.AxisValue = td;
         cursorLine.Title.Text = td.ToShortDateString() + " " + td.ToLongTimeString() + " (" + HazelnutLib2.Utils.getLocalizedString("CALENDAR_WEEK_ABR") + pririVan.Misc.getCalendarWeek(td).Week.ToString() + "/" + pririVan.Misc.getCalendarWeek(td).Year.ToString() + ")";
