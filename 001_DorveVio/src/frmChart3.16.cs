@@ -304,6 +304,10 @@ namespace DorveVio
                     DataColumn cmtTimerMode = _commentTable.Columns.Add("CMT_TIMER_MODE", typeof(int));
                     // Existing rows pick up the default of 1 for the added timer mode column.
                     cmtTimerMode.DefaultValue = 1;
+                    foreach (DataRow dr in _commentTable.Rows)
+                    {
+                        dr["CMT_TIMER_MODE"] = 1;
+                    }
                 }
                 if (!_commentTable.Columns.Contains("CMT_JUMPTO"))
                 {
@@ -316,9 +320,9 @@ namespace DorveVio
                 if (!_commentTable.Columns.Contains("CMT_TITLE"))
                 {
                     _commentTable.Columns.Add("CMT_TITLE", typeof(string));
-                    // Older rows had only a comment text. The first 32 characters become the title
-                    // and the comment is emptied, so a 50-character comment leaves a 32-character
-                    // title and an empty comment.
+                    // Older rows had only a comment text. The first 32 characters become the title.
+                    // A comment that fits in the title is emptied, while a longer one, such as a
+                    // 50-character comment, keeps its full text beside the 32-character title.
                     foreach (DataRow dr in _commentTable.Rows)
                     {
                         if (Convert.ToString(dr["CMT_COMMENT"]).Length > 32)
@@ -328,8 +332,8 @@ namespace DorveVio
                         else
                         {
                             dr["CMT_TITLE"] = Convert.ToString(dr["CMT_COMMENT"]);
+                            dr["CMT_COMMENT"] = "";
                         }
-                        dr["CMT_COMMENT"] = "";
                     }
                 }
             }
