@@ -740,12 +740,15 @@ namespace DorveVio
             catch (Exception ex)
             {
                 string msg = ex.Message;
+                MessageBox.Show(this, msg, Global.getApplicationTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
         private void gvLog_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
         {
             bool mustAdd = false;
+            if (e.Menu == null)
+                return;
             // The grid builds a fresh menu each time it opens, so the export item is added only
             // when it is not already there.
             foreach (DevExpress.Utils.Menu.DXMenuItem item in e.Menu.Items)
