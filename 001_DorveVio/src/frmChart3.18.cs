@@ -35,10 +35,9 @@ namespace DorveVio
                     DataRow[] rows = _commentTable.Select("CMT_TIMESTAMP='" + axisValue.ToString() + "'");
                     if (rows.Length > 0)
                     {
-                        // Exactly one comment per timestamp is expected on the chart tab; two or
-                        // more comments sharing the hovered timestamp raise an exception that
-                        // leaves this handler unhandled.
-                        if (rows.Length == 1)
+                        // Comments sharing the hovered timestamp give the same link, so the first
+                        // of them is used.
+                        if (rows.Length >= 1)
                         {
                             DataRow row = rows[0];
                             // The link encodes the comment's timestamp as .NET ticks plus the
@@ -50,9 +49,7 @@ namespace DorveVio
                         }
                         else
                         {
-                            // This throw has no message and is not caught here, so a duplicate
-                            // timestamp ends the click with an exception rather than copying a
-                            // link.
+                            // This throw has no message and is not caught here.
                             throw new Exception();
                         }
                     }
@@ -98,7 +95,7 @@ namespace DorveVio
             if (CommentLink != "")
             {
                 // This is the CF_HTML clipboard layout. The StartHTML, EndHTML, StartFragment and
-                // EndFragment entries hold placeholder text rather than byte offsets, and every
+                // EndFragment placeholders are replaced with UTF-8 byte offsets below. Every
                 // line after the first carries leading spaces, so whether a paste target accepts
                 // it depends on how tolerant that target is. The link appears twice, once as
                 // SourceURL and once as the fragment.
@@ -116,6 +113,13 @@ namespace DorveVio
                 "                            <!--EndFragment-->\r\n" +
                 "                            </body>\r\n" +
                 "                            </html>", CommentLink);
+                int startHtml = data.IndexOf("<html>");
+                int startFragment = data.IndexOf("<!--StartFragment-->") + "<!--StartFragment-->".Length;
+                int endFragment = data.LastIndexOf("<!--EndFragment-->");
+                data = data.Replace("<<<<<<<1", System.Text.Encoding.UTF8.GetByteCount(data.Substring(0, startHtml)).ToString("D8"))
+                    .Replace("<<<<<<<2", System.Text.Encoding.UTF8.GetByteCount(data).ToString("D8"))
+                    .Replace("<<<<<<<3", System.Text.Encoding.UTF8.GetByteCount(data.Substring(0, startFragment)).ToString("D8"))
+                    .Replace("<<<<<<<4", System.Text.Encoding.UTF8.GetByteCount(data.Substring(0, endFragment)).ToString("D8"));
                 // TextDataFormat.Html places the string on the clipboard as HTML, so it pastes as
                 // a link in rich editors.
                 Clipboard.SetText(data, TextDataFormat.Html);
