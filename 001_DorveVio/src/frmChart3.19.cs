@@ -150,7 +150,7 @@ namespace DorveVio
 
                                 if (seriesMoved)
                                 {
-                                    selectedDataKeys.Add(key, key);
+                                    selectedDataKeys.Add(key, dataSet);
                                 }
                             }
 
@@ -197,14 +197,14 @@ namespace DorveVio
 
                     foreach (string key in selectedDataKeys.Keys)
                     {
-                        if (_dataSets.ContainsKey(key))
+                        if (selectedDataKeys[key] != null)
                         {
                             //check if relevant database was removed
                             bool commentDatabaseInUse = false;
 
                             if (_commentDatabase != null)
                             {
-                                BasicDataChartSet tmpDataSet = (BasicDataChartSet)_dataSets[key];
+                                BasicDataChartSet tmpDataSet = (BasicDataChartSet)selectedDataKeys[key];
                                 if (_commentDatabase.DatabaseServer == tmpDataSet.Server &&
                                     _commentDatabase.DatabaseInstance == tmpDataSet.Instance &&
                                     _commentDatabase.Database == tmpDataSet.Database &&
