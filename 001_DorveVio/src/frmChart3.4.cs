@@ -766,9 +766,14 @@ namespace DorveVio
                             v_axis.VisualRange.SetMinMaxValues(v.From, v.To); v_axis.VisualRange.AutoSideMargins = false;
                         }
                      
-                        v_axis.Title.TextColor = Color.FromArgb(v.TextColor);
-                        v_axis.Label.TextColor = Color.FromArgb(v.Color);
-                        v_axis.Color = Color.FromArgb(v.Color);
+                        Color v_scaleColor = Color.FromArgb(v.Color);
+                        if (v.Color == 0) { v_scaleColor = Color.Black; }
+                        Color v_scaleTextColor = Color.FromArgb(v.TextColor);
+                        if (v.TextColor == 0) { v_scaleTextColor = Color.Black; }
+
+                        v_axis.Title.TextColor = v_scaleTextColor;
+                        v_axis.Label.TextColor = v_scaleColor;
+                        v_axis.Color = v_scaleColor;
 
                         if (v.LeftAlign)
                         {
