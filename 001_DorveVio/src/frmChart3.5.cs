@@ -706,8 +706,11 @@ namespace DorveVio
                 {
                     _pidProcessing = false;
                 }
-                dt.Clear();
-                dt.Dispose();
+                if (_internalDataCache == null || dt.DataSet != _internalDataCache)
+                {
+                    dt.Clear();
+                    dt.Dispose();
+                }
                 dt = null;
             }
             catch (System.Exception ex)
