@@ -380,6 +380,7 @@ namespace DorveVio
 
         public bool AddSeriesToChart(BasicDataChartSet chartSet)
         {
+            string newDatasetKey = null;
             try
             {
                 // The stored data set is a copy. Later edits made through this form do not reach
@@ -389,7 +390,7 @@ namespace DorveVio
                 // The key joins the id, group, position, source, server, instance, database and
                 // authentication flag. The same signal read from another source or database gets
                 // its own entry, while an exact repeat is rejected and returns false.
-                string newDatasetKey = newChartSet.ID + "_" + newChartSet.Group + "_" + newChartSet.Position + "_" + newChartSet.Source + "_" + newChartSet.Server + "_" + newChartSet.Instance + "_" + newChartSet.Database + "_" + newChartSet.WindowsAuthentication.ToString();
+                newDatasetKey = newChartSet.ID + "_" + newChartSet.Group + "_" + newChartSet.Position + "_" + newChartSet.Source + "_" + newChartSet.Server + "_" + newChartSet.Instance + "_" + newChartSet.Database + "_" + newChartSet.WindowsAuthentication.ToString();
 
                 if (!_dataSets.ContainsKey(newDatasetKey))
                 {
@@ -497,6 +498,13 @@ namespace DorveVio
             catch (Exception exc)
             {
                 string functionError = exc.Message;
+                SysaTiaErrors.addError(new SysaTiaError("frmChart3", "AddSeriesToChart", functionError));
+                reportError("AddSeriesToChart: " + functionError);
+
+                if (newDatasetKey != null && _dataSets.ContainsKey(newDatasetKey) && !_dataSetNodes.ContainsKey(newDatasetKey))
+                {
+                    _dataSets.Remove(newDatasetKey);
+                }
                 return false;
             }
         }
