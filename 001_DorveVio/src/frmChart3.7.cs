@@ -174,7 +174,7 @@ namespace DorveVio
                     return new DateTime(rawDateTime.Year, rawDateTime.Month, rawDateTime.Day, 0, 0, 0);
                 case 604800://week 
                     cnt_current = Math.Truncate(Convert.ToDouble(rawDateTime.Day / 7));
-                    return new DateTime(rawDateTime.Year, rawDateTime.Month, (Convert.ToInt32(cnt_current * 6) > 0 ? Convert.ToInt32(cnt_current * 6) : 1), 0, 0, 0);
+                    return new DateTime(rawDateTime.Year, rawDateTime.Month, (Convert.ToInt32(cnt_current * 7) > 0 ? Convert.ToInt32(cnt_current * 7) : 1), 0, 0, 0);
                 case 2592000://month 
                     return new DateTime(rawDateTime.Year, rawDateTime.Month, 1, 0, 0, 0);
                 case 31536000://year
