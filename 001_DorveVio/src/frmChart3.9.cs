@@ -441,6 +441,7 @@ namespace DorveVio
 								tmpNewDataSet = (BasicDataChartSet)this._dataSets[dataSetKey2];
 
 								DevExpress.XtraTreeList.Nodes.TreeListNode tmpNewNode = (DevExpress.XtraTreeList.Nodes.TreeListNode)this._dataSetNodes[dataSetKey2];
+								tmpNewDataSet.Axis = tmpImportValues.Axis;
 								AxisReferenceSwiftPlot tmpReferenceAxis = (AxisReferenceSwiftPlot)this._definedScales[tmpNewDataSet.Axis];
 								SwiftPlotDiagramSecondaryAxisY tmpAssignedAxis = tmpReferenceAxis.Axis;
 
@@ -472,7 +473,8 @@ namespace DorveVio
 						}
 					}
 				}
-				catch (Exception) {
+				catch (Exception tmpEx) {
+					XtraMessageBox.Show(tmpEx.Message, Utils.getLocalizedString("ERROR"));
 				}
 			}
 			// The dialog is disposed only after getAddedValues has been read from it.
