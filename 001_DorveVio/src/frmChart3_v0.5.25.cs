@@ -374,10 +374,9 @@ namespace DorveVio
 
 
 
-                                                                                    // Annotations are added to the chart's collection,
-                                                                                    // while the Clear above empties the pane's
-                                                                                    // collection.
-                                                                                    annotation = chartControl1.Annotations.AddTextAnnotation();
+                                                                                    // Annotations are added to the pane's collection,
+                                                                                    // which the Clear above empties.
+                                                                                    annotation = diagram.DefaultPane.Annotations.AddTextAnnotation();
                                                                                     annotation.AnchorPoint = anchorPoint;
                                                                                     annotation.ShapePosition = new RelativePosition();
                                                                                     ((RelativePosition)annotation.ShapePosition).ConnectorLength = 40;
@@ -457,6 +456,8 @@ namespace DorveVio
                                         // must always follow.
                                         chartControl1.SuspendLayout();
                                         chartControl1.BeginInit();
+                                        try
+                                        {
 
                                         GridView view = (GridView)gctRawData.DefaultView;
                                         if (gctRawData.DataSource != null && gctRawData.DataSource.GetType() == typeof(DataTable))
@@ -1134,8 +1135,12 @@ namespace DorveVio
                                             }
                                         }
 
-                                        chartControl1.EndInit();
-                                        chartControl1.ResumeLayout();
+                                        }
+                                        finally
+                                        {
+                                            chartControl1.EndInit();
+                                            chartControl1.ResumeLayout();
+                                        }
                                     }
 
                                     // The toggle is also cleared here, because the value labels
@@ -1150,7 +1155,7 @@ namespace DorveVio
                                         {
                                             SwiftPlotDiagram diagram = (SwiftPlotDiagram)chartControl1.Diagram;
                                             // Old pane annotations are removed before the labels
-                                            // are rebuilt. Labels are then added to the chart's
+                                            // are rebuilt. Labels are then added to the pane's
                                             // annotation collection.
                                             if (diagram.DefaultPane.Annotations.Count > 0)
                                             {
@@ -1211,7 +1216,7 @@ namespace DorveVio
 
 
 
-                                                                        annotation = chartControl1.Annotations.AddTextAnnotation();
+                                                                        annotation = diagram.DefaultPane.Annotations.AddTextAnnotation();
                                                                         annotation.AnchorPoint = anchorPoint;
                                                                         annotation.ShapePosition = new RelativePosition();
                                                                         ((RelativePosition)annotation.ShapePosition).ConnectorLength = 40;

@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraCharts
@@ -336,11 +337,12 @@ namespace DevExpress.XtraCharts
         }
         #endregion
 
-        /// <summary>Writes the texts of the text annotations at their chart points, or stacked at the top left of the plot.</summary>
+        /// <summary>Writes the texts of the text annotations (the chart's and its default pane's) at their chart points, or stacked at the top left of the plot.</summary>
         private void DrawAnnotations(Graphics g, Rectangle plot)
         {
             int y = plot.Top + 4;
-            foreach (Annotation a in Annotations)
+            XYDiagram2D xy = Diagram as XYDiagram2D;
+            foreach (Annotation a in xy == null ? Annotations : Annotations.Concat(xy.DefaultPane.Annotations))
             {
                 TextAnnotation t = a as TextAnnotation;
                 if (t == null || !t.Visible || string.IsNullOrEmpty(t.Text)) continue;

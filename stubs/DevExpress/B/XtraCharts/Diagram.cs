@@ -24,7 +24,7 @@ namespace DevExpress.XtraCharts
     public class XYDiagramPane
     {
         public string Name { get; set; } = "Default Pane";
-        public List<object> Annotations { get; } = new List<object>();
+        public AnnotationCollection Annotations { get; } = new AnnotationCollection();
         public bool EnableAxisXScrolling { get; set; }
         public bool EnableAxisXZooming { get; set; }
         public bool EnableAxisYScrolling { get; set; }
