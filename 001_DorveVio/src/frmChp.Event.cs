@@ -250,7 +250,7 @@ namespace DorveVio
             // a conversion error.
             foreach (DevExpress.XtraCharts.Series series in chartControl1.Series)
             {
-                if (series.Name != "DUMMY" && !series.Name.StartsWith("REFERENCE"))
+                if (series.Name != "DUMMY" && !series.Name.StartsWith("REFERENCE") && !series.Name.StartsWith("HOVER_SERIES_"))
                 {
                     series.DataSource = getSeriesDataSource(Convert.ToDateTime(series.Name));
                 }
@@ -612,9 +612,13 @@ namespace DorveVio
 
         #region Shift Fitler Removal
 
+        private bool _shiftSimDown;
+
         private void bbiShiftSim_ItemClick(object sender, ItemClickEventArgs e)
         {
-            keybd_event(0xA0, (byte)69, 0x1, 0);
+            // A first click holds the shift key for the following taps, the next click releases it.
+            _shiftSimDown = !_shiftSimDown;
+            keybd_event(0xA0, (byte)69, _shiftSimDown ? 0x1u : 0x1u | 0x2u, 0);
         }
 
         #endregion 
@@ -818,6 +822,7 @@ namespace DorveVio
                         // text is taken from the point's CD_COUNT value.
                         DataRowView drv = (DataRowView)e.SeriesPoint.Tag;
                         int cdCount = Convert.ToInt32(drv["CD_COUNT"]);
+                        e.SeriesPoint.Annotations.Clear();
 
                         if (bciLimitAnnotations.Checked)
                         {
