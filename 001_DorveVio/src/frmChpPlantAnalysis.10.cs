@@ -92,7 +92,7 @@ namespace DorveVio
 								}
 								conn.UniqueGroupMembers2File = ft;
 								conn.UniqueGroupMembers2Table = dbImportData1.Copy();
-								conn.UniqueGroupMembers2TimeStamp = DateTime.Now;
+								conn.UniqueGroupMembers2TimeStamp = dbImportTimeStamp;
 
 							}
 						}
@@ -354,6 +354,7 @@ namespace DorveVio
 							DataTable t = new DataTable();
 							t.RemotingFormat = SerializationFormat.Binary;
 							BinaryFormatter bf = new BinaryFormatter();
+							bf.Binder = new DataTableBinder();
 							t = (DataTable)bf.Deserialize(blob);
 							blob.Close(); blob.Dispose(); blob = null;
 							if (t != null)
