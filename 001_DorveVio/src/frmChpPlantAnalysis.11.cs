@@ -80,7 +80,7 @@ namespace DorveVio {
 				selMaxDate=new System.DateTime(selMaxDate.Year,selMaxDate.Month,selMaxDate.Day,dummy.Hour,dummy.Minute,dummy.Second);
 				// A fresh flag array is created on every call, so no availability flags carry over
 				// from an earlier span.
-				avlModes=new bool[4];
+				avlModes=new bool[5];
 				// determineVolFlowUnit runs on the thread handed to the waiting dialog. ShowDialog
 				// blocks until that dialog closes, so avlModes is read only after the check has
 				// run.
