@@ -187,6 +187,8 @@ namespace DorveVio {
 						// load. Custom scales then override this with their actual title.
 						if (sa.Title.Text == caption) {
 							caption = "DEFAULT_CAPTION";
+						} else {
+							caption = sa.Title.Text;
 						}
 						if (sa.CustomLabels.Count > 0) {
 							labels = true;
@@ -568,7 +570,7 @@ namespace DorveVio {
 		}
 
 		private void doEditAxis() {
-			if (trlDefinedScales.Selection != null) {
+			if (trlDefinedScales.Selection != null && trlDefinedScales.Selection.Count > 0) {
 				// Reads the first selected node by column index; this relies on the column order
 				// used in reDrawAxisList.
 				string currAxisID = trlDefinedScales.Selection[0][0].ToString();
