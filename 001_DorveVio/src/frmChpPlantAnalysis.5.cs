@@ -63,30 +63,30 @@ namespace DorveVio
                             {
                                 //only check secondary axes
                                 if ((s == null) || (s == series) || (s.View == null)) continue;
-                                if (sv.GetType() == typeof(LineSeriesView))
+                                if (s.View.GetType() == typeof(LineSeriesView))
                                 {
-                                    if (((LineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((LineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
-                                else if (sv.GetType() == typeof(SideBySideBarSeriesView))
+                                else if (s.View.GetType() == typeof(SideBySideBarSeriesView))
                                 {
-                                    if (((SideBySideBarSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((SideBySideBarSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
-                                else if (sv.GetType() == typeof(StepLineSeriesView))
+                                else if (s.View.GetType() == typeof(StepLineSeriesView))
                                 {
-                                    if (((StepLineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((StepLineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
                                 else
                                 {
-                                    if (((LineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((LineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
@@ -96,7 +96,7 @@ namespace DorveVio
 
                         // A missing diagram skips the axis cleanup entirely but still lets the
                         // series itself be removed below.
-                        if (!showAxis && chartControl1.Diagram != null)
+                        if (!showAxis && secondaryAxis != null && chartControl1.Diagram != null)
                         {
                             var diagram = (XYDiagram)chartControl1.Diagram;
                             // The axis is looked up again by name on the live diagram rather than
@@ -141,30 +141,30 @@ namespace DorveVio
                             {
                                 //only check secondary axes
                                 if ((s == null) || (s == series) || (s.View == null)) continue;
-                                if (sv.GetType() == typeof(LineSeriesView))
+                                if (s.View.GetType() == typeof(LineSeriesView))
                                 {
-                                    if (((LineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((LineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
-                                else if (sv.GetType() == typeof(SideBySideBarSeriesView))
+                                else if (s.View.GetType() == typeof(SideBySideBarSeriesView))
                                 {
-                                    if (((SideBySideBarSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((SideBySideBarSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
-                                else if (sv.GetType() == typeof(StepLineSeriesView))
+                                else if (s.View.GetType() == typeof(StepLineSeriesView))
                                 {
-                                    if (((StepLineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((StepLineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
                                 else
                                 {
-                                    if (((LineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((LineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
@@ -172,7 +172,7 @@ namespace DorveVio
                             }
                         }
 
-                        if (!showAxis && chartControl1.Diagram != null)
+                        if (!showAxis && secondaryAxis != null && chartControl1.Diagram != null)
                         {
                             var diagram = (XYDiagram)chartControl1.Diagram;
                             if (diagram.SecondaryAxesY.GetAxisByName(secondaryAxis.Name) != null)
@@ -208,30 +208,30 @@ namespace DorveVio
                             {
                                 //only check secondary axes
                                 if ((s == null) || (s == series) || (s.View == null)) continue;
-                                if (sv.GetType() == typeof(LineSeriesView))
+                                if (s.View.GetType() == typeof(LineSeriesView))
                                 {
-                                    if (((LineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((LineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
-                                else if (sv.GetType() == typeof(SideBySideBarSeriesView))
+                                else if (s.View.GetType() == typeof(SideBySideBarSeriesView))
                                 {
-                                    if (((SideBySideBarSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((SideBySideBarSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
-                                else if (sv.GetType() == typeof(StepLineSeriesView))
+                                else if (s.View.GetType() == typeof(StepLineSeriesView))
                                 {
-                                    if (((StepLineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((StepLineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
                                 else
                                 {
-                                    if (((LineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((LineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
@@ -239,7 +239,7 @@ namespace DorveVio
                             }
                         }
 
-                        if (!showAxis && chartControl1.Diagram != null)
+                        if (!showAxis && secondaryAxis != null && chartControl1.Diagram != null)
                         {
                             var diagram = (XYDiagram)chartControl1.Diagram;
                             if (diagram.SecondaryAxesY.GetAxisByName(secondaryAxis.Name) != null)
@@ -274,30 +274,30 @@ namespace DorveVio
                             {
                                 //only check secondary axes
                                 if ((s == null) || (s == series) || (s.View == null)) continue;
-                                if (sv.GetType() == typeof(LineSeriesView))
+                                if (s.View.GetType() == typeof(LineSeriesView))
                                 {
-                                    if (((LineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((LineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
-                                else if (sv.GetType() == typeof(SideBySideBarSeriesView))
+                                else if (s.View.GetType() == typeof(SideBySideBarSeriesView))
                                 {
-                                    if (((SideBySideBarSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((SideBySideBarSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
-                                else if (sv.GetType() == typeof(StepLineSeriesView))
+                                else if (s.View.GetType() == typeof(StepLineSeriesView))
                                 {
-                                    if (((StepLineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((StepLineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
                                 }
                                 else
                                 {
-                                    if (((LineSeriesView)sv).AxisY == secondaryAxis)
+                                    if (((LineSeriesView)s.View).AxisY == secondaryAxis)
                                     {
                                         showAxis = true;
                                     }
@@ -305,7 +305,7 @@ namespace DorveVio
                             }
                         }
 
-                        if (!showAxis && chartControl1.Diagram != null)
+                        if (!showAxis && secondaryAxis != null && chartControl1.Diagram != null)
                         {
                             var diagram = (XYDiagram)chartControl1.Diagram;
                             if (diagram.SecondaryAxesY.GetAxisByName(secondaryAxis.Name) != null)
