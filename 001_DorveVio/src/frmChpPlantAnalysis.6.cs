@@ -59,6 +59,7 @@ namespace DorveVio
                 resultData.Columns.Add("RES_ENGINE_STARTS", typeof(System.Double));
                 resultData.Columns.Add("RES_ENGINE_PERCENTAGE", typeof(System.Double));
 
+                int maxEngineStarts = 0;
                 foreach (string cs in _visibleSeries.Keys)
                 {
                     // The cast throws if a key in _visibleSeries has no BasicChpPlantDataSet entry
@@ -99,10 +100,9 @@ namespace DorveVio
                         startTimeStamp = data.TimeStamp;
                     }
 
-                    // Reset for every set. Only the current set's maximum of engine starts sizes
-                    // the starts axis, so the axis set during the last set in the loop is the one
-                    // that remains.
-                    int MAX_ES = 0;  // anlaufzähler maximum, für die Achsenformatierung
+                    // Carries the maximum of engine starts over all sets seen so far, so the axis
+                    // set during the last set in the loop covers every visible set.
+                    int MAX_ES = maxEngineStarts;  // anlaufzähler maximum, für die Achsenformatierung
 
 
                     #region data assinging
@@ -324,10 +324,11 @@ namespace DorveVio
 
 
 
-                    // Picks a rounded maximum for the engine-starts axis from this set's highest
-                    // count. The checks rise in order, so the last one that matches wins.
+                    // Picks a rounded maximum for the engine-starts axis from the highest count of
+                    // the sets so far. The checks rise in order, so the last one that matches wins.
                     // Examples: 8 gives 10, 15 gives 25, 30 gives 50, 60 gives 100, 120 gives 200,
                     // 300 gives 500, and 450 gives 1000. Above 1000 the top stays at 1000.
+                    maxEngineStarts = MAX_ES;
                     int tmp = 10;
                     if (MAX_ES > 10)
                     {
@@ -680,9 +681,9 @@ namespace DorveVio
                                 _xAxis.WholeRange.MinValue = -0.5;
                                 _xAxis.WholeRange.MaxValue = noWeeks + 0.5;
                                 DateTime dx = startTimeStamp;
-                                // Starting five days back makes the first day compare against an
-                                // earlier week, so it usually gets a label.
-                                DateTime dz = startTimeStamp.AddDays(-5);
+                                // Starting seven days back makes the first day compare against an
+                                // earlier week, so it gets a label.
+                                DateTime dz = startTimeStamp.AddDays(-7);
                                 // The returned value is not used.
                                 Misc.getCalendarWeek(dz);
                                 for (; dx <= endDate; dx = dx.AddDays(1))
