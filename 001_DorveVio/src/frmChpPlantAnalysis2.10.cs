@@ -326,7 +326,7 @@ namespace DorveVio
 
                             currVal = powerMinutes;
                             minutes = 1;
-                            sumEta = 0;
+                            sumEta = Convert.ToDouble(row["RD_ETA"]);
                         }
                     }
 
@@ -548,7 +548,7 @@ namespace DorveVio
             foreach (CrosshairAxisLabelElement crosshairLabel in e.CrosshairAxisLabelElements)
             {
                 crosshairLabel.Visible = tf; 
-                crosshairLabel.Text = Convert.ToDateTime(crosshairLabel.AxisValue).ToString(); 
+                crosshairLabel.Text = Convert.ToString(crosshairLabel.AxisValue); 
             } 
 
             //set crosshair group header options
