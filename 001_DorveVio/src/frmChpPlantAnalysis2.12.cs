@@ -313,6 +313,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 string wrk = ex.Message;
+                XtraMessageBox.Show(wrk);
             }
         }
 
@@ -499,13 +500,13 @@ namespace DorveVio
                     FileInfo fi = new FileInfo(fd.FileName);
 
                     // If an exception is thrown before assignment, the previous table and grid
-                    // source are kept. However, _rangeTable is already replaced once the first
-                    // line of the try block runs.
+                    // source are kept. _rangeTable is replaced only after the file has been read
+                    // successfully.
                     FileStream fs = new FileStream(fd.FileName, FileMode.Open); 
 
                     try
                     {
-                        _rangeTable = new DataTable("REFERENCE_SERIES_DATA");
+                        DataTable loadedTable = new DataTable("REFERENCE_SERIES_DATA");
 
                         XmlReaderSettings settings = new XmlReaderSettings();
                         // DTDs are prohibited and no resolver is set, so a loaded file cannot pull
@@ -521,10 +522,11 @@ namespace DorveVio
                             // tables makes Tables[0] throw, and the catch block hides the error.
                             ds.ReadXml(reader, XmlReadMode.ReadSchema);
                         }
-                        _rangeTable = ds.Tables[0];
+                        loadedTable = ds.Tables[0];
                         // The table is detached from its DataSet so it can stand alone as the grid
                         // source.
-                        ds.Tables.Remove(_rangeTable);
+                        ds.Tables.Remove(loadedTable);
+                        _rangeTable = loadedTable;
                         fs.Close();
 
                     }
@@ -545,6 +547,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 string wrk = ex.Message;
+                XtraMessageBox.Show(wrk);
             }
         }
 
