@@ -543,8 +543,12 @@ namespace DorveVio
                     gcRawData.DataSource = _rawDataTable;
                 }
 
-                // Writing to _fsd here requires it to exist; this path assumes an earlier save
-                // object.
+                // Writing to _fsd here requires it to exist; a new save object is created when
+                // none exists yet.
+                if (_fsd == null)
+                {
+                    _fsd = new ChpPlantAnalysis2FileSaveDataPlus();
+                }
                 _fsd.MinimumDate = frmNewDataImporter.SelectedMinDate;
                 dtnDateNavigator.MinimumDate = frmNewDataImporter.SelectedMinDate;
                 dtnDateNavigator.MaximumDate = frmNewDataImporter.SelectedMaxDate;
