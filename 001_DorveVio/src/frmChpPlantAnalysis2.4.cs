@@ -486,12 +486,12 @@ namespace DorveVio
         }
 
         /// <summary>
-        /// This variant takes the date from the sender's Tag, not from e.Item. It does not refresh
+        /// This variant takes the date from the clicked item's Tag. It does not refresh
         /// the detail view afterwards.
         /// </summary>
         private void bbiReplace_ItemClick(object sender, ItemClickEventArgs e)
         {
-            DateTime localDate = Convert.ToDateTime(((DevExpress.XtraBars.BarButtonItem)sender).Tag);
+            DateTime localDate = Convert.ToDateTime(((DevExpress.XtraBars.BarButtonItem)e.Item).Tag);
 
             if (_consolidatedDataTable != null)
             {
