@@ -329,6 +329,7 @@ namespace DorveVio {
                     // metadata table
                     // you can use this to store things like serialized
                     // GridControl Layout, etc
+                    if (_rawData.Tables.Contains("METADATA")) { _rawData.Tables.Remove("METADATA"); }
                     if (!_rawData.Tables.Contains("METADATA")) {
                         var table = new DataTable("METADATA");
                         table.Columns.Add("KEY", typeof(String));
@@ -392,11 +393,16 @@ namespace DorveVio {
             try {
                 // write serialized dataset
                 string file = (targetTile.Directory) + "\\" + (targetTile.Name) + ".db";
+                string tmpFile = file + ".tmp";
+                if (!doSaveDataSet(tmpFile)) {
+                    throw new IOException("Data set could not be saved: " + file);
+                }
+
                 if (File.Exists(file)) {
                     File.Delete(file);
                 }
 
-                doSaveDataSet(file);
+                File.Move(tmpFile, file);
 
                 // serialized file settings
                 ChpPlantAnalysis2FileSaveDataPlus serializeData = this.getSerializedData();
@@ -414,7 +420,7 @@ namespace DorveVio {
                 fs1.Close();
             }
             catch (Exception ex) {
-                ex.Message.ToString();
+                XtraMessageBox.Show(ex.Message);
             }
         }
         private void bbiLoadProfile_ItemClick(object sender, ItemClickEventArgs e) {
