@@ -86,8 +86,8 @@ namespace DorveVio
                 double eta = Convert.ToDouble(rows[0]["RSD_ETA_FROM"]);
                 DataRow drNew = rsdTmpTable.NewRow();
                 drNew["RSD_NAME"] = "REFERENCE_BASE";
-                drNew["RSD_ETA_FROM"] = eta - 0.1;
-                drNew["RSD_ETA_TO"] = eta + 0.1;
+                drNew["RSD_ETA_FROM"] = eta;
+                drNew["RSD_ETA_TO"] = eta;
                 drNew["RSD_POWER"] = newPower;
                 rsdTmpTable.Rows.Add(drNew);
                 drNew = rsdTmpTable.NewRow();
