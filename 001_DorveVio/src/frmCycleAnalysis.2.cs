@@ -284,6 +284,7 @@ namespace DorveVio
 					{
 						this.dtResults.RemotingFormat = SerializationFormat.Binary;
 						BinaryFormatter serializer = new BinaryFormatter();
+						serializer.Binder = new DataTableBinder();
 						dtResults = (System.Data.DataTable)serializer.Deserialize(iFile);
 						iFile.Close();
 						iFile.Dispose();
