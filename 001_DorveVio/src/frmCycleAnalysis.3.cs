@@ -92,6 +92,8 @@ namespace DorveVio
                         // rather than the text, so it is not tied to one caption string.
                         if (axis.Title.Text == title)
                             title = "DEFAULT_CAPTION";
+                        else
+                            title = axis.Title.Text;
                         if (axis.CustomLabels.Count > 0)
                             labels_visible = true;
                         // A custom scale has no data type to derive a title from, so its real
@@ -592,7 +594,7 @@ namespace DorveVio
 
         private void doEditAxis()
         {
-            if (this.trlDefinedScales.Selection != null)
+            if (this.trlDefinedScales.Selection != null && this.trlDefinedScales.Selection.Count > 0)
             {
                 // Only the first selected node is edited. Values are read by column index, in the
                 // order written by reDrawAxisList.
