@@ -490,7 +490,7 @@ namespace DorveVio
                                 // time it was cached. Later calls compare against this time.
                                 hdcp1.UniqueGroupMembersFile = fileName2;
                                 hdcp1.UniqueGroupMembersTable = dbImportData1.Copy();
-                                hdcp1.UniqueGroupMembersTimeStamp = DateTime.Now;
+                                hdcp1.UniqueGroupMembersTimeStamp = dbImportTimeStamp;
                             }
                         }
 
