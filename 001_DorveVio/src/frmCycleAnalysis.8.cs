@@ -337,6 +337,7 @@ namespace DorveVio
                             DataTable cacheCopy = new DataTable();
                             cacheCopy.RemotingFormat = SerializationFormat.Binary;
                             BinaryFormatter binaryFormat = new BinaryFormatter();
+                            binaryFormat.Binder = new DataTableBinder();
 
                             //Restore the member from the stream
                             cacheCopy = (DataTable)binaryFormat.Deserialize(binaryDataStream);
@@ -464,6 +465,7 @@ namespace DorveVio
 
                                 this.anlGroup = Convert.ToInt32(o[0]);
                                 this.anlPosition = Convert.ToInt32(o[1]);
+                                this.anlSource = Convert.ToInt32(o[3]);
                                 this.anlToggle =
                                     Convert.ToInt32(
                                         ((ComboBoxItem)
