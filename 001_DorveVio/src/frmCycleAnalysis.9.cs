@@ -42,16 +42,14 @@ namespace DorveVio
                 DataRow drRow = drv.Row;
 
                 // Cache key for the cycle. The group, position, start ticks, end ticks and gate
-                // signal are joined by underscores, but the unit is appended directly to the
-                // signal id. Group 1, position 2, signal 15 and unit 3 give
-                // "1_2_<ticks>_<ticks>_153". gvCycles_CustomDrawCell builds its key without the
-                // unit, so the two keys only match where the unit text is empty.
+                // signal are joined by underscores. Group 1, position 2 and signal 15 give
+                // "1_2_<ticks>_<ticks>_15". gvCycles_CustomDrawCell, the ribbon add handler and
+                // the focused row handler build their keys the same way, so the keys match.
                 string strHashCode = drRow["PC_GROUP"].ToString() + "_" +
                                         drRow["PC_POSITION"].ToString() + "_" +
                                         ((DateTime)drRow["PC_CYCLESTART"]).Ticks.ToString() + "_" +
                                         ((DateTime)drRow["PC_CYCLEEND"]).Ticks.ToString() + "_" +
-                                        drRow["PC_GATE_SIGNAL_ID"].ToString() +
-                                        drRow["PC_UNIT"].ToString();
+                                        drRow["PC_GATE_SIGNAL_ID"].ToString();
 
                 // A duplicate key skips the colour search and the dialog. Nothing is added and no
                 // message is shown.
@@ -461,8 +459,8 @@ namespace DorveVio
             {
                 DataRow drRow = gvCycles.GetDataRow(e.RowHandle);
 
-                // Builds the key from column positions 7, 8, 1, 2 and 9. It leaves out the unit
-                // that the add handler appends, so it must be kept in line with that key by hand.
+                // Builds the key from column positions 7, 8, 1, 2 and 9, so it must be kept in
+                // line with the add handlers' key by hand.
                 string strHashCode = drRow[7].ToString() + "_" + drRow[8].ToString() + "_" + Convert.ToDateTime(drRow[1]).Ticks.ToString() + "_" + Convert.ToDateTime(drRow[2]).Ticks.ToString() + "_" + drRow[9].ToString();
 
                 if (_visibleSeries.ContainsKey(strHashCode))
