@@ -381,7 +381,7 @@ namespace DorveVio
                         if (signalId.StartsWith("RELAY"))
                         {
                             string s = id.ToString("X8");
-                            int port = int.Parse(s.Substring(s.Length - 2, 2));
+                            int port = int.Parse(s.Substring(s.Length - 2, 2), System.Globalization.NumberStyles.HexNumber);
                             cap = Utils.getLocalizedString("RELAY") + " " + Utils.getLocalizedString("PORT") + " " + (port + 6);
                         }
                         if (signalId.StartsWith("IOCARD"))
@@ -1157,7 +1157,7 @@ namespace DorveVio
                         if (fullSignalId.StartsWith("RELAY"))
                         {
                             string s = id.ToString("X8");
-                            int port = int.Parse(s.Substring(s.Length - 2, 2));
+                            int port = int.Parse(s.Substring(s.Length - 2, 2), System.Globalization.NumberStyles.HexNumber);
                             captionText = Utils.getLocalizedString("RELAY") + " " + Utils.getLocalizedString("PORT") + " " + (port + 6);
                         }
                         if (fullSignalId.StartsWith("IOCARD"))
@@ -2414,6 +2414,8 @@ namespace DorveVio
             {
                 if (txtCaptionMD.Visible)
                     text = txtCaptionMD.Text;
+                else
+                    return;
             }
             if (_focusedSignalUnique != "")
                 if (_valueProperties.ContainsKey(_focusedSignalUnique))
