@@ -224,7 +224,7 @@ namespace DorveVio
                                     // day of year of the current second with the next one. Across
                                     // midnight the hour drops from 23 to 0, so the day of year
                                     // comparison catches that case.
-                                    if (datePlusOne.Hour > i.Hour || datePlusOne.DayOfYear > i.DayOfYear || (datePlusOne == end && isEnd != false))//new hour
+                                    if (datePlusOne.Hour > i.Hour || datePlusOne.DayOfYear != i.DayOfYear || (datePlusOne == end && isEnd != false))//new hour
                                     {
                                         // Minimum and maximum come from a separate query for the
                                         // mapped unit over the whole hour, not from the source
@@ -262,7 +262,7 @@ namespace DorveVio
                                         hourCount = 0;
                                     }
 
-                                    if (datePlusOne.DayOfYear > i.DayOfYear || (datePlusOne == end && isEnd != false))//new day
+                                    if (datePlusOne.DayOfYear != i.DayOfYear || (datePlusOne == end && isEnd != false))//new day
                                     {
                                         double[] calculatedMinMaxValues = importerDS.getMinMaxValues(valGroup, valPosition, unit, valSource, Misc.getDayStart(i), (Misc.getDayStart(i).AddDays(1)).AddSeconds(-1), Global.UtcDifference);
 
@@ -474,6 +474,7 @@ namespace DorveVio
                     catch (Exception ex)
                     {
                         string m = ex.Message;
+                        errorMessage = m;
                     }
                 }
                 else
