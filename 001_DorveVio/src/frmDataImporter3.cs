@@ -48,9 +48,6 @@ namespace DorveVio
 
             _oldData = true;
 
-            InitializeComponent();
-            init(mode);
-
             _oldGroup = group;
             _oldPosition = position;
             _oldToggleMode = toggleMode;
@@ -65,6 +62,9 @@ namespace DorveVio
             _oldWinAuth = winAuth;
             _oldMinDate = minDate;
             _oldMaxDate = maxDate;
+
+            InitializeComponent();
+            init(mode);
         }
 
         private void init(int mode)
