@@ -375,7 +375,7 @@ namespace DorveVio
 					if (dbExistingData != null && dbExistingData.Tables.Contains("RAW_DATA") && _skipExisting)
 					{
 						DataTable d = dbExistingData.Tables["RAW_DATA"];
-						DataRow[] dr = d.Select("RD_TIMESTAMP>='" + i.ToShortDateString() + "' AND RD_TIMESTAMP<='" + i.ToShortDateString() + "'");
+						DataRow[] dr = d.Select("RD_TIMESTAMP>='" + i.ToShortDateString() + "' AND RD_TIMESTAMP<'" + i.AddDays(1).ToShortDateString() + "'");
 						if (dr.Length > 0)
 						{
 							skipMe = true;
@@ -467,6 +467,8 @@ namespace DorveVio
 			catch (Exception exc)
 			{
 				string msg = exc.Message;
+				errorMessage = msg;
+				finishedTimeSpanScan = true;
 			}
 		}
 
@@ -568,7 +570,7 @@ namespace DorveVio
 									db.UniqueGroupMembersChpFile = filename;
 
 									db.UniqueGroupMembersChpTable = dbImportData.Copy();
-									db.UniqueGroupMembersChpTimeStamp = DateTime.Now;
+									db.UniqueGroupMembersChpTimeStamp = dbImportTimeStamp;
 								}
 							}
 
@@ -883,7 +885,7 @@ namespace DorveVio
 								if (dbExistingData != null && dbExistingData.Tables.Contains("RAW_DATA"))
 								{
 									DataTable d = dbExistingData.Tables["RAW_DATA"];
-									DataRow[] dr = d.Select("RD_TIMESTAMP>='" + _selectedMinDate.ToShortDateString() + "' AND RD_TIMESTAMP<='" + _selectedMaxDate.ToShortDateString() + "'");
+									DataRow[] dr = d.Select("RD_TIMESTAMP>='" + _selectedMinDate.ToShortDateString() + "' AND RD_TIMESTAMP<'" + _selectedMaxDate.AddDays(1).ToShortDateString() + "'");
 									foreach (DataRow r in dr)
 									{
 										dbExistingData.Tables["RAW_DATA"].Rows.Remove(r);
