@@ -1289,8 +1289,8 @@ namespace DorveVio {
 		/// <summary>
 		/// Drops the database through a fresh connection to "master", because SQL Server will not
 		/// drop a database that has open connections. The form's own connection is closed first so
-		/// it does not keep the database in use. Afterwards _eeds refers to the closed master
-		/// connection, not the original database.
+		/// it does not keep the database in use. After a successful drop _eeds refers to the closed
+		/// master connection. After a failed drop it is reopened on the original database.
 		/// </summary>
 		private void dropDatabase() {
 			_eeds.close();
@@ -1301,6 +1301,11 @@ namespace DorveVio {
 			
 			_threadSucc = _eeds.dropDatabase(_databaseConnection.Database);
 			_eeds.close();			
+			if(!_threadSucc) {
+				edsc = new eeDataSourceConfig(Tools.ConnectionStringWizard(_databaseConnection.DatabaseServer, _databaseConnection.DatabaseInstance, _databaseConnection.Database, _databaseConnection.DatabaseUser, _databaseConnection.getPassword(), _databaseConnection.WindowsAuthentication));
+				_eeds = new eeDataSource(edsc, edsc);
+				_eeds.open();
+			}
 		}
 
 		/// <summary>
