@@ -491,8 +491,7 @@ namespace DorveVio
                     // fields keep their previous values.
                     if (_globalDB != null)
                     {
-                        // When editing, the profile is copied into the *Edit fields instead.
-                        if (!_editing)
+                        // When editing, the profile is also copied into the *Edit fields.
                         {
                             dbServer = _globalDB.DatabaseServer;
                             dbInstance = _globalDB.DatabaseInstance;
@@ -502,7 +501,7 @@ namespace DorveVio
                             dbWinAuth = _globalDB.WindowsAuthentication;
                             dbDescription = _globalDB.Description;
                         }
-                        else
+                        if (_editing)
                         {
                             dbServerEdit = _globalDB.DatabaseServer;
                             dbInstanceEdit = _globalDB.DatabaseInstance;
