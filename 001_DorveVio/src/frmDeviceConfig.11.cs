@@ -104,6 +104,10 @@ namespace DorveVio
                         else
                         {
                             next = hexText.IndexOf(":", 0);
+                            if (next < 0)
+                            {
+                                return;
+                            }
                         }
                         position = next;
                     }
