@@ -541,10 +541,10 @@ namespace DorveVio
 
                             DatabaseMonitoring = hfx.DatabaseMonitoring;
 
-                            if (_agent.ParentMonitor.DataLogger != null)
+                            if (_agent.ParentMonitor.DataLogger != null && hfx.DataLogger != null)
                             {
                                 // The database connection from the file replaces the current one
-                                // whenever a logger exists.
+                                // whenever a logger exists and the file holds logger settings.
                                 _agent.ParentMonitor.DataLogger.initDatabaseConnection(
                                     hfx.DataLogger.DatabaseServer,
                                     hfx.DataLogger.DatabaseInstance,
@@ -620,6 +620,7 @@ namespace DorveVio
                                     {
                                         foreach (HazelnutCharLineData s in hfx.PulseCharLineData)
                                         {
+                                            if (s == null) continue;
                                             foreach (String ss in ht.Keys)
                                             {
 
