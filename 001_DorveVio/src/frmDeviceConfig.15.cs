@@ -81,7 +81,7 @@ namespace DorveVio
                                                 }
 
                                                 // ist auch bekannt...
-                                                if (monitor != null && !memc.containsWatchListItem(serial, valueID))
+                                                if (monitor != null && memc != null && !memc.containsWatchListItem(serial, valueID))
                                                 {
                                                         // Selbstdrehwertgeber...
                                                         int encoderChannel = 0;
