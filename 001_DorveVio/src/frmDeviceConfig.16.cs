@@ -457,7 +457,7 @@ namespace DorveVio
                             HazelnutParameterData nextClone = parameter.Clone();
                             if (parameter.CurrentValue != hsv.getValue())
                             {
-                                nextClone.CurrentValue = hsv.getValue();
+                                nextClone.CurrentValue = 1;
                                 if (global::HazelnutLib2.Utils.changeRequiresReset(hsv.ID))
                                 {
                                     if (bciAutoSubmit.Checked)
@@ -891,7 +891,7 @@ namespace DorveVio
                             HazelnutParameterData nextClone = parameter.Clone();
                             if (parameter.CurrentValue != hsv.getValue())
                             {
-                                nextClone.CurrentValue = hsv.getValue();
+                                nextClone.CurrentValue = 1;
                                 if (global::HazelnutLib2.Utils.changeRequiresReset(hsv.ID))
                                 {
                                     if (bciAutoSubmit.Checked)
