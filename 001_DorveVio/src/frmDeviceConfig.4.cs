@@ -1879,7 +1879,7 @@ namespace DorveVio
                             }
 
                             // Test for IOCard probe faults
-                            if (this._agent.ParentMonitor.Connection.DeviceCode == 50)
+                            if ((k == numlims) && (this._agent.ParentMonitor.Connection.DeviceCode == 50))
                             {
                                 bool found_probe_error = false;
                                 if (_tabPages.ContainsKey("CINPUT1_A"))
