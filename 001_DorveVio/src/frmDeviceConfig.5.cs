@@ -294,7 +294,7 @@ namespace DorveVio
             Image mypict;
 
             // The LCD option bit picks which cached bitmap is used as the icon background.
-            if (device.Connection.OptionBits.LCD)
+            if (device.Connection != null && device.Connection.OptionBits.LCD)
                 mypict = DorlaLia.getCachedImage("lanvoria_lcd_opq");
             else
                 mypict = DorlaLia.getCachedImage("lanvoria_opq");
