@@ -503,7 +503,7 @@ namespace DorveVio
             e.Valid = false;
           }
           else
-            e.Value = (object)true;
+            e.Value = (object)0;
         }
         else if (Utils.countActiveDataLoggerEntries(singleEntries) == 32)
         {
@@ -525,7 +525,7 @@ namespace DorveVio
             }
           }
           else
-            e.Value = (object)true;
+            e.Value = (object)0;
         }
         else
           e.Valid = true;
