@@ -33,9 +33,13 @@ namespace DorveVio
                 if (_controlsReference.ContainsKey(channel.Replace("_BUTTON", "")))
                 {
                     TextEdit tb = (TextEdit)_controlsReference[channel.Replace("_BUTTON", "")]; 
-                    // The text box must hold a plain integer. Convert.ToInt32 throws on empty or
-                    // non-numeric text, and this handler has no catch.
-                    int signalId = Convert.ToInt32(tb.Text);
+                    // The text box must hold a plain integer. On empty or non-numeric text the
+                    // handler returns without opening the picker.
+                    int signalId;
+                    if (!int.TryParse(tb.Text, out signalId))
+                    {
+                        return;
+                    }
                     // A new picker is created each time and opened with the current signal id, so
                     // the dialog starts from the value already shown.
                     _frmIntegratorTypePicker = new frmTypePicker(_agent);
@@ -719,6 +723,7 @@ namespace DorveVio
                             if (str.StartsWith("VOLUMETRIC_FLOW_SENSOR_DENSITY_B"))
                             {
                                 HazelnutFixableValue cvg = (HazelnutFixableValue)_channelDataDisplayGroups[str];
+                                cvg.DisableFixedState = !toggle;
                             }
                         }
                     }
