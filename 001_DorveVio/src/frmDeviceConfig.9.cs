@@ -155,6 +155,10 @@ namespace DorveVio
                 // on the column.
                 GridView gridView = (GridView)sender;
                 DataRow selectedRow = gridView.GetDataRow(e.RowHandle);
+                if (selectedRow == null)
+                {
+                    return;
+                }
                 String gaId = selectedRow["GA_ID"].ToString();
 
                 // Suffix checks are ordered: "CO2_VALUE_A" and "H2S_VALUE_A" do not end in
