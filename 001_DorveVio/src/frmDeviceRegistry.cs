@@ -161,6 +161,7 @@ namespace DorveVio
                                 frei.SavedItem.Serial,
                                 frei.SavedItem.Nickname,
                                 DateTime.Now);
+                            Global.removeDeviceFromRegistry(drg.Group, drg.Position, drg.Serial);
                         }
                     }
                     else // just the nickname changed
