@@ -371,14 +371,22 @@ namespace DorveVio
                     eeDataSourceConfig e = new eeDataSourceConfig(Tools.ConnectionStringWizard(this._curHhbc.DatabaseServer, this._curHhbc.DatabaseInstance, this._curHhbc.Database, this._curHhbc.DatabaseUser, this._curHhbc.getPassword(), this._curHhbc.WindowsAuthentication));
                     eeDataSource ee = new eeDataSource(e, e);
                     // Both lists are read over one open connection, which is closed afterwards. A
-                    // failure while opening or reading ends the worker before the fields are set,
-                    // and the handler then binds null.
-                    ee.open(36000);
-                    DataTable curDataTable = ee.getE3ServiceDatabases();
-                    this._curDbSrvDBs = curDataTable;
-                    curDataTable = ee.getE3ServiceDevices();
-                    this._curDbSrvDevs = curDataTable;
-                    ee.close();
+                    // failure while opening or reading sets both fields to null, and the handler
+                    // then binds null.
+                    try
+                    {
+                        ee.open(36000);
+                        DataTable curDataTable = ee.getE3ServiceDatabases();
+                        this._curDbSrvDBs = curDataTable;
+                        curDataTable = ee.getE3ServiceDevices();
+                        this._curDbSrvDevs = curDataTable;
+                        ee.close();
+                    }
+                    catch (Exception)
+                    {
+                        this._curDbSrvDevs = null;
+                        this._curDbSrvDBs = null;
+                    }
                 }
                 else
                 {
