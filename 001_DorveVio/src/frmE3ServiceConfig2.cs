@@ -606,8 +606,8 @@ namespace DorveVio
 		}
         /// <summary>
         /// Runs on the worker thread started from bbiAddE3ServiceDatabase_ItemClick. It reports
-        /// failure only through _taskErr and must not touch controls. An error text is set only
-        /// when creation fails and the data source reports at least one error.
+        /// failure only through _taskErr and must not touch controls. An error text is set when
+        /// an exception is thrown, or when creation fails and the data source reports at least one error.
         /// </summary>
         private void createE3ServiceDatabase()
         {
@@ -633,6 +633,7 @@ namespace DorveVio
             catch (Exception Ex)
             {
                 string msg = Ex.Message;
+                _taskErr = Utils.getLocalizedString("ERROR") + ": " + msg;
                 return;
             }
         }
