@@ -11,6 +11,7 @@ namespace DorveVio
     {
         private bool _saved = false;
         private bool _internal = false;
+        private bool _wizardApplied = false;
         private object[] _oldData;
         private object[] _savedData;
         private HazelnutDatabaseConnectionPlus _rightsDBC;
@@ -120,6 +121,8 @@ namespace DorveVio
         {
             // No old data -> Data changed
             if (_oldData == null) return true;
+            // A connection applied by the wizard may carry new credentials -> Data changed
+            if (_wizardApplied) return true;
 
             // Compare data
             string sOld_Server = Convert.ToString(_oldData[0]);
@@ -144,7 +147,8 @@ namespace DorveVio
                 iNew_ReadLatency = Convert.ToInt32(((ComboBoxPair)cmbReadLatency.SelectedItem).Value);
             }
 
-            // User, password and the Windows authentication flag take no part in this comparison.
+            // User, password and the Windows authentication flag take no part in this comparison;
+            // a connection applied by the wizard already counts as changed above.
             if (sOld_Server != sNew_Server || sOld_Instance != sNew_Instance || sOld_Database != sNew_Database || sOld_Protocol != sNew_Protocol || iOld_ReadLatency != iNew_ReadLatency)
             {
                 return true;
@@ -166,7 +170,8 @@ namespace DorveVio
 
         /// <summary>
         /// All three text edits and both combo boxes route here. Save is enabled only while the
-        /// five fields differ from oldData, and always for a new connection.
+        /// five fields differ from oldData, and always for a new connection or after the wizard
+        /// applied a connection.
         /// </summary>
         private void checkChangeState()
         {
@@ -230,12 +235,14 @@ namespace DorveVio
             {
                 // Setting these fields raises the change events, so Save is checked again against
                 // oldData.
+                _wizardApplied = true;
                 txtDatabase.Text = rdbc.Database;
                 txtInstance.Text = rdbc.DatabaseInstance;
                 txtServer.Text = rdbc.DatabaseServer;
                 txtUser.Text = rdbc.DatabaseUser;
                 txtPassword.Text = rdbc.DatabasePassword;
                 chkWinAuth.Checked = rdbc.WindowsAuthentication;
+                checkChangeState();
             }
         }
 
