@@ -77,9 +77,9 @@ namespace DorveVio
 
             bool error = false;
 
-            // Only null counts as having no databases. Each row supplies its connection string as
-            // the display text and its id as the value.
-            if (databases != null)
+            // Null or an empty table counts as having no databases. Each row supplies its connection
+            // string as the display text and its id as the value.
+            if (databases != null && databases.Rows.Count > 0)
             {
                 cmbDatabase.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
                 cmbDatabase.Properties.Items.Clear();
@@ -95,8 +95,8 @@ namespace DorveVio
             {
                 XtraMessageBox.Show(Utils.getLocalizedString("MSGBOX_NO_DATABASES_DEFINED"), Utils.getLocalizedString("ERROR"));
                 // error skips the rest of the setup. _internal stays set, so no change check runs
-                // afterwards.
-                Close();
+                // afterwards. The form closes once it loads.
+                this.Load += delegate { Close(); };
                 error = true;
             }
 
