@@ -288,7 +288,8 @@ namespace DorveVio
             {
                 _targetDate = dteTargetDate.Properties.MaxValue;
             }
-            _timeMode = Convert.ToInt32((lbcTimeMode.SelectedItem as ComboBoxPair).Value) + 1;
+            ComboBoxPair selectedPair = lbcTimeMode.SelectedItem as ComboBoxPair;
+            _timeMode = (selectedPair != null ? Convert.ToInt32(selectedPair.Value) : _timeMode) + 1;
             _saved = true;
             Close();
         }
