@@ -276,6 +276,7 @@ namespace DorveVio
                                             // SIGNAL_SOURCES, its slot is null and this line
                                             // throws, which aborts the import.
                                             signalSourceIndex = int.Parse(signalSource[cnt - 2].ToString());
+                                            signalSetup = cnt - 2;
                                             // An empty field produces no row. A field that is not
                                             // an integer still produces a row, with value 0.
                                             if (val != "")
