@@ -89,16 +89,17 @@ namespace DorveVio {
                 // taken as an interrupted save. The current data folder is cleared and the backup
                 // pair is moved into place before the profile is read further down.
                 if (!File.Exists(Global.WorkspacePath + "workspace") && File.Exists(Global.WorkspacePath + "workspace_backup")) {
-                    // Directory.Delete throws DirectoryNotFoundException if "workspace_Data" is
-                    // absent, which sends the whole start-up to the outer catch and skips the
-                    // restore.
-                    Directory.Delete(Global.WorkspacePath + "workspace_Data", true);
+                    // "workspace_Data" is deleted only if present, since Directory.Delete throws
+                    // DirectoryNotFoundException when it is absent.
+                    if (Directory.Exists(Global.WorkspacePath + "workspace_Data")) {
+                        Directory.Delete(Global.WorkspacePath + "workspace_Data", true);
+                    }
                     File.Delete(Global.WorkspacePath + "workspace");
                     if (!File.Exists(Global.WorkspacePath + "workspace") && !Directory.Exists(Global.WorkspacePath + "workspace_Data")) {
                         // The move runs only once both targets are gone; Directory.Move and
                         // File.Move throw if the destination exists. A failure here reaches the
                         // outer catch, which starts with defaults.
-                        Directory.Move(Global.WorkspacePath + "workspace_backup_Data", Global.WorkspacePath + "workspace_Data");
+                        Directory.Move(Global.WorkspacePath + "workspace_Data_backup", Global.WorkspacePath + "workspace_Data");
                         File.Move(Global.WorkspacePath + "workspace_backup", Global.WorkspacePath + "workspace");
                     }
                 }
