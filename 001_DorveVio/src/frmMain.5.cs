@@ -30,7 +30,7 @@ namespace DorveVio
             // Writes the workspace as one main profile XML plus a sibling "_Data" folder of
             // per-part files. Failures inside a section are logged to SysaTiaErrors and the save
             // goes on, so a true result can still mean that some parts were skipped. Only an
-            // exception outside those sections gives false.
+            // exception outside those sections, or a failed write of the main profile, gives false.
             try
             {
                 // Always true here, so every "else" branch that fills the profile arrays in memory
@@ -380,9 +380,8 @@ namespace DorveVio
                             }
                         }
 
-                        // Declared outside the loop, so a device whose config screen was closed by
-                        // the user keeps the devdata of the previous device. That earlier data is
-                        // then written under this device's serial.
+                        // Declared outside the loop. Each device assigns it, either through its
+                        // open config screen or through the value-list path, before it is written.
                         HazelnutFileSaveDataPlus devdata = null;
                         foreach (String key in _monitoredDevices.Keys)
                         {
@@ -401,8 +400,8 @@ namespace DorveVio
                                 ConfigScreenFileSaveData config = null;
                                 // A device with an open config screen is saved through that
                                 // screen, which also records the tab index for reopening. The
-                                // value-list path below is used only when no screen exists.
-                                if (_configList.ContainsKey(key))
+                                // value-list path below is used when no open screen exists.
+                                if (_configList.ContainsKey(key) && !((frmDeviceConfig)_configList[key]).UserClosed)
                                 {
                                     frmDeviceConfig screen = (frmDeviceConfig)_configList[key];
                                     if (!screen.UserClosed)
@@ -1117,8 +1116,8 @@ namespace DorveVio
                 StreamWriter stream2 = new StreamWriter(File.OpenWrite(fileinfo.FullName));
                 bool write2 = false;
                 int trytowrite2 = 5;
-                // Same 5-attempt rule. If all attempts fail, the file is left empty and true is
-                // still returned.
+                // Same 5-attempt rule. If all attempts fail, the file is left empty and false is
+                // returned.
                 while (!write2 && trytowrite2 > 0)
                 {
                     trytowrite2--;
@@ -1135,7 +1134,7 @@ namespace DorveVio
                 stream2.Flush();
                 stream2.Close();
 
-                return (true);
+                return (write2);
             }
             catch (Exception ex)
             {
