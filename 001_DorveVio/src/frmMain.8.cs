@@ -219,7 +219,7 @@ namespace DorveVio
             {
                 // This process's main window is this form (Mono gives no process a main window handle).
                 windowHandle = processes[0].Id == Process.GetCurrentProcess().Id ? this.Handle : Process.GetProcessById(processes[0].Id).MainWindowHandle;
-                while (windowHandle.Equals(IntPtr.Zero))
+                if (windowHandle.Equals(IntPtr.Zero))
                 {
                     windowHandle = Process.GetProcessById(processes[0].Id).MainWindowHandle;
                 }
@@ -590,6 +590,7 @@ namespace DorveVio
             #endregion
 
             // The display is registered with Global before Show.
+            fmd.FormClosed += new FormClosedEventHandler(MasterDisplayClosed);
             Global.addMasterDisplay(fmd);
             
             fmd.Show();
