@@ -127,6 +127,7 @@ namespace DorveVio
                         }
                     }
 
+                    md.FormClosed += new FormClosedEventHandler(MasterDisplayClosed);
                     Global.addMasterDisplay(md);
                     md.Show();
                 }
@@ -300,6 +301,7 @@ namespace DorveVio
                     {
                         this.databaseMaintenanceThread.Abort();
                         this.databaseMaintenanceThread = null;
+                        this.databaseMaintenanceRunning = false;
                     }
                 }
                 this.databaseMaintenanceThread = new Thread(this.runDatabaseMainenance);
@@ -445,6 +447,8 @@ namespace DorveVio
             {
 
                 this.databaseMaintenanceRunning = true;
+                try
+                {
                 if (Global.DatabaseConnections != null && Global.DatabaseConnections.Length > 0)
                 {
                     // The connections are cloned first so the loop works on a fixed snapshot even
@@ -486,9 +490,16 @@ namespace DorveVio
                         source.close();
                     }
                 }
-                // This reset runs only when the loop finishes. If an open or query throws, the
-                // flag stays set and later runs are skipped.
+                // This reset runs when the loop finishes. If an open or query throws, the error
+                // is logged and the flag is reset in the handler below.
                 this.databaseMaintenanceRunning = false;
+                }
+                catch (Exception ee)
+                {
+                    string strMsg = ee.Message;
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "runDatabaseMainenance", strMsg));
+                    this.databaseMaintenanceRunning = false;
+                }
             }
         }
 
