@@ -675,9 +675,9 @@ namespace DorveVio
                                                 Utils.getLocalizedString("WARNING"));
                         }
                     }
-                    // The bitmap is read from the picked path, not the cached copy.
+                    // The image is read from the picked path, not the cached copy.
                     // `Image.FromFile` keeps that file open for as long as the image lives.
-                    Bitmap background = Image.FromFile(fi.FullName) as Bitmap;
+                    Image background = Image.FromFile(fi.FullName);
                     int result2 = -1;
                     bool cropped = false;
                     bool stretched = false;
