@@ -505,7 +505,6 @@ namespace DorveVio
                             int iGroup = Convert.ToInt32(dtSource.Rows[0]["HDP_GROUP"]);
                             int iGroupIdx = Convert.ToInt32(dtSource.Rows[0]["HDP_GROUP_IDX"]);
                             int iSignalSource = Convert.ToInt32(dtSource.Rows[0]["HDP_SIGNAL_SOURCE"]);
-                            iSignalType = Convert.ToInt32(dtSource.Rows[0]["HDP_SIGNAL_TYPE"]);
                             HazelnutDatabaseConnectionPlus dbConn = new HazelnutDatabaseConnectionPlus(itemProperties.Server, itemProperties.Instance, itemProperties.User, itemProperties.Password, itemProperties.Database, itemProperties.WindowsAuthentication);
                             // The password is also set through setPassword after construction, and
                             // the other code reads it back through getPassword.
