@@ -117,7 +117,7 @@ namespace DorveVio
                 // The target is deleted before copying because File.Copy without the overwrite
                 // flag throws when the destination exists; when nothing was there, File.Delete
                 // does nothing.
-                if (overWriteResult == DialogResult.Yes)
+                if (overWriteResult == DialogResult.Yes && !string.Equals(Path.GetFullPath(fileName), Path.GetFullPath(Global.WorkspacePath + "ImageCache\\" + myFile.Name), StringComparison.OrdinalIgnoreCase))
                 {
                     File.Delete(Global.WorkspacePath + "ImageCache\\" + myFile.Name);
                     File.Copy(fileName, Global.WorkspacePath + "ImageCache\\" + myFile.Name);
@@ -132,16 +132,22 @@ namespace DorveVio
                 {
                     myFile = new FileInfo(Global.WorkspacePath + "ImageCache\\" + myFile.Name);
 
-                    // Image.FromFile keeps the file locked while the image is in use, so a later
-                    // drop with the same name can fail at the delete step and end in the drag-drop
-                    // catch.
-                    Image img = Image.FromFile(myFile.FullName);
+                    // The picture is copied into memory so the cache file is not kept locked
+                    // while the image is in use.
+                    Image img;
+                    using (Image fileImg = Image.FromFile(myFile.FullName))
+                    {
+                        img = new Bitmap(fileImg);
+                    }
+                    Image oldImg = pnlScrollArea.ContentImage;
 
                     // The canvas never shrinks below 640x480, so a 300x200 picture gives a 640x480
                     // panel while a 1024x768 picture gives 1024x768.
                     pnlScrollArea.Width = img.Width >= 640 ? img.Width : 640;
                     pnlScrollArea.Height = img.Height >= 480 ? img.Height : 480;
                     pnlScrollArea.ContentImage = img;
+                    if (oldImg != null)
+                        oldImg.Dispose();
                     // Only the bare file name is stored, so the wallpaper is always resolved
                     // relative to the ImageCache folder.
                     this.Wallpaper = myFile.Name;
