@@ -88,7 +88,7 @@ namespace DorveVio
             cbeActiveSerials.Properties.Items.Clear();
             foreach (string s in Global.MainForm.DisplayAgents.Keys)
             {
-                if (!cbeActiveSerials.Properties.Items.Contains(s))
+                if (!cbeActiveSerials.Properties.Items.Contains(s) && (cbeMasterDisplaySerials.SelectedItem == null || s != cbeMasterDisplaySerials.SelectedItem.ToString()))
                 {
                     cbeActiveSerials.Properties.Items.Add(s);
                 }
