@@ -11,6 +11,7 @@ namespace DorveVio
         private DateTime _toDate;
         private frmWaiting _waitForm = null;
 		private int _mode;
+		private bool _rangeReceived = false;
 
 		/// <summary>
 		/// Mode 0 handles the data log, 1 the event log and 2 the second data log; any other value
@@ -62,7 +63,8 @@ namespace DorveVio
 			_waitForm.toggleAbortButton();
 			_waitForm.StartPosition = FormStartPosition.CenterParent;
 			// Blocks here until AgentHasNewData closes this dialog on the range-end reply.
-			_waitForm.ShowDialog();
+			if(!_rangeReceived)
+				_waitForm.ShowDialog();
 			_waitForm.Dispose();
 		}
 
@@ -88,19 +90,17 @@ namespace DorveVio
 						_toDate = DateTime.Parse(hpdt.CurrentValue.ToString());
 
 					// The range-start reply has to arrive before this one, or _fromDate still
-					// holds its default DateTime.MinValue. Controls are filled only while the wait
-					// dialog is up.
+					// holds its default DateTime.MinValue. The wait dialog is closed if it is up.
+					_rangeReceived = true;
+					dteLoggerDate.EditValue = _fromDate;
+					// The picker is bounded to the range the device reported, starting at the
+					// earliest date.
+					dteLoggerDate.Properties.MinValue = _fromDate;
+					dteLoggerDate.Properties.MaxValue = _toDate;
+					lblEarliestDate.Text = _fromDate.ToLongDateString() + ", " + _fromDate.ToShortTimeString();
+					lblLatestDate.Text = _toDate.ToLongDateString() + ", " + _toDate.ToShortTimeString();
 					if(_waitForm != null && _waitForm.Visible)
-					{
-						dteLoggerDate.EditValue = _fromDate;
-						// The picker is bounded to the range the device reported, starting at the
-						// earliest date.
-						dteLoggerDate.Properties.MinValue = _fromDate;
-						dteLoggerDate.Properties.MaxValue = _toDate;
-						lblEarliestDate.Text = _fromDate.ToLongDateString() + ", " + _fromDate.ToShortTimeString();
-						lblLatestDate.Text = _toDate.ToLongDateString() + ", " + _toDate.ToShortTimeString();
 						_waitForm.closeWaitForm();
-					}
 					// A new delegate for the same method and target compares equal, so this
 					// removes the subscription and later replies are ignored.
 					_displayAgent.ParentAgent.HasNewData -= new HazelnutDataAgentRefreshEventHandler(AgentHasNewData);
@@ -123,15 +123,14 @@ namespace DorveVio
 					if(hpdt != null && hpdt.CurrentValue != null)
 						_toDate = DateTime.Parse(hpdt.CurrentValue.ToString());
 
+					_rangeReceived = true;
+					dteLoggerDate.EditValue = _fromDate;
+					dteLoggerDate.Properties.MinValue = _fromDate;
+					dteLoggerDate.Properties.MaxValue = _toDate;
+					lblEarliestDate.Text = _fromDate.ToLongDateString() + ", " + _fromDate.ToShortTimeString();
+					lblLatestDate.Text = _toDate.ToLongDateString() + ", " + _toDate.ToShortTimeString();
 					if(_waitForm != null && _waitForm.Visible)
-					{
-						dteLoggerDate.EditValue = _fromDate;
-						dteLoggerDate.Properties.MinValue = _fromDate;
-						dteLoggerDate.Properties.MaxValue = _toDate;
-						lblEarliestDate.Text = _fromDate.ToLongDateString() + ", " + _fromDate.ToShortTimeString();
-						lblLatestDate.Text = _toDate.ToLongDateString() + ", " + _toDate.ToShortTimeString();
 						_waitForm.closeWaitForm();
-					}
 					_displayAgent.ParentAgent.HasNewData -= new HazelnutDataAgentRefreshEventHandler(AgentHasNewData);
 
 				}
