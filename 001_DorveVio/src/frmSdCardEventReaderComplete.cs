@@ -239,6 +239,7 @@ namespace DorveVio
                 {
                     _displayAgent.ParentMonitor.abortEventLogRetrieval();
                     _displayAgent.ParentAgent.HasNewData -= AgentHasNewData;
+                    _displayAgent.DataReceived -= _displayAgent_DataReceived;
                     return;
                 }
                 else
