@@ -21,6 +21,7 @@ namespace DorveVio
         private bool _toDateReceived;
 
         private bool _datesProcessed;
+        private bool _rangeReceived;
 
         private frmWaiting _waitForm;
         private int _mode;
@@ -86,8 +87,10 @@ namespace DorveVio
             _waitForm = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("DETERMINING_DATA_RANGE"));
             _waitForm.toggleAbortButton();
             _waitForm.StartPosition = FormStartPosition.CenterParent;
-            // This blocks the constructor until the to-date reply closes the dialog.
-            _waitForm.ShowDialog(this);
+            // This blocks the constructor until the to-date reply closes the dialog, unless that
+            // reply already came during the flush.
+            if (!_rangeReceived)
+                _waitForm.ShowDialog(this);
             _waitForm.Dispose();
 
             Text = Utils.getLocalizedString("READ_SD_CARD_DATA");
@@ -143,8 +146,16 @@ namespace DorveVio
                     if (hpd != null)
                         if (hpd.CurrentValue != null)
                         {
-                            _fromDate = DateTime.Parse(hpd.CurrentValue.ToString());
-                            _fromDateReceived = true;
+                            DateTime parsedFrom;
+                            if (DateTime.TryParse(hpd.CurrentValue.ToString(), out parsedFrom)
+                                || DateTime.TryParse(hpd.CurrentValue.ToString(),
+                                                     System.Globalization.CultureInfo.GetCultureInfo("DE-de"),
+                                                     System.Globalization.DateTimeStyles.AssumeLocal,
+                                                     out parsedFrom))
+                            {
+                                _fromDate = parsedFrom;
+                                _fromDateReceived = true;
+                            }
                         }
                 }
             }
@@ -196,6 +207,7 @@ namespace DorveVio
 
                     // The wait dialog closes on the to-date message even when the from-date is
                     // still missing, which unblocks the constructor.
+                    _rangeReceived = true;
                     if (_waitForm != null && _waitForm.Visible)
                     {
                         _waitForm.closeWaitForm();
