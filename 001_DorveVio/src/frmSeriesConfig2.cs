@@ -97,6 +97,7 @@ namespace DorveVio {
             cbeDecimalPlaces.Properties.Items.Add(3);
             cbeDecimalPlaces.Properties.Items.Add(4);
             cbeDecimalPlaces.Properties.Items.Add(5);
+            cbeDecimalPlaces.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 
             // If DecimalPlaces is outside 0–5, nothing is selected. Save then stores 0, because
             // Convert.ToInt32(null) returns 0.
@@ -169,7 +170,10 @@ namespace DorveVio {
             // Convert.ToInt32(decimal) rounds half to even, for example 2.5 → 2 and 3.5 → 4.
             _series.MarkerSize = Convert.ToInt32(mceMarkerSize.Value);
             _series.DecimalPlaces = Convert.ToInt32(cbeDecimalPlaces.SelectedItem);
-            _series.LineType = Convert.ToInt32(((ComboBoxPair)cbeLineType.SelectedItem).Value);
+            ComboBoxPair lineType = cbeLineType.SelectedItem as ComboBoxPair;
+            if(lineType != null) {
+                _series.LineType = Convert.ToInt32(lineType.Value);
+            }
 
             // Visibility goes back through SeriesVisible, not through the series.
             _visible = chkVisible.Checked;
