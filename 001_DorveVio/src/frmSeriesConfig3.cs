@@ -224,6 +224,7 @@ namespace DorveVio
             cbeDecimalPlaces.Properties.Items.Add(3);
             cbeDecimalPlaces.Properties.Items.Add(4);
             cbeDecimalPlaces.Properties.Items.Add(5);
+            cbeDecimalPlaces.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             // If DecimalPlaces is outside 0 to 5, no match is found and the combo is left with no
             // selection.
             int i = 0;
@@ -318,7 +319,8 @@ namespace DorveVio
             // The combo items are boxed ints 0 to 5, so the selected item converts straight to the
             // stored count.
             _series.DecimalPlaces = Convert.ToInt32(cbeDecimalPlaces.SelectedItem);
-            _series.LineType = Convert.ToInt32(((ComboBoxPair)cbeLineType.SelectedItem).Value);
+            if (cbeLineType.SelectedItem != null)
+                _series.LineType = Convert.ToInt32(((ComboBoxPair)cbeLineType.SelectedItem).Value);
             // Visibility is committed only here. Cancel leaves _visible as it was passed in.
             _visible = chkVisible.Checked;
             this.Close();
