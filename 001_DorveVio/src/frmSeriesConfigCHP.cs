@@ -653,6 +653,7 @@ namespace DorveVio
 			cbeDecimalPlaces.Properties.Items.Add(3);
 			cbeDecimalPlaces.Properties.Items.Add(4);
 			cbeDecimalPlaces.Properties.Items.Add(5);
+			cbeDecimalPlaces.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 			// The items are 0 to 5 in order, so an item's index equals its number of decimal
 			// places. A DecimalPlaces value outside 0 to 5 leaves nothing selected.
 			int index = 0;
@@ -747,7 +748,8 @@ namespace DorveVio
 			// With no selection, SelectedItem is null and Convert.ToInt32 yields 0.
 			_series.DecimalPlaces = Convert.ToInt32(cbeDecimalPlaces.SelectedItem);
 			// This one's a bit complex: from the combobox item, get the pair, then the pair value:
-			_series.LineType = Convert.ToInt32(((ComboBoxPair)cbeLineType.SelectedItem).Value);
+			if (cbeLineType.SelectedItem != null)
+				_series.LineType = Convert.ToInt32(((ComboBoxPair)cbeLineType.SelectedItem).Value);
 
 			// Make local copy visible:
 			_visible = chkVisible.Checked;
