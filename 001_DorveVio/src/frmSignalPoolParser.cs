@@ -347,17 +347,19 @@ namespace DorveVio
                                 SIG_CODE = valueString;
                                 try
                                 {
+                                    SIG_INTCODE = 0;
+                                    SIG_E3DM = "UNKNOWN";
+                                    SIG_E3DM_MP_EXP = 0;
                                     // AllowHexSpecifier takes bare hex digits only, with no "0x"
                                     // prefix. For example, "1A2F" gives 6703. Eight digits from
                                     // 80000000 upward come out negative, so "FFFFFFFF" gives -1.
                                     SIG_INTCODE = Int32.Parse(valueString, System.Globalization.NumberStyles.AllowHexSpecifier);
-                                    SIG_E3DM = "UNKNOWN";
-                                    SIG_E3DM_MP_EXP = 0;
                                     HazelnutLib2.Utils.getKnownSignalProperties(SIG_INTCODE, out SIG_E3DM, out SIG_E3DM_MP_EXP);
                                 }
                                 catch (Exception ex)
                                 {
                                     string errMess = ex.Message;
+                                    SysaTiaErrors.addError(new SysaTiaError("frmSignalPoolParser", "importSignalPoolFile", "Signal code " + SIG_CODE + " >>> " + errMess));
                                 }
 
                                 // Each field is searched from the end of the previous one. Inside
@@ -568,6 +570,8 @@ namespace DorveVio
             catch (Exception ex)
             {
                 string errMess = ex.Message;
+                SysaTiaErrors.addError(new SysaTiaError("frmSignalPoolParser", "sbtExportToExcel_Click", errMess));
+                MessageBox.Show("Beim Exportieren der Datei ist ein Fehler aufgetreten!");
             }
         }
 
