@@ -127,7 +127,7 @@ namespace DorveVio
                                     }
                                     dbc.UniqueGroupMembers2File = fn;
                                     dbc.UniqueGroupMembers2Table = this.dbImportData1.Copy();
-                                    dbc.UniqueGroupMembers2TimeStamp = DateTime.Now;
+                                    dbc.UniqueGroupMembers2TimeStamp = this.dbImportTimeStamp;
                                 }
                             }
                             if (dbc.UniqueGroupMembers2Table != null)
@@ -415,6 +415,7 @@ namespace DorveVio
                                 dbì.RemotingFormat = SerializationFormat.Binary;
                                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bformatter =
                                         new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                                bformatter.Binder = new DataTableBinder();
                                 dbì = (DataTable)bformatter.Deserialize(st);
                                 st.Close();
                                 st.Dispose();
@@ -467,6 +468,10 @@ namespace DorveVio
             {
                 this.dbImportData2 = null;
                 this.lblErrorGroupPosition.Visible = false;
+                if (this.cbeGroupPosition.SelectedItem == null)
+                {
+                    return;
+                }
                 object[] data = (object[])((ComboBoxPair)this.cbeGroupPosition.SelectedItem).Value;
                 this.valGroup = int.Parse(data[0].ToString());
                 this.valPosition = int.Parse(data[1].ToString());
