@@ -208,7 +208,7 @@ namespace DorveVio
 
                 // Starts as all false. The worker thread started by the waiting dialog sets an
                 // entry for each unit that has stored data in the range.
-                avlModes = new bool[] { false, false, false, false };
+                avlModes = new bool[] { false, false, false, false, false };
 
                 frmWaiting fw = new frmWaiting(HazelnutLib2.Utils.getLocalizedString("PLEASE_WAIT"), HazelnutLib2.Utils.getLocalizedString("VERIFYING_DATA_POOL"),
                     new System.Threading.Thread(determineVolFlowUnit));
@@ -351,6 +351,8 @@ namespace DorveVio
             catch (Exception ex)
             {
                 string m = ex.Message;
+                cbeCycleValue.Enabled = false;
+                sbtStartAnalysis.Enabled = false;
             }
         }
 
