@@ -470,6 +470,7 @@ namespace DorveVio {
 					if (fsOpened) {
 						dtResults.RemotingFormat = SerializationFormat.Binary;
 						BinaryFormatter formatter = new BinaryFormatter();
+						formatter.Binder = new DataTableBinder();
 
 						dtResults = (DataTable) formatter.Deserialize(fs);
 
