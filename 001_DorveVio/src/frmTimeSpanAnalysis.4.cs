@@ -21,7 +21,7 @@ namespace DorveVio {
         ///   Helper method to handle actual editing of an axis.
         /// </summary>
         private void doEditAxis() {
-            if (trlDefinedScales.Selection != null) {
+            if (trlDefinedScales.Selection != null && trlDefinedScales.Selection.Count > 0) {
                 // The selected row's columns are read by position: 0 name, 1 ID, 2 minimum, 3
                 // maximum, 4 automatic, 6 aggregation, 7 log, 9 scale type.
                 string name = trlDefinedScales.Selection[0][0].ToString();
