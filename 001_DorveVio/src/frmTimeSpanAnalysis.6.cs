@@ -63,6 +63,7 @@ namespace DorveVio
                                 // without a view are also skipped.
                                 if (sey != null && sey != ser && sey.View != null)
                                 {
+                                    svb = sey.View;
                                     #region Check that we are comparing against the same series view type otherwise cast exception
                                     // The view type is matched exactly, because AxisY is declared
                                     // on each view class and not on SeriesViewBase. Any view that
@@ -101,9 +102,8 @@ namespace DorveVio
                             }
                         }
                         // The axis is dropped only when no other user was found. When the scale
-                        // has no axis, the search above is skipped and the flag stays false, so
-                        // execution still reaches this block.
-                        if (otherSeriesUsesAxis == false)
+                        // has no axis, the search above is skipped and nothing is dropped.
+                        if (otherSeriesUsesAxis == false && axis != null)
                         {
                             if (chartControl1.Diagram != null)
                             {
@@ -151,6 +151,7 @@ namespace DorveVio
                             {
                                 if (sey != null && sey != ser && sey.View != null)
                                 {
+                                    svb = sey.View;
                                     #region Check that we are comparing against the same series view type otherwise cast exception
                                     if (svb.GetType() == typeof(LineSeriesView))
                                     {
@@ -184,7 +185,7 @@ namespace DorveVio
                                 }
                             }
                         }
-                        if (otherSeriesUsesAxis == false)
+                        if (otherSeriesUsesAxis == false && axis != null)
                         {
                             if (chartControl1.Diagram != null)
                             {
@@ -220,6 +221,7 @@ namespace DorveVio
                             {
                                 if (sey != null && sey != ser && sey.View != null)
                                 {
+                                    svb = sey.View;
                                     #region Check that we are comparing against the same series view type otherwise cast exception
                                     if (svb.GetType() == typeof(LineSeriesView))
                                     {
@@ -253,7 +255,7 @@ namespace DorveVio
                                 }
                             }
                         }
-                        if (otherSeriesUsesAxis == false)
+                        if (otherSeriesUsesAxis == false && axis != null)
                         {
                             if (chartControl1.Diagram != null)
                             {
@@ -290,6 +292,7 @@ namespace DorveVio
                             {
                                 if (sey != null && sey != ser && sey.View != null)
                                 {
+                                    svb = sey.View;
                                     #region Check that we are comparing against the same series view type otherwise cast exception
                                     if (svb.GetType() == typeof(LineSeriesView))
                                     {
@@ -323,7 +326,7 @@ namespace DorveVio
                                 }
                             }
                         }
-                        if (otherSeriesUsesAxis == false)
+                        if (otherSeriesUsesAxis == false && axis != null)
                         {
                             if (chartControl1.Diagram != null)
                             {
