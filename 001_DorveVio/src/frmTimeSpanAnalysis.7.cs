@@ -664,9 +664,9 @@ namespace DorveVio
 								_xAxis.WholeRange.MinValue = -.5;
 								_xAxis.WholeRange.MaxValue = weekDiff+0.50;
 
-								// Starting five days back makes the first day look like a new
+								// Starting seven days back makes the first day look like a new
 								// week, so week 1 always gets a label.
-								DateTime compareDate = referenceDate.AddDays(-5);
+								DateTime compareDate = referenceDate.AddDays(-7);
 								pririVan.Misc.getCalendarWeek(compareDate);
 
 								for(DateTime dt=referenceDate; dt <= end; dt=dt.AddDays(1))
