@@ -213,12 +213,13 @@ namespace DorveVio {
             }
             sf.Dispose();
          } catch( Exception ex ) {
-            ex.ToString();
+            MessageBox.Show( this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error );
          }
       }
 
       private void gvTranslations_PopupMenuShowing( object sender, PopupMenuShowingEventArgs e ) {
          bool alreadyThere = false;
+         if( e.Menu == null ) return;
          // The same menu item instance is reused for every popup, and this check keeps it from
          // being added twice to one menu.
          foreach( DXMenuItem item in e.Menu.Items ) {
@@ -257,7 +258,7 @@ namespace DorveVio {
                string[] strParts = line.Split( new string[] { "\t" }, StringSplitOptions.None);
                if( strParts.Length == 2 ) {
                   // store everything in a hash table - but if there is a duplicate, our clipboard contains a wrong value
-                  stringHash.Add( strParts[ 0 ], strParts[ 1 ] );
+                  if( !stringHash.ContainsKey( strParts[ 0 ] ) ) stringHash.Add( strParts[ 0 ], strParts[ 1 ] );
                }
             }
          }
