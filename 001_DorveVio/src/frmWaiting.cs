@@ -208,11 +208,11 @@ namespace DorveVio {
                                     // Below 60 minutes the hours stay "00". For 2 h 5 min 3 s,
                                     // TotalHours is about 2.08, so the text is "02:05:03".
                                     if (duration.TotalMinutes >= 60) {
-                                        hours = System.Convert.ToInt32(duration.TotalHours).ToString();
+                                        hours = ((int)duration.TotalHours).ToString();
                                         // Pads only single digits; three-digit hours are shown as
                                         // they are.
                                         if (hours.Length < 2) {
-                                            hours = System.Convert.ToInt32(duration.TotalHours).ToString("D2");
+                                            hours = ((int)duration.TotalHours).ToString("D2");
                                         }
                                     }
 
