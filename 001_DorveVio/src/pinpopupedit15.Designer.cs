@@ -641,7 +641,7 @@ namespace DorveVio
             this.txtOldPin2.Properties.PasswordChar = '*';
             this.txtOldPin2.Size = new System.Drawing.Size(39, 26);
             this.txtOldPin2.TabIndex = 57;
-            this.txtOldPin2.EnabledChanged += new System.EventHandler(this.AnyTxt_EditValueChanged);
+            this.txtOldPin2.EditValueChanged += new System.EventHandler(this.AnyTxt_EditValueChanged);
             this.txtOldPin2.TextChanged += new System.EventHandler(this.AnyTxt_TextChanged);
             this.txtOldPin2.Click += new System.EventHandler(this.AnyTxt_Click);
             this.txtOldPin2.Enter += new System.EventHandler(this.AnyTxt_Enter);
@@ -665,7 +665,7 @@ namespace DorveVio
             this.txtOldPin3.Properties.PasswordChar = '*';
             this.txtOldPin3.Size = new System.Drawing.Size(39, 26);
             this.txtOldPin3.TabIndex = 58;
-            this.txtOldPin3.EnabledChanged += new System.EventHandler(this.AnyTxt_EditValueChanged);
+            this.txtOldPin3.EditValueChanged += new System.EventHandler(this.AnyTxt_EditValueChanged);
             this.txtOldPin3.TextChanged += new System.EventHandler(this.AnyTxt_TextChanged);
             this.txtOldPin3.Click += new System.EventHandler(this.AnyTxt_Click);
             this.txtOldPin3.Enter += new System.EventHandler(this.AnyTxt_Enter);
@@ -689,7 +689,7 @@ namespace DorveVio
             this.txtOldPin4.Properties.PasswordChar = '*';
             this.txtOldPin4.Size = new System.Drawing.Size(39, 26);
             this.txtOldPin4.TabIndex = 59;
-            this.txtOldPin4.EnabledChanged += new System.EventHandler(this.AnyTxt_EditValueChanged);
+            this.txtOldPin4.EditValueChanged += new System.EventHandler(this.AnyTxt_EditValueChanged);
             this.txtOldPin4.TextChanged += new System.EventHandler(this.AnyTxt_TextChanged);
             this.txtOldPin4.Click += new System.EventHandler(this.AnyTxt_Click);
             this.txtOldPin4.Enter += new System.EventHandler(this.AnyTxt_Enter);
