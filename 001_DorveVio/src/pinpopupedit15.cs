@@ -197,7 +197,7 @@ namespace DorveVio {
 				}
 
 				//newpin/newpin again=ok
-				if (np == npa && newPinChanged == true && newPinAgainChanged == true) {
+				if (np == npa && newPinChanged == true && newPinAgainChanged == true && System.Text.RegularExpressions.Regex.IsMatch(np, "^[0-9]+$")) {
 					lblNewPinIcon.Appearance.Image = Images.check16;
 					lblNewPinAgainIcon.Appearance.Image = Images.check16;
 					newPinFilled = true;
