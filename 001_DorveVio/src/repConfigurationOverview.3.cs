@@ -806,16 +806,16 @@ namespace DorveVio
                     xrCurrentOutputGate2Fixed.Text = "n/a";
 
                 // values
-                decimal y = Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_GATE_STATUS_A")).Value);
+                decimal y = Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_GATE_STATUS_B")).Value);
                 if (y >= 1)
                     xrCurrentOutputGate2Status.Text = HazelnutLib2.Utils.getLocalizedString("ON");
                 else
                     xrCurrentOutputGate2Status.Text = HazelnutLib2.Utils.getLocalizedString("OFF");
-                xrCurrentOutputGate2Duration.Text = Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_GATE_DURATION_A")).Value).ToString("0") + "s";
-                xrCurrentOutputGate2Value.Text = Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_GATE_VALUE_A")).Value).ToString("0") + " " + HazelnutDataTypeUtils.getDataTypeUnit("CURRENT_OUTPUT_GATE");
+                xrCurrentOutputGate2Duration.Text = Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_GATE_DURATION_B")).Value).ToString("0") + "s";
+                xrCurrentOutputGate2Value.Text = Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_GATE_VALUE_B")).Value).ToString("0") + " " + HazelnutDataTypeUtils.getDataTypeUnit("CURRENT_OUTPUT_GATE");
                 iocardIndex = ((HazelnutValueMonitor)hda.getSingleValue("CURRENT_OUTPUT_GATE_B_INDEX")).Value.ToString();
                 xrCurrentOutputGate2Raw.Text = ((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_IOCARD" + iocardIndex + "_A")).Value.ToString();
-                x = Convert.ToInt32(((HazelnutValueMonitor)hda.getSingleValue("ENABLE_GATE_A")).Value);
+                x = Convert.ToInt32(((HazelnutValueMonitor)hda.getSingleValue("ENABLE_GATE_B")).Value);
                 if (x == -1)
                     xrCurrentOutputGate2Enabled.Text = HazelnutLib2.Utils.getLocalizedString("MEASURING_INPUT");
                 else if (x == 0)
@@ -947,16 +947,16 @@ namespace DorveVio
                     else
                         xrElectricalPowerOffset.Text = "4-20 mA";
 
-                    // Electrical power range limits are stored in tenths, but powerToNumber below
-                    // is given the unscaled From/To values.
+                    // Electrical power range limits are stored in tenths, and powerToNumber below
+                    // is given the scaled From/To values.
                     xrElectricalPowerFrom.Text = (Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("ELECTRICAL_POWER_A_FROM")).Value) / 10).ToString("0.00") + " " + HazelnutDataTypeUtils.getDataTypeUnit("ELECTRICAL_POWER");
                     xrElectricalPowerTo.Text = (Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("ELECTRICAL_POWER_A_TO")).Value) / 10).ToString("0.00") + " " + HazelnutDataTypeUtils.getDataTypeUnit("ELECTRICAL_POWER");
                     xrElectricalPowerFilter.Text = (Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("ELECTRICAL_POWER_A_FILTER")).Value) / 10).ToString("0.00") + " " + HazelnutDataTypeUtils.getDataTypeUnit("FILTER");
                     x = Convert.ToInt32(((HazelnutValueMonitor)hda.getSingleValue("ELECTRICAL_POWER_A_FIXED")).Value);
                     if (x != -1)
                         xrElectricalPowerFixed.Text = Convert.ToDecimal(pririVan.Misc.powerToNumber(x,
-                        Convert.ToDouble(((HazelnutValueMonitor)hda.getSingleValue("ELECTRICAL_POWER_A_FROM")).Value),
-                        Convert.ToDouble(((HazelnutValueMonitor)hda.getSingleValue("ELECTRICAL_POWER_A_TO")).Value),
+                        Convert.ToDouble(((HazelnutValueMonitor)hda.getSingleValue("ELECTRICAL_POWER_A_FROM")).Value) / 10,
+                        Convert.ToDouble(((HazelnutValueMonitor)hda.getSingleValue("ELECTRICAL_POWER_A_TO")).Value) / 10,
                         offsetSelector)).ToString("0.00") + " " + HazelnutDataTypeUtils.getDataTypeUnit("ELECTRICAL_POWER");
                     else
                         xrElectricalPowerFixed.Text = "n/a";
