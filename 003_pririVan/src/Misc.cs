@@ -163,6 +163,10 @@ namespace pririVan
                             result -= 2;
                         }
                     }
+                    else
+                    {
+                        result = BitConverter.ToInt32(b, 0);
+                    }
                 }
             }
             catch (Exception ex)
