@@ -561,9 +561,7 @@ namespace DorveVio
                 if (_agent.ParentMonitor.DataLogger.DatabaseErrorCode == 0) { tda = DialogResult.Yes; }
                 else
                 {
-                    // Remove(0, 1) drops the first character of the localized message before it is
-                    // shown.
-                    tda = DevExpress.XtraEditors.XtraMessageBox.Show(Utils.getLocalizedString("MSGBOX_NON_WORKING_DATABASE_CONNECTION").Replace("\\r\\n", "\r\n").Remove(0, 1),
+                    tda = DevExpress.XtraEditors.XtraMessageBox.Show(Utils.getLocalizedString("MSGBOX_NON_WORKING_DATABASE_CONNECTION").Replace("\\r\\n", "\r\n"),
                                                       Utils.getLocalizedString("WARNING"),
                                                       MessageBoxButtons.YesNo);
                 };
@@ -600,7 +598,7 @@ namespace DorveVio
                 if (_agent.ParentMonitor.DataLogger.DatabaseErrorCode == 0) { tda = DialogResult.Yes; }
                 else
                 {
-                    tda = DevExpress.XtraEditors.XtraMessageBox.Show(Utils.getLocalizedString("MSGBOX_NON_WORKING_DATABASE_CONNECTION").Replace("\\r\\n", "\r\n").Remove(0, 1),
+                    tda = DevExpress.XtraEditors.XtraMessageBox.Show(Utils.getLocalizedString("MSGBOX_NON_WORKING_DATABASE_CONNECTION").Replace("\\r\\n", "\r\n"),
                                                       Utils.getLocalizedString("WARNING"),
                                                       MessageBoxButtons.YesNo);
                 }

@@ -355,9 +355,7 @@ namespace DorveVio
             lblSmtpServer.Text = Utils.getLocalizedString("SMTP_SERVER");
             lblSmtpUser.Text = Utils.getLocalizedString("USER");
             lblSmtpPassword.Text = Utils.getLocalizedString("PASSWORD");
-            // Drops the first character of the localized prompt, so that text needs at least one
-            // character.
-            lblCharLimitTitle.Text = Utils.getLocalizedString("SMTP_PROMPT").Remove(0, 1);
+            lblCharLimitTitle.Text = Utils.getLocalizedString("SMTP_PROMPT");
 
             sbtSaveConfig.Text = Utils.getLocalizedString("SAVE");
             sbtCancel.Text = Utils.getLocalizedString("CANCEL");

@@ -47,11 +47,10 @@ namespace CydeTia
 
                     // remove the encoding byte, which is 0xff (=> "string" encoding) or resType (which is probably 0x01)
                     UTF8Encoding utf8Decoder = new UTF8Encoding();
-                    // GetResourceData returns the stored bytes with a leading type byte, so the
-                    // decoded text starts with one extra character that Remove(0, 1) drops; a
-                    // stored "Speed" decodes as one extra character plus "Speed" and comes back as
+                    // GetResourceData returns the stored bytes with a leading length prefix of one
+                    // or more bytes, which ReadString consumes; a stored "Speed" comes back as
                     // "Speed".
-                    resourceString = utf8Decoder.GetString(resBytes).Remove(0, 1);
+                    resourceString = new BinaryReader(new MemoryStream(resBytes), utf8Decoder).ReadString();
                 }
                 catch (ArgumentException)
                 {
@@ -70,7 +69,7 @@ namespace CydeTia
 
                             // remove the encoding byte, which is 0xff (=> "string" encoding) or resType (which is probably 0x01)
                             UTF8Encoding utf8Decoder = new UTF8Encoding();
-                            resourceString = utf8Decoder.GetString(resBytes).Remove(0, 1);
+                            resourceString = new BinaryReader(new MemoryStream(resBytes), utf8Decoder).ReadString();
                         }
                         catch (ArgumentException)
                         {
