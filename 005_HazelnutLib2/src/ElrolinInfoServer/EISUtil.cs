@@ -35,7 +35,7 @@ namespace HazelnutLib2.ElrolinInfoServer
         }
 
         /// <summary>
-        /// Counts every rule that has all Write bits, whatever identity it applies to, inherited
+        /// Counts every rule that has all Write bits and applies to the current user or one of its groups, inherited
         /// rules included. Any such deny rule wins over any allow rule. GetAccessControl throws if
         /// the directory does not exist.
         /// </summary>
@@ -50,8 +50,11 @@ namespace HazelnutLib2.ElrolinInfoServer
             AuthorizationRuleCollection arc_ = sec.GetAccessRules(true, true, typeof(SecurityIdentifier));
             if (arc_ == null) { return false; }
 
+            WindowsIdentity identity = WindowsIdentity.GetCurrent();
+
             foreach (FileSystemAccessRule acl in arc_)
             {
+                if (!acl.IdentityReference.Equals(identity.User) && !identity.Groups.Contains(acl.IdentityReference)) { continue; }
                 // Write is a combination of several flags, so the rule must have all of them set
                 // to count.
                 if (((int)FileSystemRights.Write & (int)acl.FileSystemRights) == (int)FileSystemRights.Write)
