@@ -1204,7 +1204,7 @@ namespace HazelnutLib2.EstersInfoServer
                                                     // seconds from the quarter start to the current
                                                     // iterator second, not the runtime counter used by
                                                     // shorter periods.
-                                                    analysisValues[k].CalculationValue = analysisValues[k].QuarterVal / fromDateTimeAdj.Subtract(Misc.getQuarterStart(fromDateTimeAdj)).TotalSeconds;
+                                                    analysisValues[k].CalculationValue = analysisValues[k].QuarterVal / nextDate.Subtract(Misc.getQuarterStart(tempLoopDateTime)).TotalSeconds;
                                                 }
                                                 else { analysisValues[k].CalculationValue = Math.Round(analysisValues[k].QuarterVal / Math.Round(tempLoopDateTime.Subtract(lastDayComputed).TotalSeconds, 2), 2); }
                                             }
@@ -1257,7 +1257,7 @@ namespace HazelnutLib2.EstersInfoServer
                                                     // After a full year, the divisor here is the seconds
                                                     // from the year start to the current iterator
                                                     // second.
-                                                    analysisValues[k].CalculationValue = analysisValues[k].YearVal / fromDateTimeAdj.Subtract(Misc.getYearStart(fromDateTimeAdj)).TotalSeconds;
+                                                    analysisValues[k].CalculationValue = analysisValues[k].YearVal / nextDate.Subtract(Misc.getYearStart(tempLoopDateTime)).TotalSeconds;
                                                 }
                                                 else { analysisValues[k].CalculationValue = Math.Round(analysisValues[k].YearVal / Math.Round(tempLoopDateTime.Subtract(lastDayComputed).TotalSeconds, 2), 2); }
                                             }
@@ -2196,7 +2196,7 @@ namespace HazelnutLib2.EstersInfoServer
                                             {
                                                 if (Math.Round(Convert.ToDouble(Misc.CalculateQuarterDifference(lastDayComputed, fromDateTimeAdj)), 2) >= 1)
                                                 {
-                                                    analysisValues[k].CalculationValue = analysisValues[k].QuarterVal / fromDateTimeAdj.Subtract(Misc.getQuarterStart(fromDateTimeAdj)).TotalSeconds;
+                                                    analysisValues[k].CalculationValue = analysisValues[k].QuarterVal / nextDate.Subtract(Misc.getQuarterStart(tempLoopDateTime)).TotalSeconds;
                                                 }
                                                 else { analysisValues[k].CalculationValue = Math.Round(analysisValues[k].QuarterVal / Math.Round(tempLoopDateTime.Subtract(lastDayComputed).TotalSeconds, 2), 2); }
                                             }
@@ -2246,7 +2246,7 @@ namespace HazelnutLib2.EstersInfoServer
                                             {
                                                 if (Math.Round(Convert.ToDouble(Misc.CalculateYearDifference(lastDayComputed, fromDateTimeAdj)), 2) >= 1)
                                                 {
-                                                    analysisValues[k].CalculationValue = analysisValues[k].YearVal / fromDateTimeAdj.Subtract(Misc.getYearStart(fromDateTimeAdj)).TotalSeconds;
+                                                    analysisValues[k].CalculationValue = analysisValues[k].YearVal / nextDate.Subtract(Misc.getYearStart(tempLoopDateTime)).TotalSeconds;
                                                 }
                                                 else { analysisValues[k].CalculationValue = Math.Round(analysisValues[k].YearVal / Math.Round(tempLoopDateTime.Subtract(lastDayComputed).TotalSeconds, 2), 2); }
                                             }
