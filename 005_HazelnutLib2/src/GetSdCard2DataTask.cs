@@ -288,9 +288,9 @@ namespace HazelnutLib2
                                                             isDigiIntConn = true;
 
                                                             // The counter number comes from hex digits 5-6 of
-                                                            // the id, read as decimal. For example, 0x40190103
-                                                            // gives "01", so counter 1.
-                                                            int intID = Convert.ToInt32(String.Format("{0:X8}", sigid).Substring(4, 2));
+                                                            // the id, read as hex. For example, 0x40190103
+                                                            // gives 0x01, so counter 1.
+                                                            int intID = Convert.ToInt32(String.Format("{0:X8}", sigid).Substring(4, 2), 16);
                                                             DigitalIntegratorCounter DigInt = _monitor.CurrentDigitalIntegratorCounters.getCounterById(intID);
                                                             if (DigInt == null)
                                                             {
@@ -352,10 +352,14 @@ namespace HazelnutLib2
                                                         {
                                                             isDigiIntConn = true;
 
-                                                            int intID = Convert.ToInt32(String.Format("{0:X8}", sigid).Substring(4, 2));
-                                                            // No null check here, unlike the first group; a
-                                                            // missing counter throws and aborts the whole block.
+                                                            int intID = Convert.ToInt32(String.Format("{0:X8}", sigid).Substring(4, 2), 16);
+                                                            // As in the first group, a missing counter is
+                                                            // created locally and not added to the collection.
                                                             DigitalIntegratorCounter DigInt = _monitor.CurrentDigitalIntegratorCounters.getCounterById(intID);
+                                                            if (DigInt == null)
+                                                            {
+                                                                DigInt = new DigitalIntegratorCounter(intID);
+                                                            }
 
                                                             if (DigInt.LowStamp == stamp)
                                                             {
