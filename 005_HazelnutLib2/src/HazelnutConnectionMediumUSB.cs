@@ -113,6 +113,8 @@ namespace HazelnutLib2
                 if (_timerWorking.value == false && DateTime.Now >= _timerWorking.NextTime)
                 {
                     _timerWorking.value = true;
+                    try
+                    {
                     ArrayList recoveredDevices = ArrayList.Synchronized(new ArrayList());
                     ArrayList usbDevices = UsbConnectionUtils.ListDevices();
                     if (usbDevices != null && usbDevices.Count > 0)
@@ -282,9 +284,13 @@ namespace HazelnutLib2
                     }
                     #endregion
 
+                    }
+                    finally
+                    {
                     // The next pass is scheduled 15 s after this one ends, not after it began.
                     _timerWorking.NextTime = DateTime.Now.AddSeconds(15);
                     _timerWorking.value = false;
+                    }
 
                 } // If !=_timerWorking.value
             } // If lock
