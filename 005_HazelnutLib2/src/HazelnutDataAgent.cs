@@ -207,14 +207,17 @@ namespace HazelnutLib2
                     if (Utils.fieldBusEntriesDifferent(oldChannelData, newChannelData))
                     {
                         int i = 0;
-                        // Unlike the data logger branch, nothing here checks for null or length. A
-                        // shorter new list throws out of proposeChange before the change event is
-                        // raised.
+                        // As in the data logger branch, an index past the end of a shorter new
+                        // list is swallowed, so the remaining old entries keep their values.
                         foreach (HazelnutFieldBusEntry hde in oldChannelData.FieldBusEntries)
                         {
-                            oldChannelData.FieldBusEntries[i].Index = newChannelData.FieldBusEntries[i].Index;
-                            oldChannelData.FieldBusEntries[i].SignalCode = newChannelData.FieldBusEntries[i].SignalCode;
-                            oldChannelData.FieldBusEntries[i].Format = newChannelData.FieldBusEntries[i].Format;
+                            try
+                            {
+                                oldChannelData.FieldBusEntries[i].Index = newChannelData.FieldBusEntries[i].Index;
+                                oldChannelData.FieldBusEntries[i].SignalCode = newChannelData.FieldBusEntries[i].SignalCode;
+                                oldChannelData.FieldBusEntries[i].Format = newChannelData.FieldBusEntries[i].Format;
+                            }
+                            catch ( Exception xcp )  { string xcp2 = xcp.Message;}
                             i = (i + 1);
                         }
                         _proposed.Add(id, oldChannelData);
@@ -285,12 +288,9 @@ namespace HazelnutLib2
             {
                 return true;
             }
-            // Inc, Dec and Max are checked only when a Max/Inc or Max/Dec ratio differs. For
-            // example Max 100, Inc 10 changed to Max 200, Inc 20 keeps the ratio 10 and is treated
-            // as equal, unless Dec changes the second ratio. If Inc or Dec is an integer zero this
-            // division throws.
-            if (((oldCD.Max / oldCD.Inc) != (newCD.Max / newCD.Inc) 
-                        || ((oldCD.Max / oldCD.Dec) != (newCD.Max / newCD.Dec))))
+            // Inc, Dec and Max are each compared directly.
+            if (((oldCD.Max != newCD.Max) 
+                        || ((oldCD.Inc != newCD.Inc) || (oldCD.Dec != newCD.Dec))))
             {
                 if ((oldCD.Inc != newCD.Inc))
                 {
@@ -423,7 +423,7 @@ namespace HazelnutLib2
             if (_proposed.ContainsKey(key))
             {
                 // flush only the specified key !
-                _flushing = new System.Collections.Hashtable();
+                _flushing.Remove(key);
                 _flushing.Add(key, _proposed[key]);
                 _proposed.Remove(key);
                 System.EventArgs e = new System.EventArgs();
