@@ -31,7 +31,7 @@ namespace Tests
             ModifiedCalcEdit filter = (ModifiedCalcEdit)DeviceConfigTests.findByTag(screen, "TEMPERATURE_A_FILTER");
 
             monitor.Agent.setSingleConfiguration("TEMPERATURE_A", new HazelnutChannelData(1, 0, -20, 120, 20000, -1, 1000, new HazelnutChannelData(1, 99, 0, 5, 1), 1, false), true);
-            Assert.True(DeviceConfigTests.pump(() => filter.Text == "0.1"));
+            Assert.True(DeviceConfigTests.pump(() => filter.Text == "0.5"));
             filter.Value = 5000;
 
             Assert.Equal(9.9m, filter.Value);

@@ -322,6 +322,8 @@ namespace HazelnutLib2
             _refreshCounter = 0;
             _min = min;
             _max = max;
+            _defaultValue = defaultValue;
+            _currentValue = currentValue;
             _channelType = channelType;
             _filter = filter;
             _mp = mult;
