@@ -367,7 +367,7 @@ namespace HazelnutLib2
                         datatype = datatype.Substring(15);
 
                     // I/O card channels are given in mA, except the digital integrator counters.
-                    if (datatype.StartsWith("IOCARD") && !datatype.EndsWith("_DGRT_COUNTER"))
+                    if (datatype.StartsWith("IOCARD") && !datatype.EndsWith("_DGRT_COUNTER") && !datatype.EndsWith("_DGRT_COUNTER_KW"))
                         s = "mA";
 
                     else if (datatype.StartsWith("BC30_MEASURESET") || datatype.StartsWith("GA_MEASURESET") || (datatype.StartsWith("GA_") && datatype.EndsWith("_VALUE")))
