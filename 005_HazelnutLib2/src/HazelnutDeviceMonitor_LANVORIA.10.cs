@@ -17,7 +17,7 @@ namespace HazelnutLib2
 			{
 				// _level counts calls, so only the first call touches the device and every later
 				// call just sets _finished. If the first call throws, the catch below leaves
-				// _finished false, and the next call finishes the task without retrying the write.
+				// _finished false and steps _level back with _skip set, so a later tick retries the write.
 				_level++;
 				try{
 					if (_level == 1)
@@ -46,7 +46,7 @@ namespace HazelnutLib2
 							// A key such as "BC30_MEASURESET3_CFG_ENABLED_A" becomes "3", which
 							// selects bit 3. A non-numeric remainder throws FormatException, and
 							// an index of 32 or more throws ArgumentOutOfRangeException. The outer
-							// catch swallows both, so no write is sent.
+							// catch steps _level back, so no write is sent and a later tick retries.
 							String tempStr = key.Replace("BC30_MEASURESET", "").Replace("_CFG_ENABLED_A","");
 							int y = Convert.ToInt32(tempStr);
 							bA[y] = Convert.ToBoolean(paramConfig.CurrentValue);
@@ -170,7 +170,7 @@ namespace HazelnutLib2
 							data[2] = convNbr[0];
 							data[3] = convNbr[1];
 							// Convert.ToByte throws OverflowException for a set number below 0 or
-							// above 255. The catch swallows it and nothing is sent.
+							// above 255. The catch steps _level back and nothing is sent.
 							data[4] = Convert.ToByte(i);
 							data[5] = 0x00;
 							data[6] = 0xFF;
@@ -406,7 +406,7 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception e){String msg = e.Message;}
+				catch(Exception e){String msg = e.Message; _level--; _skip = true;}
 			}
 			#endregion
         }
@@ -678,7 +678,7 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception e){String msg = e.Message;}
+				catch(Exception e){String msg = e.Message; _level--; _skip = true;}
 			}
 			#endregion
         }
@@ -883,7 +883,7 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch (Exception e) { String msg = e.Message; }
+				catch (Exception e) { String msg = e.Message; _level--; _skip = true; }
 			}
 			#endregion
 		}
