@@ -295,6 +295,10 @@ namespace HazelnutLib2 {
 												for (int rec = 0; rec < nbrRecords; rec++) {
 													byte[] sigCode = new byte[4];
 													byte[] sigValue = new byte[4];
+													//for some reasons some samples might be missing
+													if (byteReadOffset + 16 + (rec * 8) + 8 > dataBlock.Length) {
+														break;
+													}
 													Buffer.BlockCopy(dataBlock, byteReadOffset + 16 + (rec * 8), sigCode, 0, 4);
 													Buffer.BlockCopy(dataBlock, byteReadOffset + 16 + (rec * 8) + 4, sigValue, 0, 4);
 
@@ -449,11 +453,11 @@ namespace HazelnutLib2 {
 														{
 															skipAdd = true;
 															// The counter id is taken from hex digits 4-5 of the
-															// code, read as decimal. For example, 0x12345678
+															// code, read as hex. For example, 0x12345678
 															// formats as "12345678", giving "56", which becomes
-															// 56. Both halves must give the same id to be
+															// 0x56. Both halves must give the same id to be
 															// matched.
-															Int32 suffix = Convert.ToInt32(string.Format("{0:X8}", signalCode).Substring(4, 2));
+															Int32 suffix = Convert.ToInt32(string.Format("{0:X8}", signalCode).Substring(4, 2), 16);
 															DigitalIntegratorCounter dc = _monitor.CurrentDigitalIntegratorCounters.getCounterById(suffix);
 															if (dc == null) {
 																dc = new DigitalIntegratorCounter(suffix);
@@ -504,8 +508,11 @@ namespace HazelnutLib2 {
 													case (int)SensorDataTypes.PulseCounterValue16 + 1:
 														{
 															skipAdd = true;
-															Int32 suffix = Convert.ToInt32(string.Format("{0:X8}", signalCode).Substring(4, 2));
+															Int32 suffix = Convert.ToInt32(string.Format("{0:X8}", signalCode).Substring(4, 2), 16);
 															DigitalIntegratorCounter dc = _monitor.CurrentDigitalIntegratorCounters.getCounterById(suffix);
+															if (dc == null) {
+																dc = new DigitalIntegratorCounter(suffix);
+															}
 															if (dc.LowStamp == timestampTime) {
 																skipAdd = false;
 																byte[] tmpLongValue = new byte[8];
@@ -675,7 +682,7 @@ namespace HazelnutLib2 {
 													case (int)SensorDataTypes.PulseCounterValue16:
 														{
 															skipAdd = true;
-															Int32 suffix = Convert.ToInt32(string.Format("{0:X8}", signalCode).Substring(4, 2));
+															Int32 suffix = Convert.ToInt32(string.Format("{0:X8}", signalCode).Substring(4, 2), 16);
 															DigitalIntegratorCounter dc = _monitor.CurrentDigitalIntegratorCounters.getCounterById(suffix);
 															if (dc == null) {
 																dc = new DigitalIntegratorCounter(suffix);
@@ -718,8 +725,11 @@ namespace HazelnutLib2 {
 													case (int)SensorDataTypes.PulseCounterValue16 + 1:
 														{
 															skipAdd = true;
-															Int32 suffix = Convert.ToInt32(string.Format("{0:X8}", signalCode).Substring(4, 2));
+															Int32 suffix = Convert.ToInt32(string.Format("{0:X8}", signalCode).Substring(4, 2), 16);
 															DigitalIntegratorCounter dc = _monitor.CurrentDigitalIntegratorCounters.getCounterById(suffix);
+															if (dc == null) {
+																dc = new DigitalIntegratorCounter(suffix);
+															}
 															if (dc.LowStamp == timestampTime) {
 																skipAdd = false;
 																byte[] tmpLongValue = new byte[8];
