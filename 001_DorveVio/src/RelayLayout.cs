@@ -78,8 +78,12 @@ namespace DorveVio
         {
             if (this.ActiveControl != null && this.ActiveControl.Parent != null)
             {
-                // The focused control's parent must carry an "ITEM<n>" tag, or int.Parse throws.
-                int currentItem = int.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+                // Only a focused control whose parent carries an "ITEM<n>" tag is moved from.
+                int currentItem;
+                if (this.ActiveControl.Parent.Tag == null || !int.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out currentItem))
+                {
+                    return;
+                }
                 int iterItem = currentItem;
                 bool gotNext = false;
 
@@ -110,7 +114,11 @@ namespace DorveVio
         {
             if (this.ActiveControl != null && this.ActiveControl.Parent != null)
             {
-                int currentItem = int.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+                int currentItem;
+                if (this.ActiveControl.Parent.Tag == null || !int.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out currentItem))
+                {
+                    return;
+                }
                 int iterItem = currentItem;
                 bool gotNext = false;
 
