@@ -71,8 +71,12 @@ namespace DorveVio
         {
             if (this.ActiveControl != null && this.ActiveControl.Parent != null)
             {
-                // The active control's parent must carry an "ITEMn" tag, or Parse throws.
-                int num = Int32.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+                // Only an active control whose parent carries an "ITEMn" tag is moved from.
+                int num;
+                if (this.ActiveControl.Parent.Tag == null || !Int32.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out num))
+                {
+                    return;
+                }
 
                 int num2 = num;
                 bool endFlag = false;
@@ -103,7 +107,11 @@ namespace DorveVio
             if (this.ActiveControl != null && this.ActiveControl.Parent != null)
             {
                 // Same tag rule as selectNextControl.
-                int num = Int32.Parse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""));
+                int num;
+                if (this.ActiveControl.Parent.Tag == null || !Int32.TryParse(this.ActiveControl.Parent.Tag.ToString().Replace("ITEM", ""), out num))
+                {
+                    return;
+                }
 
                 int num2 = num;
                 bool endFlag = false;
