@@ -197,5 +197,26 @@ namespace Tests
             Assert.Equal(-0.25m, ioCard.From);
             Assert.Equal(1.25m, ioCard.To);
         }
+
+        [Fact]
+        public void OlderCommentTableKeepsItsLongCommentsAndGetsTheDefaultTimerMode()
+        {
+            // a comment table of an older layout: no title and no timer mode column yet
+            System.Data.DataTable comments = new System.Data.DataTable("COMMENTS");
+            comments.Columns.Add("CMT_ID", typeof(long));
+            comments.Columns.Add("CMT_TIMESTAMP", typeof(DateTime));
+            comments.Columns.Add("CMT_COMMENT", typeof(string));
+            string text = "Burner restarted after the flame guard tripped twice";
+            comments.Rows.Add(1L, new DateTime(2026, 3, 1, 12, 0, 0), text);
+            HazelnutChartProfileFileSaveDataPlus p = profile();
+            p.Comments = comments;
+            using (frmChart3 chart = new frmChart3(null, p))
+            {
+                System.Data.DataRow row = chart.Comments.Rows[0];
+                Assert.Equal(text.Substring(0, 32), row["CMT_TITLE"]);
+                Assert.Equal(text, row["CMT_COMMENT"]);
+                Assert.Equal(1, row["CMT_TIMER_MODE"]);
+            }
+        }
     }
 }
