@@ -434,6 +434,7 @@ namespace DorveVio
 						{
 							dtResults.RemotingFormat = SerializationFormat.Binary;
 							System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+							bf.Binder = new DataTableBinder();
 
 							dtResults = (DataTable)bf.Deserialize(fs);
 
