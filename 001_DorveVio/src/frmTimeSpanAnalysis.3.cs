@@ -246,6 +246,10 @@ namespace DorveVio
                         {
                             text = "DEFAULT_CAPTION";
                         }
+                        else
+                        {
+                            text = axis.Title.Text;
+                        }
                         if (axis.CustomLabels.Count > 0)
                         {
                             handlingAsCustomLabels = true;
