@@ -102,6 +102,30 @@ namespace Tests
         }
 
         [Fact]
+        public void TimeSpanImportClosesTheLastDayOfTheYear()
+        {
+            Global.UtcDifference = 0;
+            DateTime eve = new DateTime(2025, 12, 31, 23, 0, 0);
+            Pool(new object[] { eve, 196608, 0 }, new object[] { eve.AddHours(2), 196608, 7200 }).close();
+
+            frmDataImporter3 importer = Unopened<frmDataImporter3>();
+            Connect(importer);
+            Set(importer, "dbValueId", 196608);
+            Set(importer, "dbMinDate", eve.Date);
+            Set(importer, "dbMaxDate", eve.Date.AddDays(2));
+            Call(importer, "analyzeTimeSpan");
+
+            DataTable result;
+            using (FileStream fs = new FileStream(importer.TempFileLocation, FileMode.Open))
+            {
+                result = (DataTable)new BinaryFormatter().Deserialize(fs);
+            }
+            File.Delete(importer.TempFileLocation);
+            Assert.Equal(new[] { eve.Date, eve.Date.AddDays(1) },
+                result.Select("TSA_UNIT=1", "TSA_TIMESTAMP ASC").Select(r => Convert.ToDateTime(r["TSA_TIMESTAMP"])));
+        }
+
+        [Fact]
         public void TimeSpanComparisonKeepsOneWeekOfDaysIndexedByWeekday()
         {
             DataTable results = new DataTable();
