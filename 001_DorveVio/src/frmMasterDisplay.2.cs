@@ -143,7 +143,7 @@ namespace DorveVio
             if (File.Exists(cachedFile))
             {
                 _bgPicture = wp;
-                System.Drawing.Bitmap bmp = Image.FromFile(cachedFile) as System.Drawing.Bitmap;
+                System.Drawing.Image bmp = Image.FromFile(cachedFile);
 
                 // The panel is resized before cropping or stretching because both paths read the
                 // panel dimensions to size the new bitmap.
