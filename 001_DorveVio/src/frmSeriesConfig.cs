@@ -602,6 +602,7 @@ namespace DorveVio
             cbeDecimalPlaces.Properties.Items.Add(3);
             cbeDecimalPlaces.Properties.Items.Add(4);
             cbeDecimalPlaces.Properties.Items.Add(5);
+            cbeDecimalPlaces.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
 
             // Both marker size editors get the trackbar's range of 1..15, so a value typed in the
             // calc edit can always be shown on the trackbar.
