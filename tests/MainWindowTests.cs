@@ -61,6 +61,35 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void StartRollsBackTheBackupOfAnInterruptedSave()
+        {
+            string dir = newWorkspace();
+            Global.DefaultAverageThreshold = 2500;
+            frmMain first = new frmMain();
+            showFor(first, 1000);
+            first.Close();
+            first.Dispose();
+            // The backup step has moved the workspace aside, and the save after it never ran.
+            File.Move(dir + "workspace", dir + "workspace_backup");
+            Directory.Move(dir + "workspace_Data", dir + "workspace_Data_backup");
+
+            Global.DefaultAverageThreshold = 0;
+            frmMain second = new frmMain();
+            try
+            {
+                Assert.Equal(2500, Global.DefaultAverageThreshold);
+                Assert.True(File.Exists(dir + "workspace"));
+            }
+            finally
+            {
+                showFor(second, 1000);
+                second.Close();
+                second.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
         private static void showFor(Form form, int milliseconds)
         {
             form.Show();
