@@ -30,8 +30,7 @@ namespace Tests
         {
             Assert.Equal("Unzureichende Zugriffsberechtigung.", MibeVelUtils.getString("MSGBOX_INSUFFICIENT_ACCESS_LEVEL", "German"));
             Assert.Equal("Insufficient access rights.", MibeVelUtils.getString("MSGBOX_INSUFFICIENT_ACCESS_LEVEL", "English"));
-            // The transfer's question drops the first character, as a text of 128 bytes or more comes back with one before it.
-            Assert.StartsWith("The database connection is not working", MibeVelUtils.getString("MSGBOX_NON_WORKING_DATABASE_CONNECTION", "English").Remove(0, 1));
+            Assert.StartsWith("The database connection is not working", MibeVelUtils.getString("MSGBOX_NON_WORKING_DATABASE_CONNECTION", "English"));
         }
 
         [Fact]
