@@ -1313,10 +1313,10 @@ namespace HazelnutLib2
                                                             case 0x40190F03:
                                                                 stopCounterCalc = true;
                                                                 // The counter id is taken from hex digits 4 and 5 of
-                                                                // the code and parsed as a decimal number. For
+                                                                // the code and parsed as a hex number. For
                                                                 // example, 0x40190503 formats as "40190503",
                                                                 // Substring(4, 2) gives "05", and the id is 5.
-                                                                int counterId = Convert.ToInt32(String.Format("{0:X8}", signalCode).Substring(4, 2));
+                                                                int counterId = Convert.ToInt32(String.Format("{0:X8}", signalCode).Substring(4, 2), 16);
                                                                 DigitalIntegratorCounter dic = _dic.getCounterById(counterId);
                                                                 if (dic == null)
                                                                 {
@@ -1375,7 +1375,7 @@ namespace HazelnutLib2
                                                             case 0x40190E04:
                                                             case 0x40190F04:
                                                                 stopCounterCalc = true;
-                                                                counterId = Convert.ToInt32(String.Format("{0:X8}", signalCode).Substring(4, 2));
+                                                                counterId = Convert.ToInt32(String.Format("{0:X8}", signalCode).Substring(4, 2), 16);
                                                                 dic = _dic.getCounterById(counterId);
                                                                 // This is the mirror of the low-word case. The high
                                                                 // word pairs with a stored low word that has the
@@ -1532,7 +1532,7 @@ namespace HazelnutLib2
                                                             case 0x40190E03:
                                                             case 0x40190F03:
                                                                 stopCounterCalc = true;
-                                                                int counterId = Convert.ToInt32(String.Format("{0:X8}", signalCode).Substring(4, 2));
+                                                                int counterId = Convert.ToInt32(String.Format("{0:X8}", signalCode).Substring(4, 2), 16);
                                                                 DigitalIntegratorCounter dic = _dic.getCounterById(counterId);
                                                                 if (dic == null)
                                                                 {
@@ -1578,7 +1578,7 @@ namespace HazelnutLib2
                                                             case 0x40190E04:
                                                             case 0x40190F04:
                                                                 stopCounterCalc = true;
-                                                                counterId = Convert.ToInt32(String.Format("{0:X8}", signalCode).Substring(4, 2));
+                                                                counterId = Convert.ToInt32(String.Format("{0:X8}", signalCode).Substring(4, 2), 16);
                                                                 dic = _dic.getCounterById(counterId);
                                                                 if (dic.LowStamp == blockTime)
                                                                 {
