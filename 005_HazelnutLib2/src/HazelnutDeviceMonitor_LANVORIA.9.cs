@@ -11,8 +11,8 @@ namespace HazelnutLib2 {
 
             /// <summary>
             /// Each call advances _level by one and only _level 1 does device I/O; any later call
-            /// just sets _finished. A failure anywhere is swallowed by the outer catch, so
-            /// _finished stays false.
+            /// just sets _finished. A failure anywhere is swallowed by the outer catch, which
+            /// steps _level back and sets _skip, so _finished stays false and a later tick retries.
             /// </summary>
             public override void doSomeWork() {
                 _level++;
@@ -302,8 +302,10 @@ namespace HazelnutLib2 {
                     }
                 } catch (Exception e) {
                     // Errors are discarded. The caller sees only that _finished was not set, and
-                    // listeners get no update.
+                    // listeners get no update. A later tick retries the write.
                     string message = e.Message;
+                    _level--;
+                    _skip = true;
                 }
             }
         }
