@@ -27,6 +27,12 @@ namespace Tests
             Assert.Equal(2009, b.Year);
         }
 
+        [Fact]
+        public void FourBytesConvertToTheirValue()
+        {
+            Assert.Equal(100000, Misc.ByteArrayToInt(new byte[] { 0xA0, 0x86, 0x01, 0x00 }));
+        }
+
         public class Settings : SerializationBase<Settings>
         {
             public string Name;
