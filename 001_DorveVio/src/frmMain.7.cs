@@ -128,6 +128,7 @@ namespace DorveVio
                                         Global.DeviceRegistry = new System.Data.DataTable();
                                         Global.DeviceRegistry.RemotingFormat = System.Data.SerializationFormat.Binary;
                                         BinaryFormatter bfl2 = new BinaryFormatter();
+                                        bfl2.Binder = new DataTableBinder();
                                         Global.DeviceRegistry = (DataTable)bfl2.Deserialize(filestream_env);
                                         filestream_env.Close();
                                         filestream_env.Dispose();
@@ -195,6 +196,7 @@ namespace DorveVio
                                                     dbplus.UniqueGroupMembersTable = new System.Data.DataTable();
                                                     dbplus.UniqueGroupMembersTable.RemotingFormat = System.Data.SerializationFormat.Binary;
                                                     BinaryFormatter bfl2 = new BinaryFormatter();
+                                                    bfl2.Binder = new DataTableBinder();
                                                     dbplus.UniqueGroupMembersTable = (DataTable)bfl2.Deserialize(filestream_env);
                                                     filestream_env.Close();
                                                     filestream_env.Dispose();
@@ -253,6 +255,7 @@ namespace DorveVio
                                                     dbplus.UniqueGroupMembers2Table = new System.Data.DataTable();
                                                     dbplus.UniqueGroupMembers2Table.RemotingFormat = System.Data.SerializationFormat.Binary;
                                                     BinaryFormatter bfl2 = new BinaryFormatter();
+                                                    bfl2.Binder = new DataTableBinder();
                                                     dbplus.UniqueGroupMembers2Table = (DataTable)bfl2.Deserialize(filestream_env);
                                                     filestream_env.Close();
                                                     filestream_env.Dispose();
@@ -311,6 +314,7 @@ namespace DorveVio
                                                     dbplus.UniqueGroupMembersChpTable = new System.Data.DataTable();
                                                     dbplus.UniqueGroupMembersChpTable.RemotingFormat = System.Data.SerializationFormat.Binary;
                                                     BinaryFormatter bfl2 = new BinaryFormatter();
+                                                    bfl2.Binder = new DataTableBinder();
                                                     dbplus.UniqueGroupMembersChpTable = (DataTable)bfl2.Deserialize(filestream_env);
                                                     filestream_env.Close();
                                                     filestream_env.Dispose();
@@ -369,6 +373,7 @@ namespace DorveVio
                                                     dbplus.PoolValuesTable = new System.Data.DataTable();
                                                     dbplus.PoolValuesTable.RemotingFormat = System.Data.SerializationFormat.Binary;
                                                     BinaryFormatter bfl2 = new BinaryFormatter();
+                                                    bfl2.Binder = new DataTableBinder();
                                                     dbplus.PoolValuesTable = (DataTable)bfl2.Deserialize(filestream_env);
                                                     filestream_env.Close();
                                                     filestream_env.Dispose();
