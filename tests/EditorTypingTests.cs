@@ -74,11 +74,22 @@ namespace Tests
             return null;
         }
 
-        /// <summary>Raises OnKeyDown or OnKeyUp of a digit's key on the control in parent that has the focus.</summary>
-        private static void key(Control parent, string handler, char digit)
+        /// <summary>Raises OnKeyDown or OnKeyUp of a digit's key, with any modifiers, on the control in parent that has the focus.</summary>
+        private static void key(Control parent, string handler, char digit, Keys modifiers = Keys.None)
         {
-            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focusedIn(parent), new object[] { new KeyEventArgs((Keys)digit) });
+            typeof(Control).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focusedIn(parent), new object[] { new KeyEventArgs((Keys)digit | modifiers) });
             Application.DoEvents();
+        }
+
+        /// <summary>Shows the service PIN's pad, once the PIN has arrived, with the focus in its first box.</summary>
+        private static Control pinPad(PinPopupEdit15 pin)
+        {
+            Assert.True(DeviceConfigTests.pump(() => pin.Value == 1357));
+            pin.ShowPopup();
+            Control pad = ConfigScreenLoginTests.field<Control>(pin, "popupContainerControl1");
+            Control first = ConfigScreenLoginTests.field<Control>(pin, "txtOldPin1");
+            Assert.True(DeviceConfigTests.pump(() => first.Focus() && first.Focused));
+            return pad;
         }
 
         [Fact]
@@ -88,11 +99,7 @@ namespace Tests
             onScreen(device, (screen, monitor) =>
             {
                 PinPopupEdit15 pin = (PinPopupEdit15)DeviceConfigTests.findByTag(screen, "SRVPIN");
-                Assert.True(DeviceConfigTests.pump(() => pin.Value == 1357));
-                pin.ShowPopup();
-                Control pad = ConfigScreenLoginTests.field<Control>(pin, "popupContainerControl1");
-                Control first = ConfigScreenLoginTests.field<Control>(pin, "txtOldPin1");
-                Assert.True(DeviceConfigTests.pump(() => first.Focus() && first.Focused));
+                Control pad = pinPad(pin);
 
                 // Each key goes down in the box that has the focus, puts its digit there and comes up
                 // in the box that has the focus then.
@@ -109,6 +116,31 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => device.ServicePin == 4321));
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("SRVPIN", false)));
                 // Once shown, the pad is in its popup, not on the screen that closes.
+                pad.Dispose();
+            });
+        }
+
+        [Fact]
+        public void SymbolsTypedWithShiftIntoBothNewPinRowsLeaveApplyDisabled()
+        {
+            Device device = new Device { ServicePin = 1357 };
+            onScreen(device, (screen, monitor) =>
+            {
+                PinPopupEdit15 pin = (PinPopupEdit15)DeviceConfigTests.findByTag(screen, "SRVPIN");
+                Control pad = pinPad(pin);
+
+                // The old PIN, then Shift+1 in every box of both new PIN rows, which types "!".
+                foreach (char typed in "1357!!!!!!!!")
+                {
+                    char digit = typed == '!' ? '1' : typed;
+                    Keys shift = typed == '!' ? Keys.Shift : Keys.None;
+                    key(pad, "OnKeyDown", digit, shift);
+                    ((TextBox)focusedIn(pad)).SelectedText = typed.ToString();
+                    Application.DoEvents();
+                    key(pad, "OnKeyUp", digit, shift);
+                }
+
+                Assert.False(ConfigScreenLoginTests.field<SimpleButton>(pin, "sbtApply").Enabled);
                 pad.Dispose();
             });
         }
