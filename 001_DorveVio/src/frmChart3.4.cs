@@ -23,6 +23,15 @@ namespace DorveVio
     public partial class frmChart3 : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         /// <summary>
+        /// Color.FromArgb(0) is fully transparent, so a saved scale color of 0 is mapped to black
+        /// to keep the scale and its labels visible.
+        /// </summary>
+        private static Color visibleScaleColor(int argb)
+        {
+            return argb == 0 ? Color.Black : Color.FromArgb(argb);
+        }
+
+        /// <summary>
         /// Builds the chart window and, when a saved profile is given, restores it. With fileData
         /// null the window starts empty: default scales only, a one-minute time span and no series.
         /// Profile-only steps sit in separate fileData checks because some of them must run after
@@ -710,16 +719,9 @@ namespace DorveVio
                             axis.CustomLabels.Add(new CustomAxisLabel(Utils.getLocalizedString("ON"), (double)1.0f));
                         }
 
-                        // Color.FromArgb(0) is fully transparent, so a saved color of 0 is mapped
-                        // to black to keep the scale and its labels visible.
-                        Color scaleColor = Color.FromArgb(v.Color);
-                        if (v.Color == 0) { scaleColor = Color.Black; }
-                        Color scaleTextColor = Color.FromArgb(v.TextColor);
-                        if (v.TextColor == 0) { scaleTextColor = Color.Black; }
-
-                        axis.Title.TextColor = scaleTextColor;
-                        axis.Label.TextColor = scaleColor;
-                        axis.Color = scaleColor;
+                        axis.Title.TextColor = visibleScaleColor(v.TextColor);
+                        axis.Label.TextColor = visibleScaleColor(v.Color);
+                        axis.Color = visibleScaleColor(v.Color);
 
                         if (v.LeftAlign)
                         {
@@ -766,14 +768,9 @@ namespace DorveVio
                             v_axis.VisualRange.SetMinMaxValues(v.From, v.To); v_axis.VisualRange.AutoSideMargins = false;
                         }
                      
-                        Color v_scaleColor = Color.FromArgb(v.Color);
-                        if (v.Color == 0) { v_scaleColor = Color.Black; }
-                        Color v_scaleTextColor = Color.FromArgb(v.TextColor);
-                        if (v.TextColor == 0) { v_scaleTextColor = Color.Black; }
-
-                        v_axis.Title.TextColor = v_scaleTextColor;
-                        v_axis.Label.TextColor = v_scaleColor;
-                        v_axis.Color = v_scaleColor;
+                        v_axis.Title.TextColor = visibleScaleColor(v.TextColor);
+                        v_axis.Label.TextColor = visibleScaleColor(v.Color);
+                        v_axis.Color = visibleScaleColor(v.Color);
 
                         if (v.LeftAlign)
                         {
