@@ -68,6 +68,27 @@ namespace DorveVio
 			_waitForm.Dispose();
 		}
 
+		/// <summary>
+		/// Shows the range the device reported in the picker and its labels, closes the wait dialog
+		/// if it is up and stops listening for further replies.
+		/// </summary>
+		private void showRange()
+		{
+			_rangeReceived = true;
+			dteLoggerDate.EditValue = _fromDate;
+			// The picker is bounded to the range the device reported, starting at the
+			// earliest date.
+			dteLoggerDate.Properties.MinValue = _fromDate;
+			dteLoggerDate.Properties.MaxValue = _toDate;
+			lblEarliestDate.Text = _fromDate.ToLongDateString() + ", " + _fromDate.ToShortTimeString();
+			lblLatestDate.Text = _toDate.ToLongDateString() + ", " + _toDate.ToShortTimeString();
+			if(_waitForm != null && _waitForm.Visible)
+				_waitForm.closeWaitForm();
+			// A new delegate for the same method and target compares equal, so this
+			// removes the subscription and later replies are ignored.
+			_displayAgent.ParentAgent.HasNewData -= new HazelnutDataAgentRefreshEventHandler(AgentHasNewData);
+		}
+
 		private void AgentHasNewData(object sender, HazelnutDataAgentRefreshEventArgs e)
 		{
 			// Mode 2 receives its range under the same SD_CARD_DLOG identifiers as mode 0.
@@ -90,20 +111,8 @@ namespace DorveVio
 						_toDate = DateTime.Parse(hpdt.CurrentValue.ToString());
 
 					// The range-start reply has to arrive before this one, or _fromDate still
-					// holds its default DateTime.MinValue. The wait dialog is closed if it is up.
-					_rangeReceived = true;
-					dteLoggerDate.EditValue = _fromDate;
-					// The picker is bounded to the range the device reported, starting at the
-					// earliest date.
-					dteLoggerDate.Properties.MinValue = _fromDate;
-					dteLoggerDate.Properties.MaxValue = _toDate;
-					lblEarliestDate.Text = _fromDate.ToLongDateString() + ", " + _fromDate.ToShortTimeString();
-					lblLatestDate.Text = _toDate.ToLongDateString() + ", " + _toDate.ToShortTimeString();
-					if(_waitForm != null && _waitForm.Visible)
-						_waitForm.closeWaitForm();
-					// A new delegate for the same method and target compares equal, so this
-					// removes the subscription and later replies are ignored.
-					_displayAgent.ParentAgent.HasNewData -= new HazelnutDataAgentRefreshEventHandler(AgentHasNewData);
+					// holds its default DateTime.MinValue.
+					showRange();
 
 				}
 			}
@@ -123,15 +132,7 @@ namespace DorveVio
 					if(hpdt != null && hpdt.CurrentValue != null)
 						_toDate = DateTime.Parse(hpdt.CurrentValue.ToString());
 
-					_rangeReceived = true;
-					dteLoggerDate.EditValue = _fromDate;
-					dteLoggerDate.Properties.MinValue = _fromDate;
-					dteLoggerDate.Properties.MaxValue = _toDate;
-					lblEarliestDate.Text = _fromDate.ToLongDateString() + ", " + _fromDate.ToShortTimeString();
-					lblLatestDate.Text = _toDate.ToLongDateString() + ", " + _toDate.ToShortTimeString();
-					if(_waitForm != null && _waitForm.Visible)
-						_waitForm.closeWaitForm();
-					_displayAgent.ParentAgent.HasNewData -= new HazelnutDataAgentRefreshEventHandler(AgentHasNewData);
+					showRange();
 
 				}
 			}
