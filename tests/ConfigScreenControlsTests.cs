@@ -216,7 +216,8 @@ namespace Tests
                 // PAC type 0: limitators 0 to 3 show gate A, 4 to 7 gate B.
                 Assert.Equal("42", DeviceConfigTests.findByTag(screen, "LIMITATOR0_GATE_VALUE").Text);
                 Assert.Equal("12", DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_DURATION").Text);
-                Assert.Equal("m³", DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_VALUE_UNIT").Text);
+                // The unit follows the side's precision parameter, which may be read after the gate values.
+                Assert.True(DeviceConfigTests.pump(() => DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_VALUE_UNIT").Text == "m³", 100));
                 Assert.Null(DeviceConfigTests.findByTag(screen, "LIMITATOR8_GATE_VALUE"));
                 screen.Close();
                 monitor.Dispose();
