@@ -92,6 +92,18 @@ namespace Tests
             return pad;
         }
 
+        /// <summary>
+        /// Types one character into the pad: its key goes down in the box that has the focus, the character
+        /// goes there, and the key comes up in the box that has the focus then.
+        /// </summary>
+        private static void type(Control pad, char typed, char digit, Keys modifiers = Keys.None)
+        {
+            key(pad, "OnKeyDown", digit, modifiers);
+            ((TextBox)focusedIn(pad)).SelectedText = typed.ToString();
+            Application.DoEvents();
+            key(pad, "OnKeyUp", digit, modifiers);
+        }
+
         [Fact]
         public void PinDigitsTypedFromTheKeyboardFillThePinBoxesInTurn()
         {
@@ -101,14 +113,9 @@ namespace Tests
                 PinPopupEdit15 pin = (PinPopupEdit15)DeviceConfigTests.findByTag(screen, "SRVPIN");
                 Control pad = pinPad(pin);
 
-                // Each key goes down in the box that has the focus, puts its digit there and comes up
-                // in the box that has the focus then.
                 foreach (char digit in "135743214321")
                 {
-                    key(pad, "OnKeyDown", digit);
-                    ((TextBox)focusedIn(pad)).SelectedText = digit.ToString();
-                    Application.DoEvents();
-                    key(pad, "OnKeyUp", digit);
+                    type(pad, digit, digit);
                 }
                 ConfigScreenLoginTests.field<SimpleButton>(pin, "sbtApply").PerformClick();
                 monitor.Agent.flushPendingChanges();
@@ -132,12 +139,7 @@ namespace Tests
                 // The old PIN, then Shift+1 in every box of both new PIN rows, which types "!".
                 foreach (char typed in "1357!!!!!!!!")
                 {
-                    char digit = typed == '!' ? '1' : typed;
-                    Keys shift = typed == '!' ? Keys.Shift : Keys.None;
-                    key(pad, "OnKeyDown", digit, shift);
-                    ((TextBox)focusedIn(pad)).SelectedText = typed.ToString();
-                    Application.DoEvents();
-                    key(pad, "OnKeyUp", digit, shift);
+                    type(pad, typed, typed == '!' ? '1' : typed, typed == '!' ? Keys.Shift : Keys.None);
                 }
 
                 Assert.False(ConfigScreenLoginTests.field<SimpleButton>(pin, "sbtApply").Enabled);
