@@ -1157,9 +1157,7 @@ namespace DorveVio {
 			_databaseConnection = dbCon;
 			// The form opens its own data source on the connection it is given. It is closed in
 			// FormClosing, or in dropDatabase before the drop.
-			eeDataSourceConfig edsc = new eeDataSourceConfig(Tools.ConnectionStringWizard(_databaseConnection.DatabaseServer, _databaseConnection.DatabaseInstance, _databaseConnection.Database, _databaseConnection.DatabaseUser, _databaseConnection.getPassword(), _databaseConnection.WindowsAuthentication));
-			_eeds = new eeDataSource(edsc, edsc);
-			_eeds.open();
+			openDataSource(_databaseConnection.Database);
 
 			string serverInstance = dbCon.DatabaseServer;
 			// The instance is appended only when it is not empty. For example, server "SRV" with
@@ -1295,17 +1293,23 @@ namespace DorveVio {
 		private void dropDatabase() {
 			_eeds.close();
 			// Drop database
-            eeDataSourceConfig edsc = new eeDataSourceConfig(Tools.ConnectionStringWizard(_databaseConnection.DatabaseServer, _databaseConnection.DatabaseInstance, "master", _databaseConnection.DatabaseUser, _databaseConnection.getPassword(), _databaseConnection.WindowsAuthentication));
-            _eeds = new eeDataSource(edsc, edsc);
-            _eeds.open();		
+            openDataSource("master");
 			
 			_threadSucc = _eeds.dropDatabase(_databaseConnection.Database);
 			_eeds.close();			
 			if(!_threadSucc) {
-				edsc = new eeDataSourceConfig(Tools.ConnectionStringWizard(_databaseConnection.DatabaseServer, _databaseConnection.DatabaseInstance, _databaseConnection.Database, _databaseConnection.DatabaseUser, _databaseConnection.getPassword(), _databaseConnection.WindowsAuthentication));
-				_eeds = new eeDataSource(edsc, edsc);
-				_eeds.open();
+				openDataSource(_databaseConnection.Database);
 			}
+		}
+
+		/// <summary>
+		/// Opens _eeds on the given database of the form's connection, with its server, instance and
+		/// credentials.
+		/// </summary>
+		private void openDataSource(string database) {
+			eeDataSourceConfig edsc = new eeDataSourceConfig(Tools.ConnectionStringWizard(_databaseConnection.DatabaseServer, _databaseConnection.DatabaseInstance, database, _databaseConnection.DatabaseUser, _databaseConnection.getPassword(), _databaseConnection.WindowsAuthentication));
+			_eeds = new eeDataSource(edsc, edsc);
+			_eeds.open();
 		}
 
 		/// <summary>
