@@ -467,12 +467,12 @@ namespace HazelnutLib2
                                 rolledOver = true;
                             }
                             // Before the wrap, reading continues up to dli.EndBlock. After the
-                            // wrap, it continues until lastBlock reaches endBlock.
+                            // wrap, it continues up to endBlock, read as in the unwrapped case.
                             if (startBlock >= endBlock && lastBlock <= dli.EndBlock && rolledOver == false)
                             {
                                 doLoop = true;
                             }
-                            else if (lastBlock < endBlock)
+                            else if (lastBlock < endBlock || (lastBlock == endBlock && endBlock != dli.CurrentBlock))
                             {
                                 doLoop = true;
                             }
@@ -579,9 +579,10 @@ namespace HazelnutLib2
                                                     if (count > 0x7FFF)
                                                     {
                                                         n = 0;
+                                                        count = 0;
                                                     }
 
-                                                    for (int i = 0; i < count; i++)
+                                                    for (int i = 0; i < count && o + 16 + (i * 8) + 8 <= ba.Length; i++)
                                                     {
                                                         byte[] codeBa = new byte[4];
                                                         byte[] valueBa = new byte[4];
@@ -795,11 +796,10 @@ namespace HazelnutLib2
                                     catch (Exception e1)
                                     {
                                         var message = e1.Message;
-                                        // A failed block is skipped by dli.BlockSize blocks, so
-                                        // reading goes on past the failed area instead of
-                                        // stopping. The error report sends raw block numbers, not
-                                        // byte counts.
-                                        lastBlock = lastBlock + (int)dli.BlockSize;
+                                        // A failed block is skipped, so reading goes on with the
+                                        // next block instead of stopping. The error report sends
+                                        // raw block numbers, not byte counts.
+                                        lastBlock++;
                                         HazelnutParameterData errors = new HazelnutParameterData("SD_CARD_READ_PROGRESS_A", "SD_CARD_READ_PROGRESS_A", "", -1, "", true);
                                         errors.CurrentValue = new int[] { startBlock, endBlock, lastBlock };
                                         _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_READ_PROGRESS_A", errors, true));
