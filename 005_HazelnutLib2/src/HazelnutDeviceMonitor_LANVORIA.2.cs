@@ -140,16 +140,16 @@ namespace HazelnutLib2
 											_saving = true;
 										}
 										bool ethInitialized = false;
-										foreach (string changedkey in changedParameters.Keys)
+										foreach (string changedkey in new ArrayList(changedParameters.Keys))
 										{
 											// A newer change replaces a queued task for the same
 											// key. Ethernet keys instead add their value to the
 											// one shared ETHERNET_DATA_A task.
 											if (_tasklist.ContainsKey(changedkey))
 											{
-												// Assumes ETHERNET_DATA_A is queued whenever an
-												// Ethernet key is found in the task list.
-												if (changedkey.StartsWith("ETHERNET"))
+												// Ethernet keys join a queued ETHERNET_DATA_A task.
+												// Without one, the queued task for the key is removed.
+												if (changedkey.StartsWith("ETHERNET") && _tasklist.ContainsKey("ETHERNET_DATA_A"))
 												{
 													if (_agent.ParentMonitor.Connection.Firmware >= 300)
 													{
