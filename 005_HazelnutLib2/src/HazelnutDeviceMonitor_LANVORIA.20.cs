@@ -390,16 +390,15 @@ namespace HazelnutLib2
                                 data = new byte[6];
                                 data[0] = 0x60; //type
                                 data[1] = 0x00; //device no
-                                // Without a wrap the newest data is taken from the block before
-                                // CurrentBlock; after a wrap this reads CurrentBlock + 1, the same
-                                // block as step 3.1.
+                                // With or without a wrap the newest data is taken from the block
+                                // before CurrentBlock.
                                 if (dli.RollOverCount == 0)
                                 {
                                     convNbr = BitConverter.GetBytes(dli.CurrentBlock - 1);
                                 }
                                 else
                                 {
-                                    convNbr = BitConverter.GetBytes(dli.CurrentBlock + 1);
+                                    convNbr = BitConverter.GetBytes(dli.CurrentBlock - 1);
                                 }
 
                                 data[2] = convNbr[0];
