@@ -353,7 +353,7 @@ namespace HazelnutLib2
                             // Get last event
                             //
 
-                            data = new byte[18];
+                            data = new byte[20];
                             convNbr = new byte[2];
                             retVal = null;
 
@@ -362,23 +362,23 @@ namespace HazelnutLib2
                             data[2] = 0x00;
                             data[3] = 0x00;
                             convNbr = BitConverter.GetBytes(eli.StartBlock);
-                            data[2] = convNbr[0];
-                            data[3] = convNbr[1];
-                            data[4] = convNbr[2];
-                            data[5] = convNbr[3];
-                            convNbr = BitConverter.GetBytes(eli.EndBlock);
-                            data[6] = convNbr[0];
-                            data[7] = convNbr[1];
-                            data[8] = convNbr[2];
-                            data[9] = convNbr[3];
-                            data[10] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Day));
-                            data[11] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Month));
-                            data[12] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Year - 2000));
-                            data[13] = 0x00;
-                            data[14] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Second));
-                            data[15] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Minute));
+                            data[4] = convNbr[0];
+                            data[5] = convNbr[1];
+                            data[6] = convNbr[2];
+                            data[7] = convNbr[3];
+                            convNbr = BitConverter.GetBytes(eli.CurrentBlock);
+                            data[8] = convNbr[0];
+                            data[9] = convNbr[1];
+                            data[10] = convNbr[2];
+                            data[11] = convNbr[3];
+                            data[12] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Day));
+                            data[13] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Month));
+                            data[14] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Year - 2000));
+                            data[15] = 0x00;
+                            data[18] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Second));
+                            data[17] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Minute));
                             data[16] = pririVan.Misc.byteToBcdByte(Convert.ToByte(toDate.Hour));
-                            data[17] = 0x00;
+                            data[19] = 0x00;
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SD_CARD_INSTRUCTION, data, 1000);
                             if (retVal == null)
                             {
@@ -395,7 +395,7 @@ namespace HazelnutLib2
                             // If the reply's first four bytes equal the start block bytes just
                             // sent, the reply is treated as no match. The zeroed buffer then makes
                             // the check below fall back to CurrentBlock.
-                            if (retVal[0] == data[2] && retVal[1] == data[3] && retVal[2] == data[4] && retVal[3] == data[5])
+                            if (retVal[0] == data[4] && retVal[1] == data[5] && retVal[2] == data[6] && retVal[3] == data[7])
                             {
                                 convNbr = new byte[4];
                             }
