@@ -369,14 +369,18 @@ namespace HazelnutLib2
                         {
                             nickname = nickname.Substring(0, 32);
                         }
+                        while (enc.GetByteCount(nickname) > 32)
+                        {
+                            nickname = nickname.Substring(0, nickname.Length - 1);
+                        }
                         convNbr = enc.GetBytes(nickname);                        
                         data = new byte[35];
                         retVal = new byte[32];
                         data[0] = 0x02;
                         data[1] = 0x00;
                         data[2] = 32;
-                        // If the UTF-8 form exceeds 32 bytes, the copy overruns the 35-byte frame
-                        // and throws, so nothing is sent.
+                        // The name was shortened above so its UTF-8 form fits the 32-byte field
+                        // within the 35-byte frame.
                         Array.Copy(convNbr, 0, data, 3, convNbr.Length);
 
                         _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SYSTEM_INTERFACE, data);
@@ -816,7 +820,7 @@ namespace HazelnutLib2
                     // before acting.
                     if (_level < 6)
                     {
-                        _level = 1;
+                        _level = 0;
                     }
                     else
                     {
@@ -828,7 +832,7 @@ namespace HazelnutLib2
                 {                    
                     if (_level < 6)
                     {
-                        _level = 2;
+                        _level = 1;
                     }
                     else
                     {
@@ -840,7 +844,7 @@ namespace HazelnutLib2
                 {                    
                     if (_level < 6)
                     {
-                        _level = 3;
+                        _level = 2;
                     }
                     else
                     {
@@ -852,7 +856,7 @@ namespace HazelnutLib2
                 {                    
                     if (_level < 6)
                     {
-                        _level = 4;
+                        _level = 3;
                     }
                     else
                     {
@@ -864,7 +868,7 @@ namespace HazelnutLib2
                 {                    
                     if (_level < 6)
                     {
-                        _level = 5;
+                        _level = 4;
                     }
                     else
                     {
@@ -1049,10 +1053,9 @@ namespace HazelnutLib2
                         {
                             if (dataChanged)
                             {
-                                // Setting the level to 1 means the next call runs level 2, so a
-                                // restart after a change begins with the subnet, not the IP
-                                // address.
-                                _level = 1;
+                                // Setting the level to 0 means the next call runs level 1, so a
+                                // restart after a change begins with the IP address.
+                                _level = 0;
                             }
                             else
                             {
@@ -1098,7 +1101,7 @@ namespace HazelnutLib2
                         _monitor.SavingEthernet = false;
                         if (dataChanged)
                         {  
-                            _level = 1;
+                            _level = 0;
                         }
                         else
                         {
