@@ -574,7 +574,7 @@ namespace HazelnutLib2
                             // from level 1. Otherwise the task ends.
                             if (dataChanged)
                             {
-                                _level = 1;
+                                _level = 0;
                             }
                             else
                             {
@@ -654,7 +654,7 @@ namespace HazelnutLib2
 
                         if (dataChanged)
                         {
-                            _level = 1;
+                            _level = 0;
                         }
                         else
                         {
