@@ -160,7 +160,7 @@ namespace HazelnutLib2
                             // Only this block checks the reply length before indexing. A shorter
                             // reply skips all the diagnostic rows and the measure-set flags
                             // without throwing, and the following commands still run.
-                            if (retVal.Length >= 28)
+                            if (retVal.Length >= 30)
                             {
                                 // Zero is passed as both the daylight-saving value and the time
                                 // offset for the stamp conversion.
