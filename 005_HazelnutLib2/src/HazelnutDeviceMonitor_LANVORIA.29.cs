@@ -1213,31 +1213,34 @@ namespace HazelnutLib2
                         data[0] = (byte)(HAZELNUT2_ADVANCED_INSTRUCTION_CMDS.ADV_CMD_MOD_NVRAM_AND_CALIBRATION);
                         data[2] = 0;
                         // The set command must come between mode 0 and mode 1. If the set throws,
-                        // the catch block does not send mode 1.
+                        // the finally block still sends mode 1.
                         _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, data);
 
+                        try
+                        {
+                            // The payload is 56 bytes, and only bytes 0 to 7 are filled. The rest stay
+                            // zero.
+                            data = new byte[56];
+                            data[0] = (byte)HAZELNUT2_ADVANCED_INSTRUCTION_CMDS.CONV_SET_INTEGRATOR_DATA;
+                            data[1] = 0x0;
+                            // The NVM index must be 0 to 255, or Convert.ToByte throws before anything
+                            // is set. The clear and the mode-0 command have already been sent by then.
+                            data[2] = Convert.ToByte(iNVMIndex);
+                            data[3] = 0x0;
+                            data[4] = convNbr[0];
+                            data[5] = convNbr[1];
+                            data[6] = convNbr[2];
+                            data[7] = convNbr[3];
 
-
-                        // The payload is 56 bytes, and only bytes 0 to 7 are filled. The rest stay
-                        // zero.
-                        data = new byte[56];
-                        data[0] = (byte)HAZELNUT2_ADVANCED_INSTRUCTION_CMDS.CONV_SET_INTEGRATOR_DATA;
-                        data[1] = 0x0;
-                        // The NVM index must be 0 to 255, or Convert.ToByte throws before anything
-                        // is set. The clear and the mode-0 command have already been sent by then.
-                        data[2] = Convert.ToByte(iNVMIndex);
-                        data[3] = 0x0;
-                        data[4] = convNbr[0];
-                        data[5] = convNbr[1];
-                        data[6] = convNbr[2];
-                        data[7] = convNbr[3];
-
-                        _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, data);
-
-                        data = new byte[4];
-                        data[0] = (byte)(HAZELNUT2_ADVANCED_INSTRUCTION_CMDS.ADV_CMD_MOD_NVRAM_AND_CALIBRATION);
-                        data[2] = 0x1;
-                        _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, data);
+                            _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, data);
+                        }
+                        finally
+                        {
+                            data = new byte[4];
+                            data[0] = (byte)(HAZELNUT2_ADVANCED_INSTRUCTION_CMDS.ADV_CMD_MOD_NVRAM_AND_CALIBRATION);
+                            data[2] = 0x1;
+                            _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, data);
+                        }
 
                         _finished = true;
                     }
@@ -1245,6 +1248,7 @@ namespace HazelnutLib2
                 catch (Exception ex)
                 {
                     String sMsg = ex.Message;
+                    _finished = true;
                 }
             }
         }
