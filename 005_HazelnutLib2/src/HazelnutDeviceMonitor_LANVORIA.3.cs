@@ -340,6 +340,7 @@ namespace HazelnutLib2
                 catch (Exception ex)
                 {
                     string exMessage = ex.Message;
+                    _finished = true;
                 }
             }
         }
@@ -525,6 +526,7 @@ namespace HazelnutLib2
                 catch (Exception ex)
                 {
                     string exMessage = ex.Message;
+                    _finished = true;
                 }
             }
         }
@@ -859,6 +861,7 @@ namespace HazelnutLib2
                 catch (Exception ex)
                 {
                     string exMessage = ex.Message;
+                    _finished = true;
                 }
             }
         }
