@@ -639,6 +639,7 @@ namespace HazelnutLib2
 				catch(Exception ex)
 				{
 					string x = ex.Message;
+					_finished = true;
 				}
 			}			
 		}
@@ -783,6 +784,7 @@ namespace HazelnutLib2
 				catch(Exception ex)
 				{
 					string x = ex.Message;
+					_finished = true;
 				}
 
 			}
@@ -973,7 +975,7 @@ namespace HazelnutLib2
 						    hcld.MaxPoints = BitConverter.ToInt32(new byte[]{retVal[24], retVal[25], 0, 0}, 0);
 
                             ArrayList Currentpoints = new ArrayList();
-						    int i = 0;
+						    int i = 20;
 						    int j,k;
 						    int list_nbr = BitConverter.ToInt32(new byte[]{retVal[26], retVal[27], 0, 0}, 0);
 						    
@@ -984,7 +986,7 @@ namespace HazelnutLib2
 							    i = 28 + 8 * k;
 							    Currentpoints.Add(new Point(BitConverter.ToInt32(new byte[]{retVal[i], retVal[i+1], retVal[i+2], retVal[i+3]}, 0), BitConverter.ToInt32(new byte[]{retVal[i+4], retVal[i+5], retVal[i+6], retVal[i+7]}, 0)));
 						    }
-						    // i is the start of the last point, so i+8 is the byte right after the
+						    // i is the start of the last point (20 if none), so i+8 is the byte right after the
 						    // list. With 2 points, the default point count is read at offset 44.
 						    list_nbr = BitConverter.ToInt32(new byte[]{retVal[i+8], retVal[i+9], 0, 0}, 0);
 						    // The default points start just after their two-byte count, at offset
