@@ -279,5 +279,18 @@ namespace Tests
             Assert.Equal(-20, temperature().Min);
             monitor.Dispose();
         }
+
+        [Fact]
+        public void ConnectingResetsBothDigitalInputOverrides()
+        {
+            // A watched hydrostatic pressure channel: the start-up task resets the overrides 5300 and 5310.
+            _device.setParameter(5300, BitConverter.GetBytes(1));
+            _device.setParameter(5310, BitConverter.GetBytes(1));
+            _device.Start();
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
+            Assert.True(waitFor(() => monitor.Watchlist.ContainsKey("HYDROSTATIC_PRESSURE_A") && BitConverter.ToInt32(_device.getParameter(5300), 0) == 0));
+            Assert.True(waitFor(() => BitConverter.ToInt32(_device.getParameter(5310), 0) == 0));
+            monitor.Dispose();
+        }
     }
 }

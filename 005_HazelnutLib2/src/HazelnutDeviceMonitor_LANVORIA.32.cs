@@ -102,7 +102,7 @@ namespace HazelnutLib2
                                 _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.PARAMETER_INTERFACE, data);
 
                                 data = new byte[8];
-                                convNbr = BitConverter.GetBytes(5300);
+                                convNbr = BitConverter.GetBytes(5310);
                                 retVal = new byte[32];
                                 data[0] = 2;	// ADDRESS MODE
                                 data[1] = 0;	// GROUP NUMBER
@@ -138,7 +138,7 @@ namespace HazelnutLib2
                                 _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.PARAMETER_INTERFACE, data);
 
                                 data = new byte[10];
-                                convNbr = BitConverter.GetBytes(5300);
+                                convNbr = BitConverter.GetBytes(5310);
                                 retVal = new byte[32];
                                 data[0] = 2;	// ADDRESS MODE
                                 data[1] = 0;	// GROUP NUMBER
@@ -865,10 +865,15 @@ namespace HazelnutLib2
                                         int paramIndex = 0;
                                         int paramIndex2 = 0;
 
-                                        // This unswapped branch always uses the bank mapping on
-                                        // TrueIndex, even on firmware above 306. It reuses the
+                                        // Firmware up to 306 uses the bank mapping on TrueIndex;
+                                        // later firmware uses a flat 3600+n and 3750+n. It reuses the
                                         // 4-byte data array from the 3371 read.
-                                        if ((int)(pressureData.TrueIndex) >= 0 && (int)(pressureData.TrueIndex) <= 7)
+                                        if (_monitor.Connection.Firmware > 306)
+                                        {
+                                            paramIndex = 3600 + (int)(pressureData.ChannelIndex);
+                                            paramIndex2 = 3750 + (int)(pressureData.ChannelIndex);
+                                        }
+                                        else if ((int)(pressureData.TrueIndex) >= 0 && (int)(pressureData.TrueIndex) <= 7)
                                         {
                                             paramIndex = 3600 + (int)(pressureData.TrueIndex);
                                             paramIndex2 = 3750 + (int)(pressureData.TrueIndex);
@@ -959,8 +964,8 @@ namespace HazelnutLib2
                         #region ------ EconOumical Mod -------
 
                         // The economy adjustment runs only on device code 1404 with the Economy
-                        // option bit set. hydroStaticA is dereferenced without a null check, so
-                        // HYDROSTATIC_PRESSURE_A must be in the watchlist for this step to run.
+                        // option bit set. The hydrostatic A correction runs only when
+                        // HYDROSTATIC_PRESSURE_A is in the watchlist.
                         if (_monitor.Connection.DeviceCode == 1404 && _monitor.Connection.OptionBits.Economy)
                         {
                             HazelnutChannelData hydroStaticA = null;
@@ -969,7 +974,7 @@ namespace HazelnutLib2
                                 hydroStaticA = (HazelnutChannelData)_monitor.Watchlist["HYDROSTATIC_PRESSURE_A"];
                             }
 
-                            if (_monitor.Connection.Firmware < 300)
+                            if (hydroStaticA != null && _monitor.Connection.Firmware < 300)
                             {
                                 int paramIndex = 0;
                                 int paramIndex2 = 0;
@@ -1027,7 +1032,7 @@ namespace HazelnutLib2
                                     _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SET_PARAMETER_VALUE, data);
                                 }
                             }
-                            else
+                            else if (hydroStaticA != null)
                             {
                                 // FIRMWARE V3.00 AND UP //
                                 int paramIndex = 0;
