@@ -451,7 +451,7 @@ namespace HazelnutLib2
                 {
                     // Any exception, for example from a reply shorter than the offsets above
                     // require, ends this call without setting _finished.
-                    _ = e.Message;
+                    System.Diagnostics.Trace.TraceError("ReInitialize1201LimitsTask did not complete: {0}", e);
                 }
             }
         }
