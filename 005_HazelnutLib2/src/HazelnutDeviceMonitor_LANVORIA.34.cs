@@ -1245,7 +1245,7 @@ namespace HazelnutLib2
                                 }
                                 convNbr = new byte[4];
                                 Array.Copy(retVal, 40, convNbr, 0, 4);
-                                compNbr = new byte[4] { 0x0c, 0x00, 0x0a, 0x40 };
+                                compNbr = new byte[4] { 0x0b, 0x00, 0x0a, 0x40 };
 
                                 if (BitConverter.ToString(convNbr) != BitConverter.ToString(compNbr))
                                 {
