@@ -155,7 +155,7 @@ namespace HazelnutLib2
                         convNbr[2] = retVal[2];
                         convNbr[3] = retVal[3];
                         // The reply must hold at least four bytes, or the copy throws and the
-                        // outer catch skips setting the base, leaving it at 0.
+                        // outer catch ends the task as failed.
                         _baseOffset = BitConverter.ToInt32(convNbr, 0);
                     }
                     #endregion
@@ -181,8 +181,8 @@ namespace HazelnutLib2
 
                             // Integer division, so maxPackets is exact only while packSize divides
                             // 524288; 524288 / 512 = 1024. The firmware array must hold at least
-                            // maxPackets * packSize bytes, or the copy throws and the inner catch
-                            // swallows it.
+                            // maxPackets * packSize bytes, or the task ends as failed at the first
+                            // packet past its end.
                             int maxPackets = Convert.ToInt32(totalNoBytes / packSize);
                             if (_updateData.Length > 0 && _packetCounter < maxPackets)
                             {
@@ -231,6 +231,12 @@ namespace HazelnutLib2
                                     {
                                         data[i + 2] = 0;
                                     }
+                                }
+                                if (_updateData.Length < (_packetCounter + 1) * currSize)
+                                {
+                                    _monitor.FirmwareUpdateStatus = "FAILED";
+                                    _finished = true;
+                                    return;
                                 }
                                 for (int i = 0; i < currSize; i++)
                                 {
@@ -507,10 +513,16 @@ namespace HazelnutLib2
                 }
                 catch (Exception ee)
                 {
-                    // Any failure is swallowed and _level has already been raised, so the next
+                    // A failure at level 1 ends the task as failed. Any other failure is swallowed
+                    // and _level has already been raised, so the next
                     // call moves to the next level, except inside level 2, whose own catch keeps
                     // the step in place when the step-back ran before the throw.
                     string a = ee.Message;
+                    if (_level == 1)
+                    {
+                        _monitor.FirmwareUpdateStatus = "FAILED";
+                        _finished = true;
+                    }
                 }
             }
         }
@@ -569,7 +581,7 @@ namespace HazelnutLib2
             /// </summary>
             public override void doSomeWork()
             {
-                // As in the update task, a failed step is swallowed and the next call still moves
+                // A failed step is swallowed and the next call still moves
                 // to the next level.
                 _level++;
                 try
