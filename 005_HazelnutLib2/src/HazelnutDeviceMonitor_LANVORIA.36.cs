@@ -510,17 +510,16 @@ namespace HazelnutLib2
                             convNbr[1] = retVal[51];
                             convNbr[2] = retVal[52];
                             convNbr[3] = retVal[53];
-                            // This item is added under the key ELOSS_AVG_A but its own name is
-                            // ETA_AVG_A. The next item has the reverse pairing, so key and item
-                            // name differ for both.
-                            _processedData.Add("ELOSS_AVG_A", new HazelnutProcessDataDouble("ETA_AVG_A", pririVan.Misc.ByteArrayToDouble(convNbr, 3)));
+                            // This item is added under the key ETA_AVG_A with the same item name.
+                            // The next item uses ELOSS_AVG_A for both key and item name.
+                            _processedData.Add("ETA_AVG_A", new HazelnutProcessDataDouble("ETA_AVG_A", pririVan.Misc.ByteArrayToDouble(convNbr, 3)));
 
                             convNbr = new byte[4];
                             convNbr[0] = retVal[54];
                             convNbr[1] = retVal[55];
                             convNbr[2] = retVal[56];
                             convNbr[3] = retVal[57];
-                            _processedData.Add("ETA_AVG_A", new HazelnutProcessDataDouble("ELOSS_AVG_A", pririVan.Misc.ByteArrayToDouble(convNbr, 3)));
+                            _processedData.Add("ELOSS_AVG_A", new HazelnutProcessDataDouble("ELOSS_AVG_A", pririVan.Misc.ByteArrayToDouble(convNbr, 3)));
 
                             // These four items are always published as 0 and never read from the
                             // device.
