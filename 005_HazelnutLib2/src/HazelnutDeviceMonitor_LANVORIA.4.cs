@@ -27,8 +27,8 @@ namespace HazelnutLib2
             public override void doSomeWork()
             {
                 // Each call advances one step. Steps 1 to 4 each issue a single command, and step
-                // 4 publishes the collected data and finishes. Exceptions are swallowed, so a
-                // failed step is skipped and the next call moves on.
+                // 4 publishes the collected data and finishes. An exception in any step ends the
+                // task without publishing.
                 _level++;
                 try
                 {
@@ -119,8 +119,8 @@ namespace HazelnutLib2
                         retData.Filter.Max = BitConverter.ToInt32(convNbr, 0);
                         convNbr = new byte[] { retVal[16], retVal[17], retVal[18], retVal[19] };
                         retData.Filter.DefaultValue = BitConverter.ToInt32(convNbr, 0);
-                        // Data is published only from step 4, so if an earlier step throws, the
-                        // update still goes out with whatever values that step failed to fill.
+                        // Data is published only from step 4, so if an earlier step throws, no
+                        // update goes out.
                         _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(key, retData, false));
                         _finished = true;
                     }
@@ -133,6 +133,7 @@ namespace HazelnutLib2
                 {
                     String mssg;
                     mssg = x.Message;
+                    _finished = true;
                 }
             }
 
