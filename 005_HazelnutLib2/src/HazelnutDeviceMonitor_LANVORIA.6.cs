@@ -54,7 +54,7 @@ namespace HazelnutLib2
 							HazelnutDataLoggerEntry dle = retData.DataLoggerEntries[i];
 							if ((dle != null))
 							{
-								if (((dle.SignalCode != "xxxxxxxx") && (int.Parse(dle.SignalCode, System.Globalization.NumberStyles.AllowHexSpecifier) != 0)))
+								if ((!string.IsNullOrEmpty(dle.SignalCode) && (dle.SignalCode != "xxxxxxxx") && (int.Parse(dle.SignalCode, System.Globalization.NumberStyles.AllowHexSpecifier) != 0)))
 								{
 									// Indices are reassigned in packed order, so entries with an
 									// empty, "xxxxxxxx" or zero code close up and leave no gaps.
@@ -94,7 +94,10 @@ namespace HazelnutLib2
 							this.counter++;
 							if ((this.counter <= 128))
 							{
-								_level--;
+								if (i == 0)
+								{
+									_level--;
+								}
 								HazelnutDataLoggerEntry dle = retData.DataLoggerEntries[(counter - 1)];
 								if ((dle == null))
 								{
@@ -834,7 +837,7 @@ namespace HazelnutLib2
 								// The caption is padded with NULs to 32 characters and copied from
 								// byte 32 onward.
 								byte[] tmpCaption = enc.GetBytes(newData.Caption.PadRight(32, Convert.ToChar(0)));
-								Array.Copy(tmpCaption, 0, this.data, 32, tmpCaption.Length);
+								Array.Copy(tmpCaption, 0, this.data, 32, Math.Min(tmpCaption.Length, 32));
 							}
 
 							this.retVal = this._monitor.Connection.executeCommand(HAZELNUT_COMMANDS.LIMITS_INSTRUCTION, this.data);
