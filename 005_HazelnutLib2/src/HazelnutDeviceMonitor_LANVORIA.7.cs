@@ -251,11 +251,10 @@ namespace HazelnutLib2
                         convNbr = BitConverter.GetBytes(32);
                         data[16] = convNbr[0];
                         System.Text.UTF8Encoding enc = new System.Text.UTF8Encoding();
-                        // The caption is padded with NULs to at least 17 characters. A caption
-                        // whose UTF-8 form runs past 32 bytes overflows the 49-byte buffer and
-                        // throws in Array.Copy.
+                        // The caption is padded with NULs to at least 17 characters and cut to
+                        // the 32 bytes of its field.
                         byte[] conv = enc.GetBytes(newData.Caption.PadRight(17, Convert.ToChar(0)));
-                        Array.Copy(conv, 0, data, 17, conv.Length);
+                        Array.Copy(conv, 0, data, 17, Math.Min(conv.Length, 32));
 
                         retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.LMUX_INSTRUCTION, data);
                     }
@@ -330,7 +329,7 @@ namespace HazelnutLib2
                         data[1] = convNbr[1];
 
                         // The device first maps the parameter number to an index. A null reply
-                        // aborts the read, and the task then never finishes.
+                        // aborts the read, and the task then finishes with no value.
                         idx = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.GET_PARAMETER_INDEX, data);
                         if(idx == null)
                         {
@@ -355,6 +354,7 @@ namespace HazelnutLib2
                 catch(Exception e)
                 {
                     string dummy = e.Message;
+                    _finished = true;
                 }
             }
         }
@@ -477,6 +477,7 @@ namespace HazelnutLib2
                 catch(Exception e)
                 {
                     string dummy = e.Message;
+                    _finished = true;
                 }
             }
         }
@@ -817,6 +818,10 @@ namespace HazelnutLib2
                 catch(Exception e)
                 {
                     string dummy = e.Message;
+                }
+                if (_level > 1)
+                {
+                    _finished = true;
                 }
             }
         }
