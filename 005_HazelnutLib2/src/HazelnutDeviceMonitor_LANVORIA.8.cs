@@ -458,9 +458,6 @@ namespace HazelnutLib2
 
                         _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(s, retData, true));
 
-                        // note: for y we use row 1 here, not row 0
-                        idxFull[2] = 1;
-                        idxFull[3] = 0;
                         retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.GET_CHARACTERISTIC_Y_VALUE, idxFull);
 
                         s = "BC30_MEASURESET" + index.ToString() + "_CFG_TUBE_LENGTH_A";
@@ -478,7 +475,7 @@ namespace HazelnutLib2
                         // request
                         int index = 5;
 
-                        // Set 5 goes back to the usual pattern, with X and Y both using the set
+                        // Set 5 follows the usual pattern, with X and Y both using the set
                         // number as the row.
                         convNbr = BitConverter.GetBytes(4100);
                         data[0] = convNbr[0];
@@ -547,9 +544,6 @@ namespace HazelnutLib2
 
                         _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(s, retData, true));
 
-                        // note: for y we use row 1 here, not row 0
-                        idxFull[2] = 1;
-                        idxFull[3] = 0;
                         retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.GET_CHARACTERISTIC_Y_VALUE, idxFull);
 
                         s = "BC30_MEASURESET" + index.ToString() + "_CFG_TUBE_LENGTH_A";
