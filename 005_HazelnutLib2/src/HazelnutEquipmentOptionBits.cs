@@ -392,6 +392,8 @@ namespace HazelnutLib2
       ret.AnalogInput2 = this.AnalogInput2;
       ret.CalorificValue = this.CalorificValue;
       ret.MethaneInput = this.MethaneInput;
+      ret.EESensorA = this.EESensorA;
+      ret.EESensorB = this.EESensorB;
       ret.Precision = this.Precision;
       ret.TimeRecorder = this.TimeRecorder;
       ret.VPower = this.VPower;
