@@ -340,8 +340,8 @@ namespace HazelnutLib2
                 _lmuxIds = new string[0];
 
             Hashtable retHash = new Hashtable();
-            // Multiplexer data and pulse characteristic lines are normalised above but never added
-            // to the returned table, so only channels, parameters, pulse inputs and limiters come
+            // Pulse characteristic lines are normalised above but never added to the returned
+            // table, so only channels, parameters, pulse inputs, limiters and multiplexers come
             // back.
             for(int ind = 0; ind < _channelData.Length; ind++)
             {
@@ -360,6 +360,10 @@ namespace HazelnutLib2
             for (int ind = 0; ind < _lmtsData.Length; ind++)
             {
                 retHash.Add(_lmtsIds[ind], _lmtsData[ind]);
+            }
+            for (int ind = 0; ind < _lmuxData.Length; ind++)
+            {
+                retHash.Add(_lmuxIds[ind], _lmuxData[ind]);
             }
             
             return retHash;
