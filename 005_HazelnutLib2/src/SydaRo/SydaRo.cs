@@ -353,9 +353,9 @@ namespace HazelnutLib2.SydaRo
         /// Components are copied one by one. Null entries stay null, and an empty array becomes a
         /// new empty array rather than being shared.
         /// </summary>
-        public SydaRoConfiguration Clone()
+        public SydaRoCentralConfiguration Clone()
         {
-            SydaRoConfiguration obj = new SydaRoConfiguration();
+            SydaRoCentralConfiguration obj = new SydaRoCentralConfiguration();
             // TemporaryDirectory
             if (this._tempDir != null)
                 obj.TempDirectory = (string)this.TempDirectory.Clone();
