@@ -53,11 +53,11 @@ namespace HazelnutLib2
                 // Unlike the value overloads, this version always writes Database, even when it is
                 // empty.
                 r += ";Database=";
-                r += database;
+                r += QuoteOdbcValue(database);
                 r += ";Uid=";
-                r += login;
+                r += QuoteOdbcValue(login);
                 r += ";Pwd=";
-                r += password;
+                r += QuoteOdbcValue(password);
                 r += ";";
 
                 return r;
@@ -151,7 +151,7 @@ namespace HazelnutLib2
                 if (server_database != "")
                 {
                     r += ";Database=";
-                    r += server_database;
+                    r += QuoteOdbcValue(server_database);
                 }
 
                 if (winAuth)
@@ -182,9 +182,9 @@ namespace HazelnutLib2
                 else
                 {
                     r += ";Uid=";
-                    r += server_login;
+                    r += QuoteOdbcValue(server_login);
                     r += ";Pwd=";
-                    r += server_password;
+                    r += QuoteOdbcValue(server_password);
                     r += ";";
                 }
 
@@ -222,15 +222,15 @@ namespace HazelnutLib2
 
                 string r = "";
 
-                r += "Data Source=" + host;
+                string dataSource = host;
                 if (server_instance != "")
                 {
-                    r += @"\" + server_instance;
+                    dataSource += @"\" + server_instance;
                 }
-                r += ";";
+                r += "Data Source=" + QuoteConnectionValue(dataSource) + ";";
 
                 // Initial Catalog is always written, even when the database is empty.
-                r += "Initial Catalog=" + server_database + ";";
+                r += "Initial Catalog=" + QuoteConnectionValue(server_database) + ";";
                 
                 if (winAuth)
                 {
@@ -238,8 +238,8 @@ namespace HazelnutLib2
                 }
                 else
                 {
-                    r += "User id=" + server_login + ";";
-                    r += "Password=" + server_password + ";";
+                    r += "User id=" + QuoteConnectionValue(server_login) + ";";
+                    r += "Password=" + QuoteConnectionValue(server_password) + ";";
                 }
 
                 return r;
@@ -248,6 +248,32 @@ namespace HazelnutLib2
             {
                 return "ERROR: " + ex.Message;
             }
+        }
+
+        /// <summary>
+        /// Writes a native client value in double quotes, doubling any quote in it, so that a
+        /// semicolon or equals sign stays part of the value.
+        /// </summary>
+        private static string QuoteConnectionValue(string value)
+        {
+            if (value == null)
+            {
+                return "";
+            }
+            return "\"" + value.Replace("\"", "\"\"") + "\"";
+        }
+
+        /// <summary>
+        /// Writes an ODBC value that holds a semicolon in braces, doubling any closing brace in it,
+        /// so that it is not split; other values are written as they are.
+        /// </summary>
+        private static string QuoteOdbcValue(string value)
+        {
+            if (value == null || !value.Contains(";"))
+            {
+                return value;
+            }
+            return "{" + value.Replace("}", "}}") + "}";
         }
 
         /// <summary>
