@@ -203,7 +203,7 @@ namespace HazelnutLib2
                         signalId = "VOLUMETRIC_FLOW_NORMALIZED_TOTAL_B";
                         outValue = signalValue * 0.1;
                         break;
-                    case 268632320: //VOLUMETRIC_FLOW_NORMALIZED_TOTAL_LITRES_B
+                    case 221184: //VOLUMETRIC_FLOW_NORMALIZED_TOTAL_LITRES_B
                         signalId = "VOLUMETRIC_FLOW_NORMALIZED_TOTAL_LITRES_B";
                         outValue = signalValue * 0.1;
                         break;
