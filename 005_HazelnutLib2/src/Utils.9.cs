@@ -433,6 +433,10 @@ namespace HazelnutLib2 {
                     loadSwitchSlots.Add("RELAY" + rsc + "_A", rsc); rsc += 1;
                 }
             }
+            if (loadSwitchSlots.ContainsKey("RELAY" + relay + "_A"))
+            {
+                return (int)loadSwitchSlots["RELAY" + relay + "_A"];
+            }
             return -1;
         }
         /// <summary>
