@@ -62,6 +62,15 @@ namespace HazelnutLib2
             {
                 try
                 {
+                    if (this._dbtInt == null)
+                    {
+                        this._dbtInt = new pririVan.DBTools();
+                    }
+                    if (this._dbtExt == null)
+                    {
+                        this._dbtExt = new pririVan.DBTools();
+                    }
+
                     // Misc.NotNull maps a null ConnectionString so it compares against "" and
                     // falls back to the local file.
                     if (Misc.NotNull(this._intConf.ConnectionString) != "")
@@ -113,8 +122,8 @@ namespace HazelnutLib2
                     this._dbtInt.closeConnection();
                     this._dbtExt.closeConnection();
 
-                    // The DBTools instances are discarded, so a later open() on the same object
-                    // would call connectOdbc/connectLocal on null and fail into the catch block.
+                    // The DBTools instances are discarded; a later open() on the same object
+                    // creates new ones before connecting.
                     this._dbtInt = null;
                     this._dbtExt = null;
 
