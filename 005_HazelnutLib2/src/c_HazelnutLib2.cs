@@ -59,7 +59,7 @@ namespace HazelnutLib2
     /// saved as an XML element.
     /// </summary>
     [Serializable()]
-    public class HazelnutRecentFilePlus : SerializationBase<HazelnutFileSaveDataPlus>
+    public class HazelnutRecentFilePlus : SerializationBase<HazelnutRecentFilePlus>
     {
         private string _filename;
         private string _path;
