@@ -714,10 +714,10 @@ namespace HazelnutLib2.e3Service
                                                     {
                                                         _monitor.Connection.Close();
                                                         _monitor.LastSdDlogBlock = -1;
-                                                        // Unlike the other branches, _level 0 here makes the
+                                                        // _level 1 here, lowered by one below, makes the
                                                         // next call start at step 1 again, so the logger
                                                         // layout is read afresh.
-                                                        _level = 0;
+                                                        _level = 1;
                                                         break;
                                                     }
                                                 }
