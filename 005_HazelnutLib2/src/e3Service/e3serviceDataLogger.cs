@@ -285,7 +285,8 @@ namespace HazelnutLib2.e3Service {
         {
             if (!_isVirtualDB) {
                 if ((_dbCon != null) && (_dbCon.open())) {
-                    return _dbCon.registerDevice(group, position, serial, nickname);
+                    _deviceRegistered = _dbCon.registerDevice(group, position, serial, nickname);
+                    return _deviceRegistered;
                 }
                 else
                 {
@@ -374,8 +375,8 @@ namespace HazelnutLib2.e3Service {
                     {
                         // Type 1 applies only to device 3010 and type 2 only to devices 1404 and
                         // 1408 with an analog input option. Every other id or device keeps type 0.
-                        // This branch reads _parentMonitor.Connection, but the block below reads
-                        // DeviceCode without the null checks used here.
+                        // This branch reads _parentMonitor.Connection, and the block below reads
+                        // DeviceCode with the same null checks used here.
                         if ((signalId >= 0x40010000) && (signalId <= 0x4001000F))
                         {
                             if (_parentMonitor.Connection.DeviceCode == 3010)
@@ -395,7 +396,7 @@ namespace HazelnutLib2.e3Service {
                 if (_dbCon != null || _isVirtualDB) {
                     String writableSignalIdString = pririVan.Misc.NotNull(signalIdToWrite);
                     bool isHE30OrHE20 = false;
-                    if (_parentMonitor.Connection.DeviceCode == 3010 || _parentMonitor.Connection.DeviceCode == 3030)
+                    if (_parentMonitor != null && _parentMonitor.Connection != null && (_parentMonitor.Connection.DeviceCode == 3010 || _parentMonitor.Connection.DeviceCode == 3030))
                     {
                         isHE30OrHE20 = true;
                     }
