@@ -642,7 +642,7 @@ namespace HazelnutLib2.e3Service
                             writeToEventLog("e3Service", "Application", _connection, "Critical error: NULLed connection detected", EventLogEntryType.Error);
                         }
                     }
-                    else if ((_working && shouldBeWorking(DateTime.Now) == false) || _suspended)
+                    else if (_working && (shouldBeWorking(DateTime.Now) == false || _suspended))
                     {
                         if(_additionalLogMessages)
                         {
@@ -657,7 +657,10 @@ namespace HazelnutLib2.e3Service
                         }
                         
                         _logger.closeDatabaseConnection();
-                        _connection.Close();
+                        if (_connection != null)
+                        {
+                            _connection.Close();
+                        }
                         runEndScript();
 
                         _working = false;
@@ -762,6 +765,8 @@ namespace HazelnutLib2.e3Service
 
                     procCmd.StartInfo = sp;
                     procCmd.Start();
+                    procCmd.BeginOutputReadLine();
+                    procCmd.BeginErrorReadLine();
 
                     procCmd.WaitForExit();
                     return true;
@@ -803,6 +808,8 @@ namespace HazelnutLib2.e3Service
 
                     procCmd.StartInfo = sp;
                     procCmd.Start();
+                    procCmd.BeginOutputReadLine();
+                    procCmd.BeginErrorReadLine();
 
                     procCmd.WaitForExit();
                     return true;
