@@ -79,8 +79,8 @@ namespace HazelnutLib2.e3Service
 
     /// <summary>
     /// Returns the matching services, or null (not an empty array) when none qualify. A service is
-    /// added only if e3s.xml exists and is not empty, because otherwise createEntry stays false but
-    /// info keeps no name or status.
+    /// added only if e3s.xml exists and is not empty, because otherwise createEntry stays true and
+    /// info would have no name or status.
     /// </summary>
     public static pririVan.Misc.E3ServiceInstanceInfo[] getLocalE3Services()
     {
@@ -105,7 +105,7 @@ namespace HazelnutLib2.e3Service
           {
             pririVan.Misc.E3ServiceInstanceInfo info = null;
             #region
-            Boolean createEntry = false;
+            Boolean createEntry = true;
 
             info = new pririVan.Misc.E3ServiceInstanceInfo();
 
@@ -121,7 +121,7 @@ namespace HazelnutLib2.e3Service
               {
                 System.IO.FileInfo finfo = new System.IO.FileInfo(XmlFile);
                 // When e3s.xml is empty, this block is skipped and no exception is raised. The
-                // info then has no name or status, but it is still added to the list.
+                // info then has no name or status, so it is not added to the list.
                 if (finfo.Length > 0L)
                 {
                   // read from file
@@ -164,6 +164,7 @@ namespace HazelnutLib2.e3Service
                     // Convert.ToByte throws for values outside 0..255. That exception is caught
                     // below and the service is left out of the list.
                     info.State = Convert.ToByte(sState);
+                    createEntry = false;
                   }
                   else
                     createEntry = true;
