@@ -211,6 +211,7 @@ namespace HazelnutLib2
                         // [Unit.] key for the detail and activity rows that follow.
                         string query = "INSERT INTO [Geraete.] DEFAULT VALUES";
                         e3deviceId = _dbtExt.sqlInsertID(query);
+                        if (e3deviceId < 0) return false;
                         query = "INSERT INTO [Geraete.Importsdaten.]([Unit.] ,[DNS/IP-Addresse.]";
                         // The description column is added only when the caller supplied index 10.
                         // The value part at the matching step below uses the same test, so the
@@ -228,7 +229,7 @@ namespace HazelnutLib2
                         {
                             query +="'"+ escapeSqlText(description) + "',";
                         }
-                        query += port + "," + dataHistoryTrack + "," + dataTrack + "," + Convert.ToInt32(activityState) + ",'" + startTime.ToString("G", enUsCulture) + "'," + importTime + "," + restTime + ",'" + latestImport.ToString("G", enUsCulture) + "',";
+                        query += port + "," + dataHistoryTrack + "," + dataTrack + "," + Convert.ToInt32(activityState) + ",'" + startTime.ToString("G", enUsCulture) + "'," + importTime.ToString(enUsCulture) + "," + restTime.ToString(enUsCulture) + ",'" + latestImport.ToString("G", enUsCulture) + "',";
                         // Both null and DBNull for the upper bound become SQL NULL. Any other
                         // value is converted to a date, and a non-date throws, which yields false.
                         string endimport = "null";
@@ -240,12 +241,12 @@ namespace HazelnutLib2
                         // updateE3ServiceDevice sets it to 1.
                         query += endimport + ", 0, " + broadcastPort + ",'"+escapeSqlText(startScript)+"','"+escapeSqlText(endScript)+"')";
 
-                        _dbtExt.sqlInsert(query);
+                        if (!_dbtExt.sqlInsert(query)) return false;
 
                         //insert into Activity
                         query = "INSERT INTO [Geraete.Aktivitaet.]([Unit.] ,[Unit wird gerade abgefragt]) VALUES (" + e3deviceId.ToString() + ",0)";
 
-                        _dbtExt.sqlInsert(query);
+                        if (!_dbtExt.sqlInsert(query)) return false;
 
                         return true;
                     }
@@ -328,7 +329,7 @@ namespace HazelnutLib2
                         string query = "UPDATE [Geraete.Importsdaten.] SET  [DNS/IP-Addresse.] = '" +
                     escapeSqlText(ip) + "' ,[Beschreibung.] = '" + escapeSqlText(description) + "' ,[Portnummer.] = " + port + " ,[Datenspur.] = " +
                                 dataHistoryTrack + " ,[E3-Storage-DB-Id.] = " + dataTrack + " ,[Zeitplan.Start als UTC.] = '" + startTime.ToString("G", enUsCulture) +
-                                "' ,[Zeitplan.Arbeitsdauer in ms.] = " + importTime + " ,[Zeitplan.Ruhedauer in ms.] = " + restTime +
+                                "' ,[Zeitplan.Arbeitsdauer in ms.] = " + importTime.ToString(enUsCulture) + " ,[Zeitplan.Ruhedauer in ms.] = " + restTime.ToString(enUsCulture) +
                                 " ,[letzte Importzeit.] = '" + new DateTime(latestImport.Year,latestImport.Month,latestImport.Day,latestImport.Hour,latestImport.Minute,latestImport.Second).AddMilliseconds(123).ToString("G", enUsCulture) + "' ,[Importzeit-Obergrenze.] = "+tmpEndimport+" ,[importzeit geaendert.] = 1" +
                                 " ,[Broadcast-Port.] = "+broadcastPort+" ,[aktiv.] = " + Convert.ToInt32(activityState) +
                                 "  ,[Startskript.] = '"+escapeSqlText(startScript)+"'" + "  ,[Endskript.] = '"+escapeSqlText(endScript)+"'"+
@@ -338,7 +339,7 @@ namespace HazelnutLib2
 
                         //reset latest import serial
                         query = "UPDATE [Geraete.Importsdaten.] SET" +
-                                "[letzte Importsblocknummer.] = NULL";
+                                "[letzte Importsblocknummer.] = NULL WHERE [Unit.] = " + devId;
 
                         _dbtExt.sqlInsert(query);
 
@@ -429,7 +430,7 @@ namespace HazelnutLib2
                         }
 
                         CultureInfo enUsCulture = new CultureInfo("en-US");
-                        string query = "CREATE USER '" + id.Value + "' FOR LOGIN '" + id.Value + "'";
+                        string query = "CREATE USER [" + escapeSqlName(id.Value) + "] FOR LOGIN [" + escapeSqlName(id.Value) + "]";
                         _dbtExt.sqlInsert(query);
                         query = "EXEC sp_addrolemember N'db_datareader', N'" + id.Value + "'";
                         _dbtExt.sqlInsert(query);
