@@ -253,9 +253,9 @@ namespace HazelnutLib2
                     SecurityIdentifier sid = new SecurityIdentifier("S-1-5-18");
                     NTAccount nt = (NTAccount)sid.Translate(typeof(NTAccount));
 
-                    // The account name is placed between single quotes rather than brackets. Role
+                    // The account name is placed between brackets as an identifier. Role
                     // membership below is granted to the same name.
-                    strSQL = "CREATE USER '" + nt.Value + "' FOR LOGIN '" + nt.Value + "'";
+                    strSQL = "CREATE USER [" + escapeSqlIdentifier(nt.Value) + "] FOR LOGIN [" + escapeSqlIdentifier(nt.Value) + "]";
                     _dbtExt.sqlInsert(strSQL);
 
                     // Each role grant is sent on its own, and its result is not used for the
