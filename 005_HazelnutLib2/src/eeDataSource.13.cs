@@ -723,7 +723,7 @@ namespace HazelnutLib2
 
                     // These grants give the SYSTEM account read, write and owner rights in dbName.
                     // Their results do not affect the return value.
-                    query = "CREATE USER '" + systemAccount.Value + "' FOR LOGIN '" + systemAccount.Value + "'";
+                    query = "CREATE USER [" + escapeSqlIdentifier(systemAccount.Value) + "] FOR LOGIN [" + escapeSqlIdentifier(systemAccount.Value) + "]";
                     _dbtExt.sqlInsert(query);
 
                     query = "EXEC sp_addrolemember N'db_datareader', N'" + systemAccount.Value + "'";
