@@ -91,7 +91,7 @@ namespace HazelnutLib2
                     // This fragment starts with "AND" and has no leading space. It relies on the
                     // clause before it ending in a way that still parses. The OR is added only
                     // when ruleId is not -1.
-                    sql += "AND ARA_AR_ID IS NULL " + ((ruleId!=-1) ? " OR ARA_AR_ID<>"+ruleId:"")+" GROUP BY AL_ID, ARA_AR_ID ";
+                    sql += "AND (ARA_AR_ID IS NULL " + ((ruleId!=-1) ? " OR (ARA_AR_ID<>"+ruleId+" AND NOT EXISTS (SELECT 1 FROM [ALARM_RULES_APPLIED] ARA2 WHERE ARA2.ARA_AL_ID = AL_ID AND ARA2.ARA_AR_ID="+ruleId+"))":"")+") GROUP BY AL_ID, ARA_AR_ID ";
 
                     DBTools.SelectResultTable results = _dbtExt.SelectTable(sql);
                     DataTable res = null;
