@@ -215,9 +215,9 @@ namespace HazelnutLib2
                     sqlString = "CREATE TABLE [RECIPENTS]([REC_ID] [bigint] IDENTITY(1,1) NOT NULL,[REC_EMR_ID] [bigint] NOT NULL,[REC_PROPERTIES] [nvarchar](max) NOT NULL,[REC_PRC_ID] [bigint] NOT NULL,CONSTRAINT [PK_RECIPENTS] PRIMARY KEY CLUSTERED ([REC_ID] ASC)WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY]) ON [PRIMARY]";
                     res = _dbtExt.createTable(sqlString);
 
-                    // The constraint refers to REC_ANL_ID and ANALYSES, which are not among the
-                    // columns or tables created above.
-                    sqlString = "ALTER TABLE [RECIPENTS]  WITH CHECK ADD  CONSTRAINT [FK_RECIPENTS_ANALYSES] FOREIGN KEY([REC_ANL_ID]) REFERENCES [ANALYSES] ([ANL_ID]) ON UPDATE CASCADE ON DELETE CASCADE";
+                    // The constraint ties REC_PRC_ID to the PRC_ID column of the PROCESSES
+                    // table created above.
+                    sqlString = "ALTER TABLE [RECIPENTS]  WITH CHECK ADD  CONSTRAINT [FK_RECIPENTS_ANALYSES] FOREIGN KEY([REC_PRC_ID]) REFERENCES [PROCESSES] ([PRC_ID]) ON UPDATE CASCADE ON DELETE CASCADE";
                     res = _dbtExt.createTable(sqlString);
 
                     sqlString = "ALTER TABLE [RECIPENTS] CHECK CONSTRAINT [FK_RECIPENTS_ANALYSES]";
