@@ -33,6 +33,7 @@ namespace HazelnutLib2
 					// Read before the rebuild and used only to choose which columns the copy
 					// includes.
 					dbTargetVersion = checkDatabaseVersion(true);
+					bool copied = true;
 
 					if (result)
 					{
@@ -130,15 +131,15 @@ namespace HazelnutLib2
 											}
 											else
 											{
+												// Any failed copy stops the drop and rename below;
+												// its error goes to this object's own list, where
+												// the database manager looks for SQLSTATE 23000.
 												ArrayList errorsExt = _dbtExt.getErrorLog();
-												// A failed copy whose last logged error contains
-												// SQLSTATE 23000 (integrity constraint violation)
-												// still counts as success. Any other last error
-												// stops the drop and rename below.
-												if (errorsExt != null && errorsExt.Count > 0 && !(errorsExt[errorsExt.Count - 1].ToString().Contains("23000")))
+												if (errorsExt != null && errorsExt.Count > 0)
 												{
-													result = false;
+													addError(errorsExt[errorsExt.Count - 1].ToString());
 												}
+												result = false;
 											}
 
 											if (result)
@@ -182,6 +183,8 @@ namespace HazelnutLib2
 								result = false;
 							}
 						}
+
+						copied = result;
 
 						// 2013-04-23: create schema separately since SQL Server 2012 changed the behavior
 						sql = "SELECT schema_id('E3service') AS schema_exists";
@@ -280,9 +283,8 @@ namespace HazelnutLib2
 						// error
 						throw new Exception();
 					}
-					// From here the method returns true whenever nothing threw, whatever result
-					// was set above.
-					result = true;
+					// A failed copy or registry step set above is reported as false.
+					result = result && copied;
 				}
 				catch (Exception ex)
 				{
@@ -324,11 +326,16 @@ namespace HazelnutLib2
 					int dbTargetVersion = 0;
 					dbTargetVersion = checkDatabaseVersion(true);
 
-					// After addAdditionalColumns the version is not read again, so a database
-					// below 110 skips the version-110 block below in this call.
+					bool columnsOk = true;
+					// After addAdditionalColumns succeeds the database has the version-110
+					// columns, so the version-110 block below runs in this call.
 					if (dbTargetVersion < 110)
 					{
 						result = addAdditionalColumns("HAZELNUT_DATA_POOL");
+						if (result)
+						{
+							dbTargetVersion = 110;
+						}
 					}
 
 					if (result && dbTargetVersion == 110)
@@ -405,6 +412,8 @@ namespace HazelnutLib2
 								result = false;
 							}
 						}
+
+						columnsOk = result;
 
 						// create schema separately since SQL Server 2012 changed the behavior
 						sql = "SELECT schema_id('E3service') AS schema_exists";
@@ -516,7 +525,7 @@ namespace HazelnutLib2
 							throw new Exception();
 						}
 					}
-					result = true;
+					result = result && columnsOk;
 				}
 				catch (Exception ex)
 				{
