@@ -253,9 +253,9 @@ execute (@Command) ";
                         String query = "SELECT DISTINCT HDP_GROUP, HDP_GROUP_IDX";
                         if (!groupPositionOnly)
                         {
-                            // When groupPositionOnly is true, HDP_SERIAL is not selected, and
-                            // reading dr["HDP_SERIAL"] below throws, so that mode ends in the
-                            // catch and returns null.
+                            // When groupPositionOnly is true, HDP_SERIAL is not selected, so
+                            // DD_SERIAL stays DBNull and the registry is matched on group and
+                            // position only.
                             query += ", HDP_SERIAL";
                         }
                         query += " FROM HAZELNUT_DATA_POOL";
@@ -272,14 +272,14 @@ execute (@Command) ";
                                 DataRow ndr = finalDevices.NewRow();
                                 ndr["DD_GROUP"] = Convert.ToInt32(dr["HDP_GROUP"]);
                                 ndr["DD_POSITION"] = Convert.ToInt32(dr["HDP_GROUP_IDX"]);
-                                ndr["DD_SERIAL"] = Convert.ToString(dr["HDP_SERIAL"]);
+                                ndr["DD_SERIAL"] = groupPositionOnly ? (object)DBNull.Value : Convert.ToString(dr["HDP_SERIAL"]);
                                 // The registry is loaded once and filtered in memory for each
                                 // device, instead of running one query per device.
                                 if (srtDevReg != null && srtDevReg.Results != null && srtDevReg.Results.Rows.Count > 0)
                                 {
                                     // Quotes in the serial are doubled because DataTable.Select
                                     // uses the same string-literal rules as SQL.
-                                    DataRow[] drr = srtDevReg.Results.Select("DRG_GROUP=" + Convert.ToInt32(dr["HDP_GROUP"]) + " AND DRG_POSITION=" + Convert.ToInt32(dr["HDP_GROUP_IDX"]) + " AND DRG_SERIAL='" + Convert.ToString(dr["HDP_SERIAL"]).Replace("'", "''") + "'");
+                                    DataRow[] drr = srtDevReg.Results.Select("DRG_GROUP=" + Convert.ToInt32(dr["HDP_GROUP"]) + " AND DRG_POSITION=" + Convert.ToInt32(dr["HDP_GROUP_IDX"]) + (groupPositionOnly ? "" : " AND DRG_SERIAL='" + Convert.ToString(dr["HDP_SERIAL"]).Replace("'", "''") + "'"));
                                     if (drr != null && drr.Length > 0)
                                     {
                                         // If several registry rows match, the first one wins.
@@ -520,9 +520,8 @@ execute (@Command) ";
         /// <param name="signalType">signal type</param>
         public void writeBulkValue(String serial, DateTime timeStamp, int signalId, double signalValue, int groupId, int groupIdx, int signalSource, int signalType)
         {
-            // Each value gets up to five attempts. After the last failed attempt the method
-            // returns without raising anything, so the caller cannot tell whether the row was
-            // written.
+            // Each value gets up to five attempts. After the last failed attempt the error is
+            // recorded with addError and the method returns without raising anything.
             int repeat = 5;
             while (repeat > 0)
             {
@@ -582,6 +581,10 @@ execute (@Command) ";
                     }
 
                     repeat--;
+                    if (repeat == 0)
+                    {
+                        addError("Could not write bulk value: " + e);
+                    }
                     continue;
                 }
 
