@@ -70,6 +70,27 @@ namespace Tests
         }
 
         [Fact]
+        public void GateCycleWithUtcOffsetIsCutAtTheLocalEnd()
+        {
+            // Rows are stored in UTC; local time is UTC + 60 minutes. The cycle runs 08:00-08:30 UTC
+            // (09:00-09:30 local) and the range asked for ends at 09:20 local.
+            eeDataSource ds = Pool(
+                new object[] { T0, Gate1, 0 }, new object[] { T0, Gate1Total, 100 },
+                new object[] { T0.AddMinutes(30), Gate1, 1 }, new object[] { T0.AddMinutes(30), Gate1Total, 130 });
+
+            object[] cycle = ds.getGateProductionCycle(2, 3, 1, Gate1, 0, T0.AddMinutes(30), T0.AddMinutes(80), 1, 60);
+            // Local time UTC - 60 minutes, half an hour without any gate event: no cycle.
+            object[] none = ds.getGateProductionCycle(2, 3, 1, Gate1, 0, T0.AddDays(1), T0.AddDays(1).AddMinutes(30), 1, -60);
+            ds.close();
+
+            Assert.NotNull(cycle);
+            Assert.Equal(T0.AddMinutes(60), Convert.ToDateTime(cycle[0]));
+            Assert.Equal(T0.AddMinutes(80), Convert.ToDateTime(cycle[1]));
+            Assert.Equal(1201.0, Convert.ToDouble(cycle[5]));
+            Assert.Null(none);
+        }
+
+        [Fact]
         public void TimeSpanMinimumAndMaximumStayInsideTheLocalHour()
         {
             // Rows are stored in UTC; local time is UTC + 60 minutes, so the local 09:00 hour holds the

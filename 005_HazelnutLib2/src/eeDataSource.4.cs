@@ -276,7 +276,7 @@ namespace HazelnutLib2
           // An empty or reversed range is widened to one second so the search still runs once.
           if (endDate.AddMinutes(utcDiff * -1) <= startDate.AddMinutes(utcDiff * -1))
           {
-            endDate = startDate.AddMinutes(utcDiff * -1).AddSeconds(1);
+            endDate = startDate.AddSeconds(1);
           }
 
           while (tgIntervalStart <= endDate.AddMinutes(utcDiff * -1))
@@ -303,7 +303,7 @@ namespace HazelnutLib2
             else
             {
               // if there isn't any further interval start than we are done with the search
-              tgIntervalStart = endDate.AddSeconds(1);
+              tgIntervalStart = endDate.AddMinutes(utcDiff * -1).AddSeconds(1);
               // With no start event, the start time is left after the end time. The duration
               // computed below then comes out negative, which normally leads to null.
               break;
@@ -474,11 +474,11 @@ namespace HazelnutLib2
 
             }
 
-            // The interval end is clamped to endDate. For nonzero utcDiff, endDate here is still
-            // unshifted.
-            if (tgIntervalEnd > endDate)
+            // The interval end is clamped to endDate, shifted back by utcDiff like the query
+            // times.
+            if (tgIntervalEnd > endDate.AddMinutes(utcDiff * -1))
             {
-              tgIntervalEnd = endDate;
+              tgIntervalEnd = endDate.AddMinutes(utcDiff * -1);
             }
 
             // we read the counter at the interval start...
