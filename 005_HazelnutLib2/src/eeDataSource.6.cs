@@ -48,30 +48,32 @@ namespace HazelnutLib2
                         _dbtExt.sqlInsert(query);
                     }
 
+                    string validFilter = (checkForAdditionalColumns() && !_showInvalidData) ? " AND HDP_TIMESTAMP_VALIDITY_FLAGS &7 = 0" : "";
+
                     // sql query
                     query = "SELECT TOP 1 " +
                             "[HDP_ID],[HDP_SERIAL],DATEADD(minute, " + utcDiff.ToString() + ", HDP_TIMESTAMP) AS HDP_TIMESTAMP,[HDP_SIGNAL_ID]," +
                             "CONVERT(DECIMAL(12,4),REPLACE([HDP_SIGNAL_VALUE],',','.')) AS HDP_SIGNAL_VALUE," +
                             "[HDP_GROUP],[HDP_GROUP_IDX],[HDP_SIGNAL_SOURCE],[HDP_SIGNAL_TYPE]," +
-                            "(SELECT AVG(HDP_VALUE) AS Expr1 FROM dbo.Table_1 " +
+                            "(SELECT AVG(CONVERT(DECIMAL(12,4),REPLACE([HDP_SIGNAL_VALUE],',','.'))) AS Expr1 FROM HAZELNUT_DATA_POOL " +
                             "WHERE (HDP_GROUP=" + group.ToString() + " AND HDP_GROUP_IDX=" + position.ToString() +
                             " AND HDP_SIGNAL_ID=" + signal.ToString() +
-                            " AND HDP_TIMESTAMP>='" + DataMin.ToString("G", ci) + "' AND HDP_TIMESTAMP<='" + DataMax.ToString("G", ci) + "' AND HDP_SIGNAL_SOURCE=" + source.ToString() + ")) AS HDP_AVERAGE," +
-                            "(SELECT MAX(HDP_VALUE) AS Expr2 FROM dbo.Table_1 " +
+                            " AND HDP_TIMESTAMP>='" + DataMin.ToString("G", ci) + "' AND HDP_TIMESTAMP<='" + DataMax.ToString("G", ci) + "' AND HDP_SIGNAL_SOURCE=" + source.ToString() + validFilter + ")) AS HDP_AVERAGE," +
+                            "(SELECT MAX(CONVERT(DECIMAL(12,4),REPLACE([HDP_SIGNAL_VALUE],',','.'))) AS Expr2 FROM HAZELNUT_DATA_POOL " +
                             "WHERE (HDP_GROUP=" + group.ToString() + " AND HDP_GROUP_IDX=" + position.ToString() +
                             " AND HDP_SIGNAL_ID=" + signal.ToString() +
-                            " AND HDP_TIMESTAMP>='" + DataMin.ToString("G", ci) + "' AND HDP_TIMESTAMP<='" + DataMax.ToString("G", ci) + "' AND HDP_SIGNAL_SOURCE=" + source.ToString() + ")) AS HDP_MAXIMUM," +
-                            "(SELECT MIN(HDP_VALUE) AS Expr3 FROM dbo.Table_1 " +
+                            " AND HDP_TIMESTAMP>='" + DataMin.ToString("G", ci) + "' AND HDP_TIMESTAMP<='" + DataMax.ToString("G", ci) + "' AND HDP_SIGNAL_SOURCE=" + source.ToString() + validFilter + ")) AS HDP_MAXIMUM," +
+                            "(SELECT MIN(CONVERT(DECIMAL(12,4),REPLACE([HDP_SIGNAL_VALUE],',','.'))) AS Expr3 FROM HAZELNUT_DATA_POOL " +
                             "WHERE (HDP_GROUP=" + group.ToString() + " AND HDP_GROUP_IDX=" + position.ToString() +
                             " AND HDP_SIGNAL_ID=" + signal.ToString() +
-                            " AND HDP_TIMESTAMP>='" + DataMin.ToString("G", ci) + "' AND HDP_TIMESTAMP<='" + DataMax.ToString("G", ci) + "' AND HDP_SIGNAL_SOURCE=" + source.ToString() + ")) AS HDP_MINIMUM " +
+                            " AND HDP_TIMESTAMP>='" + DataMin.ToString("G", ci) + "' AND HDP_TIMESTAMP<='" + DataMax.ToString("G", ci) + "' AND HDP_SIGNAL_SOURCE=" + source.ToString() + validFilter + ")) AS HDP_MINIMUM " +
                             "FROM HAZELNUT_DATA_POOL " +
                             "WHERE HDP_GROUP=" + group.ToString() + " AND HDP_GROUP_IDX=" + position.ToString() + " AND HDP_SIGNAL_ID=" + signal.ToString() +
                             " AND HDP_TIMESTAMP>='" + DataMin.ToString("G", ci) + "' AND HDP_TIMESTAMP<='" + DataMax.ToString("G", ci) + "' AND HDP_SIGNAL_SOURCE=" + source.ToString();
-                    // The validity filter is appended only to the outer WHERE, so it can hide the
-                    // returned row while the average, maximum and minimum still include flagged
-                    // readings.
-                    if (checkForAdditionalColumns() && !_showInvalidData)
+                    // The validity filter is appended to the outer WHERE as well as to the
+                    // average, maximum and minimum subqueries, so flagged readings are excluded
+                    // from all of them.
+                    if (validFilter.Length > 0)
                     {
                         // Any of the three lowest flag bits marks a reading as excluded; a row
                         // passes only when all three are clear.
