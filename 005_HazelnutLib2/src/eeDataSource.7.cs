@@ -127,8 +127,11 @@ namespace HazelnutLib2
                                             "CAST(CAST(DATEADD(minute, " + timeAdjustment + ", CAST(HDP_TIMESTAMP AS datetime)) AS SMALLDATETIME) AS DATETIME2) as HDP_TIMESTAMP_MAX, ";
                                 }
                                 query += "HDP_SIGNAL_VALUE " +
+                                        (multiplier != 1 ? "* " + multiplier.ToString(new CultureInfo("en-US")) + " " : "") +
                                         "as HDP_SIGNAL_VALUE_AVG, HDP_SIGNAL_VALUE " +
+                                        (multiplier != 1 ? "* " + multiplier.ToString(new CultureInfo("en-US")) + " " : "") +
                                         "as HDP_SIGNAL_VALUE_MIN, HDP_SIGNAL_VALUE " +
+                                        (multiplier != 1 ? "* " + multiplier.ToString(new CultureInfo("en-US")) + " " : "") +
                                         "as HDP_SIGNAL_VALUE_MAX, HDP_ID, HDP_SIGNAL_ID, " +
                                         "HDP_GROUP, HDP_GROUP_IDX, HDP_SIGNAL_SOURCE, HDP_SIGNAL_TYPE, CAST('" +
                                         bdcsCaption + "' as varchar(100)) as HDP_BDCS_CAPTION, CAST('" +
