@@ -105,6 +105,30 @@ namespace Tests
         }
 
         [Fact]
+        public void CommentThatCannotBeStoredGivesNoId()
+        {
+            eeDataSource ds = NewDatabase();
+            Assert.True(ds.addComment(T0, "Title", "first", 255, 1, "Jumper", "cat", "high", "user") > 0);
+            // CMT_TITLE holds 64 characters: the insert fails, and the first comment's id is no answer.
+            Assert.Equal(-1, ds.addComment(T0, new string('t', 65), "second", 255, 1, "Jumper", "cat", "high", "user"));
+            Assert.Single(ds.getComments().Rows.Cast<DataRow>());
+            ds.close();
+        }
+
+        [Fact]
+        public void DeviceIsRegisteredInANewRegistryAndRenamed()
+        {
+            eeDataSource ds = NewDatabase();
+            Assert.True(ds.registerDevice(2, 3, "SER1", "Boiler 2"));
+            Assert.True(ds.registerDevice(2, 3, "SER1", "Kessel 3"));
+
+            DataRow row = ds.getDeviceRegistry().Rows.Cast<DataRow>().Single();
+            ds.close();
+            Assert.Equal("SER1", row["DRG_SERIAL"]);
+            Assert.Equal("Kessel 3", row["DRG_NICKNAME"]);
+        }
+
+        [Fact]
         public void WriteValueWithoutDataPoolReportsMissingTable()
         {
             eeDataSource ds = NewDatabase();

@@ -524,7 +524,7 @@ namespace HazelnutLib2
                                             "(" +
                                             "[DRG_ID] [bigint] IDENTITY(1,1) NOT NULL," +
 
-                                            "[DRG_TIMESTAMP] [datetime] NOT NULL DEFAULT GETDATE()," +
+                                            "[DRG_TIMESTAMP] [datetime] NOT NULL," +
 
                                             "[DRG_GROUP] [int] NOT NULL," +
                                             "[DRG_POSITION] [int] NOT NULL," +
@@ -732,7 +732,7 @@ namespace HazelnutLib2
 
         /// <summary>
         /// Inserts a comment, creating the COMMENTS table first if it is missing, and returns its
-        /// identity. Returns -1 when the table cannot be made or no id can be read.
+        /// identity. Returns -1 when the table cannot be made, the insert fails or no id can be read.
         /// </summary>
         public long addComment(DateTime timeStamp, string title, string comment, int color, int timerMode, string jumpto, string category, string severity, string user)
         {
@@ -796,7 +796,10 @@ namespace HazelnutLib2
                                             timeStamp.ToString("G", myCi) + "','" + escapeSqlLiteral(title) + "','" + escapeSqlLiteral(comment) + "', " + color.ToString() + "," + timerMode.ToString() + ",'" + escapeSqlLiteral(jumpto) + "','" + escapeSqlLiteral(category) + "','" +
                                             escapeSqlLiteral(severity) + "','" + escapeSqlLiteral(user) + "')";
 
-                _dbtExt.sqlInsert(sqlString);
+                if (!_dbtExt.sqlInsert(sqlString))
+                {
+                    return -1;
+                }
                 // IDENT_CURRENT gives the last identity generated for COMMENTS in any session, so
                 // an insert from another connection in between would return that row's id.
                 sqlString = "SELECT IDENT_CURRENT('COMMENTS') AS LAST_ID";
