@@ -1047,13 +1047,13 @@ namespace HazelnutLib2
                                 }
 
                                 // Before the wrap, every block up to dli.EndBlock is still in
-                                // range. After the wrap, reading continues only while lastBlock is
-                                // below endBlock.
+                                // range. After the wrap, reading continues up to endBlock, read as
+                                // in the unwrapped case.
                                 if (startBlock >= endBlock && lastBlock <= dli.EndBlock && !rolledOver)
                                 {
                                     doIt1 = true;
                                 }
-                                else if (lastBlock < endBlock)
+                                else if (lastBlock <= endBlock)
                                 {
                                     doIt1 = true;
                                 }
@@ -1486,9 +1486,9 @@ namespace HazelnutLib2
                                                     if (cSignals == 0)
                                                     { sizeRead = 0; }
                                                     if (cSignals > Int16.MaxValue)
-                                                    { sizeRead = 0; }
+                                                    { sizeRead = 0; cSignals = 0; }
 
-                                                    for (int i = 0; i < cSignals; i++)
+                                                    for (int i = 0; i < cSignals && offSet + 16 + (i * 8) + 8 <= blocks.Length; i++)
                                                     {
                                                         byte[] tmpByteVal = new byte[4];
                                                         byte[] tmpByteVal2 = new byte[4];
@@ -1706,10 +1706,10 @@ namespace HazelnutLib2
                                         {
                                             string tst = ex.Message;
                                             // A block that fails to read or parse is skipped by
-                                            // advancing lastBlock by dli.BlockSize on every
-                                            // firmware. The progress sent here has only three
+                                            // advancing lastBlock by one block, in the units of
+                                            // the firmware. The progress sent here has only three
                                             // entries, with no processed or total counts.
-                                            lastBlock += dli.BlockSize;
+                                            lastBlock += _monitor.Connection.Firmware < 500 ? dli.BlockSize : 1;
                                             HazelnutParameterData tmpValue = new HazelnutParameterData("SD_CARD_READ_PROGRESS_A", "SD_CARD_READ_PROGRESS_A", "", -1, "", true);
                                             tmpValue.CurrentValue = new Int32[] { startBlock, endBlock, lastBlock };
                                             _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_READ_PROGRESS_A", tmpValue, true));
