@@ -890,11 +890,11 @@ namespace HazelnutLib2
 										catch (Exception)
 										{
 											// After any failure while reading a block, the
-											// position moves on by BlockSize so the loop does not
-											// stay stuck on that block. The failure progress array
-											// has only four fields and leaves out the count of
-											// blocks read.
-											lastBlock += dli.BlockSize;
+											// position moves on by one block, in the units of the
+											// firmware, so the loop does not stay stuck on that
+											// block. The failure progress array has only four
+											// fields and leaves out the count of blocks read.
+											lastBlock += _monitor.Connection.Firmware < 500 ? dli.BlockSize : 1;
 											HazelnutParameterData p = new HazelnutParameterData("SD_CARD_READ_PROGRESS_A", "SD_CARD_READ_PROGRESS_A", "", -1, "", true);
 											p.CurrentValue = new int[4] { startBlock, endBlock, lastBlock, blocksTotal };
 
