@@ -213,7 +213,7 @@ namespace HazelnutLib2
 
                                                 // The extra -1 argument is passed through to
                                                 // executeCommand as is. A null reply throws into the
-                                                // inner catch, which moves on by one block size.
+                                                // inner catch, which moves on by one block.
                                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SD_CARD_INSTRUCTION, data, -1);
                                                 if (retVal == null)
                                                 {
@@ -397,7 +397,7 @@ namespace HazelnutLib2
 
                                                                 // There is no null fallback here, unlike the
                                                                 // low-half case. A missing counter throws, and the
-                                                                // inner catch moves on by one block size.
+                                                                // inner catch moves on by one block.
                                                                 DigitalIntegratorCounter modohpc = _dic.getCounterById(cl);
 
                                                                 if (modohpc.LowStamp == sTime)
@@ -490,10 +490,10 @@ namespace HazelnutLib2
                                         }
                                         catch (Exception)
                                         {
-                                            // A failed block skips ahead by BlockSize instead of
-                                            // by one. Together with _level, which stays lowered,
-                                            // this means one bad block cannot stall the task.
-                                            lastBlock = lastBlock + dli.BlockSize;
+                                            // A failed block is skipped by one. Together with
+                                            // _level, which stays lowered, this means one bad
+                                            // block cannot stall the task.
+                                            lastBlock++;
                                             HazelnutParameterData wrk = new HazelnutParameterData("SD_CARD_READ_PROGRESS_A", "SD_CARD_READ_PROGRESS_A", "", -1, "", true);
                                             wrk.CurrentValue = new int[] { startBlock, endBlock, lastBlock, blocksTotal };
                                             _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_READ_PROGRESS_A", wrk, true));
