@@ -132,6 +132,31 @@ namespace Tests
         }
 
         [Fact]
+        public void EventLogRangeRunsFromTheFirstToTheLastEvent()
+        {
+            DateTime now = DateTime.Now;
+            DateTime started = now.AddTicks(-(now.Ticks % TimeSpan.TicksPerSecond));
+            _device.Start();
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
+            string from = null, to = null;
+            monitor.DataUpdated += (s, e) =>
+            {
+                if (e.ID == "SD_CARD_ELOG_RANGE_FROM_A") from = Convert.ToString(((HazelnutParameterData)e.Data).CurrentValue);
+                if (e.ID == "SD_CARD_ELOG_RANGE_TO_A") to = Convert.ToString(((HazelnutParameterData)e.Data).CurrentValue);
+            };
+            monitor.Agent.proposeChange("DETERMINE_SD_CARD_ELOG_TIMESPAN_A", new HazelnutParameterData("DETERMINE_SD_CARD_ELOG_TIMESPAN_A", "DETERMINE_SD_CARD_ELOG_TIMESPAN_A", "", -1, "1", true));
+            monitor.Agent.flushPendingChange("DETERMINE_SD_CARD_ELOG_TIMESPAN_A");
+            Assert.True(waitFor(() => to != null));
+            monitor.Dispose();
+
+            // the first event: turned on; the last: the monitor's login
+            DateTime first = DateTime.Parse(from).AddMinutes(-HazelnutDataTypeUtils.UtcDifference);
+            DateTime last = DateTime.Parse(to).AddMinutes(-HazelnutDataTypeUtils.UtcDifference);
+            Assert.InRange(first, started, DateTime.Now);
+            Assert.InRange(last, first, DateTime.Now);
+        }
+
+        [Fact]
         public void RangeTransferOfAnOlderDeviceMovesTheRecordsOfTheRange()
         {
             _device.Firmware = "F02.05";
