@@ -637,8 +637,8 @@ namespace HazelnutLib2
 						}
 
 						// The channel indexes are set only after all eight writes, so an exception
-						// part way through leaves the configs unchanged. The catch below also
-						// leaves _finished false.
+						// part way through leaves the configs unchanged. The catch below then ends
+						// the task, so level 2 does not report the swap.
 						if (swapped)
 						{
 							channelConfig1.ChannelIndex = channelConfig1.TrueIndex;
@@ -703,6 +703,7 @@ namespace HazelnutLib2
 				catch (System.Exception _ex)
 				{
 					string _msg = _ex.Message;
+					_finished = true;
 				}
 			}
 		}
