@@ -105,6 +105,22 @@ namespace Tests
         }
 
         [Fact]
+        public void NicknameOfUmlautsIsWrittenCutToTheDevicesField()
+        {
+            _device.Start();
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
+            Assert.True(waitFor(() => monitor.Agent.getSingleParameter("NICKNAME_A") != null && Convert.ToString(monitor.Agent.getSingleParameter("NICKNAME_A").CurrentValue) == "Boiler 2"));
+
+            // 32 letters, 34 bytes in UTF-8: the device's field holds the first 32 bytes' whole letters.
+            HazelnutParameterData changed = monitor.Agent.getSingleParameter("NICKNAME_A").Clone();
+            changed.CurrentValue = "Überdruckstation Süd, Kesselhaus";
+            monitor.Agent.proposeChange("NICKNAME_A", changed);
+            monitor.Agent.flushPendingChanges();
+            Assert.True(waitFor(() => _device.Nickname == "Überdruckstation Süd, Kesselha" && !monitor.isTaskActive("NICKNAME_A", false)));
+            monitor.Dispose();
+        }
+
+        [Fact]
         public void LoginChecksThePinsReadFromTheDevice()
         {
             _device.ServicePin = 1234;
