@@ -121,6 +121,34 @@ namespace Tests
         }
 
         [Fact]
+        public void PrecisionSavedWithTheLoggerEntriesLeavesNoOtherChangeOfTheSaveBehind()
+        {
+            // A BC10 (device code 1201) with equipment bit 2 has the flow's precision.
+            _device.DeviceCode = 1201;
+            _device.Equipment = 4;
+            _device.Start();
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
+            string[] keys = { "VOLUMETRIC_FLOW_PRECISION_A", "GROUP_A", "GROUP_POSITION_A" };
+            Assert.True(waitFor(() => monitor.Agent.getSingleDataLoggerEntries("DATA_LOGGER_ENTRIES_A") != null
+                && Array.TrueForAll(keys, k => monitor.Agent.getSingleParameter(k) != null && monitor.Agent.getSingleParameter(k).HasBeenRetrieved)));
+
+            int[] values = { 1, 7, 3 };
+            for (int i = 0; i < keys.Length; i++)
+            {
+                HazelnutParameterData changed = monitor.Agent.getSingleParameter(keys[i]).Clone();
+                changed.CurrentValue = values[i];
+                monitor.Agent.proposeChange(keys[i], changed);
+            }
+            HazelnutDataLoggerEntries entries = monitor.Agent.getSingleDataLoggerEntries("DATA_LOGGER_ENTRIES_A").Clone();
+            entries.DataLoggerEntries[0].Interval = 60000;
+            monitor.Agent.proposeChange("DATA_LOGGER_ENTRIES_A", entries);
+            monitor.Agent.flushPendingChanges();
+            Func<int, int> parameter = number => _device.getParameter(number) == null ? -1 : BitConverter.ToInt32(_device.getParameter(number), 0);
+            Assert.True(waitFor(() => parameter(3384) == 1 && parameter(Device.GROUP) == 7 && parameter(Device.POSITION) == 3));
+            monitor.Dispose();
+        }
+
+        [Fact]
         public void LoginChecksThePinsReadFromTheDevice()
         {
             _device.ServicePin = 1234;
