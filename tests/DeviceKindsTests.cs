@@ -97,6 +97,33 @@ namespace Tests
         }
 
         [Fact]
+        public void Bc30BelowFirmware345ShowsEachMeasuringSetsOwnTubeLength()
+        {
+            // Below 3.45 a set's tube length is the Y value of its point of characteristic 4100.
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 50, Firmware = "F03.40" });
+            try
+            {
+                foreach (int set in new int[] { 1, 4, 6 })
+                {
+                    device.execute(186, new byte[] { 0x04, 0x10, (byte)set, 0, (byte)(set * 100), (byte)(set * 100 >> 8) });
+                }
+                HazelnutDeviceMonitor monitor = DeviceConfigTests.addToCentral(device);
+                Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+                frmDeviceConfig screen = new frmDeviceConfig(new HazelnutDisplayAgent(monitor));
+                screen.Show();
+                Func<int, string> tubeLength = set => DeviceConfigTests.findByTag(screen, "BC30_MEASURESET" + set + "_CFG_TUBE_LENGTH_A").Text;
+                Assert.True(DeviceConfigTests.pump(() => tubeLength(6) != "0" && tubeLength(6) != "", 600), tubeLength(1) + " " + tubeLength(4) + " " + tubeLength(6));
+                Assert.Equal("100 400 600", tubeLength(1) + " " + tubeLength(4) + " " + tubeLength(6));
+                screen.Close();
+                monitor.Dispose();
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
         public void GasAnalysersGridShowsItsMeasuringSetsAndItsTypeReadsBack()
         {
             // Equipment bit 5: a gas analyser.
