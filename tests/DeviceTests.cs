@@ -211,6 +211,32 @@ namespace Tests
         }
 
         [Fact]
+        public void LoggerEntriesWrittenPastTheFirstSixteenAreWrittenOnce()
+        {
+            _device.Start();
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
+            Assert.True(waitFor(() => monitor.Agent.getSingleDataLoggerEntries("DATA_LOGGER_ENTRIES_A") != null));
+
+            // 40190503 is written with its pair 40190504 after it; an entry without a code is left out.
+            HazelnutDataLoggerEntries entries = new HazelnutDataLoggerEntries(-1);
+            entries.DataLoggerEntries[0] = new HazelnutDataLoggerEntry(0, 10000, "40190503");
+            entries.DataLoggerEntries[1] = new HazelnutDataLoggerEntry(1, 10000, "");
+            for (int i = 2; i < 18; i++)
+            {
+                entries.DataLoggerEntries[i] = new HazelnutDataLoggerEntry(i, 10000, (0x00030000 + i).ToString("X8"));
+            }
+            monitor.Agent.proposeChange("DATA_LOGGER_ENTRIES_A", entries);
+            monitor.Agent.flushPendingChanges();
+
+            Func<int, int> code = entry => BitConverter.ToInt32(_device.execute(7, new byte[] { 0x0F, 0, (byte)entry, 0 }), 0) & 0x00FFFFFF;
+            Assert.True(waitFor(() => code(17) == 0x030011 && !monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));
+            Assert.Equal(0x190504, code(1));
+            Assert.Equal(0x030002, code(2));
+            Assert.Equal(0, code(18));
+            monitor.Dispose();
+        }
+
+        [Fact]
         public void DiscoveryFindsTheDeviceOnThisMachine()
         {
             _device.Start();
