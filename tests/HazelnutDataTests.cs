@@ -66,6 +66,33 @@ namespace Tests
         }
 
         [Fact]
+        public void DeviceInAWorkspaceProfileLoadsBackWithItsMultiplexerAndSensor()
+        {
+            HazelnutEquipmentOptionBits bits = new HazelnutEquipmentOptionBits();
+            bits.EESensorA = true;
+            HazelnutDeviceMonitor monitor = new HazelnutDeviceCentral(false, true).addDormantDevice("VIRT0052", 1404, 1, bits, 540, false);
+            monitor.Agent.setAllData(Utils.initDeviceWatchlist(1404, 1, bits, true), true, true);
+            monitor.Agent.setSingleConfiguration("MULTIPLEXER1_DATA_A", new HazelnutMultiplexerData(0, 1, 2, 1, 30, 60, 3, "Stirrer", 20000), false);
+            // As the program saves a device into the profile and loads it back as a dormant device.
+            HazelnutFileSaveDataPlus device = new HazelnutFileSaveDataPlus(monitor.Agent.getAllData(true), new Hashtable(), null);
+            device.Serial = "VIRT0052";
+            device.DeviceCode = 1404;
+            device.EquipmentCode = 1;
+            device.OptionBits = monitor.Connection.OptionBits.Clone();
+            HazelnutFileSaveDataSetPlus profile = new HazelnutFileSaveDataSetPlus();
+            profile.addDevice(device);
+            HazelnutFileSaveDataPlus loaded = SerializationBase<HazelnutFileSaveDataSetPlus>.Deserialize(writeAndRead(profile.Serialize())).Devices[0];
+
+            HazelnutDeviceMonitor reloaded = new HazelnutDeviceCentral(false, true).addDormantDevice(loaded.Serial, loaded.DeviceCode, loaded.EquipmentCode, loaded.OptionBits, -1, false);
+            reloaded.Agent.setAllData(loaded.getAgentData(), true);
+
+            Assert.Equal("Stirrer", reloaded.Agent.getSingleMultiplexerData("MULTIPLEXER1_DATA_A", true).Caption);
+            Assert.True(reloaded.Connection.OptionBits.EESensorA);
+            monitor.Dispose();
+            reloaded.Dispose();
+        }
+
+        [Fact]
         public void ChartProfileSavesAndLoadsBackEqual()
         {
             HazelnutChartProfileFileSaveDataPlus chart = chartProfile();
@@ -103,6 +130,13 @@ namespace Tests
                 Tools.ConnectionStringWizard("db1", "", "E3data", "sa", "pw", 30));
             Assert.Equal("Driver={SQL Server};Server=db1;Uid=sa;Pwd=pw;",
                 Tools.ConnectionStringWizard("db1", "", "", "sa", "pw"));
+        }
+
+        [Fact]
+        public void ConnectionStringWizardKeepsASemicolonInThePassword()
+        {
+            Assert.Equal("Driver={SQL Server};Server=db1;Database=E3data;Uid=sa;Pwd={p;w=1};",
+                Tools.ConnectionStringWizard("db1", "", "E3data", "sa", "p;w=1"));
         }
 
         [Fact]
