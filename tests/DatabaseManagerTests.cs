@@ -114,6 +114,40 @@ namespace Tests
         }
 
         [Fact]
+        public void UpgradeThatCannotCopyTheRowsKeepsTheDatabase()
+        {
+            // A data pool as version 100 left it: no block number or validity flags, and nullable
+            // key columns (addAdditionalColumns reads their NULLs as 0), here a second row without
+            // group index, which the new data pool's NOT NULL column can't take.
+            eeDataSource ds = NewDatabase();
+            string cs = Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", _db, "sa", Password);
+            using (System.Data.Odbc.OdbcConnection c = new System.Data.Odbc.OdbcConnection(cs))
+            {
+                c.Open();
+                new System.Data.Odbc.OdbcCommand("CREATE TABLE [HAZELNUT_DATA_POOL] ([HDP_ID] [bigint] IDENTITY (1, 1) NOT NULL, [HDP_SERIAL] [varchar] (16) NULL, [HDP_TIMESTAMP] [datetime] NULL, [HDP_SIGNAL_ID] [bigint] NULL, [HDP_SIGNAL_VALUE] [float] NULL, [HDP_SIGNAL_TYPE] [tinyint] NULL, [HDP_GROUP] [int] NULL, [HDP_GROUP_IDX] [int] NULL, [HDP_SIGNAL_SOURCE] [tinyint] NULL)", c).ExecuteNonQuery();
+                new System.Data.Odbc.OdbcCommand("INSERT INTO [HAZELNUT_DATA_POOL] ([HDP_SERIAL], [HDP_TIMESTAMP], [HDP_SIGNAL_ID], [HDP_SIGNAL_VALUE], [HDP_SIGNAL_TYPE], [HDP_GROUP], [HDP_GROUP_IDX], [HDP_SIGNAL_SOURCE]) VALUES ('SER1', '3/1/2026 1:00:00 PM', 7, 1.5, 0, 2, 3, 1), ('SER1', '3/1/2026 1:01:00 PM', 7, 2.5, 0, 2, NULL, 1)", c).ExecuteNonQuery();
+            }
+            Assert.Equal(100, ds.checkDatabaseVersion(true));
+
+            // as the database manager's "upgrade database version" runs it (frmDatabases)
+            Assert.False(ds.upgradeDatabaseVersionTo121());
+            // the copy's error, which frmDatabases shows as duplicates blocking the upgrade
+            Assert.Contains("ERROR [23000]", ds.getErrors()[ds.getErrors().Count - 1].ToString());
+            ds.close();
+
+            eeDataSource master = Open("");
+            foreach (string tmp in master.listDatabases().Cast<string>().Where(n => n.StartsWith(_db + "_TMP_")).ToList())
+            {
+                master.dropDatabase(tmp);
+            }
+            master.close();
+            ds = Open(_db);
+            Assert.Equal(100, ds.checkDatabaseVersion(true));
+            Assert.Equal(1, ds.getPoolData(2, 3, "SER1").Rows.Count);
+            ds.close();
+        }
+
+        [Fact]
         public void ExpertModeDeletesAndReassignsOnlyTheChosenDevice()
         {
             eeDataSource ds = NewDatabase();
