@@ -214,7 +214,8 @@ namespace HazelnutLib2
 			{
 				if(_dbCon.open())
 				{
-					return _dbCon.registerDevice(group, position, serial, nickname);
+					this._deviceRegistered = _dbCon.registerDevice(group, position, serial, nickname);
+					return this._deviceRegistered;
 				}
 			}
 			return false;
