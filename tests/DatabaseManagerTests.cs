@@ -73,6 +73,18 @@ namespace Tests
         }
 
         [Fact]
+        public void ServiceDeviceAddedTwiceIsReportedAsNotAdded()
+        {
+            eeDataSource ds = NewControlDatabase();
+            Assert.True(ds.createE3ServiceDevice(DeviceData("10.1.2.3", 1500, 0, 2, "boiler")));
+
+            // the same address, port and storage database again: the device row's key is taken
+            Assert.False(ds.createE3ServiceDevice(DeviceData("10.1.2.3", 1500, 0, 1, "boiler again")));
+            Assert.Equal("boiler", Device(ds, "10.1.2.3")["Beschreibung."]);
+            ds.close();
+        }
+
+        [Fact]
         public void StorageDatabaseIsRemovedOnlyWhenNoDeviceUsesIt()
         {
             eeDataSource ds = NewControlDatabase();
