@@ -392,14 +392,7 @@ namespace HazelnutLib2
                                 data[1] = 0x00; //device no
                                 // With or without a wrap the newest data is taken from the block
                                 // before CurrentBlock.
-                                if (dli.RollOverCount == 0)
-                                {
-                                    convNbr = BitConverter.GetBytes(dli.CurrentBlock - 1);
-                                }
-                                else
-                                {
-                                    convNbr = BitConverter.GetBytes(dli.CurrentBlock - 1);
-                                }
+                                convNbr = BitConverter.GetBytes(dli.CurrentBlock - 1);
 
                                 data[2] = convNbr[0];
                                 data[3] = convNbr[1]; 
