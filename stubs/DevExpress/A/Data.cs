@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.Data of the DevExpress WinForms libraries (not served by any registry).
-// Written from the calls of 001_DorveVio only: sort, unbound column and summary kinds, selection change arguments.
+// Written from the calls of DorveVio only: sort, unbound column and summary kinds, selection change arguments.
 using System;
 using System.ComponentModel;
 

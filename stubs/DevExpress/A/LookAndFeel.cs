@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.LookAndFeel, DevExpress.Skins, DevExpress.UserSkins and DevExpress.BonusSkins of the
-// DevExpress WinForms libraries (not served by any registry). Written from the calls of 001_DorveVio only.
+// DevExpress WinForms libraries (not served by any registry). Written from the calls of DorveVio only.
 // There are no skins here: the names are kept, colors come from the system colors, painting calls draw plain shapes.
 using System;
 using System.Collections.Generic;

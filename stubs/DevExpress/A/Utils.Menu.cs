@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.Utils.Menu of the DevExpress WinForms libraries (not served by any registry).
-// Written from the calls of 001_DorveVio only: a popup menu of items shown as a plain context menu.
+// Written from the calls of DorveVio only: a popup menu of items shown as a plain context menu.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

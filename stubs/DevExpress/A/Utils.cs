@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress.Utils namespace of the DevExpress WinForms libraries (not served by any registry).
-// Written from the calls of 001_DorveVio only: plain appearance, format, image and tool-tip holders.
+// Written from the calls of DorveVio only: plain appearance, format, image and tool-tip holders.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

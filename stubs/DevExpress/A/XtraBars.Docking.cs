@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraBars.Docking (and the WinRTLiveTiles manager) of the DevExpress WinForms libraries (not served by any registry).
-// Written from the calls of 001_DorveVio only: a dock panel is a plain docked panel with a caption; no floating.
+// Written from the calls of DorveVio only: a dock panel is a plain docked panel with a caption; no floating.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

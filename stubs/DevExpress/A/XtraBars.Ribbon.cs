@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraBars.Ribbon (+ .ViewInfo) and the ribbon gallery of the DevExpress
-// WinForms libraries (not served by any registry). Written from the calls of 001_DorveVio only.
+// WinForms libraries (not served by any registry). Written from the calls of DorveVio only.
 // The ribbon is a plain panel: a row of page headers (with a "File" header for the application menu, the quick access
 // toolbar and the page header items) over the selected page's groups; every item shows as a plain button with its
 // caption (check items as check boxes, sub items open a menu, edit items hold their editor), and a click raises

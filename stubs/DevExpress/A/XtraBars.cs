@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraBars of the DevExpress WinForms libraries (not served by any registry).
-// Written from the calls of 001_DorveVio only. Bar items are commands: each shows as a plain button (or menu item)
+// Written from the calls of DorveVio only. Bar items are commands: each shows as a plain button (or menu item)
 // wherever a ribbon group, status bar or popup menu links it; clicking raises ItemClick.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraEditors.Controls / .Mask of the DevExpress WinForms libraries (not served by any registry).
-// Written from the calls of 001_DorveVio only: editor buttons, list items, event arguments and enums.
+// Written from the calls of DorveVio only: editor buttons, list items, event arguments and enums.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

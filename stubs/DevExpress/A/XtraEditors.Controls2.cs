@@ -1,6 +1,6 @@
 // Stand-in for the plain controls of DevExpress.XtraEditors (DevExpress WinForms libraries, not served by any registry):
 // forms, panels, labels, buttons, check, radio, track bar, progress and list controls on their nearest Windows Forms control.
-// Written from the calls of 001_DorveVio only.
+// Written from the calls of DorveVio only.
 using System;
 using System.ComponentModel;
 using System.Drawing;

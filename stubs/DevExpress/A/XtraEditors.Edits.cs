@@ -1,5 +1,5 @@
 // Stand-in for the editors of DevExpress.XtraEditors (DevExpress WinForms libraries, not served by any registry).
-// Written from the calls of 001_DorveVio only. The text editors derive from TextBox: EditValue is the value, Text shows it,
+// Written from the calls of DorveVio only. The text editors derive from TextBox: EditValue is the value, Text shows it,
 // and typing or setting the value raises EditValueChanging (cancelable) and EditValueChanged. Editor buttons are small
 // buttons at the right end; popup editors open their list, calendar, color dialog or container below the editor.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraEditors.Repository of the DevExpress WinForms libraries (not served by any registry).
-// Written from the calls of 001_DorveVio only: the settings ("Properties") of each editor, also used as grid cell editors.
+// Written from the calls of DorveVio only: the settings ("Properties") of each editor, also used as grid cell editors.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraLayout of the DevExpress WinForms libraries (not served by any registry).
-// Written from the calls of 001_DorveVio only: each layout item places its control at the item's bounds (beside the
+// Written from the calls of DorveVio only: each layout item places its control at the item's bounds (beside the
 // item's caption when shown), scaled with the layout control's size.
 using System;
 using System.Collections.Generic;

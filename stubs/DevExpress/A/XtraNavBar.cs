@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraNavBar of the DevExpress WinForms libraries (not served by any registry).
-// Written from the calls of 001_DorveVio only: the groups show as captions, their items as clickable links.
+// Written from the calls of DorveVio only: the groups show as captions, their items as clickable links.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 // Stand-in for the date navigator of DevExpress.XtraScheduler (+ .Drawing) and DevExpress.XtraEditors.Calendar of the
-// DevExpress WinForms libraries (not served by any registry). Written from the calls of 001_DorveVio only.
+// DevExpress WinForms libraries (not served by any registry). Written from the calls of DorveVio only.
 // The navigator draws one month of day cells itself, so that CustomDrawDayNumberCell can color each day.
 using System;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraTab (+ .ViewInfo) and DevExpress.XtraTabbedMdi of the DevExpress WinForms libraries
-// (not served by any registry). Written from the calls of 001_DorveVio only. A tab control is a plain TabControl; the
+// (not served by any registry). Written from the calls of DorveVio only. A tab control is a plain TabControl; the
 // tabbed MDI manager shows the MDI children of its form as maximized child windows with a strip of tabs above them.
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress chart annotations (not served by any registry): texts and images placed on a chart;
-// the plain chart writes the texts. Written from the calls of 001_DorveVio.
+// the plain chart writes the texts. Written from the calls of DorveVio.
 using System.Collections.Generic;
 using System.Drawing;
 

@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress chart control (not served by any registry): keeps its series and their points, its
 // diagram and axes, draws the series plainly as lines or bars over the axes' ranges and zooms them by Ctrl+NumPad+/-.
-// Written from the calls of 001_DorveVio.
+// Written from the calls of DorveVio.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

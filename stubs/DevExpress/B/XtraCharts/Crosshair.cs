@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress chart crosshair elements (not served by any registry): the parts of the crosshair that
-// CustomDrawCrosshair hands to its handlers. The plain chart draws no crosshair. Written from the calls of 001_DorveVio.
+// CustomDrawCrosshair hands to its handlers. The plain chart draws no crosshair. Written from the calls of DorveVio.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

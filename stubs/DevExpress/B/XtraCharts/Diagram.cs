@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress chart diagrams and axes (not served by any registry): the X and Y axes with their
 // ranges, custom labels, constant lines and strips, which the chart's plain drawing reads.
-// Written from the calls of 001_DorveVio.
+// Written from the calls of DorveVio.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

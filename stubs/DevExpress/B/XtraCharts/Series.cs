@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress chart series (not served by any registry): a named list of points (argument and values),
-// or the rows of a bound data source, with the view that says how it is drawn. Written from the calls of 001_DorveVio.
+// or the rows of a bound data source, with the view that says how it is drawn. Written from the calls of DorveVio.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress chart series views (not served by any registry): color, line style, marker and axes
-// with which the chart draws a series. Written from the calls of 001_DorveVio.
+// with which the chart draws a series. Written from the calls of DorveVio.
 using System;
 using System.ComponentModel;
 using System.Drawing;

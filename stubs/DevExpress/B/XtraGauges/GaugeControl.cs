@@ -1,6 +1,6 @@
 // Stand-in for the DevExpress gauge control and its gauges (not served by any registry): a control holding gauges
 // whose scales keep their values; it draws each gauge plainly (arc and needle, bar, or digits) with its labels.
-// Written from the calls of 001_DorveVio.
+// Written from the calls of DorveVio.
 using System;
 using System.Collections;
 using System.Collections.Generic;

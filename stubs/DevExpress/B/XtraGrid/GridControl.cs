@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress grid control (not served by any registry): a DataGridView that shows the rows of its
-// DataSource through its main view. Written from the calls of 001_DorveVio.
+// DataSource through its main view. Written from the calls of DorveVio.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

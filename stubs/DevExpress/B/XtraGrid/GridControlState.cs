@@ -1,5 +1,5 @@
 // Stand-in for the grid helper GridControlState (not served by any registry): keeps the key value of a view's focused
-// row and focuses the row with that key again after the data was reloaded. Written from the calls of 001_DorveVio.
+// row and focuses the row with that key again after the data was reloaded. Written from the calls of DorveVio.
 using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Helpers

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress grid tooltip keys (not served by any registry): the object a tooltip
-// belongs to, a view with one of its cells. Written from the calls of 001_DorveVio.
+// belongs to, a view with one of its cells. Written from the calls of DorveVio.
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

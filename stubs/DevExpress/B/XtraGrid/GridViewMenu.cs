@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress grid's context menu (not served by any registry): the popup menu a grid view hands to
-// PopupMenuShowing, shown as a plain ContextMenuStrip. Written from the calls of 001_DorveVio.
+// PopupMenuShowing, shown as a plain ContextMenuStrip. Written from the calls of DorveVio.
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils.Menu;

@@ -1,5 +1,5 @@
 // Stand-in for DevExpress.XtraPrinting.Preview.DocumentViewer (DevExpress WinForms, not served by any registry):
-// a panel that shows the preview of the report given as DocumentSource. Written from the calls of 001_DorveVio.
+// a panel that shows the preview of the report given as DocumentSource. Written from the calls of DorveVio.
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
 

@@ -1,6 +1,6 @@
 // Stand-in for DevExpress.XtraReports (not served by any registry): a report holds bands, the bands hold labels,
 // lines and check boxes; the preview is a plain window that draws the bands' controls one band below the other.
-// No print engine. Written from the calls of 001_DorveVio.
+// No print engine. Written from the calls of DorveVio.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress tree list (not served by any registry): a TreeView whose nodes hold one value per column
-// and show the values of the visible columns side by side. Written from the calls of 001_DorveVio.
+// and show the values of the visible columns side by side. Written from the calls of DorveVio.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress tree list column (not served by any registry): the caption, field name and place of
-// one value of each node. Written from the calls of 001_DorveVio.
+// one value of each node. Written from the calls of DorveVio.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress tree list node (not served by any registry): a TreeNode holding one value per column
-// of its tree list. Written from the calls of 001_DorveVio.
+// of its tree list. Written from the calls of DorveVio.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress grid column (not served by any registry): a field of the data source shown as a
-// DataGridView column by its view. Written from the calls of 001_DorveVio.
+// DataGridView column by its view. Written from the calls of DorveVio.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

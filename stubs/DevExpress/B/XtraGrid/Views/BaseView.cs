@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress grid views (not served by any registry): the view of a GridControl (a DataGridView)
-// maps its columns, row handles, focus and events onto the DataGridView. Written from the calls of 001_DorveVio.
+// maps its columns, row handles, focus and events onto the DataGridView. Written from the calls of DorveVio.
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress column view (not served by any registry): columns, row handles, focus, cell values and
-// display texts of a GridControl's DataGridView. Written from the calls of 001_DorveVio.
+// display texts of a GridControl's DataGridView. Written from the calls of DorveVio.
 using System;
 using System.Collections;
 using System.Collections.Generic;

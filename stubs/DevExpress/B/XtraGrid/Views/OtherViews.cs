@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress banded, card and layout grid views (not served by any registry): shown as the plain grid
-// view with the same columns. Written from the calls of 001_DorveVio.
+// view with the same columns. Written from the calls of DorveVio.
 using System.Collections.Generic;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,5 +1,5 @@
 // Stand-in for the DevExpress grid view (not served by any registry): options, appearances, hit tests, clicks, custom
-// drawing and the context menu of a GridControl's DataGridView. Written from the calls of 001_DorveVio.
+// drawing and the context menu of a GridControl's DataGridView. Written from the calls of DorveVio.
 using System;
 using System.Drawing;
 using System.IO;
