@@ -406,7 +406,7 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception e){String msg = e.Message; _level--; _skip = true;}
+				catch(Exception){_level--; _skip = true;}
 			}
 			#endregion
         }
@@ -527,7 +527,7 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception e){String msg = e.Message;}
+				catch(Exception){}
 			}
 			#endregion
         }
@@ -678,7 +678,7 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception e){String msg = e.Message; _level--; _skip = true;}
+				catch(Exception){_level--; _skip = true;}
 			}
 			#endregion
         }
@@ -773,14 +773,14 @@ namespace HazelnutLib2
 								_finished = true;
 							}
 						}
-						catch (Exception e1) { string msg = e1.Message; }
+						catch (Exception) { }
 					}
 					else
 					{
 						_finished = true;
 					}
 				}
-				catch (Exception e) { String msg = e.Message; }
+				catch (Exception) { }
 			}
 			#endregion
 		}
@@ -883,7 +883,7 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch (Exception e) { String msg = e.Message; _level--; _skip = true; }
+				catch (Exception) { _level--; _skip = true; }
 			}
 			#endregion
 		}

@@ -110,11 +110,10 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    // The exception is only read, never reported. The caller sees just a finished
+                    // The exception is never reported. The caller sees just a finished
                     // task.
-                    string tmp = ex.Message;
                     _finished = true;
                 }
             }
@@ -244,9 +243,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string tmp = ex.Message;
                     _finished = true;
                 }
             }
@@ -357,9 +355,8 @@ namespace HazelnutLib2
                             }
                             _finished = true;
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string tmp = ex.Message;
                         }
                     }
                     else
@@ -367,9 +364,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string tmp = ex.Message;
                 }
             }
 
@@ -459,9 +455,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string tmp = ex.Message;
                     _finished = true;
                 }
             }
@@ -562,9 +557,8 @@ namespace HazelnutLib2
                             }
                             _finished = true;
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string tmp = ex.Message;
                         }
                     }
                     else
@@ -572,9 +566,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string tmp = ex.Message;
                 }
             }
 
@@ -675,9 +668,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string tmp = e.Message;
                     _finished = true;
                 }
             }

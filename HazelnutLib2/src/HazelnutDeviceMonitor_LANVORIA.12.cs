@@ -935,10 +935,9 @@ namespace HazelnutLib2 {
 						_finished = true;
 					}
 
-				} catch (Exception ex) {
+				} catch (Exception) {
 					// Every exception, including a reply that is null or too short, is swallowed
 					// here. _finished keeps whatever value it had, and _level keeps its increment.
-					string tmp = ex.Message;
 				}
 			}
 

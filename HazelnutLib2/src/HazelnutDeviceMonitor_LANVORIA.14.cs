@@ -1702,9 +1702,8 @@ namespace HazelnutLib2
                                                 _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_READ_PROGRESS_A", tmpValue, true));
                                             }
                                         }
-                                        catch (Exception ex)
+                                        catch (Exception)
                                         {
-                                            string tst = ex.Message;
                                             // A block that fails to read or parse is skipped by
                                             // advancing lastBlock by one block, in the units of
                                             // the firmware. The progress sent here has only three
@@ -1753,12 +1752,11 @@ namespace HazelnutLib2
                         { _monitor.DataLogger.finishBulkInsert(); }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Every exception from any level ends up here and is dropped. Since _level was
                     // already incremented, the next call goes on to the next level with whatever
                     // dli, firstDate, lastDate, startBlock and endBlock hold at that point.
-                    string tst = ex.Message;
                 }
             }
         } // end class

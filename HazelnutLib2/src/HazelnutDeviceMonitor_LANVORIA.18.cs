@@ -793,9 +793,8 @@ namespace HazelnutLib2
                                             }
                                         }
                                     }
-                                    catch (Exception e1)
+                                    catch (Exception)
                                     {
-                                        var message = e1.Message;
                                         // A failed block is skipped, so reading goes on with the
                                         // next block instead of stopping. The error report sends
                                         // raw block numbers, not byte counts.
@@ -841,11 +840,10 @@ namespace HazelnutLib2
                         }
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     // Exceptions are swallowed, so the task keeps running and a failed stage is
                     // not repeated.
-                    var message = e.Message;
                 }
             }
         }

@@ -507,14 +507,13 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception err)
+                catch (Exception)
                 {
                     // The fallback on error is five minutes up to now: UTC now shifted by
                     // UtcDifference, matching the shift applied to dates read from the card.
                     _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_DLOG_RANGE_FROM_A", new HazelnutParameterData("SD_CARD_DLOG_RANGE_FROM_A", "SD_CARD_DLOG_RANGE_FROM_A", "", -1, System.DateTime.Now.ToUniversalTime().AddMinutes(HazelnutDataTypeUtils.UtcDifference).AddMinutes(-5).ToString(), true), true));
                     _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_DLOG_RANGE_TO_A", new HazelnutParameterData("SD_CARD_DLOG_RANGE_TO_A", "SD_CARD_DLOG_RANGE_TO_A", "", -1, System.DateTime.Now.ToUniversalTime().AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
                     _finished = true;
-                    string msg = err.Message;
                 }
             }
 

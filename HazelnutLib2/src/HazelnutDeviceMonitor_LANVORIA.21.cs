@@ -950,11 +950,10 @@ namespace HazelnutLib2
                             break;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     // Exceptions are swallowed, so a failed step is not marked finished and is run
                     // again on the next call.
-                    string x = e.Message;
                 }
             }
         }

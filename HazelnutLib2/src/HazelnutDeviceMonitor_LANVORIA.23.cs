@@ -1450,10 +1450,8 @@ namespace HazelnutLib2
                                             prog.CurrentValue = new int[] { startBlock, endBlock, lastBlock };
                                             this._monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_READ_PROGRESS_A", prog, true));
                                         }
-                                        catch (Exception ex)
+                                        catch (Exception)
                                         {
-                                            string msg = ex.Message;
-
                                             // A failed block is still passed over and reported as
                                             // progress, so one bad block cannot hold the task at
                                             // level 4 for ever.
@@ -1519,11 +1517,10 @@ namespace HazelnutLib2
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Errors are dropped here. The step ends quietly, and the next call carries on
                     // at the next level.
-                    string msg = ex.Message;
                 }
                 
             }

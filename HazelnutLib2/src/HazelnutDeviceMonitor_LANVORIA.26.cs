@@ -106,9 +106,8 @@ namespace HazelnutLib2
                     }
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string use = e.Message;
                 }
 
             }
@@ -178,9 +177,8 @@ namespace HazelnutLib2
                     }
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string use = e.Message;
                 }                                
             }            
         }
@@ -279,9 +277,8 @@ namespace HazelnutLib2
                             retData.CurrentValue = Convert.ToString(retData.CurrentValue).Replace("&#x0;", "").Replace("&#xE;", "");
 
                         }
-                        catch (Exception e)
+                        catch (Exception)
                         {
-                            string z = e.Message;
                         }
                         retData.RefreshCounter = retData.RefreshInterval + 1;
                         _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(key, retData, true));
@@ -316,9 +313,8 @@ namespace HazelnutLib2
                     }
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string use = e.Message;
                 }
 
             }
@@ -389,9 +385,8 @@ namespace HazelnutLib2
                     }
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string use = e.Message;
                 }
 
             }
@@ -755,9 +750,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string use = e.Message;
                 }
              }
         }
@@ -909,9 +903,8 @@ namespace HazelnutLib2
                                 data[8] = Convert.ToByte(values[3]);
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch(Exception e)
+                            catch(Exception)
                             {
-                                string use = e.Message;
                             }
 
                         }
@@ -937,9 +930,8 @@ namespace HazelnutLib2
                                 data[8] = Convert.ToByte(values[3]);
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }                                
-                            catch(Exception e)
+                            catch(Exception)
                             {
-                                string use = e.Message;
                             }                            
                         }
                     }
@@ -964,9 +956,8 @@ namespace HazelnutLib2
                                 data[8] = Convert.ToByte(values[3]);
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch(Exception e)
+                            catch(Exception)
                             {
-                                string use = e.Message;
                             }
                         }
                     }
@@ -992,9 +983,8 @@ namespace HazelnutLib2
                                 data[6] = intermediate[1];
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch(Exception e)
+                            catch(Exception)
                             {
-                                string use = e.Message;
                             }
                         }
                     }
@@ -1016,9 +1006,8 @@ namespace HazelnutLib2
                                 data[5] = Convert.ToByte(retData[4].CurrentValue);
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (Exception e)
+                            catch (Exception)
                             {
-                                string use = e.Message;
                             }
 
                         }
@@ -1086,9 +1075,8 @@ namespace HazelnutLib2
                                 data[4] = 0x00;
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch(Exception e)
+                            catch(Exception)
                             {
-                                string  use = e.Message;
                             }
                             // Without entry 5 this level does nothing and the task is not
                             // finished, so the next call reaches the final branch.
@@ -1109,9 +1097,8 @@ namespace HazelnutLib2
                         }
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string use = e.Message;
                     // Clears the saving flag so a failed step never leaves it set.
                     _monitor.SavingEthernet = false;
                 }

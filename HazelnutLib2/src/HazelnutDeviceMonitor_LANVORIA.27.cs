@@ -37,9 +37,8 @@ namespace HazelnutLib2
                             _level = 5;
                             _dhcpFirst = true;
                         }
-                        catch (System.Exception e)
+                        catch (System.Exception)
                         {
-                            string err = e.Message;
                         }
                     }
 
@@ -71,9 +70,8 @@ namespace HazelnutLib2
                                 data[7] = Convert.ToByte(octs[3]);
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -99,9 +97,8 @@ namespace HazelnutLib2
                                 data[7] = Convert.ToByte(octs[3]);
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -127,9 +124,8 @@ namespace HazelnutLib2
                                 data[7] = Convert.ToByte(octs[3]);
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -157,9 +153,8 @@ namespace HazelnutLib2
                                 data[5] = bufr[1];
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
 
@@ -184,9 +179,8 @@ namespace HazelnutLib2
                                 data[5] = bufr[1];
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -296,15 +290,13 @@ namespace HazelnutLib2
                                         hpd_gateway.CurrentValue = gate;
                                         _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("ETHERNET_GATEWAY_A", hpd_gateway, true));
                                     }
-                                    catch (System.Exception ee)
+                                    catch (System.Exception)
                                     {
-                                        string er = ee.Message;
                                     }
                                 }
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
 
                             // If this level was reached early, the value is cleared and _level is
@@ -339,9 +331,8 @@ namespace HazelnutLib2
                                 data[7] = Convert.ToByte(octs[3]);
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -366,9 +357,8 @@ namespace HazelnutLib2
                                 data[5] = bufr[1];
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -394,9 +384,8 @@ namespace HazelnutLib2
                                 data[7] = Convert.ToByte(octs[3]);
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -421,9 +410,8 @@ namespace HazelnutLib2
                                 data[5] = bufr[1];
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -476,9 +464,8 @@ namespace HazelnutLib2
                                     }
                                 }
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -525,9 +512,8 @@ namespace HazelnutLib2
                                     retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                                 }
                             }
-                            catch (System.Exception ee)
+                            catch (System.Exception)
                             {
-                                string er = ee.Message;
                             }
                         }
                     }
@@ -611,9 +597,8 @@ namespace HazelnutLib2
                                     data[3] = Convert.ToByte(0);
                                     retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                                 }
-                                catch (System.Exception ee)
+                                catch (System.Exception)
                                 {
-                                    string er = ee.Message;
                                 }
                             }
                             else if (retData[11].ParameterName == "ETHERNET_NTP_TOGGLE")
@@ -636,9 +621,8 @@ namespace HazelnutLib2
                                     data[3] = Convert.ToByte(0);
                                     retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                                 }
-                                catch (System.Exception ee)
+                                catch (System.Exception)
                                 {
-                                    string er = ee.Message;
                                 }
                             }
                             _finished = true;
@@ -662,11 +646,10 @@ namespace HazelnutLib2
                         }
                     }
                 }
-                catch (System.Exception e)
+                catch (System.Exception)
                 {
                     // Any error that escapes the inner handlers also clears the saving flag, so
                     // the monitor is not left waiting for a save.
-                    string err = e.Message;
                     _monitor.SavingEthernet = false;
                 }
             }

@@ -331,12 +331,11 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    // The exception message is assigned to a local variable and goes no further.
+                    // The exception goes no further.
                     // The failure shows up only as a task that is not yet finished. That task then
                     // ends on the next call through the else branch.
-                    string error = ex.Message;
                 }
             }
         }

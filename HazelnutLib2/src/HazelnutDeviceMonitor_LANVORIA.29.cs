@@ -132,11 +132,10 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Exceptions are swallowed and _finished stays false, so the task may be run
                     // again.
-                    String sMsg = ex.Message;
                 }
             }
             #endregion
@@ -467,7 +466,7 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // The event is reported and the flag is cleared on failure too, so listeners
                     // and Bc30EventTriggered never stay in a pending state.
@@ -477,7 +476,6 @@ namespace HazelnutLib2
                     //Debug, reset Bc30EventTriggered value
                     _monitor.Bc30EventTriggered = false;
 
-                    String sMsg = ex.Message;
                 }
             }
             #endregion
@@ -579,10 +577,9 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // On an exception SynchronizingClock stays true and _finished stays false.
-                    String sMsg = ex.Message;
                 }
             }
         }
@@ -738,9 +735,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String sMsg = ex.Message;
                 }
             }
         }
@@ -855,9 +851,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String sMsg = ex.Message;
                 }
             }
         }
@@ -931,9 +926,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String sMsg = ex.Message;
                 }
             }
         }
@@ -1012,9 +1006,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String sMsg = ex.Message;
                     // This task finishes even on failure, so a bad reply is not retried endlessly.
                     _finished = true;
                 }
@@ -1073,9 +1066,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String sMsg = ex.Message;
                 }
             }
         }
@@ -1134,9 +1126,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String sMsg = ex.Message;
                 }
             }
         }
@@ -1245,9 +1236,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String sMsg = ex.Message;
                     _finished = true;
                 }
             }
@@ -1324,9 +1314,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String sMsg = ex.Message;
                 }
             }
         }

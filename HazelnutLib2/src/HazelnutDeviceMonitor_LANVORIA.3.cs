@@ -30,12 +30,9 @@ namespace HazelnutLib2
                     _connection.executeCommand(HAZELNUT_COMMANDS.SYSTEM_SERVICE, d);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string exMessage = ex.Message;
-
-                // Callers see only a generic exception; the original message is kept in a local
-                // and is not passed on.
+                // Callers see only a generic exception; the original message is not passed on.
                 throw new Exception();
             }
         }
@@ -50,10 +47,8 @@ namespace HazelnutLib2
                 _xLogInitialized = false;
                 _connection.Reset();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string exMessage = ex.Message;
-
                 throw new Exception();
             }
         }
@@ -337,9 +332,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string exMessage = ex.Message;
                     _finished = true;
                 }
             }
@@ -523,9 +517,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string exMessage = ex.Message;
                     _finished = true;
                 }
             }
@@ -858,9 +851,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string exMessage = ex.Message;
                     _finished = true;
                 }
             }

@@ -63,9 +63,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception ex)
+				catch(Exception)
 				{
-					string x = ex.Message;
 				}
 
 			}
@@ -169,9 +168,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception ex)
+				catch(Exception)
 				{
-					string x = ex.Message;
 				}
 			}
 		}
@@ -258,9 +256,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception ex)
+				catch(Exception)
 				{
-					string x = ex.Message;
 				}
 
 			}
@@ -354,9 +351,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception ex)
+				catch(Exception)
 				{
-					string x = ex.Message;
 				}
 			}
 		}
@@ -508,9 +504,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception ex)
+				catch(Exception)
 				{
-					string x = ex.Message;
 				}
 			}
 		}
@@ -636,9 +631,8 @@ namespace HazelnutLib2
 					}
 				
 				}
-				catch(Exception ex)
+				catch(Exception)
 				{
-					string x = ex.Message;
 					_finished = true;
 				}
 			}			
@@ -781,9 +775,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch(Exception ex)
+				catch(Exception)
 				{
-					string x = ex.Message;
 					_finished = true;
 				}
 
@@ -1045,9 +1038,8 @@ namespace HazelnutLib2
 					}
 				
 				}
-				catch(Exception ex)
+				catch(Exception)
 				{
-					string x = ex.Message;
 				}
 			}			
 		}

@@ -168,11 +168,10 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     // An exception leaves _finished unset, so the next call moves on to the
                     // following level rather than repeating the failed step.
-                    string s = e.Message;
                 }
             }
         }
@@ -311,9 +310,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string s = e.Message;
                 }
             }
         }
@@ -893,9 +891,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string s = e.Message;
                 }
             }
         }

@@ -1572,7 +1572,7 @@ namespace HazelnutLib2
                                         }
                                     }
                                 }
-                                catch (Exception ex) { string log = ex.Message; }
+                                catch (Exception) { }
                             }
                             if (_monitor.Watchlist.ContainsKey("ENABLE_INPUT_A"))
                             {
@@ -1589,7 +1589,7 @@ namespace HazelnutLib2
                                         }
                                     }
                                 }
-                                catch (Exception ex) { string log = ex.Message; }
+                                catch (Exception) { }
                             }
                         }
 
@@ -2293,12 +2293,11 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Any exception in the setup is swallowed here, and _finished stays false for
                     // that call. The next call then takes the _level > 1 branch and sets
                     // Initialized without repeating the commands.
-                    string msg = ex.Message;
                 }
             }
         }

@@ -3522,14 +3522,13 @@ namespace HazelnutLib2
                         _monitor.XLogInitialized = true;
                     }
                 }
-                catch (Exception e2)
+                catch (Exception)
                 {
                     // Every exception ends up here. That includes the ones thrown on a null reply
                     // and any ArgumentException from Array.Copy when a reply is shorter than the
                     // groups compared. The method then returns normally with _finished unchanged
                     // and the rest of the current level skipped. verified keeps whatever value it
                     // had when the exception was raised.
-                    string s = e2.Message;
                 }
             }
         }

@@ -511,13 +511,12 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ee)
+                catch (Exception)
                 {
                     // A failure at level 1 ends the task as failed. Any other failure is swallowed
                     // and _level has already been raised, so the next
                     // call moves to the next level, except inside level 2, whose own catch keeps
                     // the step in place when the step-back ran before the throw.
-                    string a = ee.Message;
                     if (_level == 1)
                     {
                         _monitor.FirmwareUpdateStatus = "FAILED";
@@ -604,9 +603,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string t = ex.Message;
                 }
             }
         }

@@ -672,11 +672,10 @@ namespace HazelnutLib2
                     } // end if/else ( finished)
 
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    // The message is captured but nothing else happens with it, so callers learn
+                    // Nothing is done with the exception, so callers learn
                     // of a failure only because _finished stays false.
-                    String _message = ex.Message;
                 }
             }
         }

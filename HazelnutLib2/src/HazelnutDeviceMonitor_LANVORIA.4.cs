@@ -129,10 +129,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception x)
+                catch (Exception)
                 {
-                    String mssg;
-                    mssg = x.Message;
                     _finished = true;
                 }
             }
@@ -549,10 +547,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    String mssg;
-                    mssg = e.Message;
                 }
             }
         }

@@ -700,9 +700,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch (System.Exception _ex)
+				catch (System.Exception)
 				{
-					string _msg = _ex.Message;
 					_finished = true;
 				}
 			}
@@ -1157,9 +1156,8 @@ namespace HazelnutLib2
 											// 0 and the entry is kept.
 											_signalCode = int.Parse(loggerEntry.SignalCode, System.Globalization.NumberStyles.AllowHexSpecifier);
 										}
-										catch (System.Exception _ex)
+										catch (System.Exception)
 										{
-											string _msg = _ex.Message;
 										}
 
 										switch (_signalCode)
@@ -1264,9 +1262,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				}
-				catch (System.Exception _ex)
+				catch (System.Exception)
 				{
-					string _msg = _ex.Message;
 				}
 			}
 		}

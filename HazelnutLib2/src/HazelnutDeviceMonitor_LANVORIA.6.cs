@@ -263,9 +263,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				} // try
-				catch (System.Exception e)
+				catch (System.Exception)
 				{
-					string estr = e.Message;
 				}
 			} // doSomeWork
 		} //SetDataLoggerEntriesTask
@@ -372,9 +371,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				} // try
-				catch (System.Exception e)
+				catch (System.Exception)
 				{
-					string estr = e.Message;
 				}
 			} // doSomeWork
 		} //GetFieldBusEntriesTask
@@ -463,9 +461,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				} // try
-				catch (System.Exception e)
+				catch (System.Exception)
 				{
-					string estr = e.Message;
 				}
 			} // doSomeWork
 		} //SetFieldBusEntriesTask
@@ -726,9 +723,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				} // try
-				catch (System.Exception e)
+				catch (System.Exception)
 				{
-					string estr = e.Message;
 				}
 			} // doSomeWork
 		} //GetLimitatorDataTask
@@ -935,9 +931,8 @@ namespace HazelnutLib2
 						_finished = true;
 					}
 				} // try
-				catch (System.Exception e)
+				catch (System.Exception)
 				{
-					string estr = e.Message;
 				}
 			} // doSomeWork
 		} //SetLimitatorDataTask

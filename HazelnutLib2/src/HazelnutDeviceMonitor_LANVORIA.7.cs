@@ -173,9 +173,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                 }
             }
         }
@@ -278,9 +277,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                 }
             }
         }
@@ -351,9 +349,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                     _finished = true;
                 }
             }
@@ -474,9 +471,8 @@ namespace HazelnutLib2
                         }
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                     _finished = true;
                 }
             }
@@ -543,9 +539,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                 }
             }
         }
@@ -646,9 +641,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                 }
             }
         }
@@ -727,9 +721,8 @@ namespace HazelnutLib2
                             retData.RefreshCounter = retData.RefreshInterval+1;
                             _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(key, retData, true));
                         }
-                        catch(Exception x)
+                        catch(Exception)
                         {
-                            string message = x.Message;
                         }
                         _finished = true;
                     }
@@ -738,9 +731,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                 }
             }
         }
@@ -815,9 +807,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                 }
                 if (_level > 1)
                 {
@@ -896,9 +887,8 @@ namespace HazelnutLib2
                             retData.RefreshCounter = retData.RefreshInterval+1;
                             _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(key, retData, true));
                         }
-                        catch(Exception x)
+                        catch(Exception)
                         {
-                            string message = x.Message;
                         }
                         _finished = true;
                     }
@@ -907,9 +897,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                 }
             }
         }
@@ -1015,9 +1004,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch(Exception e)
+                catch(Exception)
                 {
-                    string dummy = e.Message;
                 }
             }
         }

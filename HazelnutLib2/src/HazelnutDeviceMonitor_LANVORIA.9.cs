@@ -300,10 +300,9 @@ namespace HazelnutLib2 {
                     } else {
                         _finished = true;
                     }
-                } catch (Exception e) {
+                } catch (Exception) {
                     // Errors are discarded. The caller sees only that _finished was not set, and
                     // listeners get no update. A later tick retries the write.
-                    string message = e.Message;
                     _level--;
                     _skip = true;
                 }
@@ -421,8 +420,7 @@ namespace HazelnutLib2 {
                                 retData.RefreshCounter = retData.RefreshInterval + 1;
                                 _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(newKey, retData, true));
                             }
-                        } catch (Exception e) {
-                            string message = e.Message;
+                        } catch (Exception) {
                         }
                     } else if (_level == 2) {
                         try {
@@ -482,8 +480,7 @@ namespace HazelnutLib2 {
                             retData.CurrentValue = Convert.ToDouble(tmp);
                             retData.RefreshCounter = retData.RefreshInterval + 1;
                             _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("BC30_WL_SENSOR_A", retData, true));
-                        } catch (Exception e) {
-                            string message = e.Message;
+                        } catch (Exception) {
                         }
                     } else if (_level == 3) {
                         // Level 3 has no inner catch, so a short reply throws to the outer catch
@@ -521,8 +518,7 @@ namespace HazelnutLib2 {
                     } else {
                         _finished = true;
                     }
-                } catch (Exception e) {
-                    string message = e.Message;
+                } catch (Exception) {
                 }
             }
         }
