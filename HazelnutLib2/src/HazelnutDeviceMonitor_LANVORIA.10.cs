@@ -32,7 +32,7 @@ namespace HazelnutLib2
 							// Only the low two bytes of the parameter number go into the request,
 							// little-endian on the usual x86 host. For example, 3900 = 0x0F3C is
 							// sent as 0x3C, 0x0F. Numbers above 0xFFFF would be cut short.
-							convNbr = BitConverter.GetBytes(Convert.ToInt32(3900));
+							convNbr = BitConverter.GetBytes(3900);
 							retVal = new byte[32];
 							data[0] = 0x01;
 							data[1] = 0x00;
@@ -82,7 +82,7 @@ namespace HazelnutLib2
 						{
 							byte[] x = new byte[4];
 							data = new byte[4];
-							convNbr = BitConverter.GetBytes(Convert.ToInt32(3940));
+							convNbr = BitConverter.GetBytes(3940);
 							retVal = new byte[32];
 							data[0] = 0x01;
 							data[1] = 0x00;
@@ -121,7 +121,7 @@ namespace HazelnutLib2
 						{
 							byte[] x = new byte[4];
 							data = new byte[4];
-							convNbr = BitConverter.GetBytes(Convert.ToInt32(3945));
+							convNbr = BitConverter.GetBytes(3945);
 							retVal = new byte[32];
 							data[0] = 0x01;
 							data[1] = 0x00;
@@ -247,7 +247,7 @@ namespace HazelnutLib2
 						{
 							byte[] x = new byte[4];
 							data = new byte[4];
-							convNbr = BitConverter.GetBytes(Convert.ToInt32(3903));
+							convNbr = BitConverter.GetBytes(3903);
 							retVal = new byte[32];
 							data[0] = 0x01;
 							data[1] = 0x00;
@@ -309,7 +309,7 @@ namespace HazelnutLib2
 						{
 							byte[] x = new byte[4];
 							data = new byte[4];
-							convNbr = BitConverter.GetBytes(Convert.ToInt32(3903));
+							convNbr = BitConverter.GetBytes(3903);
 							retVal = new byte[32];
 							data[0] = 0x01;
 							data[1] = 0x00;
@@ -356,7 +356,7 @@ namespace HazelnutLib2
 						{
 							byte[] x = new byte[4];
 							data = new byte[4];
-							convNbr = BitConverter.GetBytes(Convert.ToInt32(3903));
+							convNbr = BitConverter.GetBytes(3903);
 							retVal = new byte[32];
 							data[0] = 0x01;
 							data[1] = 0x00;
@@ -483,7 +483,7 @@ namespace HazelnutLib2
 						else
 						{
 							data = new byte[4];
-							convNbr = BitConverter.GetBytes(Convert.ToInt32(3930));
+							convNbr = BitConverter.GetBytes(3930);
 							retVal = new byte[32];
 							data[0] = 0x01;
 							data[1] = 0x00;
@@ -598,7 +598,7 @@ namespace HazelnutLib2
 						else
 						{
 							data = new byte[4];
-							convNbr = BitConverter.GetBytes(Convert.ToInt32(3930));
+							convNbr = BitConverter.GetBytes(3930);
 							retVal = new byte[32];
 							data[0] = 0x01;
 							data[1] = 0x00;
@@ -734,7 +734,7 @@ namespace HazelnutLib2
 							{
 								BitArray bA;
 								data = new byte[4];
-								convNbr = BitConverter.GetBytes(Convert.ToInt32(4500));
+								convNbr = BitConverter.GetBytes(4500);
 								retVal = new byte[32];
 								data[0] = 0x01;
 								data[1] = 0x00;
@@ -838,7 +838,7 @@ namespace HazelnutLib2
 						if (_monitor.Connection.Firmware >= 360)
 						{
 							data = new byte[4];
-							convNbr = BitConverter.GetBytes(Convert.ToInt32(4500));
+							convNbr = BitConverter.GetBytes(4500);
 							retVal = new byte[32];
 							data[0] = 0x01;
 							data[1] = 0x00;

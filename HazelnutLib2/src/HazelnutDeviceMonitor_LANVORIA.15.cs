@@ -342,7 +342,7 @@ namespace HazelnutLib2
 
 														// Every request asks for 128 bytes, even when the
 														// remaining currentSize is smaller.
-														convNbr = BitConverter.GetBytes((int)128);
+														convNbr = BitConverter.GetBytes(128);
 														data[4] = convNbr[0];
 														data[5] = convNbr[1];
 

@@ -605,7 +605,7 @@ namespace HazelnutLib2
 
 												// parse signal values
 												string processedValTxt = "";
-												double processedValNbr = (double)0;
+												double processedValNbr = 0;
 												bool isCurrent = false;
 
 												// Set flag to true for GC108
@@ -710,7 +710,7 @@ namespace HazelnutLib2
 
 											// parse signal values
 											string processedValTxt = "";
-											double processedValNbr = (double)0;
+											double processedValNbr = 0;
 											bool isCurrent = false;
 
 											// Set flag to true for GC108
@@ -815,7 +815,7 @@ namespace HazelnutLib2
 
 											// parse signal values
 											string processedValTxt = "";
-											double processedValNbr = (double)0;
+											double processedValNbr = 0;
 											bool isCurrent = false;
 
 											// Set flag to true for GC108
@@ -968,7 +968,7 @@ namespace HazelnutLib2
 
 												// parse signal values
 												string processedValTxt = "";
-												double processedValNbr = (double)0;
+												double processedValNbr = 0;
 												bool isCurrent = false;
 
 												// Set flag to true for GC108
@@ -1065,7 +1065,7 @@ namespace HazelnutLib2
 
 											// parse signal values
 											string processedValTxt = "";
-											double processedValNbr = (double)0;
+											double processedValNbr = 0;
 											bool isCurrent = false;
 
 											// Set flag to true for GC108
@@ -1166,7 +1166,7 @@ namespace HazelnutLib2
 
 											// parse signal values
 											string processedValTxt = "";
-											double processedValNbr = (double)0;
+											double processedValNbr = 0;
 											bool isCurrent = false;
 
 											// Set flag to true for GC108

@@ -60,10 +60,10 @@ namespace HazelnutLib2
                                 // The four header bytes are 21, then a little-endian instruction
                                 // id (36 here), then an unused byte; the four address octets
                                 // follow in order.
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0);
-                                data[2] = Convert.ToByte(36);
-                                data[3] = Convert.ToByte(0);
+                                data[0] = 21;
+                                data[1] = 0;
+                                data[2] = 36;
+                                data[3] = 0;
                                 data[4] = Convert.ToByte(octs[0]);
                                 data[5] = Convert.ToByte(octs[1]);
                                 data[6] = Convert.ToByte(octs[2]);
@@ -87,10 +87,10 @@ namespace HazelnutLib2
                             {
                                 string[] octs = retData[1].CurrentValue.ToString().Split(Convert.ToChar("."));
 
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0);
-                                data[2] = Convert.ToByte(40);
-                                data[3] = Convert.ToByte(0);
+                                data[0] = 21;
+                                data[1] = 0;
+                                data[2] = 40;
+                                data[3] = 0;
                                 data[4] = Convert.ToByte(octs[0]);
                                 data[5] = Convert.ToByte(octs[1]);
                                 data[6] = Convert.ToByte(octs[2]);
@@ -114,10 +114,10 @@ namespace HazelnutLib2
                             {
                                 string[] octs = retData[2].CurrentValue.ToString().Split(Convert.ToChar("."));
 
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0);
-                                data[2] = Convert.ToByte(24);
-                                data[3] = Convert.ToByte(0);
+                                data[0] = 21;
+                                data[1] = 0;
+                                data[2] = 24;
+                                data[3] = 0;
                                 data[4] = Convert.ToByte(octs[0]);
                                 data[5] = Convert.ToByte(octs[1]);
                                 data[6] = Convert.ToByte(octs[2]);
@@ -139,10 +139,10 @@ namespace HazelnutLib2
 
                             try
                             {
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0);
-                                data[2] = Convert.ToByte(8);
-                                data[3] = Convert.ToByte(0);
+                                data[0] = 21;
+                                data[1] = 0;
+                                data[2] = 8;
+                                data[3] = 0;
 
                                 // Only the two low bytes of the little-endian int are sent. For
                                 // example, port 8080 becomes bytes 0x90 0x1F, and any value over
@@ -168,10 +168,10 @@ namespace HazelnutLib2
 
                             try
                             {
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0);
-                                data[2] = Convert.ToByte(2);
-                                data[3] = Convert.ToByte(0);
+                                data[0] = 21;
+                                data[1] = 0;
+                                data[2] = 2;
+                                data[3] = 0;
 
                                 byte[] bufr = BitConverter.GetBytes(Convert.ToInt32(retData[11].CurrentValue));
 
@@ -208,12 +208,12 @@ namespace HazelnutLib2
                                     convNbr = new byte[2];
                                     retVal = new byte[32];
 
-                                    data[0] = Convert.ToByte(20);
-                                    data[1] = Convert.ToByte(0); //instruction id lowbyte (GET ALL ethernet settings)
-                                    data[2] = Convert.ToByte(0); //instruction id hibyte (GET ALL ethernet settings)
-                                    data[3] = Convert.ToByte(0); //unused stuff number even
-                                    data[4] = Convert.ToByte(0);
-                                    data[5] = Convert.ToByte(1);
+                                    data[0] = 20;
+                                    data[1] = 0; //instruction id lowbyte (GET ALL ethernet settings)
+                                    data[2] = 0; //instruction id hibyte (GET ALL ethernet settings)
+                                    data[3] = 0; //unused stuff number even
+                                    data[4] = 0;
+                                    data[5] = 1;
 
                                     retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
 
@@ -224,20 +224,20 @@ namespace HazelnutLib2
                                 }
                                 // Any value other than 1 writes 0 here, so both 0 and an
                                 // unexpected value turn automatic addressing off.
-                                byte toggli = Convert.ToByte(0);
+                                byte toggli = 0;
                                 if (Convert.ToInt32(retData[4].CurrentValue) == 1)
                                 {
-                                    toggli = Convert.ToByte(64);
+                                    toggli = 64;
                                 }
 
                                 // data is still the 5-byte buffer here only when the value is not
                                 // 0. On the 0 path it was reallocated to 6 bytes, so that frame
                                 // carries a trailing 1 left over from the read command.
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0);
-                                data[2] = Convert.ToByte(1);
-                                data[3] = Convert.ToByte(0);
-                                data[4] = Convert.ToByte(toggli);
+                                data[0] = 21;
+                                data[1] = 0;
+                                data[2] = 1;
+                                data[3] = 0;
+                                data[4] = toggli;
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
 
                                 //if we just turned dhcp off, submit those as our ips
@@ -247,10 +247,10 @@ namespace HazelnutLib2
                                     {
                                         data = new byte[8];
                                         string[] octs = ip.Split(Convert.ToChar("."));
-                                        data[0] = Convert.ToByte(21);
-                                        data[1] = Convert.ToByte(0);
-                                        data[2] = Convert.ToByte(36);
-                                        data[3] = Convert.ToByte(0);
+                                        data[0] = 21;
+                                        data[1] = 0;
+                                        data[2] = 36;
+                                        data[3] = 0;
                                         data[4] = Convert.ToByte(octs[0]);
                                         data[5] = Convert.ToByte(octs[1]);
                                         data[6] = Convert.ToByte(octs[2]);
@@ -262,10 +262,10 @@ namespace HazelnutLib2
 
                                         data = new byte[8];
                                         octs = mask.Split(Convert.ToChar("."));
-                                        data[0] = Convert.ToByte(21);
-                                        data[1] = Convert.ToByte(0);
-                                        data[2] = Convert.ToByte(40);
-                                        data[3] = Convert.ToByte(0);
+                                        data[0] = 21;
+                                        data[1] = 0;
+                                        data[2] = 40;
+                                        data[3] = 0;
                                         data[4] = Convert.ToByte(octs[0]);
                                         data[5] = Convert.ToByte(octs[1]);
                                         data[6] = Convert.ToByte(octs[2]);
@@ -277,10 +277,10 @@ namespace HazelnutLib2
 
                                         data = new byte[8];
                                         octs = gate.Split(Convert.ToChar("."));
-                                        data[0] = Convert.ToByte(21);
-                                        data[1] = Convert.ToByte(0); //instruction id lowbyte (set gateway)
-                                        data[2] = Convert.ToByte(24); //instruction id hibyte (set gateway)
-                                        data[3] = Convert.ToByte(0); //unused stuff number even
+                                        data[0] = 21;
+                                        data[1] = 0; //instruction id lowbyte (set gateway)
+                                        data[2] = 24; //instruction id hibyte (set gateway)
+                                        data[3] = 0; //unused stuff number even
                                         data[4] = Convert.ToByte(octs[0]);
                                         data[5] = Convert.ToByte(octs[1]);
                                         data[6] = Convert.ToByte(octs[2]);
@@ -321,10 +321,10 @@ namespace HazelnutLib2
                             {
                                 string[] octs = retData[5].CurrentValue.ToString().Split(Convert.ToChar("."));
 
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0); //instruction id lowbyte (set ip)
-                                data[2] = Convert.ToByte(12); //instruction id hibyte (set ip)
-                                data[3] = Convert.ToByte(0); //unused stuff number even
+                                data[0] = 21;
+                                data[1] = 0; //instruction id lowbyte (set ip)
+                                data[2] = 12; //instruction id hibyte (set ip)
+                                data[3] = 0; //unused stuff number even
                                 data[4] = Convert.ToByte(octs[0]);
                                 data[5] = Convert.ToByte(octs[1]);
                                 data[6] = Convert.ToByte(octs[2]);
@@ -346,10 +346,10 @@ namespace HazelnutLib2
 
                             try
                             {
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0);
-                                data[2] = Convert.ToByte(6);
-                                data[3] = Convert.ToByte(0);
+                                data[0] = 21;
+                                data[1] = 0;
+                                data[2] = 6;
+                                data[3] = 0;
 
                                 byte[] bufr = BitConverter.GetBytes(Convert.ToInt32(retData[6].CurrentValue));
 
@@ -374,10 +374,10 @@ namespace HazelnutLib2
                             {
                                 string[] octs = retData[7].CurrentValue.ToString().Split(Convert.ToChar("."));
 
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0); //instruction id lowbyte (set gateway)
-                                data[2] = Convert.ToByte(44); //instruction id hibyte (set gateway)
-                                data[3] = Convert.ToByte(0); //unused stuff number even
+                                data[0] = 21;
+                                data[1] = 0; //instruction id lowbyte (set gateway)
+                                data[2] = 44; //instruction id hibyte (set gateway)
+                                data[3] = 0; //unused stuff number even
                                 data[4] = Convert.ToByte(octs[0]);
                                 data[5] = Convert.ToByte(octs[1]);
                                 data[6] = Convert.ToByte(octs[2]);
@@ -399,10 +399,10 @@ namespace HazelnutLib2
 
                             try
                             {
-                                data[0] = Convert.ToByte(21);
-                                data[1] = Convert.ToByte(0);
-                                data[2] = Convert.ToByte(10);
-                                data[3] = Convert.ToByte(0);
+                                data[0] = 21;
+                                data[1] = 0;
+                                data[2] = 10;
+                                data[3] = 0;
 
                                 byte[] bufr = BitConverter.GetBytes(Convert.ToInt32(retData[8].CurrentValue));
 
@@ -450,10 +450,10 @@ namespace HazelnutLib2
 
                                         data = new byte[20];
 
-                                        data[0] = Convert.ToByte(21);
-                                        data[1] = Convert.ToByte(0);
-                                        data[2] = Convert.ToByte(49);
-                                        data[3] = Convert.ToByte(0);
+                                        data[0] = 21;
+                                        data[1] = 0;
+                                        data[2] = 49;
+                                        data[3] = 0;
 
                                         UTF8Encoding utf8 = new UTF8Encoding();
                                         byte[] buf = utf8.GetBytes(adr);
@@ -499,10 +499,10 @@ namespace HazelnutLib2
 
                                     data = new byte[130];
 
-                                    data[0] = Convert.ToByte(21);
-                                    data[1] = Convert.ToByte(0);
-                                    data[2] = Convert.ToByte(65);
-                                    data[3] = Convert.ToByte(0);
+                                    data[0] = 21;
+                                    data[1] = 0;
+                                    data[2] = 65;
+                                    data[3] = 0;
 
                                     UTF8Encoding utf8 = new UTF8Encoding();
                                     byte[] buf = utf8.GetBytes(adr);
@@ -525,8 +525,8 @@ namespace HazelnutLib2
 
                         data = new byte[2];
                         
-                        data[0] = Convert.ToByte(22);
-                        data[1] = Convert.ToByte(0);
+                        data[0] = 22;
+                        data[1] = 0;
 
                         retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
 
@@ -591,10 +591,10 @@ namespace HazelnutLib2
 
                                 try
                                 {
-                                    data[0] = Convert.ToByte(1);
-                                    data[1] = Convert.ToByte(0);
-                                    data[2] = Convert.ToByte(2);
-                                    data[3] = Convert.ToByte(0);
+                                    data[0] = 1;
+                                    data[1] = 0;
+                                    data[2] = 2;
+                                    data[3] = 0;
                                     retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                                 }
                                 catch (System.Exception)
@@ -615,10 +615,10 @@ namespace HazelnutLib2
                                 {
                                     // This command id 26 with value 4 is sent on its own to store
                                     // the settings; it does not run the full level 12 save.
-                                    data[0] = Convert.ToByte(26);
-                                    data[1] = Convert.ToByte(0);
-                                    data[2] = Convert.ToByte(4);
-                                    data[3] = Convert.ToByte(0);
+                                    data[0] = 26;
+                                    data[1] = 0;
+                                    data[2] = 4;
+                                    data[3] = 0;
                                     retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                                 }
                                 catch (System.Exception)

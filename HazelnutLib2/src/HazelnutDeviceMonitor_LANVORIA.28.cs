@@ -52,7 +52,7 @@ namespace HazelnutLib2
                             // two bytes are set, so bytes 2 and 3 stay zero. Because data and
                             // this.data name the same field, the array built here is the one sent.
                             data = new byte[4];
-                            data[0] = (byte)0xCB;
+                            data[0] = 0xCB;
                             data[1] = 0x00;
                             // The reply of each command is indexed at fixed offsets without a
                             // length check. A reply shorter than the highest offset used throws
@@ -100,7 +100,7 @@ namespace HazelnutLib2
                             dt.Rows.Add(new object[] { "BC30_RAW_BASICCALIBRESULT", BitConverter.ToInt32(new Byte[4] { retVal[41], retVal[42], retVal[43], retVal[44] }, 0) });
                             //byError Struct
                             data = new byte[4];
-                            data[0] = (byte)0xCC;
+                            data[0] = 0xCC;
                             data[1] = 0x00;
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, this.data);
                             // Error fields follow the same zero-padded widening as the raw block.
@@ -154,7 +154,7 @@ namespace HazelnutLib2
                             dt.Rows.Add(new object[] { "BC30_ERR_KM_FAN_ERROR", BitConverter.ToInt32(new Byte[4] { retVal[47], 0, 0, 0 }, 0) });
                             //DIAG Struct
                             data = new byte[4];
-                            data[0] = (byte)0xD2;
+                            data[0] = 0xD2;
                             data[1] = 0x00;
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, this.data);
                             // Only this block checks the reply length before indexing. A shorter
@@ -220,7 +220,7 @@ namespace HazelnutLib2
                             }
                             //MeasureStruct
                             data = new byte[4];
-                            data[0] = (byte)0xD3;
+                            data[0] = 0xD3;
                             data[1] = 0x00;
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, this.data);
                             // From here on, the measure, set-info, precalibration and calibration
@@ -261,7 +261,7 @@ namespace HazelnutLib2
 
                             //SetInfoStruct
                             data = new byte[4];
-                            data[0] = (byte)0xD4;
+                            data[0] = 0xD4;
                             data[1] = 0x00;
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, this.data);
                             dt.Rows.Add(new object[] { "BC30_EM_VALVES_SET_VAL", BitConverter.ToInt32(new Byte[4] { retVal[0], retVal[1], 0, 0 }, 0) });
@@ -282,7 +282,7 @@ namespace HazelnutLib2
                             dt.Rows.Add(new object[] { "BC30_KM_SET_POINT", BitConverter.ToInt32(new Byte[4] { retVal[15], retVal[16], 0, 0 }, 0) });
                             //SetInfoStruct2
                             data = new byte[4];
-                            data[0] = (byte)0xD5;
+                            data[0] = 0xD5;
                             data[1] = 0x00;
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, this.data);
                             dt.Rows.Add(new object[] { "BC30_GM_GAS_SET_VAL", BitConverter.ToInt32(new Byte[4] { retVal[0], 0, 0, 0 }, 0) });
@@ -292,7 +292,7 @@ namespace HazelnutLib2
                             dt.Rows.Add(new object[] { "BC30_GM_TEMPERATURE", BitConverter.ToInt32(new Byte[4] { retVal[4], retVal[5], 0, 0 }, 0) });
                             //PrecalibStruct
                             data = new byte[4];
-                            data[0] = (byte)0xD6;
+                            data[0] = 0xD6;
                             data[1] = 0x00;
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, this.data);
                             dt.Rows.Add(new object[] { "BC30_GM_PRECAL_U_WL_SENSOR", BitConverter.ToInt32(new Byte[4] { retVal[0], 0, 0, 0 }, 0) });
@@ -302,7 +302,7 @@ namespace HazelnutLib2
                             dt.Rows.Add(new object[] { "BC30_GM_PRECAL_TEMPERATURE", BitConverter.ToInt32(new Byte[4] { retVal[4], retVal[5], 0, 0 }, 0) });
                             //CalibStruct
                             data = new byte[4];
-                            data[0] = (byte)0xD7;
+                            data[0] = 0xD7;
                             data[1] = 0x00;
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, this.data);
                             dt.Rows.Add(new object[] { "BC30_GM_CALIB_H2S1_CODE", BitConverter.ToInt32(new Byte[4] { retVal[0], 0, 0, 0 }, 0) });

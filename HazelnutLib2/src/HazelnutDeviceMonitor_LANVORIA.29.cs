@@ -548,7 +548,7 @@ namespace HazelnutLib2
                             // command length
                             convNbr = pririVan.Misc.dateTimeToBcdStamp(dtPass, timeZoneMinutes, dstType);
                             // Byte 2 holds the payload length: seven bytes follow in data[3..9].
-                            data[2] = (byte)0x7;
+                            data[2] = 0x7;
                             
                             // seconds
                             data[3] = convNbr[0];
@@ -658,7 +658,7 @@ namespace HazelnutLib2
                             iValueToSet = Convert.ToInt32(sDSP);
                         }
 
-                        Int32 multiplier = Convert.ToInt32(3815);
+                        Int32 multiplier = 3815;
                         data = new byte[10];
                         convNbr = BitConverter.GetBytes(multiplier);
                         retVal = new byte[32];
@@ -693,7 +693,7 @@ namespace HazelnutLib2
                         _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("UTC_DIFFERENCE_A", hpdTemp, true));
 
 
-                        multiplier = Convert.ToInt32(3816);
+                        multiplier = 3816;
                         data = new byte[10];
                         convNbr = BitConverter.GetBytes(multiplier);
                         retVal = new byte[32];
@@ -788,7 +788,7 @@ namespace HazelnutLib2
                         if (_monitor.Connection.Firmware >= 363)
                         {
                             data = new byte[4];
-                            convNbr = BitConverter.GetBytes(Convert.ToInt32(4700));
+                            convNbr = BitConverter.GetBytes(4700);
                             retVal = new byte[32];
 
                             data[0] = (byte)HAZELNUT2_PARAM_INTF_CMD.PAR_INTF_PARAMETER_GET_COMMAND;
@@ -832,7 +832,7 @@ namespace HazelnutLib2
                             data[8] = convNbr[2];
                             data[9] = convNbr[3];
 
-                            convNbr = BitConverter.GetBytes(Convert.ToInt32(4700));
+                            convNbr = BitConverter.GetBytes(4700);
                             data[0] = (byte)HAZELNUT2_PARAM_INTF_CMD.PAR_INTF_PARAMETER_SET_COMMAND;
                             data[1] = 0x0;
                             data[2] = convNbr[0];

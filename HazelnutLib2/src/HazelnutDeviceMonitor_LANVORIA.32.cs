@@ -1733,7 +1733,7 @@ namespace HazelnutLib2
                                                 data = new byte[31];
                                                 data[0] = 1;	// interface type;
                                                 data[1] = 0;	// unused byte
-                                                data[2] = Convert.ToByte(0);
+                                                data[2] = 0;
                                                 data[3] = 0;
                                                 convNbr = BitConverter.GetBytes(0);
                                                 data[4] = convNbr[0];
@@ -1783,7 +1783,7 @@ namespace HazelnutLib2
                                                 data = new byte[31];
                                                 data[0] = 1;	// interface type;
                                                 data[1] = 0;	// unused byte
-                                                data[2] = Convert.ToByte(1);
+                                                data[2] = 1;
                                                 data[3] = 0;
                                                 convNbr = BitConverter.GetBytes(0);
                                                 data[4] = convNbr[0];

@@ -276,37 +276,37 @@ namespace HazelnutLib2
                             data[2] = convNbr[0];
                             data[3] = convNbr[1];
 
-                            data[4] = (byte)0;
-                            data[5] = (byte)0;
-                            data[6] = (byte)0xff;
-                            data[7] = (byte)0xff;
+                            data[4] = 0;
+                            data[5] = 0;
+                            data[6] = 0xff;
+                            data[7] = 0xff;
 
-                            data[8] = (byte)0;
-                            data[9] = (byte)0;
-                            data[10] = (byte)0;
-                            data[11] = (byte)0;
+                            data[8] = 0;
+                            data[9] = 0;
+                            data[10] = 0;
+                            data[11] = 0;
 
                             // Min and max go over the wire as int32 thousandths. Example: Min 2.5
                             // is sent as 2500, the same scale that GetNewChannelConfigurationTask
                             // divides by 1000 when reading.
                             convNbr = BitConverter.GetBytes(pririVan.Misc.NotNullInt(this.channelConfig.Min * 1000.0));
-                            data[12] = (byte)0;
-                            data[13] = (byte)0;
-                            data[14] = (byte)0;
+                            data[12] = 0;
+                            data[13] = 0;
+                            data[14] = 0;
                             // The four-byte header before each limit is kept exactly as shown for
                             // both firmware branches. Only its offset within the packet moves, by
                             // the two access-level bytes.
-                            data[15] = (byte)128;
+                            data[15] = 128;
                             data[16] = convNbr[0];
                             data[17] = convNbr[1];
                             data[18] = convNbr[2];
                             data[19] = convNbr[3];
 
                             convNbr = BitConverter.GetBytes(pririVan.Misc.NotNullInt(this.channelConfig.Max * 1000.0));
-                            data[20] = (byte)0;
-                            data[21] = (byte)0;
-                            data[22] = (byte)0;
-                            data[23] = (byte)128;
+                            data[20] = 0;
+                            data[21] = 0;
+                            data[22] = 0;
+                            data[23] = 128;
                             data[24] = convNbr[0];
                             data[25] = convNbr[1];
                             data[26] = convNbr[2];
@@ -335,15 +335,15 @@ namespace HazelnutLib2
                             data[2] = convNbr[0];
                             data[3] = convNbr[1];
 
-                            data[4] = (byte)0;
-                            data[5] = (byte)0;
-                            data[6] = (byte)0xff;
-                            data[7] = (byte)0xff;
+                            data[4] = 0;
+                            data[5] = 0;
+                            data[6] = 0xff;
+                            data[7] = 0xff;
 
-                            data[8] = (byte)0;
-                            data[9] = (byte)0;
-                            data[10] = (byte)0;
-                            data[11] = (byte)0;
+                            data[8] = 0;
+                            data[9] = 0;
+                            data[10] = 0;
+                            data[11] = 0;
 
                             //
                             // set the new access level (as an int32)
@@ -368,10 +368,10 @@ namespace HazelnutLib2
 
                             // set the new min
                             convNbr = BitConverter.GetBytes(pririVan.Misc.NotNullInt(this.channelConfig.Min * 1000.0));
-                            data[14] = (byte)0;
-                            data[15] = (byte)0;
-                            data[16] = (byte)0;
-                            data[17] = (byte)128;
+                            data[14] = 0;
+                            data[15] = 0;
+                            data[16] = 0;
+                            data[17] = 128;
                             data[18] = convNbr[0];
                             data[19] = convNbr[1];
                             data[20] = convNbr[2];
@@ -379,10 +379,10 @@ namespace HazelnutLib2
 
                             // set the new max 
                             convNbr = BitConverter.GetBytes(pririVan.Misc.NotNullInt(this.channelConfig.Max * 1000.0));
-                            data[22] = (byte)0;
-                            data[23] = (byte)0;
-                            data[24] = (byte)0;
-                            data[25] = (byte)128;
+                            data[22] = 0;
+                            data[23] = 0;
+                            data[24] = 0;
+                            data[25] = 128;
                             data[26] = convNbr[0];
                             data[27] = convNbr[1];
                             data[28] = convNbr[2];

@@ -320,7 +320,7 @@ namespace HazelnutLib2
                     if (_level == 1)
                     {
                         data = new byte[2];
-                        convNbr = BitConverter.GetBytes(Convert.ToInt32(5210));
+                        convNbr = BitConverter.GetBytes(5210);
                         retVal = new byte[32];
                         idx = null;
                         data[0] = convNbr[0];
@@ -416,7 +416,7 @@ namespace HazelnutLib2
                             int att = 0;
 
                             data = new byte[2];
-                            convNbr = BitConverter.GetBytes(Convert.ToInt32(5210));
+                            convNbr = BitConverter.GetBytes(5210);
                             retVal = new byte[32];
                             idx = null;
                             data[0] = convNbr[0];
@@ -515,7 +515,7 @@ namespace HazelnutLib2
                     if (_level == 1)
                     {
                         data = new byte[4];
-                        convNbr = BitConverter.GetBytes(Convert.ToInt32(5210));
+                        convNbr = BitConverter.GetBytes(5210);
                         retVal = new byte[32];
 
                         data[0] = 1;

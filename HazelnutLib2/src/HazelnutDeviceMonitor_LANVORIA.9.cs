@@ -349,7 +349,7 @@ namespace HazelnutLib2 {
                     if (_level == 1) {
                         try {
                             data = new byte[4];
-                            convNbr = BitConverter.GetBytes(Convert.ToInt32(3900));
+                            convNbr = BitConverter.GetBytes(3900);
 
                             retVal = new byte[32];
                             // The request is the two bytes 01 00 followed by the parameter number
@@ -384,7 +384,7 @@ namespace HazelnutLib2 {
                                 _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs(newKey, retData, true));
                             }
 
-                            convNbr = BitConverter.GetBytes(Convert.ToInt32(3940));
+                            convNbr = BitConverter.GetBytes(3940);
                             data = new byte[4];
                             retVal = new byte[32];
                             data[0] = 0x01;
@@ -403,7 +403,7 @@ namespace HazelnutLib2 {
                             }
 
                             data = new byte[4];
-                            convNbr = BitConverter.GetBytes(Convert.ToInt32(3945));
+                            convNbr = BitConverter.GetBytes(3945);
 
                             retVal = new byte[32];
                             data[0] = 0x01;
@@ -425,7 +425,7 @@ namespace HazelnutLib2 {
                     } else if (_level == 2) {
                         try {
                             data = new byte[4];
-                            convNbr = BitConverter.GetBytes(Convert.ToInt32(3903));
+                            convNbr = BitConverter.GetBytes(3903);
                             retVal = new byte[32];
                             data[0] = 0x01;
                             data[1] = 0x00;
@@ -486,7 +486,7 @@ namespace HazelnutLib2 {
                         // Level 3 has no inner catch, so a short reply throws to the outer catch
                         // and _finished stays false. The next call then falls into the else branch
                         // and finishes.
-                        convNbr = BitConverter.GetBytes(Convert.ToInt32(4100));
+                        convNbr = BitConverter.GetBytes(4100);
                         data = new byte[4];
                         data[0] = 0x01;
                         data[1] = 0x00;
