@@ -245,10 +245,10 @@ namespace HazelnutLib2
                                 // example, 3 signals make a record of 16 + 3 * 8 = 40 bytes.
                                 if (sizeRead > 16)
                                 {
-                                    byte[] tmpBtyeVal8 = new byte[8];
+                                    byte[] tmpByteVal8 = new byte[8];
                                     byte[] tmpByteVal4 = new byte[4];
                                     int needOffset = 0;
-                                    Buffer.BlockCopy(blocks, offSet, tmpBtyeVal8, 0, 8);
+                                    Buffer.BlockCopy(blocks, offSet, tmpByteVal8, 0, 8);
                                     Buffer.BlockCopy(blocks, offSet + 12, tmpByteVal4, 0, 4);
 
                                     needOffset += 16;
@@ -282,7 +282,7 @@ namespace HazelnutLib2
 
                                         // The stamp is taken from the record header, so every
                                         // signal in one record has the same time.
-                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpBtyeVal8, 0, 0);
+                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpByteVal8, 0, 0);
                                         // A year of 1 is treated as no valid stamp. Only a later
                                         // year sets firstDate.
                                         if (blockTime.Year > 1)
@@ -344,10 +344,10 @@ namespace HazelnutLib2
                                 int offSet = 0x0;
                                 if (sizeRead > 16)
                                 {
-                                    byte[] tmpBtyeVal8 = new byte[8];
+                                    byte[] tmpByteVal8 = new byte[8];
                                     byte[] tmpByteVal4 = new byte[4];
                                     int needOffset = 0;
-                                    Buffer.BlockCopy(blocks, offSet, tmpBtyeVal8, 0, 8);
+                                    Buffer.BlockCopy(blocks, offSet, tmpByteVal8, 0, 8);
                                     Buffer.BlockCopy(blocks, offSet + 12, tmpByteVal4, 0, 4);
 
                                     needOffset += 16;
@@ -377,7 +377,7 @@ namespace HazelnutLib2
                                         Utils.processSignalValue(BitConverter.ToInt32(tmpByteVal, 0), Hazelnut8BitMode, (cardCfgData != null) ? pririVan.Misc.NotNull(cardCfgData.CurrentValue) : null, BitConverter.ToInt32(tmpByteVal2, 0), out signalDesc, out signalValue);
 
                                         DateTime blockTime = new DateTime(1, 1, 1);
-                                        blockTime = pririVan.Misc.bcdStampToDateTime(tmpBtyeVal8, 0, 0);
+                                        blockTime = pririVan.Misc.bcdStampToDateTime(tmpByteVal8, 0, 0);
                                         if (blockTime.Year > 1)
                                         {
                                             firstDate = blockTime;
@@ -434,10 +434,10 @@ namespace HazelnutLib2
                                 int offSet = 0x0;
                                 if (sizeRead > 16)
                                 {
-                                    byte[] tmpBtyeVal8 = new byte[8];
+                                    byte[] tmpByteVal8 = new byte[8];
                                     byte[] tmpByteVal4 = new byte[4];
                                     int needOffset = 0;
-                                    Buffer.BlockCopy(blocks, offSet, tmpBtyeVal8, 0, 8);
+                                    Buffer.BlockCopy(blocks, offSet, tmpByteVal8, 0, 8);
                                     Buffer.BlockCopy(blocks, offSet + 12, tmpByteVal4, 0, 4);
 
                                     needOffset += 16;
@@ -467,7 +467,7 @@ namespace HazelnutLib2
                                         Utils.processSignalValue(BitConverter.ToInt32(tmpByteVal, 0), Hazelnut8BitMode, (cardCfgData != null) ? pririVan.Misc.NotNull(cardCfgData.CurrentValue) : null, BitConverter.ToInt32(tmpByteVal2, 0), out signalDesc, out signalValue);
 
                                         DateTime blockTime = new DateTime(1, 1, 1);
-                                        blockTime = pririVan.Misc.bcdStampToDateTime(tmpBtyeVal8, 0, 0);
+                                        blockTime = pririVan.Misc.bcdStampToDateTime(tmpByteVal8, 0, 0);
                                         if (blockTime.Year > 1)
                                         {
                                             firstDate = blockTime;
@@ -549,10 +549,10 @@ namespace HazelnutLib2
                                 offSet = 0x0;
                                 if (sizeRead > 16)
                                 {
-                                    byte[] tmpBtyeVal8 = new byte[8];
+                                    byte[] tmpByteVal8 = new byte[8];
                                     byte[] tmpByteVal4 = new byte[4];
                                     int needOffset = 0;
-                                    Buffer.BlockCopy(blocks, offSet, tmpBtyeVal8, 0, 8);
+                                    Buffer.BlockCopy(blocks, offSet, tmpByteVal8, 0, 8);
                                     Buffer.BlockCopy(blocks, offSet + 12, tmpByteVal4, 0, 4);
 
                                     needOffset += 16;
@@ -580,7 +580,7 @@ namespace HazelnutLib2
                                         HazelnutParameterData cardCfgData = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
                                         Utils.processSignalValue(BitConverter.ToInt32(tmpByteVal, 0), Hazelnut8BitMode, (cardCfgData != null) ? pririVan.Misc.NotNull(cardCfgData.CurrentValue) : null, BitConverter.ToInt32(tmpByteVal2, 0), out signalDesc, out signalValue);
 
-                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpBtyeVal8, 0, 0);
+                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpByteVal8, 0, 0);
                                         if (blockTime.Year > 1)
                                         {
                                             // There is no break here, but every signal in a record
@@ -630,10 +630,10 @@ namespace HazelnutLib2
                                 int offSet = 0x0;
                                 if (sizeRead > 16)
                                 {
-                                    byte[] tmpBtyeVal8 = new byte[8];
+                                    byte[] tmpByteVal8 = new byte[8];
                                     byte[] tmpByteVal4 = new byte[4];
                                     int needOffset = 0;
-                                    Buffer.BlockCopy(blocks, offSet, tmpBtyeVal8, 0, 8);
+                                    Buffer.BlockCopy(blocks, offSet, tmpByteVal8, 0, 8);
                                     Buffer.BlockCopy(blocks, offSet + 12, tmpByteVal4, 0, 4);
 
                                     needOffset += 16;
@@ -661,7 +661,7 @@ namespace HazelnutLib2
                                         HazelnutParameterData cardCfgData = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
                                         Utils.processSignalValue(BitConverter.ToInt32(tmpByteVal, 0), Hazelnut8BitMode, (cardCfgData != null) ? pririVan.Misc.NotNull(cardCfgData.CurrentValue) : null, BitConverter.ToInt32(tmpByteVal2, 0), out signalDesc, out signalValue);
 
-                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpBtyeVal8, 0, 0);
+                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpByteVal8, 0, 0);
                                         if (blockTime.Year > 1)
                                         {
                                             lastDate = blockTime;
@@ -709,10 +709,10 @@ namespace HazelnutLib2
                                 int offSet = 0x0;
                                 if (sizeRead > 16)
                                 {
-                                    byte[] tmpBtyeVal8 = new byte[8];
+                                    byte[] tmpByteVal8 = new byte[8];
                                     byte[] tmpByteVal4 = new byte[4];
                                     int needOffset = 0;
-                                    Buffer.BlockCopy(blocks, offSet, tmpBtyeVal8, 0, 8);
+                                    Buffer.BlockCopy(blocks, offSet, tmpByteVal8, 0, 8);
                                     Buffer.BlockCopy(blocks, offSet + 12, tmpByteVal4, 0, 4);
 
                                     needOffset += 16;
@@ -741,7 +741,7 @@ namespace HazelnutLib2
                                         Utils.processSignalValue(BitConverter.ToInt32(tmpByteVal, 0), Hazelnut8BitMode, (cardCfgData != null) ? pririVan.Misc.NotNull(cardCfgData.CurrentValue) : null, BitConverter.ToInt32(tmpByteVal2, 0), out signalDesc, out signalValue);
 
                                         DateTime blockTime = new DateTime(1, 1, 1);
-                                        blockTime = pririVan.Misc.bcdStampToDateTime(tmpBtyeVal8, 0, 0);
+                                        blockTime = pririVan.Misc.bcdStampToDateTime(tmpByteVal8, 0, 0);
                                         if (blockTime.Year > 1)
                                         {
                                             lastDate = blockTime;
@@ -1030,7 +1030,7 @@ namespace HazelnutLib2
                             {
                                 lastBlock = startBlock;
                             }
-                            bool doIt1 = false;
+                            bool blockInRange = false;
                             // When startBlock is greater than endBlock, the range wraps past
                             // dli.EndBlock and continues from dli.StartBlock. For example,
                             // StartBlock 0, EndBlock 1000, start 800 and end 200 reads 800 to 1000
@@ -1051,27 +1051,27 @@ namespace HazelnutLib2
                                 // in the unwrapped case.
                                 if (startBlock >= endBlock && lastBlock <= dli.EndBlock && !rolledOver)
                                 {
-                                    doIt1 = true;
+                                    blockInRange = true;
                                 }
                                 else if (lastBlock <= endBlock)
                                 {
-                                    doIt1 = true;
+                                    blockInRange = true;
                                 }
                                 else
                                 {
-                                    doIt1 = false;
+                                    blockInRange = false;
                                 }
                             }
                             else if (lastBlock <= endBlock)
                             {
-                                doIt1 = true;
+                                blockInRange = true;
                             }
                             else
                             {
-                                doIt1 = false;
+                                blockInRange = false;
                             }
 
-                            if (doIt1)
+                            if (blockInRange)
                             {
                                 // This undoes the increment at the top of the method so the next
                                 // call stays at level 4. Any change here has to keep that pairing,
@@ -1175,10 +1175,10 @@ namespace HazelnutLib2
                                                     // a zero or oversized count stops it.
                                                     while (sizeRead > 16)
                                                     {
-                                                        byte[] tmpBtyeVal8 = new byte[8];
+                                                        byte[] tmpByteVal8 = new byte[8];
                                                         byte[] tmpByteVal4 = new byte[4];
                                                         int needOffset = 0;
-                                                        Buffer.BlockCopy(blocks, offSet, tmpBtyeVal8, 0, 8);
+                                                        Buffer.BlockCopy(blocks, offSet, tmpByteVal8, 0, 8);
                                                         Buffer.BlockCopy(blocks, offSet + 12, tmpByteVal4, 0, 4);
 
                                                         needOffset += 16;
@@ -1206,7 +1206,7 @@ namespace HazelnutLib2
                                                             HazelnutParameterData cardCfgData = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
                                                             Utils.processSignalValue(BitConverter.ToInt32(tmpByteVal, 0), Hazelnut8BitMode, (cardCfgData != null) ? pririVan.Misc.NotNull(cardCfgData.CurrentValue) : null, BitConverter.ToInt32(tmpByteVal2, 0), out signalDesc, out signalValue);
 
-                                                            DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpBtyeVal8, 0, 0);
+                                                            DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpByteVal8, 0, 0);
                                                             if (blockTime.Year > 1)
                                                             {
                                                                 _monitor.DataLogger.addLoggerValue(_monitor.Serial, blockTime, BitConverter.ToInt32(tmpByteVal, 0), signalValue, group, groupPos, 1);
@@ -1256,10 +1256,10 @@ namespace HazelnutLib2
                                                 int offSet = 0x0;
                                                 while (sizeRead > 16)
                                                 {
-                                                    byte[] tmpBtyeVal8 = new byte[8];
+                                                    byte[] tmpByteVal8 = new byte[8];
                                                     byte[] tmpByteVal4 = new byte[4];
                                                     int needOffset = 0;
-                                                    Buffer.BlockCopy(blocks, offSet, tmpBtyeVal8, 0, 8);
+                                                    Buffer.BlockCopy(blocks, offSet, tmpByteVal8, 0, 8);
                                                     Buffer.BlockCopy(blocks, offSet + 12, tmpByteVal4, 0, 4);
 
                                                     needOffset += 16;
@@ -1285,7 +1285,7 @@ namespace HazelnutLib2
                                                             Hazelnut8BitMode = true;
                                                         }
 
-                                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpBtyeVal8, 0, 0);
+                                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpByteVal8, 0, 0);
                                                         Int32 signalCode = BitConverter.ToInt32(tmpByteVal, 0);
                                                         bool stopCounterCalc = false;
                                                         bool textOut = false;
@@ -1475,10 +1475,10 @@ namespace HazelnutLib2
                                                 int offSet = 0x0;
                                                 while (sizeRead > 16)
                                                 {
-                                                    byte[] tmpBtyeVal8 = new byte[8];
+                                                    byte[] tmpByteVal8 = new byte[8];
                                                     byte[] tmpByteVal4 = new byte[4];
                                                     int needOffset = 0;
-                                                    Buffer.BlockCopy(blocks, offSet, tmpBtyeVal8, 0, 8);
+                                                    Buffer.BlockCopy(blocks, offSet, tmpByteVal8, 0, 8);
                                                     Buffer.BlockCopy(blocks, offSet + 12, tmpByteVal4, 0, 4);
 
                                                     needOffset += 16;
@@ -1504,7 +1504,7 @@ namespace HazelnutLib2
                                                             Hazelnut8BitMode = true;
                                                         }
 
-                                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpBtyeVal8, 0, 0);
+                                                        DateTime blockTime = pririVan.Misc.bcdStampToDateTime(tmpByteVal8, 0, 0);
                                                         Int32 signalCode = BitConverter.ToInt32(tmpByteVal, 0);
                                                         // Only firmware 500 or higher runs the code through
                                                         // getFilteredSignalCode. The switch,

@@ -612,8 +612,8 @@ namespace HazelnutLib2
 												if (_monitor.Connection.DeviceCode == 3010) isCurrent = true;
 
 												// NOTE that IO card mode affects how values are interpreted
-												HazelnutParameterData paramter = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
-												Utils.processSignalValue(BitConverter.ToInt32(trTime, 0), isCurrent, paramter != null ? eeUtil64.Misc.NotNull(paramter.CurrentValue) : null,
+												HazelnutParameterData ioCardConfig = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+												Utils.processSignalValue(BitConverter.ToInt32(trTime, 0), isCurrent, ioCardConfig != null ? eeUtil64.Misc.NotNull(ioCardConfig.CurrentValue) : null,
 													BitConverter.ToInt32(trVal, 0), out processedValTxt, out processedValNbr);
 
 												// Measurement time
@@ -824,8 +824,8 @@ namespace HazelnutLib2
 											// NOTE that IO card mode affects how values are interpreted
 											int signalCode = BitConverter.ToInt32(trTime, 0);
 											signalCode = Utils.getFilteredSignalCode(signalCode);
-											HazelnutParameterData paramter = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
-											Utils.processSignalValue(signalCode, isCurrent, paramter != null ? eeUtil64.Misc.NotNull(paramter.CurrentValue) : null,
+											HazelnutParameterData ioCardConfig = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+											Utils.processSignalValue(signalCode, isCurrent, ioCardConfig != null ? eeUtil64.Misc.NotNull(ioCardConfig.CurrentValue) : null,
 												BitConverter.ToInt32(trVal, 0), out processedValTxt, out processedValNbr);
 
 											// Measurement time
@@ -975,8 +975,8 @@ namespace HazelnutLib2
 												if (_monitor.Connection.DeviceCode == 3010) isCurrent = true;
 
 												// NOTE that IO card mode affects how values are interpreted
-												HazelnutParameterData paramter = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
-												Utils.processSignalValue(BitConverter.ToInt32(trTime, 0), isCurrent, paramter != null ? eeUtil64.Misc.NotNull(paramter.CurrentValue) : null,
+												HazelnutParameterData ioCardConfig = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+												Utils.processSignalValue(BitConverter.ToInt32(trTime, 0), isCurrent, ioCardConfig != null ? eeUtil64.Misc.NotNull(ioCardConfig.CurrentValue) : null,
 													BitConverter.ToInt32(trVal, 0), out processedValTxt, out processedValNbr);
 
 
@@ -1072,8 +1072,8 @@ namespace HazelnutLib2
 											if (_monitor.Connection.DeviceCode == 3010) isCurrent = true;
 
 											// NOTE that IO card mode affects how values are interpreted
-											HazelnutParameterData paramter = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
-											Utils.processSignalValue(BitConverter.ToInt32(trTime, 0), isCurrent, paramter != null ? eeUtil64.Misc.NotNull(paramter.CurrentValue) : null,
+											HazelnutParameterData ioCardConfig = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+											Utils.processSignalValue(BitConverter.ToInt32(trTime, 0), isCurrent, ioCardConfig != null ? eeUtil64.Misc.NotNull(ioCardConfig.CurrentValue) : null,
 												BitConverter.ToInt32(trVal, 0), out processedValTxt, out processedValNbr);
 
 
@@ -1173,8 +1173,8 @@ namespace HazelnutLib2
 											if (_monitor.Connection.DeviceCode == 3010) isCurrent = true;
 
 											// NOTE that IO card mode affects how values are interpreted
-											HazelnutParameterData paramter = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
-											Utils.processSignalValue(BitConverter.ToInt32(trTime, 0), isCurrent, paramter != null ? eeUtil64.Misc.NotNull(paramter.CurrentValue) : null,
+											HazelnutParameterData ioCardConfig = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+											Utils.processSignalValue(BitConverter.ToInt32(trTime, 0), isCurrent, ioCardConfig != null ? eeUtil64.Misc.NotNull(ioCardConfig.CurrentValue) : null,
 												BitConverter.ToInt32(trVal, 0), out processedValTxt, out processedValNbr);
 
 

@@ -358,8 +358,8 @@ namespace HazelnutLib2
                                                                     skewed[5] = modolpc.HiValue[1];
                                                                     skewed[6] = modolpc.HiValue[2];
                                                                     skewed[7] = modolpc.HiValue[3];
-                                                                    HazelnutParameterData cif = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
-                                                                    Utils.processSignalValue(BitConverter.ToInt32(signalName, 0), bypassFilter, (cif != null ? Misc.NotNull(cif.CurrentValue) : null), BitConverter.ToInt64(skewed, 0), out calcedVal, out calcedValNbr);
+                                                                    HazelnutParameterData ioCardConfig = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+                                                                    Utils.processSignalValue(BitConverter.ToInt32(signalName, 0), bypassFilter, (ioCardConfig != null ? Misc.NotNull(ioCardConfig.CurrentValue) : null), BitConverter.ToInt64(skewed, 0), out calcedVal, out calcedValNbr);
                                                                 }
                                                                 // The low half is always stored, whether it was
                                                                 // joined or not, so that a high half that comes
@@ -441,10 +441,10 @@ namespace HazelnutLib2
 
                                                         if (standardSignal)
                                                         {
-                                                            HazelnutParameterData soc = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
+                                                            HazelnutParameterData ioCardConfig = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
                                                             // A standard signal's value is a signed 32-bit
                                                             // integer, widened to 64 bits.
-                                                            Utils.processSignalValue(sName, bypassFilter, (soc != null ? Misc.NotNull(soc.CurrentValue) : null), (Int64)BitConverter.ToInt32(signalValue, 0), out calcedVal, out calcedValNbr);
+                                                            Utils.processSignalValue(sName, bypassFilter, (ioCardConfig != null ? Misc.NotNull(ioCardConfig.CurrentValue) : null), (Int64)BitConverter.ToInt32(signalValue, 0), out calcedVal, out calcedValNbr);
                                                         }
 
 

@@ -2748,10 +2748,10 @@ namespace HazelnutLib2
 														// BitArray index 31 is the top bit of the int. For
 														// example, 0x80000000 has bit 31 set, which is read
 														// as a relay output and asks for a reset.
-														byte[] barry = BitConverter.GetBytes(currVal);
-														if (barry.Length == 4)
+														byte[] currValBytes = BitConverter.GetBytes(currVal);
+														if (currValBytes.Length == 4)
 														{
-															BitArray bits = new BitArray(barry);
+															BitArray bits = new BitArray(currValBytes);
 															if (bits[31])
 															{
 																relay = true;

@@ -385,15 +385,15 @@ namespace HazelnutLib2
 
                                     string value = "";
                                     double tmpData = 0;
-                                    bool isFroud = false;
+                                    bool isBlueBox = false;
                                     // Device code 3010 switches on the flag that
                                     // processSignalValue takes.
                                     if (_monitor.Connection.DeviceCode == 3010)
                                     {
-                                        isFroud = true;
+                                        isBlueBox = true;
                                     }
 
-                                    Utils.processSignalValue(BitConverter.ToInt32(nextValue, 0), isFroud, BitConverter.ToInt32(nextDuration, 0), out value, out tmpData);
+                                    Utils.processSignalValue(BitConverter.ToInt32(nextValue, 0), isBlueBox, BitConverter.ToInt32(nextDuration, 0), out value, out tmpData);
 
                                     DateTime validDate = Misc.bcdStampToDateTime(timeStamp, 0, 0);
 
@@ -506,13 +506,13 @@ namespace HazelnutLib2
 
                                     string value = "";
                                     double tmpData = 0;
-                                    bool isFroud = false;
+                                    bool isBlueBox = false;
                                     if (_monitor.Connection.DeviceCode == 3010)
                                     {
-                                        isFroud = true;
+                                        isBlueBox = true;
                                     }
 
-                                    Utils.processSignalValue(BitConverter.ToInt32(nextValue, 0), isFroud, BitConverter.ToInt32(nextDuration, 0), out value, out tmpData);
+                                    Utils.processSignalValue(BitConverter.ToInt32(nextValue, 0), isBlueBox, BitConverter.ToInt32(nextDuration, 0), out value, out tmpData);
 
                                     DateTime validDate = Misc.bcdStampToDateTime(timeStamp, 0, 0);
 
@@ -715,13 +715,13 @@ namespace HazelnutLib2
 
                                     string value = "";
                                     double tmpData = 0;
-                                    bool isFroud = false;
+                                    bool isBlueBox = false;
                                     if (_monitor.Connection.DeviceCode == 3010)
                                     {
-                                        isFroud = true;
+                                        isBlueBox = true;
                                     }
 
-                                    Utils.processSignalValue(BitConverter.ToInt32(nextValue, 0), isFroud, BitConverter.ToInt32(nextDuration, 0), out value, out tmpData);
+                                    Utils.processSignalValue(BitConverter.ToInt32(nextValue, 0), isBlueBox, BitConverter.ToInt32(nextDuration, 0), out value, out tmpData);
 
                                     DateTime validDate = Misc.bcdStampToDateTime(timeStamp, 0, 0);
 
@@ -827,13 +827,13 @@ namespace HazelnutLib2
 
                                     string value = "";
                                     double tmpData = 0;
-                                    bool isFroud = false;
+                                    bool isBlueBox = false;
                                     if (_monitor.Connection.DeviceCode == 3010)
                                     {
-                                        isFroud = true;
+                                        isBlueBox = true;
                                     }
 
-                                    Utils.processSignalValue(BitConverter.ToInt32(nextValue, 0), isFroud, BitConverter.ToInt32(nextDuration, 0), out value, out tmpData);
+                                    Utils.processSignalValue(BitConverter.ToInt32(nextValue, 0), isBlueBox, BitConverter.ToInt32(nextDuration, 0), out value, out tmpData);
 
                                     DateTime validDate = Misc.bcdStampToDateTime(timeStamp, 0, 0);
 

@@ -224,10 +224,10 @@ namespace HazelnutLib2
                                 }
                                 // Any value other than 1 writes 0 here, so both 0 and an
                                 // unexpected value turn automatic addressing off.
-                                byte toggli = 0;
+                                byte dhcpFlag = 0;
                                 if (Convert.ToInt32(retData[4].CurrentValue) == 1)
                                 {
-                                    toggli = 64;
+                                    dhcpFlag = 64;
                                 }
 
                                 // data is still the 5-byte buffer here only when the value is not
@@ -237,11 +237,11 @@ namespace HazelnutLib2
                                 data[1] = 0;
                                 data[2] = 1;
                                 data[3] = 0;
-                                data[4] = toggli;
+                                data[4] = dhcpFlag;
                                 retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
 
                                 //if we just turned dhcp off, submit those as our ips
-                                if (toggli == 0)
+                                if (dhcpFlag == 0)
                                 {
                                     try
                                     {

@@ -820,7 +820,7 @@ namespace HazelnutLib2
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ADVANCED_INSTRUCTION, data);
 
                             byte[] buf = new byte[1];
-                            bool erroxist = false;
+                            bool errorExists = false;
 
                             // Reply bytes 1 to 16 are examined. Any value of 3 or more marks a CAN
                             // bus error, and values below 3 do not.
@@ -831,10 +831,10 @@ namespace HazelnutLib2
 
                                 if (buf[0] >= 2)
                                     if (buf[0] >= 3)
-                                        erroxist = true;
+                                        errorExists = true;
                             }
 
-                            if (erroxist)
+                            if (errorExists)
                             {
                                 retData.CANBusError = true;
                             }

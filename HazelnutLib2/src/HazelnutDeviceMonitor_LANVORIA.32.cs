@@ -374,17 +374,17 @@ namespace HazelnutLib2
                                             // the pressure input's true index, so the parameters
                                             // addressed belong to the physical input temperature
                                             // now reads.
-                                            int iset = tempData.ChannelIndex;
+                                            int channelIndex = tempData.ChannelIndex;
 
-                                            if ((int)(iset) >= 0 && (int)(iset) <= 7)
+                                            if (channelIndex >= 0 && channelIndex <= 7)
                                             {
-                                                paramIndex = 3600 + (int)(iset);
-                                                paramIndex2 = 3750 + (int)(iset);
+                                                paramIndex = 3600 + channelIndex;
+                                                paramIndex2 = 3750 + channelIndex;
                                             }
-                                            else if ((int)(iset) >= 8 && (int)(iset) <= 15)
+                                            else if (channelIndex >= 8 && channelIndex <= 15)
                                             {
-                                                paramIndex = 3650 + (int)(iset) - 8;
-                                                paramIndex2 = 3770 + (int)(iset) - 8;
+                                                paramIndex = 3650 + channelIndex - 8;
+                                                paramIndex2 = 3770 + channelIndex - 8;
                                             }
                                         }
                                         else
@@ -486,17 +486,17 @@ namespace HazelnutLib2
                                         int paramIndex2 = 0;
                                         if (_monitor.Connection.Firmware <= 306)
                                         {
-                                            int iset = pressureData.ChannelIndex;
+                                            int channelIndex = pressureData.ChannelIndex;
 
-                                            if ((int)(iset) >= 0 && (int)(iset) <= 7)
+                                            if (channelIndex >= 0 && channelIndex <= 7)
                                             {
-                                                paramIndex = 3600 + (int)(iset);
-                                                paramIndex2 = 3750 + (int)(iset);
+                                                paramIndex = 3600 + channelIndex;
+                                                paramIndex2 = 3750 + channelIndex;
                                             }
-                                            else if ((int)(iset) >= 8 && (int)(iset) <= 15)
+                                            else if (channelIndex >= 8 && channelIndex <= 15)
                                             {
-                                                paramIndex = 3650 + (int)(iset) - 8;
-                                                paramIndex2 = 3770 + (int)(iset) - 8;
+                                                paramIndex = 3650 + channelIndex - 8;
+                                                paramIndex2 = 3770 + channelIndex - 8;
                                             }
                                         }
                                         else

@@ -117,15 +117,15 @@ namespace HazelnutLib2
                         retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.ETHERNET_INSTRUCTION, data);
                         UTF8Encoding encod = new UTF8Encoding();
                         string s = encod.GetString(retVal);
-                        int girl = 0;
+                        int picVersion = 0;
                         // The version text loses its "P" and its dots before parsing, so "P3.26"
                         // reads as 326; text that does not parse gives 0.
-                        int.TryParse(s.Replace("P", "").Replace(".", ""), out girl);
+                        int.TryParse(s.Replace("P", "").Replace(".", ""), out picVersion);
                         // Only versions of 326 and above are stored, since only those switch
                         // Ethernet to 512-byte packets; anything lower leaves _picVersion at 0.
-                        if (girl >= 326)
+                        if (picVersion >= 326)
                         {
-                            _picVersion = girl;
+                            _picVersion = picVersion;
                         }
 
 

@@ -594,9 +594,9 @@ namespace HazelnutLib2
 								for (int b = 0; b < limiterCounter; b++)
 								{
 									//Limitee 1 (global signtal number)
-									byte[] numArray197 = new byte[4];
-									numArray197[0] = this.retVal[5 + captionOffset + (b * limiterSize)];
-									LimiterNumber = BitConverter.ToInt32(numArray197, 0);
+									byte[] limiterNumberBytes = new byte[4];
+									limiterNumberBytes[0] = this.retVal[5 + captionOffset + (b * limiterSize)];
+									LimiterNumber = BitConverter.ToInt32(limiterNumberBytes, 0);
 									// A limitee number of 255 is reported as 0.
 									if (LimiterNumber == 255)
 									{
@@ -604,63 +604,63 @@ namespace HazelnutLib2
 									}
 
 									//Limitee signal
-									byte[] numArray198 = new byte[4];
-									numArray198[0] = this.retVal[6 + captionOffset + (b * limiterSize)];
-									numArray198[1] = this.retVal[7 + captionOffset + (b * limiterSize)];
-									numArray198[2] = this.retVal[8 + captionOffset + (b * limiterSize)];
-									numArray198[3] = this.retVal[9 + captionOffset + (b * limiterSize)];
-									Signal = BitConverter.ToInt32(numArray198, 0);
+									byte[] signalBytes = new byte[4];
+									signalBytes[0] = this.retVal[6 + captionOffset + (b * limiterSize)];
+									signalBytes[1] = this.retVal[7 + captionOffset + (b * limiterSize)];
+									signalBytes[2] = this.retVal[8 + captionOffset + (b * limiterSize)];
+									signalBytes[3] = this.retVal[9 + captionOffset + (b * limiterSize)];
+									Signal = BitConverter.ToInt32(signalBytes, 0);
 
 									//Limit A 
-									byte[] numArray199 = new byte[4];
-									numArray199[0] = this.retVal[14 + captionOffset + (b * limiterSize)];
-									numArray199[1] = this.retVal[15 + captionOffset + (b * limiterSize)];
-									numArray199[2] = this.retVal[16 + captionOffset + (b * limiterSize)];
-									numArray199[3] = this.retVal[17 + captionOffset + (b * limiterSize)];
-									LimitA = BitConverter.ToInt32(numArray199, 0);
+									byte[] limitABytes = new byte[4];
+									limitABytes[0] = this.retVal[14 + captionOffset + (b * limiterSize)];
+									limitABytes[1] = this.retVal[15 + captionOffset + (b * limiterSize)];
+									limitABytes[2] = this.retVal[16 + captionOffset + (b * limiterSize)];
+									limitABytes[3] = this.retVal[17 + captionOffset + (b * limiterSize)];
+									LimitA = BitConverter.ToInt32(limitABytes, 0);
 
 									//Hyst A 
-									byte[] numArray200 = new byte[4];
-									numArray200[0] = this.retVal[18 + captionOffset + (b * limiterSize)];
-									numArray200[1] = this.retVal[19 + captionOffset + (b * limiterSize)];
-									numArray200[2] = this.retVal[20 + captionOffset + (b * limiterSize)];
-									numArray200[3] = this.retVal[21 + captionOffset + (b * limiterSize)];
-									HysteresisA = BitConverter.ToInt32(numArray200, 0);
+									byte[] hysteresisABytes = new byte[4];
+									hysteresisABytes[0] = this.retVal[18 + captionOffset + (b * limiterSize)];
+									hysteresisABytes[1] = this.retVal[19 + captionOffset + (b * limiterSize)];
+									hysteresisABytes[2] = this.retVal[20 + captionOffset + (b * limiterSize)];
+									hysteresisABytes[3] = this.retVal[21 + captionOffset + (b * limiterSize)];
+									HysteresisA = BitConverter.ToInt32(hysteresisABytes, 0);
 
 									//Limit B
-									byte[] numArray201 = new byte[4];
-									numArray201[0] = this.retVal[30 + captionOffset + (b * limiterSize)];
-									numArray201[1] = this.retVal[31 + captionOffset + (b * limiterSize)];
-									numArray201[2] = this.retVal[32 + captionOffset + (b * limiterSize)];
-									numArray201[3] = this.retVal[33 + captionOffset + (b * limiterSize)];
-									LimitB = BitConverter.ToInt32(numArray201, 0);
+									byte[] limitBBytes = new byte[4];
+									limitBBytes[0] = this.retVal[30 + captionOffset + (b * limiterSize)];
+									limitBBytes[1] = this.retVal[31 + captionOffset + (b * limiterSize)];
+									limitBBytes[2] = this.retVal[32 + captionOffset + (b * limiterSize)];
+									limitBBytes[3] = this.retVal[33 + captionOffset + (b * limiterSize)];
+									LimitB = BitConverter.ToInt32(limitBBytes, 0);
 
 
 									//Hyst B
-									byte[] numArray202 = new byte[4];
-									numArray202[0] = this.retVal[34 + captionOffset + (b * limiterSize)];
-									numArray202[1] = this.retVal[35 + captionOffset + (b * limiterSize)];
-									numArray202[2] = this.retVal[36 + captionOffset + (b * limiterSize)];
-									numArray202[3] = this.retVal[37 + captionOffset + (b * limiterSize)];
-									HysteresisB = BitConverter.ToInt32(numArray202, 0);
+									byte[] hysteresisBBytes = new byte[4];
+									hysteresisBBytes[0] = this.retVal[34 + captionOffset + (b * limiterSize)];
+									hysteresisBBytes[1] = this.retVal[35 + captionOffset + (b * limiterSize)];
+									hysteresisBBytes[2] = this.retVal[36 + captionOffset + (b * limiterSize)];
+									hysteresisBBytes[3] = this.retVal[37 + captionOffset + (b * limiterSize)];
+									HysteresisB = BitConverter.ToInt32(hysteresisBBytes, 0);
 
 									//Limitertyp
-									byte[] numArray203 = new byte[4];
-									numArray203[0] = this.retVal[48 + captionOffset + (b * limiterSize)];
-									numArray203[1] = this.retVal[49 + captionOffset + (b * limiterSize)];
-									Type = BitConverter.ToInt32(numArray203, 0);
+									byte[] typeBytes = new byte[4];
+									typeBytes[0] = this.retVal[48 + captionOffset + (b * limiterSize)];
+									typeBytes[1] = this.retVal[49 + captionOffset + (b * limiterSize)];
+									Type = BitConverter.ToInt32(typeBytes, 0);
 
 									//INC
-									byte[] numArray204 = new byte[4];
-									numArray204[0] = this.retVal[50 + captionOffset + (b * limiterSize)];
-									numArray204[1] = this.retVal[51 + captionOffset + (b * limiterSize)];
-									Inc = BitConverter.ToInt32(numArray204, 0);
+									byte[] incBytes = new byte[4];
+									incBytes[0] = this.retVal[50 + captionOffset + (b * limiterSize)];
+									incBytes[1] = this.retVal[51 + captionOffset + (b * limiterSize)];
+									Inc = BitConverter.ToInt32(incBytes, 0);
 
 									//DEC
-									byte[] numArray205 = new byte[4];
-									numArray205[0] = this.retVal[52 + captionOffset + (b * limiterSize)];
-									numArray205[1] = this.retVal[53 + captionOffset + (b * limiterSize)];
-									Dec = BitConverter.ToInt32(numArray205, 0);
+									byte[] decBytes = new byte[4];
+									decBytes[0] = this.retVal[52 + captionOffset + (b * limiterSize)];
+									decBytes[1] = this.retVal[53 + captionOffset + (b * limiterSize)];
+									Dec = BitConverter.ToInt32(decBytes, 0);
 
 									// Zero rise and fall times are reported as 30000.
 									TimeToLimit = Inc;
@@ -679,9 +679,9 @@ namespace HazelnutLib2
 									// trailing NULs are trimmed.
 									if (_monitor.Connection.Firmware >= 507)
 									{
-										byte[] numArray206 = new byte[4];
-										numArray206[0] = this.retVal[55 + captionOffset + (b * limiterSize)];
-										CaptionSize = BitConverter.ToInt32(numArray206, 0);
+										byte[] captionSizeBytes = new byte[4];
+										captionSizeBytes[0] = this.retVal[55 + captionOffset + (b * limiterSize)];
+										CaptionSize = BitConverter.ToInt32(captionSizeBytes, 0);
 
 										CaptionData = new byte[CaptionSize];
 										Array.Copy(this.retVal, 56 + captionOffset + (b * limiterSize), CaptionData, 0, CaptionSize);
