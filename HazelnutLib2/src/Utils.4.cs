@@ -42,11 +42,9 @@ namespace HazelnutLib2
                         cards = split;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    // The exception text is only read into a local. Whatever fails here, the "?"
-                    // defaults stay in place and processing goes on.
-                    string temp = ex.Message;
+                    // Whatever fails here, the "?" defaults stay in place and processing goes on.
                 }
             }
 

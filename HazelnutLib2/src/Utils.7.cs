@@ -136,9 +136,8 @@ namespace HazelnutLib2
                                     getKnownSignalProperties(signalIntCode, out tmpSignalE3DMStr, out tmpSignalE3DMDecimalPlaces);
                                     
                                 }
-                                catch (Exception exc)
+                                catch (Exception)
                                 {
-                                    string excMessage = exc.Message;
                                 }
 
                                 // Each field is searched from the end of the one before it. This
@@ -260,11 +259,10 @@ namespace HazelnutLib2
                     return null;
                 }
             }
-            catch (Exception exc)
+            catch (Exception)
             {
                 // Any failure in structure or parsing discards all rows parsed so far and returns
                 // null.
-                string excMessage = exc.Message;
                 return null;
             }        
         }

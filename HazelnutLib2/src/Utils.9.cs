@@ -461,8 +461,7 @@ namespace HazelnutLib2 {
                         return props;
                     }
                 }
-                catch (Exception eO) {
-                    String message = eO.Message;
+                catch (Exception) {
                     return null;
                 }
             }
@@ -473,9 +472,8 @@ namespace HazelnutLib2 {
             {
                 return null;
             }
-            catch (Exception eO)
+            catch (Exception)
             {
-                String message = eO.Message;
                 return null;
             }
         }

@@ -252,12 +252,11 @@ namespace HazelnutLib2
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure, including a bad entry in data or a failing statement, ends in
                 // false. Statements that already ran are not undone, because each one runs on its
                 // own.
-                string msg = ex.Message;
             }
 
             return false;
@@ -352,9 +351,8 @@ namespace HazelnutLib2
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
             }
 
             return false;
@@ -393,9 +391,8 @@ namespace HazelnutLib2
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
             }
 
             return false;
@@ -443,9 +440,8 @@ namespace HazelnutLib2
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
             }
 
             return false;
@@ -502,9 +498,8 @@ namespace HazelnutLib2
                                             DateTime apptimestamp = Convert.ToDateTime(results.Rows[0]["EAD_TIMESTAMP"]);
                                             return new EstersApplicationData(appkey, appdata, apptimestamp);
                                         }
-                                        catch (Exception outerex)
+                                        catch (Exception)
                                         {
-                                            string msg = outerex.Message;
                                             return null;
                                         }
                                     }
@@ -517,9 +512,8 @@ namespace HazelnutLib2
                                             DateTime apptimestamp = Convert.ToDateTime(results.Rows[0]["EAD_TIMESTAMP"]);
                                             return new EstersApplicationData(appkey, appdata, apptimestamp);
                                         }
-                                        catch (Exception outerex)
+                                        catch (Exception)
                                         {
-                                            string msg = outerex.Message;
                                             return null;
                                         }
                                     }

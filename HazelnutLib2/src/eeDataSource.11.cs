@@ -273,11 +273,10 @@ namespace HazelnutLib2
 
                     return retBool;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // Every failure, including the SID translation, is dropped here, and the
                     // method falls through to return false.
-                    string msg = ex.Message;
                         
                 }
             }
@@ -391,9 +390,8 @@ namespace HazelnutLib2
                                     strSQL = "ALTER TABLE RECIPENTS ADD REC_ACTIVE bit NOT NULL DEFAULT(1)";
                                     _dbtExt.createTable(strSQL);
                                 }
-                                catch (Exception ex2)
+                                catch (Exception)
                                 {
-                                    string msg2 = ex2.Message;
                                 }
                             }
                         }
@@ -434,15 +432,13 @@ namespace HazelnutLib2
                                         strSQL = "ALTER TABLE EMAIL_RECIPENTS ADD EMR_FTP nvarchar(100) NOT NULL DEFAULT('')";
                                         _dbtExt.createTable(strSQL);
                                     }
-                                    catch (Exception ex2)
+                                    catch (Exception)
                                     {
-                                        string msg2 = ex2.Message;
                                     }
                                 }
                             }
-                            catch (Exception ex4)
+                            catch (Exception)
                             {
-                                string msg4 = ex4.Message;
                             }
 
                             //EMR_FTP_USER
@@ -460,15 +456,13 @@ namespace HazelnutLib2
                                         strSQL = "ALTER TABLE EMAIL_RECIPENTS ADD EMR_FTP_USER nvarchar(100) NOT NULL DEFAULT('')";
                                         _dbtExt.createTable(strSQL);
                                     }
-                                    catch (Exception ex5)
+                                    catch (Exception)
                                     {
-                                        string msg5 = ex5.Message;
                                     }
                                 }
                             }
-                            catch (Exception ex6)
+                            catch (Exception)
                             {
-                                string msg6 = ex6.Message;
                             }
 
                             //EMR_FTP_PASSWORD
@@ -486,15 +480,13 @@ namespace HazelnutLib2
                                         strSQL = "ALTER TABLE EMAIL_RECIPENTS ADD EMR_FTP_PASSWORD nvarchar(100) NOT NULL DEFAULT('')";
                                         _dbtExt.createTable(strSQL);
                                     }
-                                    catch (Exception ex7)
+                                    catch (Exception)
                                     {
-                                        string msg7 = ex7.Message;
                                     }
                                 }
                             }
-                            catch (Exception ex8)
+                            catch (Exception)
                             {
-                                string msg8 = ex8.Message;
                             }
 
 
@@ -516,15 +508,13 @@ namespace HazelnutLib2
                                         strSQL = "ALTER TABLE EMAIL_RECIPENTS ADD EMR_MODE bigint NOT NULL DEFAULT(0)";
                                         _dbtExt.createTable(strSQL);
                                     }
-                                    catch (Exception ex9)
+                                    catch (Exception)
                                     {
-                                        string msg9 = ex9.Message;
                                     }
                                 }
                             }
-                            catch (Exception ex10)
+                            catch (Exception)
                             {
-                                string msg10 = ex10.Message;
                             }
                         }
                         else

@@ -735,10 +735,9 @@ namespace HazelnutLib2
 
                     return ok;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     // The exception is swallowed without addError, so the caller only sees false.
-                    string errMessage = e.Message;
                     return false;
                 }
             }

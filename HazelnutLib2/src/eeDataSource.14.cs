@@ -119,9 +119,8 @@ namespace HazelnutLib2
                                     {
                                         res.Rows.Add(srow.ItemArray);
                                     }
-                                    catch (Exception innerEx)
+                                    catch (Exception)
                                     {
-                                        String msg = innerEx.Message;
                                     }
                                 }
                             }

@@ -251,9 +251,8 @@ namespace HazelnutLib2
 
                     return res;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string res1 = ex.Message;
                     return false;
                 }
             }
@@ -336,9 +335,8 @@ namespace HazelnutLib2
                                     sqlString = "ALTER TABLE RECIPENTS ADD REC_ACTIVE bit NOT NULL DEFAULT(1)";
                                     _dbtExt.createTable(sqlString);
                                 }
-                                catch (Exception e)
+                                catch (Exception)
                                 {
-                                    string res123 = e.Message;
                                 }
                             }
                         }

@@ -628,10 +628,9 @@ namespace HazelnutLib2
             return null;
           }
         }
-        catch (Exception exe)
+        catch (Exception)
         {
           // The exception is not rethrown, so control reaches the final return null.
-          string eText = exe.Message;
         }
       }
       else

@@ -92,11 +92,10 @@ namespace HazelnutLib2
                     sqlCmd = "alter table[dbo].[Kalibrierungen.] add constraint[DF__Kalibrier__Kalib__21B6055D] default((1))for[Kalibrierungsfaktor.] alter table[dbo].[Geraete.Importsdaten.] add\tconstraint[DF__Geraete.I__Portn__1273C1CD] default((1500))for[Portnummer.] alter table[dbo].[Geraete.Importsdaten.] add\tconstraint[DF__Geraete.I__Daten__13152421] default((1))for[Datenspur.] alter table[dbo].[Geraete.Importsdaten.] add\tconstraint[DF__Geraete.I__E3-St__1367E606] default((0))for[E3-Storage-DB-Id.] alter table[dbo].[Geraete.Importsdaten.]\tadd\tconstraint[DF__Geraete.I__aktiv__145C0A3F] default((1))for[aktiv.] alter table[dbo].[Geraete.Importsdaten.]\tadd\tconstraint[DF__Geraete.I__Zeitp__15502E78] default(N'2000-01-01 00:00:00.000')for[Zeitplan.Start als UTC.] alter table[dbo].[Geraete.Importsdaten.]\tadd\tconstraint[DF__Geraete.I__Zeitp__164452B1] default((((24)*(60))*(60))*(1000)\t )for[Zeitplan.Arbeitsdauer in ms.] alter table[dbo].[Geraete.Importsdaten.]\tadd\tconstraint[DF__Geraete.I__Zeitp__173876EA] default((0))for[Zeitplan.Ruhedauer in ms.] alter table[dbo].[Geraete.Importsdaten.]\tadd\tconstraint[DF__Geraete.I__letzt__1920BF5C] default(N'2000-01-01 00:00:00.000')for[letzte Importzeit.] alter table[dbo].[Geraete.Importsdaten.]\tadd\tconstraint[DF__Geraete.I__Impor__1A14E395] default(null)for[Importzeit-Obergrenze.] alter table[dbo].[Geraete.Importsdaten.]\tadd\tconstraint[DF__Geraete.I__geaen__1572F12D] default(0)for[importzeit geaendert.] alter table[dbo].[Geraete.Importsdaten.] add\tconstraint[DF__Geraete.I__Broad__783E02C2] default((30303))for[Broadcast-Port.] alter table[dbo].[Geraete.Importsdaten.] add\tconstraint[DF__Geraete.I__Besch__183C3A30] default((''))for[Beschreibung.] alter table[dbo].[Geraete.Aktivitaet.] add constraint[DF__Geraete.A__Unit __1DE57479] default((0))for[Unit wird gerade abgefragt] alter table[dbo].[E3-Storage-DBen.Konfiguration.] add constraint[DF__E3-Storag__E3-St__03317E3D]\tdefault('')for[E3-Storage.Protokoll] alter table[dbo].[E3-Storage-DBen.Konfiguration.] add constraint[DF__E3-Storag__E3-St__0425A276]\tdefault('')for[E3-Storage.Server] alter table[dbo].[E3-Storage-DBen.Konfiguration.] add constraint[DF__E3-Storag__E3-St__0519C6AF]\tdefault('')for[E3-Storage.Serverinstanz] alter table[dbo].[E3-Storage-DBen.Konfiguration.] add constraint[DF__E3-Storag__E3-St__060DEAE8]\tdefault('')for[E3-Storage.DB-Name] alter table[dbo].[E3-Storage-DBen.Konfiguration.] add constraint[DF_E3_Storage_DBen_Konfiguration_____Dienstenachname] default('Standardinstanz')for[Dienstenachname.] alter table[dbo].[E3-Storage-DBen.Aktivitaet.] add constraint[DF__E3-Storag__E3-St__09DE7BCC] default((0)) for [E3-Storage.DB wird gerade abgefragt] alter table[dbo].[Geraete.Importsdaten.] with check add constraint[FK__Laufsparameternussidentifikation.] foreign key([Unit.])references[dbo].[Geraete.] ([Unit.]) alter table[dbo].[Geraete.Importsdaten.] check constraint[FK__Laufsparameternussidentifikation.] alter table[dbo].[Geraete.Importsdaten.] with check add constraint[FK__Zieldatenbankennummernidentifikation.] foreign key([E3-Storage-DB-Id.])references[dbo].[E3-Storage-DBen.] ([E3-Storage-DB-Id.]) alter table[dbo].[Geraete.Importsdaten.]\tcheck constraint[FK__Zieldatenbankennummernidentifikation.] alter table[dbo].[Geraete.Aktivitaet.] with check add constraint[FK__Aktivitaetsnussidentifikation.]\tforeign key([Unit.])references[dbo].[Geraete.] ([Unit.]) alter table[dbo].[Geraete.Aktivitaet.] check constraint[FK__Aktivitaetsnussidentifikation.] alter table[dbo].[E3-Storage-DBen.Konfiguration.] with check add\tconstraint[FK__Zieldatenbankennummernidentifikation_Zustandsinfo.] foreign key([E3-Storage-DB-Id.])references[dbo].[E3-Storage-DBen.] ([E3-Storage-DB-Id.]) alter table[dbo].[E3-Storage-DBen.Konfiguration.] check constraint[FK__Zieldatenbankennummernidentifikation_Zustandsinfo.] alter table[dbo].[E3-Storage-DBen.Aktivitaet.] with check add constraint[FK__Zieldatenbankennummernidentifikation_Aktivitaet.] foreign key([E3-Storage-DB-Id.])references[dbo].[E3-Storage-DBen.] ([E3-Storage-DB-Id.]) alter table[dbo].[E3-Storage-DBen.Aktivitaet.] check\tconstraint[FK__Zieldatenbankennummernidentifikation_Aktivitaet.] ";
                     _dbtExt.createTable(sqlCmd);
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     // Any failure stops the remaining steps, and the method still returns true, so
                     // the result does not show whether the schema is complete.
-                    string m = e.Message;
                 }
             }
             // Also returned when not connected.
@@ -322,9 +321,8 @@ namespace HazelnutLib2
                     return false;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message;
                 return false;
             }
         }
@@ -407,9 +405,8 @@ namespace HazelnutLib2
                     return false;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message;
                 return false;
             }
         }
@@ -431,9 +428,8 @@ namespace HazelnutLib2
                     return false;
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message;
                 return false;
             }
         }
@@ -453,9 +449,8 @@ namespace HazelnutLib2
                 }
                 return false;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message;
                 return false;
             }
         }
@@ -501,9 +496,8 @@ namespace HazelnutLib2
                 }
                 return false;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message;
                 return false;
             }
         }
@@ -546,9 +540,8 @@ namespace HazelnutLib2
                 }
                 return false;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string m = e.Message;
                 return false;
             }
         }
