@@ -112,22 +112,22 @@ namespace HazelnutLib2
         {
             // avgSpan codes: 0 minutely, 1 hourly, 2 daily, 3 monthly. These wrappers pass no time
             // zone object and use utcDiff as the time adjustment.
-            return this.getAverages(0, group, position, signal, source, type, minDate, maxDate, bdcsCaption, nickname, null, utcDiff);
+            return this.getAverages((int)AVGSPAN.MINUTES, group, position, signal, source, type, minDate, maxDate, bdcsCaption, nickname, null, utcDiff);
         }
         public DataTable getHourlyAverages(int group, int position, int signal, int source, int type,
             DateTime minDate, DateTime maxDate, string bdcsCaption, string nickname, int utcDiff)
         {
-            return this.getAverages(1, group, position, signal, source, type, minDate, maxDate, bdcsCaption, nickname, null, utcDiff);
+            return this.getAverages((int)AVGSPAN.HOURS, group, position, signal, source, type, minDate, maxDate, bdcsCaption, nickname, null, utcDiff);
         }
         public DataTable getDailyAverages(int group, int position, int signal, int source, int type,
             DateTime minDate, DateTime maxDate, string bdcsCaption, string nickname, int utcDiff)
         {
-            return this.getAverages(2, group, position, signal, source, type, minDate, maxDate, bdcsCaption, nickname, null, utcDiff);
+            return this.getAverages((int)AVGSPAN.DAYS, group, position, signal, source, type, minDate, maxDate, bdcsCaption, nickname, null, utcDiff);
         }
         public DataTable getMonthlyAverages(int group, int position, int signal, int source, int type,
             DateTime minDate, DateTime maxDate, string bdcsCaption, string nickname, int utcDiff)
         {
-            return this.getAverages(3, group, position, signal, source, type, minDate, maxDate, bdcsCaption, nickname, null, utcDiff);
+            return this.getAverages((int)AVGSPAN.MONTHS, group, position, signal, source, type, minDate, maxDate, bdcsCaption, nickname, null, utcDiff);
         }
         public DataTable getAverages(int avgSpan, int group, int position, long signal, int source, int type,
             DateTime minDate, DateTime maxDate, string bdcsCaption, string nickname, object timeZone, int timeAdjustment)
