@@ -208,7 +208,7 @@ namespace HazelnutLib2
                                                 // This multiplier turns stored integers into display
                                                 // values. For example, 2 decimal places gives 1/10^2
                                                 // = 0.01, and 0 gives 1.
-                                                row["SIG_E3DM_MP"] = ((double)1 / Math.Pow(10, (double)tmpSignalE3DMDecimalPlaces));
+                                                row["SIG_E3DM_MP"] = (1 / Math.Pow(10, tmpSignalE3DMDecimalPlaces));
                                                 row["SIG_E3DM_UNIT"] = HazelnutDataTypeUtils.getDataTypeUnit(tmpSignalE3DMStr);
 
                                                 tabSignalPool.Rows.Add(row);

@@ -617,7 +617,7 @@ namespace HazelnutLib2
         public String getNickname(int group, int position)
         {
             // Calls the serial overload with a null serial, so any serial for the device matches.
-            return this.getNickname(group, position, (string)null);
+            return this.getNickname(group, position, null);
         }
 
         /// <summary>

@@ -426,7 +426,7 @@ namespace HazelnutLib2
                 writeBulkValue(serial, currentdate, totalVolumetricFlowSignalId, tValue, group, position, 1, 0);
 
                 // calc next date
-                dNext = currentdate.AddSeconds((double)measuringInterval);
+                dNext = currentdate.AddSeconds(measuringInterval);
 
                 // calc next timestamp
                 int seconds = Convert.ToInt32(dNext.Subtract(currentdate).TotalSeconds);
