@@ -632,15 +632,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        addError(msg);
+                        addError(ex.Message);
                     }
                     return bRet;
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError("Error trying to add database: " + msg);
+                    addError("Error trying to add database: " + ex.Message);
                     return false;
                 }
             }
@@ -677,15 +675,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        addError(msg);
+                        addError(ex.Message);
                     }
                     return bRet;
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError("Error trying to modify database: " + msg);
+                    addError("Error trying to modify database: " + ex.Message);
                     return false;
                 }
             }
@@ -729,15 +725,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        addError(msg);
+                        addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError("Error trying to delete database: " + msg);
+                    addError("Error trying to delete database: " + ex.Message);
                     return false;
                 }
             }
@@ -767,8 +761,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError(msg);
+                    addError(ex.Message);
                     return null;
                 }
             }
@@ -817,8 +810,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError(msg);
+                    addError(ex.Message);
                     return null;
                 }
             }
@@ -854,15 +846,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        addError(msg);
+                        addError(ex.Message);
                         return -1;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError("Error trying to add device: " + msg);
+                    addError("Error trying to add device: " + ex.Message);
                     return -1;
                 }
             }
@@ -898,15 +888,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        addError(msg);
+                        addError(ex.Message);
                     }
                     return bRet;
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError("Error trying to modify device: " + msg);
+                    addError("Error trying to modify device: " + ex.Message);
                     return false;
                 }
             }
@@ -948,15 +936,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        addError(msg);
+                        addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError("Error trying to delete device: " + msg);
+                    addError("Error trying to delete device: " + ex.Message);
                     return false;
                 }
             }
@@ -982,8 +968,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError(msg);
+                    addError(ex.Message);
                     return null;
                 }
             }
@@ -1026,16 +1011,14 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        addError(msg);
+                        addError(ex.Message);
                         return null;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
                     // The message says modify although this method only reads.
-                    addError("Error trying to modify device: " + msg);
+                    addError("Error trying to modify device: " + ex.Message);
                     return null;
                 }
             }
@@ -1071,15 +1054,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        addError(msg);
+                        addError(ex.Message);
                         return -1;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    addError("Error trying to add recipent: " + msg);
+                    addError("Error trying to add recipent: " + ex.Message);
                     return -1;
                 }
             }

@@ -41,15 +41,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to modify recipent: " + msg);
+                    this.addError("Error trying to modify recipent: " + ex.Message);
                     return false;
                 }
             }
@@ -77,15 +75,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to toggle recipent: " + msg);
+                    this.addError("Error trying to toggle recipent: " + ex.Message);
                     return false;
                 }
             }
@@ -112,15 +108,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to delete recipent: " + msg);
+                    this.addError("Error trying to delete recipent: " + ex.Message);
                     return false;
                 }
             }
@@ -147,15 +141,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to delete recipents: " + msg);
+                    this.addError("Error trying to delete recipents: " + ex.Message);
                     return false;
                 }
             }
@@ -177,8 +169,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -204,8 +195,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -253,8 +243,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -280,8 +269,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -327,8 +315,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -366,15 +353,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return -1;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to add email recipent: " + msg);
+                    this.addError("Error trying to add email recipent: " + ex.Message);
                     return -1;
                 }
             }
@@ -407,15 +392,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to modify email recipent: " + msg);
+                    this.addError("Error trying to modify email recipent: " + ex.Message);
                     return false;
                 }
             }
@@ -446,15 +429,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to delete email recipent: " + msg);
+                    this.addError("Error trying to delete email recipent: " + ex.Message);
                     return false;
                 }
             }
@@ -486,8 +467,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -527,15 +507,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return -1;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to add rss feed: " + msg);
+                    this.addError("Error trying to add rss feed: " + ex.Message);
                     return -1;
                 }
             }
@@ -568,15 +546,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to modify rss feed: " + msg);
+                    this.addError("Error trying to modify rss feed: " + ex.Message);
                     return false;
                 }
             }
@@ -607,15 +583,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to delete rss feed: " + msg);
+                    this.addError("Error trying to delete rss feed: " + ex.Message);
                     return false;
                 }
             }
@@ -637,8 +611,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -688,14 +661,12 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to add rss data: " + msg);
+                    this.addError("Error trying to add rss data: " + ex.Message);
                 }
             }
             else
@@ -730,15 +701,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return -1;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to add analysis: " + msg);
+                    this.addError("Error trying to add analysis: " + ex.Message);
                     return -1;
                 }
             }
@@ -769,15 +738,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to modify analysis: " + msg);
+                    this.addError("Error trying to modify analysis: " + ex.Message);
                     return false;
                 }
             }
@@ -823,15 +790,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to modify analysis: " + msg);
+                    this.addError("Error trying to modify analysis: " + ex.Message);
                     return false;
                 }
             }
@@ -858,15 +823,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        this.addError(msg);
+                        this.addError(ex.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError("Error trying to delete analysis: " + msg);
+                    this.addError("Error trying to delete analysis: " + ex.Message);
                     return false;
                 }
             }
@@ -888,8 +851,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -915,8 +877,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }

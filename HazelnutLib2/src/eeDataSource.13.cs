@@ -169,8 +169,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception e)
                 {
-                    string errMessage = e.Message;
-                    addError("Error trying to clone analysis: " + errMessage);
+                    addError("Error trying to clone analysis: " + e.Message);
                 }
             }            
         }
@@ -202,8 +201,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception e)
                 {
-                    string errMessage = e.Message;
-                    addError(errMessage);
+                    addError(e.Message);
 
                     return null;
                 }
@@ -249,18 +247,16 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        string errMessage = e.Message;
-                        addError(errMessage);
+                        addError(e.Message);
 
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    string errMessage = e.Message;
                     // This outer handler only catches failures of the SET LANGUAGE step. Insert
                     // failures are handled by the inner catch.
-                    addError("Error trying to modify analysis: " + errMessage);
+                    addError("Error trying to modify analysis: " + e.Message);
 
                     return false;
                 }
@@ -300,16 +296,14 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        string errMessage = e.Message;
-                        addError(errMessage);
+                        addError(e.Message);
 
                         return -1;
                     }
                 }
                 catch (Exception e)
                 {
-                    string errMessage = e.Message;
-                    addError("Error trying to add analysis type: " + errMessage);
+                    addError("Error trying to add analysis type: " + e.Message);
 
                     return -1;
                 }
@@ -359,16 +353,14 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        string errMessage = e.Message;
-                        addError(errMessage);
+                        addError(e.Message);
 
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    string errMessage = e.Message;
-                    addError("Error trying to modify analysis type: " + errMessage);
+                    addError("Error trying to modify analysis type: " + e.Message);
 
                     return false;
                 }
@@ -401,16 +393,14 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        string errMessage = e.Message;
-                        addError(errMessage);
+                        addError(e.Message);
 
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    string errMessage = e.Message;
-                    addError("Error trying to delete analysis type: " + errMessage);
+                    addError("Error trying to delete analysis type: " + e.Message);
                 }
             }
 
@@ -442,8 +432,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception e)
                 {
-                    string errMessage = e.Message;
-                    addError(errMessage);
+                    addError(e.Message);
 
                     return null;
                 }
@@ -538,8 +527,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception e)
                 {
-                    string errMessage = e.Message;
-                    addError("Error trying to clone analysis type: " + errMessage);
+                    addError("Error trying to clone analysis type: " + e.Message);
                 }
             }
         }
@@ -949,8 +937,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception e)
                 {
-                    string errMessage = e.Message;
-                    addError(errMessage);
+                    addError(e.Message);
 
                     return -1;
                 }

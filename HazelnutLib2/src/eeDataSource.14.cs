@@ -60,8 +60,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -131,8 +130,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -162,8 +160,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -218,8 +215,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return ret;
                 }
             }
@@ -248,8 +244,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return ret;
                 }
             }
@@ -308,16 +303,14 @@ namespace HazelnutLib2
                             }
                             catch (Exception innerEx)
                             {
-                                String msg = innerEx.Message;
-                                this.addError(msg);
+                                this.addError(innerEx.Message);
                             }
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError("Error trying to migrate old data: "+msg);
+                    this.addError("Error trying to migrate old data: "+ex.Message);
                 }
             }
         }
@@ -350,15 +343,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception innerEx)
                     {
-                        String msg = innerEx.Message;
-                        this.addError(msg);
+                        this.addError(innerEx.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError("Error trying to add rule: " + msg);
+                    this.addError("Error trying to add rule: " + ex.Message);
                     return false;
                 }
             }
@@ -387,8 +378,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -413,8 +403,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -442,8 +431,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -479,15 +467,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception innerEx)
                     {
-                        String msg = innerEx.Message;
-                        this.addError(msg);
+                        this.addError(innerEx.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError("Error trying to modify rule: " + msg);
+                    this.addError("Error trying to modify rule: " + ex.Message);
                     return false;
                 }
             }
@@ -512,15 +498,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception innerEx)
                     {
-                        String msg = innerEx.Message;
-                        this.addError(msg);
+                        this.addError(innerEx.Message);
                         return false;
                     }
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError("Error trying to delete rule: " + msg);
+                    this.addError("Error trying to delete rule: " + ex.Message);
                     return false;
                 }
             }
@@ -541,8 +525,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -573,8 +556,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return ret;
                 }
             }
@@ -601,8 +583,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return ret;
                 }
             }
@@ -645,8 +626,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -678,8 +658,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }
@@ -794,8 +773,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return ret;
                 }
             }
@@ -823,8 +801,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception ex)
                 {
-                    String msg = ex.Message;
-                    this.addError(msg);
+                    this.addError(ex.Message);
                     return null;
                 }
             }

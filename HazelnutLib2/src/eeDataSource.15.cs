@@ -427,8 +427,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError(res);
+                    addError(e.Message);
                     return null;
                 }
             }
@@ -469,15 +468,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        String res1 = e.Message;
-                        addError(res1);
+                        addError(e.Message);
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError("Error trying to delete process: " + res);
+                    addError("Error trying to delete process: " + e.Message);
                     return false;
                 }
             }
@@ -589,8 +586,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError("Error trying to clone process: " + res);
+                    addError("Error trying to clone process: " + e.Message);
                 }
             }
         }
@@ -626,15 +622,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        String res = e.Message;
-                        addError(res);
+                        addError(e.Message);
                         return -1;
                     }
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError("Error trying to add processes: " + res);
+                    addError("Error trying to add processes: " + e.Message);
                     return -1;
                 }
             }
@@ -681,15 +675,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        String res1 = e.Message;
-                        addError(res1);
+                        addError(e.Message);
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError("Error trying to modify process: " + res);
+                    addError("Error trying to modify process: " + e.Message);
                     return false;
                 }
             }
@@ -720,8 +712,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError(res);
+                    addError(e.Message);
                     return null;
                 }
             }
@@ -752,8 +743,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError(res);
+                    addError(e.Message);
                     return null;
                 }
             }
@@ -793,15 +783,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        String res = e.Message;
-                        addError(res);
+                        addError(e.Message);
                         return -1;
                     }
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError("Error trying to add recipent: " + res);
+                    addError("Error trying to add recipent: " + e.Message);
                     return -1;
                 }
             }
@@ -840,15 +828,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        String res1 = e.Message;
-                        addError(res1);
+                        addError(e.Message);
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError("Error trying to modify recipent: " + res);
+                    addError("Error trying to modify recipent: " + e.Message);
                     return false;
                 }
             }
@@ -882,15 +868,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        String res1 = e.Message;
-                        addError(res1);
+                        addError(e.Message);
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError("Error trying to delete recipent: " + res);
+                    addError("Error trying to delete recipent: " + e.Message);
                     return false;
                 }
             }
@@ -928,15 +912,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        String res1 = e.Message;
-                        addError(res1);
+                        addError(e.Message);
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError("Error trying to delete recipents: " + res);
+                    addError("Error trying to delete recipents: " + e.Message);
                     return false;
                 }
             }
@@ -973,15 +955,13 @@ namespace HazelnutLib2
                     }
                     catch (Exception e)
                     {
-                        String res1 = e.Message;
-                        addError(res1);
+                        addError(e.Message);
                         return false;
                     }
                 }
                 catch (Exception e)
                 {
-                    String res = e.Message;
-                    addError("Error trying to toggle recipent: " + res);
+                    addError("Error trying to toggle recipent: " + e.Message);
                     return false;
                 }
             }
