@@ -45,8 +45,7 @@ namespace DorveVio
                 try { d = Convert.ToDecimal(value); }
                 catch (Exception e1)
                 {
-                    string errorMsg = e1.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("DorlaLia", "setControlValue", errorMsg));
+                    SysaTiaErrors.addError(new SysaTiaError("DorlaLia", "setControlValue", e1.Message));
                 }
 
                 ((SpinPopupEdit)ctrl).Value = d;
@@ -57,8 +56,7 @@ namespace DorveVio
                 try { d = Convert.ToDecimal(value); }
                 catch (Exception e1)
                 {
-                    string errorMsg = e1.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("DorlaLia", "setControlValue", errorMsg));
+                    SysaTiaErrors.addError(new SysaTiaError("DorlaLia", "setControlValue", e1.Message));
                 }
 
                 ((PinPopupEdit15)ctrl).Value = d;
@@ -69,8 +67,7 @@ namespace DorveVio
                 try { d = Convert.ToDecimal(value); }
                 catch (Exception e1)
                 {
-                    string errorMsg = e1.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("DorlaLia", "setControlValue", errorMsg));
+                    SysaTiaErrors.addError(new SysaTiaError("DorlaLia", "setControlValue", e1.Message));
                 }
 
                 ((PinPopupEdit15)ctrl).Value = d;

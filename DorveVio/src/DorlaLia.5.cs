@@ -59,9 +59,8 @@ namespace DorveVio
                         string segment1 = segments[1];
                         sUnit = HazelnutLib2.HazelnutDataTypeUtils.getDataTypeUnit(segment1);
                     }
-                    catch (Exception e)
+                    catch (Exception)
                     {
-                        string s = e.Message;
                     }
                 }
 

@@ -173,9 +173,8 @@ namespace DorveVio
                 // saveChart replaces the old file only once the new profile is written.
                 saveChart(_lastExportLocation);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string _errorMsg = ex.Message;
             }
         }
 
@@ -206,9 +205,9 @@ namespace DorveVio
                     // leaves NavigationMode unset and does not stop the save.
                     saveData.NavigationMode = Convert.ToString(ddbForward.Tag);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 { 
-                    string _error = ex.Message; }
+                    }
                 saveData.NavigationModeLocked = getNavigationModeLockState();
                 saveData.AutoRefreshMode = this._autoRefreshMode;
                 saveData.StayUpToDateMode = this._autoMode;
@@ -247,8 +246,7 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string _error = ex.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmChart3", "saveChart", _error));
+                SysaTiaErrors.addError(new SysaTiaError("frmChart3", "saveChart", ex.Message));
                 XtraMessageBox.Show(HazelnutLib2.Utils.getLocalizedString("MSGBOX_SAVE_PROFILE_FAILED"), HazelnutLib2.Utils.getLocalizedString("ERROR"));
             }
         }
@@ -434,8 +432,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 { 
-                    string _error = ex.Message;
-                reportError("gridView1_CustomColumnDisplayText: "+_error); }
+                reportError("gridView1_CustomColumnDisplayText: "+ex.Message); }
             }
             else if (e.Column.FieldName == "HDP_SIGNAL_VALUE_MIN")
             {
@@ -456,8 +453,7 @@ namespace DorveVio
                 }
                 catch (Exception ex) 
                 { 
-                    string _error = ex.Message;
-                reportError("gridView1_CustomColumnDisplayText(2): " + _error); }
+                reportError("gridView1_CustomColumnDisplayText(2): " + ex.Message); }
             }
             else if (e.Column.FieldName == "HDP_SIGNAL_VALUE_MAX")
             {
@@ -476,8 +472,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string _error = ex.Message;
-                    reportError("gridView1_CustomColumnDisplayText(3): " + _error);
+                    reportError("gridView1_CustomColumnDisplayText(3): " + ex.Message);
                 }
             }
         }
@@ -526,8 +521,7 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string _errorMsg = ex.Message;
-                reportError("bbiRemoveAxis_ItemClick: " + _errorMsg);
+                reportError("bbiRemoveAxis_ItemClick: " + ex.Message);
             }
 
         }
@@ -612,7 +606,7 @@ namespace DorveVio
                     }
                     dlgSave.Dispose();
                 }
-                catch (Exception ex) { string _msg = ex.Message; }
+                catch (Exception) { }
             }
         }
 

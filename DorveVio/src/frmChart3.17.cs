@@ -739,8 +739,7 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string msg = ex.Message;
-                MessageBox.Show(this, msg, Global.getApplicationTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, ex.Message, Global.getApplicationTitle(), MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -166,11 +166,10 @@ namespace DorveVio
                 }
                 diag.Dispose();
             }
-            catch (Exception exc)
+            catch (Exception)
             {
                 // Any failure, including the dialog or file access, is swallowed with no message
                 // to the user.
-                string temp = exc.Message;
             }
         }
         private void chartControl1_CustomDrawCrosshair(object sender, CustomDrawCrosshairEventArgs e)
@@ -275,9 +274,8 @@ namespace DorveVio
                     }
                     ce.Visible = Show;
                 }
-                catch (Exception exc)
+                catch (Exception)
                 {
-                    string temp = exc.Message;
                 }
             }
         }
@@ -323,9 +321,8 @@ namespace DorveVio
                             }
                         }
                     }
-                    catch (Exception exc)
+                    catch (Exception)
                     {
-                        string temp = exc.Message;
                     }
                 }
                 // The value is stored only after a completed left click, so the right-click cancel
@@ -356,9 +353,8 @@ namespace DorveVio
                 Series s = (Series)_visibleSeries[key];
                 s.LegendText = text;
             }
-            catch (Exception exc)
+            catch (Exception)
             {
-                string temp = exc.Message;
             }
         }
         private void bbiExportData_ItemClick(object sender, ItemClickEventArgs e)
@@ -376,9 +372,8 @@ namespace DorveVio
                 else
                     bbiExportData.Enabled = false;
             }
-            catch (Exception exc)
+            catch (Exception)
             {
-                string temp = exc.Message;
                 bbiExportData.Enabled = false;
             }
         }
@@ -681,9 +676,8 @@ namespace DorveVio
 
 
                 }
-                catch (Exception exc)
+                catch (Exception)
                 {
-                    string temp = exc.Message;
                 }
                 // A running refresh timer is rebuilt with the new period, first tick after 2000
                 // ms. _ticking is reset so a tick interrupted by the swap does not block the next
@@ -711,9 +705,8 @@ namespace DorveVio
                     TimerInterval = Convert.ToInt32(cbp.Value);
                 }
             }
-            catch (Exception exc)
+            catch (Exception)
             {
-                string temp = exc.Message;
             }
         }
         private void ribeIndex_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)

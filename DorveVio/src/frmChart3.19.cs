@@ -283,8 +283,7 @@ namespace DorveVio
             }
             catch (Exception exc)
             {
-                string msg = exc.Message;
-                reportError("bbiMoveSeries_ItemClick: " + msg);
+                reportError("bbiMoveSeries_ItemClick: " + exc.Message);
             }
         }
 
@@ -341,8 +340,7 @@ namespace DorveVio
             }
             catch (Exception exc)
             {
-                string msg = exc.Message;
-                reportError("bbiCopySeries_ItemClick: " + msg);
+                reportError("bbiCopySeries_ItemClick: " + exc.Message);
             }
         }
 

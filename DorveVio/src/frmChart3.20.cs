@@ -129,8 +129,7 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string _errorMsg = ex.Message;
-                reportError("doEditAxis: " + _errorMsg);
+                reportError("doEditAxis: " + ex.Message);
             }
         }
 

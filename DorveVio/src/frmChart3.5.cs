@@ -304,9 +304,8 @@ namespace DorveVio
             {
                 modeTag = Convert.ToString(ddbForward.Tag);
             }
-            catch (System.Exception e1)
+            catch (System.Exception)
             {
-                string errmsg = e1.Message;
             }
             return modeTag;
         }
@@ -503,8 +502,7 @@ namespace DorveVio
                         }
                         catch (Exception ex)
                         {
-                            string err = ex.Message;
-                            this.reportError("TimerTick(2): " + err);
+                            this.reportError("TimerTick(2): " + ex.Message);
                         }
                         // The flag is reset after both catch blocks, so a failure cannot block
                         // every later tick.
@@ -715,8 +713,7 @@ namespace DorveVio
             }
             catch (System.Exception ex)
             {
-                string err = ex.Message;
-                this.reportError("processImportedData(3): " + err);
+                this.reportError("processImportedData(3): " + ex.Message);
                 // Cleared on failure as well, so the worker thread and the waiting dialog do not
                 // wait forever.
                 _pidProcessing = false;

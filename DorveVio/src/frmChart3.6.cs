@@ -228,9 +228,8 @@ namespace DorveVio
                                         {
                                             newSecondaryAxisY.SetVisibilityInPane(true, ((XYDiagram2D)myDiagram).DefaultPane);
                                         }
-                                        catch (Exception exc)
+                                        catch (Exception)
                                         {
-                                            string functionError = exc.Message;
                                         }
 
                                         myView1.AxisY = newSecondaryAxisY;
@@ -659,9 +658,8 @@ namespace DorveVio
                                 }
                             }
                         }
-                        catch (Exception exc)
+                        catch (Exception)
                         {
-                            string functionError = exc.Message;
                         }
                     }
 

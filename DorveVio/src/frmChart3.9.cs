@@ -243,9 +243,8 @@ namespace DorveVio
 				}
 			}
 			catch (Exception tmpEx) {
-				string tmpErrorMessage = tmpEx.Message;
 
-				this.reportError("bbiRemoveSeries_ItemClick: " + tmpErrorMessage);
+				this.reportError("bbiRemoveSeries_ItemClick: " + tmpEx.Message);
 			}
 		}
 

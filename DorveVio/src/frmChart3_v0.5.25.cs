@@ -97,9 +97,8 @@ namespace DorveVio
                                         // value stays 0, which means the start of the data.
                                         value = (long)Convert.ToDecimal(_trackBarValue);
                                     }
-                                    catch (Exception exceotion)
+                                    catch (Exception)
                                     {
-                                        string ewi = exceotion.Message;
                                     }
                                     DateTime start = DateTime.Now;
                                     DateTime end = DateTime.Now;
@@ -395,8 +394,7 @@ namespace DorveVio
                                                     }
                                                     catch (Exception exception)
                                                     {
-                                                        string hejsan = exception.Message;
-                                                        reportError("refreshTimer_Tick(4): " + hejsan);
+                                                        reportError("refreshTimer_Tick(4): " + exception.Message);
                                                     }
 
                                                 }
@@ -542,9 +540,8 @@ namespace DorveVio
 
 
                                                 }
-                                                catch (Exception exception)
+                                                catch (Exception)
                                                 {
-                                                    string hejsan = exception.Message;
                                                 }
                                                 // The main line always plots the average column,
                                                 // whatever column name came with the update.
@@ -696,8 +693,7 @@ namespace DorveVio
                                                     }
                                                     catch (Exception exx)
                                                     {
-                                                        string hejsan = exx.Message;
-                                                        reportError("refreshTimer_Tick(2): " + hejsan);
+                                                        reportError("refreshTimer_Tick(2): " + exx.Message);
                                                     }
                                                 }
 
@@ -786,8 +782,7 @@ namespace DorveVio
                                                     }
                                                     catch (Exception exg)
                                                     {
-                                                        string hejsan = exg.Message;
-                                                        reportError("refreshTimer_Tick(3): " + hejsan);
+                                                        reportError("refreshTimer_Tick(3): " + exg.Message);
                                                     }
                                                 }
                                                 else
@@ -1235,9 +1230,8 @@ namespace DorveVio
                                                                             // 3.7".
                                                                             annotation.Text = set.Caption + " (" + Convert.ToString(seriesValueRows[0]["HDP_GROUP"]) + "/" + Convert.ToString(seriesValueRows[0]["HDP_GROUP_IDX"]) + ") " + Convert.ToDateTime(row["CMT_TIMESTAMP"]).ToShortDateString() + " " + Convert.ToDateTime(row["CMT_TIMESTAMP"]).ToShortTimeString() + ": " + Convert.ToDouble(seriesValueRows[0]["HDP_SIGNAL_VALUE_AVG"]).ToString();
                                                                         }
-                                                                        catch (Exception exception)
+                                                                        catch (Exception)
                                                                         {
-                                                                            string hejsan = exception.Message;
                                                                         }
                                                                     }
                                                                 }
@@ -1251,8 +1245,7 @@ namespace DorveVio
                                     }
                                     catch (Exception exception)
                                     {
-                                        string hejsan = exception.Message;
-                                        reportError("refreshTimer_Tick(5): " + hejsan);
+                                        reportError("refreshTimer_Tick(5): " + exception.Message);
                                     }
 
                                     // A navigation update requested during this tick runs after
@@ -1279,8 +1272,7 @@ namespace DorveVio
                                 }
                                 catch (Exception exception)
                                 {
-                                    string hejsan = exception.Message;
-                                    reportError("refreshTimer_Tick(6): " + hejsan);
+                                    reportError("refreshTimer_Tick(6): " + exception.Message);
                                 }
                             }
                         }

@@ -261,9 +261,8 @@ namespace DorveVio
                                             // settings.
                                             ts1 = DateTime.Parse(s, System.Globalization.CultureInfo.GetCultureInfo("en-US"));
                                         }
-                                        catch (Exception eex1)
+                                        catch (Exception)
                                         {
-                                            string m = eex1.Message;
                                         }
                                     }
                                     else if (cnt > 1)
@@ -385,9 +384,8 @@ namespace DorveVio
                                     newData.Rows.Add(rw2);
                                 }
                             }
-                            catch (Exception rw1ex1)
+                            catch (Exception)
                             {
-                                string m = rw1ex1.Message;
                                 
                             }
 
@@ -399,9 +397,8 @@ namespace DorveVio
             }
             catch (Exception outEx)
             {
-                string m = outEx.Message;
                 // Logged with the class and method name so the background failure can be traced.
-                SysaTiaErrors.addError(new SysaTiaError("frmMain", "importSdCardDump", m));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "importSdCardDump", outEx.Message));
             }
         }
 
@@ -910,9 +907,8 @@ namespace DorveVio
                     bsiDeviceOffline.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
                 }
             }
-            catch (Exception eex1)
+            catch (Exception)
             {
-                string m = eex1.Message;
             }
         }
 
@@ -998,8 +994,7 @@ namespace DorveVio
             }
             catch (Exception eex1)
             {
-                string msg = eex1.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMain", "bbiLoadChartWithAdjustedDatasource_ItemClick", msg));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "bbiLoadChartWithAdjustedDatasource_ItemClick", eex1.Message));
             }
         }
     }

@@ -123,8 +123,7 @@ namespace DorveVio {
                                 s.Close();
                                 s.Dispose();
                             }
-                        } catch (Exception e) {
-                            string eMsg = e.Message;
+                        } catch (Exception) {
                             Global.SignalPoolTable = null;
                         } 
                     }
@@ -151,9 +150,8 @@ namespace DorveVio {
                         // move user profile to a different name (append date)
                         // continue to normal protocol
 
-                        string eMsg = e.Message;
 
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "Constructor", eMsg));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "Constructor", e.Message));
 
                         // The profile is renamed with a minute-resolution timestamp, e.g.
                         // "_corrupt_workspace_2024_03_07_14_05". Directory.Move also renames a
@@ -192,13 +190,11 @@ namespace DorveVio {
                         // and the error is dropped.
                         HazelnutSignalProperties tmp = Utils.doLoadSignalOverwriteFile(overwriteFileName);
                         Utils.SignalPropertyOverwrites = tmp;
-                    } catch (Exception e) {
-                        string eMsg = e.Message;
+                    } catch (Exception) {
                     }
                 }
             } catch (Exception e) {
-                string eMsg = e.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMain", "Constructor", eMsg));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "Constructor", e.Message));
                 
                 initLanguage(Global.getApplicationLanguage());
                 _restoredSkin = "Seven Classic";
@@ -342,8 +338,7 @@ namespace DorveVio {
                                         if (cArgs.Connection.Firmware > Global.getHighestSupportedFirmwareVersion()) {
                                             dr = XtraMessageBox.Show(Utils.getLocalizedString("MSGBOX_UNSUPPORTED_FIRMWARE_VERSION").Replace(@"\r\n","\r\n"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.YesNo);
                                         }
-                                    } catch (Exception ea) {
-                                        string eMsg1 = ea.Message;
+                                    } catch (Exception) {
                                     }
                                     if ((dr == DialogResult.Yes) && (!_monitoredDevices.ContainsKey(cArgs.Serial))) {
                                         HazelnutDeviceMonitor d = null;
@@ -355,8 +350,7 @@ namespace DorveVio {
                                                 // element 1 is the monitor. If this fails, null is
                                                 // stored in _monitoredDevices under the serial.
                                                 d = (HazelnutDeviceMonitor)((object[])_central.addEthernetDevice(cArgs.ConnectionArgs[0], Convert.ToInt32(cArgs.ConnectionArgs[1])))[1];
-                                            } catch (Exception cc) {
-                                                string cMsg = cc.Message;
+                                            } catch (Exception) {
                                                 d = null;
                                             }
                                         }
@@ -401,8 +395,7 @@ namespace DorveVio {
                     // Exceptions, including those raised while the form is being disposed, are
                     // swallowed.
                     this.Invoke(NewDeviceConnectedToDeviceCentral, new object[] { sender, e });
-                } catch (Exception ee) {
-                    string eMsg = ee.Message;
+                } catch (Exception) {
                 }
             }
         }
@@ -596,16 +589,14 @@ namespace DorveVio {
                             }
                         }
                     }
-                } catch (Exception e1) {
-                    string eMsg = e1.Message;
+                } catch (Exception) {
                 }
 
             } else {
                 // Invoker required
                 try {
                     this.Invoke(RefreshDeviceCentral, new object[] { sender, e });
-                } catch (Exception ee) {
-                    string eMsg = ee.Message;
+                } catch (Exception) {
                 }
             }
         }

@@ -274,8 +274,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                     // Has no effect, since DatabaseConnections was never assigned in directory
                     // mode.
                     profile.DatabaseConnections = null;
@@ -317,8 +316,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                 }
 
                 try
@@ -360,8 +358,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                     profile.E3ServiceDatabases = null;
                 }
 
@@ -581,15 +578,13 @@ namespace DorveVio
                             }
                             catch (Exception ex)
                             {
-                                string msg = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                                SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                             }
                         }
                     }
                     catch (Exception ex)
                     {
-                        string msg = ex.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                     }
                 }
 
@@ -689,8 +684,7 @@ namespace DorveVio
                         }
                         catch (Exception ex)
                         {
-                            string msg = ex.Message;
-                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                         }
                         i++;
                     }
@@ -700,8 +694,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                 }
                 tmpcharts = new ArrayList();
                 try
@@ -767,8 +760,7 @@ namespace DorveVio
                         }
                         catch (Exception ex)
                         {
-                            string msg = ex.Message;
-                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                         }
                         i++;
                     }
@@ -776,8 +768,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                     profile.MasterDisplays = null;
                 }
                 tmpcharts = new ArrayList();
@@ -847,8 +838,7 @@ namespace DorveVio
                         }
                         catch (Exception ex)
                         {
-                            string msg = ex.Message;
-                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                         }
                         // Numbering goes on after a failed analysis, so file numbers match the
                         // list order and not the count of files written.
@@ -858,8 +848,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                 }
 
                 //Save Time Span Analyses
@@ -929,8 +918,7 @@ namespace DorveVio
                         }
                         catch (Exception ex)
                         {
-                            string msg = ex.Message;
-                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                         }
                         i++;
                     }
@@ -938,8 +926,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                 }
 
                 //Save Chp Plant Analyses
@@ -1009,8 +996,7 @@ namespace DorveVio
                         }
                         catch (Exception ex)
                         {
-                            string msg = ex.Message;
-                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                         }
                         i++;
                     }
@@ -1018,8 +1004,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                 }
 
                 //Save Chp Plant Analyses 2
@@ -1088,8 +1073,7 @@ namespace DorveVio
                         }
                         catch (Exception ex)
                         {
-                            string msg = ex.Message;
-                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                            SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                         }
                         i++;
                     }
@@ -1097,8 +1081,7 @@ namespace DorveVio
                 }
                 catch (Exception ex)
                 {
-                    string msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                 }
 
                 // A language or skin chosen in this session but not yet applied is saved, so it
@@ -1140,8 +1123,7 @@ namespace DorveVio
             {
                 // Reached only for failures outside the guarded sections, such as the folder setup
                 // or the final write. The error is logged and the save is reported as failed.
-                string msg = ex.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", msg));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "doSaveProfile", ex.Message));
                 return (false);
             }
         }

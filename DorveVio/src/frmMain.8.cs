@@ -434,9 +434,8 @@ namespace DorveVio
                         }
                     }
                 }
-                catch(Exception ex)
+                catch(Exception)
                 {
-                    string junk = ex.Message;
                 }
             }
         }
@@ -714,8 +713,7 @@ namespace DorveVio
             catch (Exception ex)
             {
                 // Errors are written to the config error log and not shown to the user.
-                string errMsg = ex.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMain", "bbiSaveProfile_ItemClick", errMsg));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "bbiSaveProfile_ItemClick", ex.Message));
             }
         }
 

@@ -135,8 +135,7 @@ namespace DorveVio
             }
             catch (Exception ee)
             {
-                string strMsg = ee.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMain", "bbiLoadMDProfile_ItemClick", strMsg));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "bbiLoadMDProfile_ItemClick", ee.Message));
             }
         }
 
@@ -179,9 +178,8 @@ namespace DorveVio
             {
                 this.xtraTabbedMdiManager1.SelectedPage = this.xtraTabbedMdiManager1.Pages[form];
             }
-            catch (Exception ee)
+            catch (Exception)
             {
-                string strMsg = ee.Message;
             }
         }
 
@@ -380,9 +378,8 @@ namespace DorveVio
 
 
             }
-            catch (Exception ee)
+            catch (Exception)
             {
-                string strMsg = ee.Message;
             }
         }
 
@@ -421,8 +418,7 @@ namespace DorveVio
             }
             catch (Exception ee)
             {
-                string strMsg = ee.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMain", "backupWorkspace", strMsg));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "backupWorkspace", ee.Message));
             }
         }
 
@@ -496,8 +492,7 @@ namespace DorveVio
                 }
                 catch (Exception ee)
                 {
-                    string strMsg = ee.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "runDatabaseMainenance", strMsg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "runDatabaseMainenance", ee.Message));
                     this.databaseMaintenanceRunning = false;
                 }
             }
@@ -569,8 +564,7 @@ namespace DorveVio
             }
             catch (Exception ee)
             {
-                string strMsg = ee.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMain", "bbiLoadChartProfile_ItemClick", strMsg));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "bbiLoadChartProfile_ItemClick", ee.Message));
             }
         }
 
@@ -844,9 +838,8 @@ namespace DorveVio
                             Global.MainForm.databaseForm.triggerActivation();
                         }
                     }
-                    catch (Exception ee)
+                    catch (Exception)
                     {
-                        string strMsg = ee.Message;
                     }
                     try
                     {
@@ -860,9 +853,8 @@ namespace DorveVio
                             }
                         }
                     }
-                    catch (Exception ee)
+                    catch (Exception)
                     {
-                        string strMsg = ee.Message;
                     }
                 }
             }

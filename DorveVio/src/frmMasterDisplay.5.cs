@@ -342,8 +342,7 @@ namespace DorveVio
             }
             catch(System.Exception e)
             {
-                string t = e.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMasterDisplay", "trlHotWatchItems_ChangeFocusedNode", t));
+                SysaTiaErrors.addError(new SysaTiaError("frmMasterDisplay", "trlHotWatchItems_ChangeFocusedNode", e.Message));
             }
             // The tree is repainted even when the update above failed and was logged.
             trlHotWatchItems.Invalidate();
@@ -435,8 +434,7 @@ namespace DorveVio
             }
             catch (System.Exception ex)
             {
-                string s = ex.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMasterDisplay", "beiControls_EditValueChanged", s));
+                SysaTiaErrors.addError(new SysaTiaError("frmMasterDisplay", "beiControls_EditValueChanged", ex.Message));
             }
         }
 
@@ -876,8 +874,7 @@ namespace DorveVio
 	        }
 	        catch (System.Exception ex)
 	        {
-	            string s = ex.Message;
-	            SysaTiaErrors.addError(new SysaTiaError("frmMasterDisplay", "bbiSaveMDProfile_ItemClick", s));
+	            SysaTiaErrors.addError(new SysaTiaError("frmMasterDisplay", "bbiSaveMDProfile_ItemClick", ex.Message));
 	        }
         }
 	    #endregion

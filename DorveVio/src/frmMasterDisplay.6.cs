@@ -357,8 +357,7 @@ namespace DorveVio
                 }
                 catch (Exception e)
                 {
-                    string sErr = e.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmChart3", "RefreshTick", sErr));
+                    SysaTiaErrors.addError(new SysaTiaError("frmChart3", "RefreshTick", e.Message));
                 }
                 if (_refreshTimer != null)
                 {
@@ -414,19 +413,17 @@ namespace DorveVio
                                 }
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             // A failure on one entry is swallowed so that the remaining entries
                             // are still imported.
-                            string s = ex.Message;
                         }
                     }
                 }
             }
             catch (Exception e)
             {
-                string sErr = e.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMasterDisplay", "importData", sErr));
+                SysaTiaErrors.addError(new SysaTiaError("frmMasterDisplay", "importData", e.Message));
             }
         }
         /// <summary>
@@ -455,9 +452,8 @@ namespace DorveVio
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string s = ex.Message;
                 }
             }
         }
@@ -513,9 +509,8 @@ namespace DorveVio
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string s = ex.Message;
                 }
             }
             dataImporter2.Dispose();
@@ -558,9 +553,8 @@ namespace DorveVio
                     bbiChangeGaugeType.Enabled = false;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string sError = ex.Message;
                 bbiChangeGaugeType.Enabled = false;
             }
         }
