@@ -371,10 +371,10 @@ namespace DorveVio
                         tmiEditComment.Enabled = false;
                         tmiDeleteComment.Enabled = false;
                         DiagramCoordinates diagramCoord = ((XYDiagram2D)chartControl1.Diagram).PointToDiagram(new System.Drawing.Point(_lastMouseEventArgs.X, _lastMouseEventArgs.Y));
-                        DateTime tsmamp = diagramCoord.DateTimeArgument;
+                        DateTime cursorTime = diagramCoord.DateTimeArgument;
                         // A position outside the diagram gives the default DateTime, whose year is
                         // 1. Such positions do not count as a time.
-                        if (tsmamp.Year > 1)
+                        if (cursorTime.Year > 1)
                         {
                             tmiAddComment.Tag = diagramCoord.DateTimeArgument;
                             return;

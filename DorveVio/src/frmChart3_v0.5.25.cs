@@ -53,11 +53,11 @@ namespace DorveVio
 
                 if (!redrawing.value)
                 {
-                    DateTime uynmfnh = DateTime.Now;
+                    DateTime now = DateTime.Now;
                     // Throttles redraws to at most one per second. A tick that arrives sooner does
                     // nothing and leaves all pending flags and updated data sources for a later
                     // tick.
-                    if (uynmfnh.Subtract(lastRedraw).TotalSeconds >= 1)
+                    if (now.Subtract(lastRedraw).TotalSeconds >= 1)
                     {
 
                         // Set before any work and cleared only at the very end, after DoEvents.
@@ -253,7 +253,6 @@ namespace DorveVio
                                                     _refreshTimer = new System.Threading.Timer(tb, d, 0, -1);
                                                 }
 
-                                                int doghu = chartControl1.Annotations.Count;
                                                 // The comment table is refreshed before it is
                                                 // filtered, so the markers match the latest stored
                                                 // comments.
@@ -411,9 +410,9 @@ namespace DorveVio
                                         }
                                         catch (Exception exception)
                                         {
-                                            string hejsan = exception.Message;
-                                            SysaTiaErrors.addError(new SysaTiaError("frmChart3", "refreshTimer_Tick", hejsan));
-                                            reportError("refreshTimer_Tick: " + hejsan);
+                                            string errorMessage = exception.Message;
+                                            SysaTiaErrors.addError(new SysaTiaError("frmChart3", "refreshTimer_Tick", errorMessage));
+                                            reportError("refreshTimer_Tick: " + errorMessage);
                                             // After a failure, the chart's error state is reset
                                             // and a repaint is forced, so the chart does not stay
                                             // in an error display.
@@ -715,10 +714,10 @@ namespace DorveVio
                                                     // countX is taken before the loop, so rows added
                                                     // inside it are not copied again. The table ends
                                                     // with twice as many rows.
-                                                    for (int jkl = 0; jkl < countX; jkl++)
+                                                    for (int rowIndex = 0; rowIndex < countX; rowIndex++)
                                                     {
                                                         DataRow newRow = dtOriginal.NewRow();
-                                                        newRow.ItemArray = dtOriginal.Rows[jkl].ItemArray;
+                                                        newRow.ItemArray = dtOriginal.Rows[rowIndex].ItemArray;
                                                         // The copies are made after the grid copy or merge
                                                         // above, so the raw grid shows only the original
                                                         // rows.
@@ -734,10 +733,10 @@ namespace DorveVio
                                                         countX = dtOriginal.Rows.Count;
                                                     }
 
-                                                    for (int jkl = 0; jkl < countX; jkl++)
+                                                    for (int rowIndex = 0; rowIndex < countX; rowIndex++)
                                                     {
                                                         DataRow newRow = dtOriginal.NewRow();
-                                                        newRow.ItemArray = dtOriginal.Rows[jkl].ItemArray;
+                                                        newRow.ItemArray = dtOriginal.Rows[rowIndex].ItemArray;
                                                         newRow["HDP_TIMESTAMP"] = Convert.ToDateTime(newRow["HDP_TIMESTAMP"]).AddMinutes(-15).AddMilliseconds(1);
                                                         dtOriginal.Rows.Add(newRow);
                                                     }
@@ -750,10 +749,10 @@ namespace DorveVio
                                                         countX = dtOriginal.Rows.Count;
                                                     }
 
-                                                    for (int jkl = 0; jkl < countX; jkl++)
+                                                    for (int rowIndex = 0; rowIndex < countX; rowIndex++)
                                                     {
                                                         DataRow newRow = dtOriginal.NewRow();
-                                                        newRow.ItemArray = dtOriginal.Rows[jkl].ItemArray;
+                                                        newRow.ItemArray = dtOriginal.Rows[rowIndex].ItemArray;
                                                         newRow["HDP_TIMESTAMP"] = Convert.ToDateTime(newRow["HDP_TIMESTAMP"]).AddMinutes(-60).AddMilliseconds(1);
                                                         dtOriginal.Rows.Add(newRow);
                                                     }

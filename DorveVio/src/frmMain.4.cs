@@ -174,14 +174,14 @@ namespace DorveVio
             if (_galleryDevices.ContainsKey(e.Serial))
             {
                 DevExpress.XtraTreeList.Nodes.TreeListNode node = (DevExpress.XtraTreeList.Nodes.TreeListNode)_galleryDevices[e.Serial];
-                Image lanvoriaOpq = (Image)node[1];
-                Graphics g = System.Drawing.Graphics.FromImage(lanvoriaOpq);
+                Image deviceImage = (Image)node[1];
+                Graphics g = System.Drawing.Graphics.FromImage(deviceImage);
                 g.FillEllipse(Brushes.Green, new Rectangle(0, 0, 7, 7));
                 // _selectedDevice is dereferenced without a null check, so this relies on a
                 // selection existing whenever a gallery entry exists.
                 if (_selectedDevice.Serial == e.Serial)
                 {
-                    beiDevices.EditValue = lanvoriaOpq;
+                    beiDevices.EditValue = deviceImage;
                 }
             }
             if (_configList.ContainsKey(e.Serial))

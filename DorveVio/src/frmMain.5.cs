@@ -36,7 +36,7 @@ namespace DorveVio
                 // Always true here, so every "else" branch that fills the profile arrays in memory
                 // is never taken. Charts, displays and analyses end up in separate files, and the
                 // main XML gets empty arrays for them.
-                bool modeSocialite = true;
+                bool directoryMode = true;
 
                 FileInfo fileinfo = new FileInfo(file);
                 int i = 0; //general purpose counter variable
@@ -44,7 +44,7 @@ namespace DorveVio
                 string filenameData = "";
                 string path = "";
                 DirectoryInfo info = null;
-                if (modeSocialite)
+                if (directoryMode)
                 {
                     path = fileinfo.Directory.FullName;
                     // For "Plant.E3DM_SessionProfile.xml" this gives "Plant_Data". A name with any
@@ -158,11 +158,11 @@ namespace DorveVio
                 }
                 else { profile.RecentBloatwareEthernetDevices = new HazelnutRecentEthernetAddress[0]; }
 
-                profile.DirectoryMode = modeSocialite;
+                profile.DirectoryMode = directoryMode;
 
                 try
                 {
-                    if (modeSocialite)
+                    if (directoryMode)
                     {
                         info = new DirectoryInfo(filenameData + "\\Databases");
                         if (!info.Exists)
@@ -283,7 +283,7 @@ namespace DorveVio
                 //Save Device Registry
                 try
                 {
-                    if (modeSocialite)
+                    if (directoryMode)
                     {
                         info = new DirectoryInfo(filenameData + "\\Registry");
                         if (!info.Exists)
@@ -321,7 +321,7 @@ namespace DorveVio
 
                 try
                 {
-                    if (modeSocialite)
+                    if (directoryMode)
                     {
                         info = new DirectoryInfo(filenameData + "\\E3ServiceDatabases");
                         if (!info.Exists)
@@ -368,7 +368,7 @@ namespace DorveVio
                 {
                     try
                     {
-                        if (modeSocialite)
+                        if (directoryMode)
                         {
                             info = new DirectoryInfo(filenameData + "\\Devices");
                             if (!info.Exists)
@@ -433,11 +433,11 @@ namespace DorveVio
                                         {
                                             if (newmonitor.LastValue != null)
                                             {
-                                                Type stupid = newmonitor.LastValue.GetType();
+                                                Type lastValueType = newmonitor.LastValue.GetType();
                                                 // Log arrays, lists and tables are stored with a
                                                 // null value. This keeps possibly large data out of
                                                 // the profile, and it is re-fetched later.
-                                                if (stupid == typeof(HazelnutEventLoggerEntry[]) || stupid == typeof(ArrayList) || stupid == typeof(DataTable))
+                                                if (lastValueType == typeof(HazelnutEventLoggerEntry[]) || lastValueType == typeof(ArrayList) || lastValueType == typeof(DataTable))
                                                 {
                                                     sermonitors.Add(monitor2.ID, new HazelnutDisplayAgentValue(monitor2.ID, null));
                                                     continue;
@@ -547,7 +547,7 @@ namespace DorveVio
                                     }
                                 }
 
-                                if (modeSocialite)
+                                if (directoryMode)
                                 {
                                     // Each device gets its own folder named after its serial. Two
                                     // monitors with the same serial overwrite each other's file.
@@ -595,7 +595,7 @@ namespace DorveVio
                     // fails, so the numbers can have gaps.
                     i = 1;
 
-                    if (modeSocialite)
+                    if (directoryMode)
                     {
                         info = new DirectoryInfo(filenameData + "\\Charts");
                         if (!info.Exists)
@@ -656,7 +656,7 @@ namespace DorveVio
                         }
                         try
                         {
-                            if (modeSocialite)
+                            if (directoryMode)
                             {
                                 FileInfo filename = new FileInfo(filenameData + "\\Charts\\Chart" + i + "." + Global.getApplicationTitle() + "_ChartProfile.xml");
                                 FileStream stream = filename.Create();
@@ -700,7 +700,7 @@ namespace DorveVio
                 try
                 {
                     i = 1;
-                    if (modeSocialite)
+                    if (directoryMode)
                     {
                         info = new DirectoryInfo(filenameData + "\\MasterDisplays");
                         if (!info.Exists)
@@ -732,7 +732,7 @@ namespace DorveVio
                             // This overwrites the loop result. When no page matches, Index becomes
                             // the page count rather than a real position.
                             di.Index = n;
-                            if (modeSocialite)
+                            if (directoryMode)
                             {
                                 FileInfo filename = new FileInfo(info.FullName + "\\MasterDisplay" + i + "." + Global.getApplicationTitle() + "_MasterDisplayProfile.xml");
                                 FileStream stream = filename.Create();
@@ -775,7 +775,7 @@ namespace DorveVio
                 try
                 {
                     i = 1;
-                    if (modeSocialite)
+                    if (directoryMode)
                     {
                         info = new DirectoryInfo(filenameData + "\\CycleAnalyses");
                         if (!info.Exists)
@@ -800,7 +800,7 @@ namespace DorveVio
 
                         try
                         {
-                            if (modeSocialite)
+                            if (directoryMode)
                             {
                                 //Serialize Data Sets
                                 if (File.Exists(analysis.TempFileLocation))
@@ -856,7 +856,7 @@ namespace DorveVio
                 try
                 {
                     i = 1;
-                    if (modeSocialite)
+                    if (directoryMode)
                     {
                         info = new DirectoryInfo(filenameData + "\\TimeSpanAnalyses");
                         if (!info.Exists)
@@ -881,7 +881,7 @@ namespace DorveVio
 
                         try
                         {
-                            if (modeSocialite)
+                            if (directoryMode)
                             {
                                 //Serialize Data Sets
                                 if (File.Exists(analysis.TempFileLocation))
@@ -934,7 +934,7 @@ namespace DorveVio
                 try
                 {
                     i = 1;
-                    if (modeSocialite)
+                    if (directoryMode)
                     {
                         info = new DirectoryInfo(filenameData + "\\ChpPlantAnalyses");
                         if (!info.Exists)
@@ -959,7 +959,7 @@ namespace DorveVio
 
                         try
                         {
-                            if (modeSocialite)
+                            if (directoryMode)
                             {
                                 //Serialize Data Sets
                                 if (File.Exists(analysis.TempFileLocation))
@@ -1012,7 +1012,7 @@ namespace DorveVio
                 try
                 {
                     i = 1;
-                    if (modeSocialite)
+                    if (directoryMode)
                     {
                         info = new DirectoryInfo(filenameData + "\\ChpPlantAnalyses2");
                         if (!info.Exists)
@@ -1037,7 +1037,7 @@ namespace DorveVio
 
                         try
                         {
-                            if (modeSocialite)
+                            if (directoryMode)
                             {
                                 //Serialize Data Sets
                                 String dsFile = filenameData + "\\ChpPlantAnalyses2\\ChpPlantAnalysis2_" + i + ".db";

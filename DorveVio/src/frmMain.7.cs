@@ -81,8 +81,7 @@ namespace DorveVio
                                 }
                                 catch (Exception de)
                                 {
-                                    String strx = de.Message;
-                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", strx));
+                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", de.Message));
                                 }
                             }
                         }

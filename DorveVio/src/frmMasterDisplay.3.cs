@@ -160,11 +160,11 @@ namespace DorveVio
 
                         if (serialMonitor != null && serialMonitor.Connection.DeviceCode == 50 && serialMonitor.Agent != null)
                         {
-                            HazelnutParameterData chmtrg = new HazelnutParameterData();
-                            chmtrg.SystemParameter = true;
-                            chmtrg.ParameterIndex = "ZENDEDOR_TRIGGER_A";
-                            chmtrg.CurrentValue = reference.Container.ValueId;
-                            serialMonitor.Agent.proposeChange("ZENDEDOR_TRIGGER_A", chmtrg);
+                            HazelnutParameterData triggerParameter = new HazelnutParameterData();
+                            triggerParameter.SystemParameter = true;
+                            triggerParameter.ParameterIndex = "ZENDEDOR_TRIGGER_A";
+                            triggerParameter.CurrentValue = reference.Container.ValueId;
+                            serialMonitor.Agent.proposeChange("ZENDEDOR_TRIGGER_A", triggerParameter);
                             serialMonitor.Agent.flushPendingChange("ZENDEDOR_TRIGGER_A");
                         }
                     }
