@@ -386,8 +386,7 @@ namespace DorveVio{
                 }
                 catch (System.Exception ex)
                 {
-                    String sError = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("DorlaLia", "consolidateGlobalDataCache", sError));
+                    SysaTiaErrors.addError(new SysaTiaError("DorlaLia", "consolidateGlobalDataCache", ex.Message));
                 }
             }
 
@@ -471,9 +470,8 @@ namespace DorveVio{
 
                 return Color.FromArgb(btm.GetPixel(5, 5).ToArgb());
             }
-                catch(Exception ex)
+                catch(Exception)
                 {
-                    String sErr = ex.Message;
                     return Color.Transparent;
                 }
             }

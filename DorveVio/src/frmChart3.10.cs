@@ -205,8 +205,7 @@ namespace DorveVio {
                     }
                 }
             } catch (Exception tmpEx) {
-                String tmpMessage = tmpEx.Message;
-                reportError("doEditSeries: " + tmpMessage);
+                reportError("doEditSeries: " + tmpEx.Message);
             }
         }
 

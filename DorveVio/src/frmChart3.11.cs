@@ -542,10 +542,9 @@ namespace DorveVio
 
                         ttc.ShowHint(myEventArg, Control.MousePosition);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         // Tooltip failures are swallowed so dragging carries on.
-                        String msg = ex.Message;
                     }
                 }
                 else
@@ -633,8 +632,7 @@ namespace DorveVio
                     }
                 }
                 catch (Exception ex) {
-                    String msg = ex.Message;
-                    SysaTiaErrors.addError(new SysaTiaError("frmChart3", "tbcTrack_EditValueChanged", msg));
+                    SysaTiaErrors.addError(new SysaTiaError("frmChart3", "tbcTrack_EditValueChanged", ex.Message));
                 }
             }
             else {

@@ -88,8 +88,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
 
 
@@ -116,9 +115,8 @@ namespace DorveVio
                                             filestream_env = new System.IO.FileStream(file_cur.FullName, System.IO.FileMode.Open);
                                             successRead = true;
                                         }
-                                        catch (System.Exception xe)
+                                        catch (System.Exception)
                                         {
-                                            String error = xe.Message;
                                         }
                                     }
 
@@ -139,8 +137,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
 
                     // read database connections
@@ -183,9 +180,8 @@ namespace DorveVio
                                                         filestream_env = new System.IO.FileStream(dbplus.UniqueGroupMembersFile, System.IO.FileMode.Open);
                                                         successRead = true;
                                                     }
-                                                    catch (System.Exception xe)
+                                                    catch (System.Exception)
                                                     {
-                                                        String error = xe.Message;
                                                     }
                                                 }
 
@@ -211,9 +207,8 @@ namespace DorveVio
                                                 {
                                                     File.Delete(strNewFileName);
                                                 }
-                                                catch (Exception cdd)
+                                                catch (Exception)
                                                 {
-                                                    String str = cdd.Message;
                                                 }
                                             }
 
@@ -242,9 +237,8 @@ namespace DorveVio
                                                         filestream_env = new System.IO.FileStream(dbplus.UniqueGroupMembers2File, System.IO.FileMode.Open);
                                                         successRead = true;
                                                     }
-                                                    catch (System.Exception xe)
+                                                    catch (System.Exception)
                                                     {
-                                                        String error = xe.Message;
                                                     }
                                                 }
 
@@ -270,9 +264,8 @@ namespace DorveVio
                                                 {
                                                     File.Delete(strNewFileName);
                                                 }
-                                                catch (Exception cdd)
+                                                catch (Exception)
                                                 {
-                                                    String str = cdd.Message;
                                                 }
                                             }
 
@@ -301,9 +294,8 @@ namespace DorveVio
                                                         filestream_env = new System.IO.FileStream(dbplus.UniqueGroupMembersChpFile, System.IO.FileMode.Open);
                                                         successRead = true;
                                                     }
-                                                    catch (System.Exception xe)
+                                                    catch (System.Exception)
                                                     {
-                                                        String error = xe.Message;
                                                     }
                                                 }
 
@@ -329,9 +321,8 @@ namespace DorveVio
                                                 {
                                                     File.Delete(strNewFileName);
                                                 }
-                                                catch (Exception cdd)
+                                                catch (Exception)
                                                 {
-                                                    String str = cdd.Message;
                                                 }
                                             }
 
@@ -360,9 +351,8 @@ namespace DorveVio
                                                         filestream_env = new System.IO.FileStream(dbplus.PoolValuesFile, System.IO.FileMode.Open);
                                                         successRead = true;
                                                     }
-                                                    catch (System.Exception xe)
+                                                    catch (System.Exception)
                                                     {
-                                                        String error = xe.Message;
                                                     }
                                                 }
 
@@ -388,9 +378,8 @@ namespace DorveVio
                                                 {
                                                     File.Delete(strNewFileName);
                                                 }
-                                                catch (Exception cdd)
+                                                catch (Exception)
                                                 {
-                                                    String str = cdd.Message;
                                                 }
                                             }
 
@@ -408,8 +397,7 @@ namespace DorveVio
                                     }
                                     catch (Exception exc)
                                     {
-                                        String str = exc.Message;
-                                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", exc.Message));
                                     }
                                 }
                             }
@@ -423,8 +411,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
 
 
@@ -455,8 +442,7 @@ namespace DorveVio
                                 }
                                 catch (Exception err)
                                 {
-                                    String str = err.Message;
-                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", err.Message));
                                 }
                             }
 
@@ -469,8 +455,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
 
                     // read master display profiles
@@ -500,8 +485,7 @@ namespace DorveVio
                                 }
                                 catch (Exception err)
                                 {
-                                    String str = err.Message;
-                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", err.Message));
                                 }
                             }
 
@@ -514,8 +498,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
 
                     // read chart screen profiles
@@ -548,8 +531,7 @@ namespace DorveVio
                                 }
                                 catch (Exception err)
                                 {
-                                    String str = err.Message;
-                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", err.Message));
                                 }
                             }
 
@@ -562,8 +544,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
 
 
@@ -597,8 +578,7 @@ namespace DorveVio
                                 }
                                 catch (Exception err)
                                 {
-                                    String str = err.Message;
-                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", err.Message));
                                 }
                             }
 
@@ -611,8 +591,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
 
                     // read time span analyses
@@ -648,8 +627,7 @@ namespace DorveVio
                                 }
                                 catch (Exception err)
                                 {
-                                    String str = err.Message;
-                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", err.Message));
                                 }
                             }
 
@@ -662,8 +640,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
 
                     // read chp plant analyses
@@ -699,8 +676,7 @@ namespace DorveVio
                                 }
                                 catch (Exception err)
                                 {
-                                    String str = err.Message;
-                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", err.Message));
                                 }
                             }
 
@@ -713,8 +689,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
 
                     // read chp plant analyses 2
@@ -750,8 +725,7 @@ namespace DorveVio
                                 }
                                 catch (Exception err)
                                 {
-                                    String str = err.Message;
-                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", err.Message));
                                 }
                             }
 
@@ -764,8 +738,7 @@ namespace DorveVio
                     }
                     catch (Exception e)
                     {
-                        String str = e.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                        SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
                     }
                 }
 
@@ -1072,8 +1045,7 @@ namespace DorveVio
                                 }
                                 catch (Exception err)
                                 {
-                                    String str = err.Message;
-                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                                    SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", err.Message));
                                     dm = null;
                                 }
                                 if (dm == null)
@@ -1241,8 +1213,7 @@ namespace DorveVio
             }
             catch (Exception e)
             {
-                String str = e.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", str));
+                SysaTiaErrors.addError(new SysaTiaError("frmMain", "doLoadProfile", e.Message));
             }
         }
     }

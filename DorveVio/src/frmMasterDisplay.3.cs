@@ -329,12 +329,11 @@ namespace DorveVio
                         span[0] = Convert.ToDecimal(((Object[])defaultScales[bindAddress])[0]);
                         span[1] = Convert.ToDecimal(((Object[])defaultScales[bindAddress])[1]);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
                         span[0] = new decimal(0);
                         span[1] = new decimal(1);
 
-                        String message = ex.Message;
                     }
                 }
 

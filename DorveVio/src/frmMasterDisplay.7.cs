@@ -84,9 +84,8 @@ namespace DorveVio
                     this.dropFile(FileList[0]);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String s = ex.Message;
             }
         }
 
