@@ -302,7 +302,7 @@ namespace DorveVio
                         this.databaseMaintenanceRunning = false;
                     }
                 }
-                this.databaseMaintenanceThread = new Thread(this.runDatabaseMainenance);
+                this.databaseMaintenanceThread = new Thread(this.runDatabaseMaintenance);
                 this.databaseMaintenanceThread.Start();
 
                 foreach (HazelnutDeviceMonitor m in this._deviceList)
@@ -435,7 +435,7 @@ namespace DorveVio
         }
 
 
-        private void runDatabaseMainenance()
+        private void runDatabaseMaintenance()
         {
             // The running flag keeps a second maintenance pass from starting while one is active;
             // the skip flag turns maintenance off entirely.
