@@ -53,7 +53,7 @@ namespace DorveVio
 				frmWaiting frmw = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("VERIFYING_DATA_POOL"), new System.Threading.Thread(checkForDataPoolTable));
 				frmw.toggleAbortButton();
 				frmw.StartPosition = FormStartPosition.CenterParent;
-				try { frmw.ShowDialog(Global.MainForm); } catch (Exception ex1) { string e = ex1.Message; }
+				try { frmw.ShowDialog(Global.MainForm); } catch (Exception) { }
 				frmw.Dispose();
 
 				if (dbTableExists > 0)

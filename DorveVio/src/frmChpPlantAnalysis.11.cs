@@ -166,8 +166,7 @@ namespace DorveVio {
 					cbeCycleValue.Enabled=false;
 					sbtStartAnalysis.Enabled=false;
 				}
-			} catch (Exception ex) {
-				string msg=ex.Message;
+			} catch (Exception) {
 			}
 		}
 
@@ -198,8 +197,7 @@ namespace DorveVio {
 				cmbMonth.SelectedIndex=0;
 				cmbWeek.SelectedIndex=0;
 				cmbDay.SelectedIndex=0;
-			} catch (Exception ex) {
-				string dummy=ex.Message;
+			} catch (Exception) {
 			}
 			
 			//do selection

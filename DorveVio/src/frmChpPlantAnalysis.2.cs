@@ -424,9 +424,8 @@ namespace DorveVio
 								fs = new FileStream(fileData.DataFile, FileMode.Open);
 								fileOpened = true;
 							}
-							catch (Exception ex)
+							catch (Exception)
 							{
-								string error = ex.Message;
 							}
 						}
 
@@ -452,9 +451,8 @@ namespace DorveVio
 								{
 									System.IO.File.Delete(tempFile);
 								}
-								catch (Exception e)
+								catch (Exception)
 								{
-									string error = e.Message;
 								}
 							}
 
@@ -462,9 +460,8 @@ namespace DorveVio
 							{
 								System.IO.File.Copy(fileData.DataFile, tempFile);
 							}
-							catch (Exception e)
+							catch (Exception)
 							{
-								string error = e.Message;
 							}
 
 							dtResultsTempFile = tempFile;

@@ -280,8 +280,7 @@ namespace DorveVio {
 
 
 				return caxs;
-			} catch (Exception ex1) {
-				string message1 = ex1.Message;
+			} catch (Exception) {
 				return null;
 			}
 		}

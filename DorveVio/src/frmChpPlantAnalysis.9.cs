@@ -372,9 +372,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception aV)
+            catch (Exception)
             {
-                String aS = aV.Message;
             }
         }
         #endregion

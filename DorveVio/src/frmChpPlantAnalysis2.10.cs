@@ -357,9 +357,8 @@ namespace DorveVio
                 // earlier value.
                 this._tempDataOut = resTable;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 
@@ -647,9 +646,8 @@ namespace DorveVio
                         crosshairElement.Visible = false;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string s = ex.Message;
                 }
             }
         }
@@ -725,9 +723,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 

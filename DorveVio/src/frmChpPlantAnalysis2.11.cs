@@ -229,9 +229,8 @@ namespace DorveVio
                     this.gvUnits2.FocusedRowHandle = 0;
                     this.gvUnits2.Invalidate();
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string msgError = ex.Message;
                 }
             }
         }
@@ -372,9 +371,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msgError = ex.Message;
             }
         }
 
@@ -542,9 +540,8 @@ namespace DorveVio
                                 this.gvUnits2.FocusedRowHandle = 0;
                                 this.gvUnits2.Invalidate();
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
-                                string msgError = ex.Message;
                             }
                             break;
                         case 2: //GLOBAL MONTHLY
@@ -581,9 +578,8 @@ namespace DorveVio
                                 this.gvUnits2.FocusedRowHandle = 0;
                                 this.gvUnits2.Invalidate();
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
-                                string msgError = ex.Message;
                             }
                             break;
                         case 4: //LAST 3 YEARS MONTH
@@ -617,17 +613,15 @@ namespace DorveVio
                                 this.gvUnits2.FocusedRowHandle = 0;
                                 this.gvUnits2.Invalidate();
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
-                                string msgError = ex.Message;
                             }
                             break;
                     }
                 }
             }
-            catch (Exception ex1)
+            catch (Exception)
             {
-                String msgError = ex1.Message;
             }
         }
     }

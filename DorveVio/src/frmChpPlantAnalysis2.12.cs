@@ -77,11 +77,10 @@ namespace DorveVio
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Exceptions are caught and dropped, so a failure simply leaves the buttons in the
                 // state they had reached.
-                string wrk = ex.Message;
             }
 
         }
@@ -138,9 +137,8 @@ namespace DorveVio
                     e.Handled = true;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string wrk = ex.Message;
             }
         }
 
@@ -192,9 +190,8 @@ namespace DorveVio
                     _selectedDayValid = true;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string wrk = ex.Message;
             }
         }
 
@@ -394,9 +391,8 @@ namespace DorveVio
                 }
                 fd.Dispose();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string wrk = ex.Message;
             }
         }
 
@@ -467,9 +463,8 @@ namespace DorveVio
                     fd.Dispose();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string wrk = ex.Message;
             }
         }
 
@@ -585,9 +580,8 @@ namespace DorveVio
                         pccEtaAxisProperties.ShowPopup(chartControl3.PointToScreen(e.Location));
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string wrk = ex.Message;
                 }
             }
 
@@ -639,9 +633,8 @@ namespace DorveVio
                         sbtApplyEtaAxisProperties.Enabled = false;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string wrk = ex.Message;
                 }
             }
             else
@@ -680,9 +673,8 @@ namespace DorveVio
                         sbtApplyEtaAxisProperties.Enabled = false;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string wrk = ex.Message;
                 }
             }
         }

@@ -102,7 +102,7 @@ namespace DorveVio
                         keybd_event((byte)Keys.Add, (byte)Keys.E, (UInt32)0x0002, (UIntPtr)0);      //Keypad+ Key Release
                     }
                 }
-                catch (Exception Ex) { string error = Ex.Message; }
+                catch (Exception) { }
             }
             else if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
@@ -211,9 +211,8 @@ namespace DorveVio
                 _printPreview.FormClosed += new FormClosedEventHandler(PrintPreview_FormClosed);
                 _printPreview.Show();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string errorMsg = ex.Message;
                 // do nothing
             }
         }
@@ -523,9 +522,8 @@ namespace DorveVio
                     sbtApplyPowerAxisProperties.Enabled = false;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 //do nothing
             }
         }

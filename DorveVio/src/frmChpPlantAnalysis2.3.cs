@@ -75,9 +75,8 @@ namespace DorveVio
                         diagram.AxisX.ConstantLines.Clear();
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string s = ex.Message;
                 }
             }
         }
@@ -110,9 +109,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
         }
 
@@ -254,9 +252,8 @@ namespace DorveVio
 
 
                 }
-                catch (Exception ce)
+                catch (Exception)
                 {
-                    string s = ce.Message;
                 }
             }
         }
@@ -433,7 +430,7 @@ namespace DorveVio
 
                 return _fsd;
             }
-            catch (Exception oe)
+            catch (Exception)
             { return null; }
         }
 
@@ -656,9 +653,8 @@ namespace DorveVio
 
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string s=e.Message;
             }
         }
     }

@@ -167,9 +167,8 @@ namespace DorveVio
                         // merge is left out of the result instead of stopping the whole run.
                         consolidatedDataTable.Merge(workingDataTable);
                     }
-                    catch (Exception ex0)
+                    catch (Exception)
                     {
-                        string err1 = ex0.Message;
                     }
 
                     // Next day
@@ -375,9 +374,8 @@ namespace DorveVio
                     pumCalendarContextMenu.ShowPopup(System.Windows.Forms.Control.MousePosition);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err = ex.Message;
             }
         }
 
@@ -601,9 +599,8 @@ namespace DorveVio
                                                 gvUnits_FocusedRowChanged(this.gvUnits, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(-1, gvUnits.GetRowHandle(rowView.Row.Table.Rows.IndexOf(rowView.Row))));
                                             }
                                         }
-                                        catch (Exception ex)
+                                        catch (Exception)
                                         {
-                                            string err1 = ex.Message;
                                         }
                                     }
 

@@ -129,8 +129,7 @@ namespace DorveVio {
                                         gvUnits_FocusedRowChanged(gvUnits, new FocusedRowChangedEventArgs(-1, gvUnits.FocusedRowHandle));
                                     }
                                 }
-                                catch (Exception ex) {
-                                    ex.Message.ToString();
+                                catch (Exception) {
                                 }
                             }
                         }
@@ -363,8 +362,7 @@ namespace DorveVio {
 
                 return false;
             }
-            catch (Exception ex) {
-                ex.Message.ToString();
+            catch (Exception) {
                 return false;
             }
         }
@@ -385,8 +383,7 @@ namespace DorveVio {
                 }
                 dlg.Dispose();
             }
-            catch (Exception ex) {
-                ex.Message.ToString();
+            catch (Exception) {
             }
         }
         private void saveAnalysis(FileInfo targetTile) {
@@ -447,8 +444,7 @@ namespace DorveVio {
 
                 dlg.Dispose();
             }
-            catch (Exception ex) {
-                ex.Message.ToString();
+            catch (Exception) {
             }
         }
         private void initializeFileData(ChpPlantAnalysis2FileSaveDataPlus fileData) {
@@ -660,8 +656,7 @@ namespace DorveVio {
                     gvUnits2_FocusedRowChanged(gvUnits2, new FocusedRowChangedEventArgs(-1, gvUnits2.FocusedRowHandle));
                 }
             }
-            catch (Exception ex) {
-                ex.Message.ToString();
+            catch (Exception) {
             }
         } 
         #endregion

@@ -395,11 +395,10 @@ namespace DorveVio
                             }
                         }
                     }
-                    catch (Exception e2)
+                    catch (Exception)
                     {
                         // A failure in the comment search is ignored so the point list below is
                         // still built.
-                        string msg = e2.Message;
                     }
 
                     //
@@ -457,9 +456,8 @@ namespace DorveVio
                         gcCurrentDataUnit.DataSource = _rawDataViewTable;
 
                     }
-                    catch (Exception e3)
+                    catch (Exception)
                     {
-                        string msg = e3.Message;
                     }
                 }
                 //
@@ -467,9 +465,8 @@ namespace DorveVio
                 //
                 chartControl1.Invalidate();
             }
-            catch (Exception e1)
+            catch (Exception)
             {
-                string s = e1.Message;
             }
         }
 
@@ -497,9 +494,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception e2)
+            catch (Exception)
             {
-                string s = e2.Message;
             }
         }
     }

@@ -186,9 +186,8 @@ namespace DorveVio
                     rsdTmpTable.Rows.Add(drNew);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String message = ex.Message;
             }
         }
 
@@ -206,9 +205,8 @@ namespace DorveVio
                     rsdTmpTable.Rows.Remove(dr);
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String message = ex.Message;
             }
         }
 
@@ -312,9 +310,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
             }
         }
 
@@ -389,9 +386,8 @@ namespace DorveVio
                     gcCurrentData.DataSource = null;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String message = ex.Message;
             }
         }
 
@@ -519,9 +515,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
             }
         }
 
@@ -643,9 +638,8 @@ namespace DorveVio
                 _rangeTable = dtNew;
                 createReferenceSeries();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
             }
         }
 

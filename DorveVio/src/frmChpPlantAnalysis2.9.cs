@@ -118,7 +118,7 @@ namespace DorveVio
                 // focused unit row is refreshed for the new time unit.
                 this.gvUnits2_FocusedRowChanged(this.gvUnits2, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(-1, this.gvUnits2.FocusedRowHandle));
             }
-            catch (Exception ex) { DateTime now = DateTime.Now; }
+            catch (Exception) { DateTime now = DateTime.Now; }
         }
 
         private void determineAvailableTimeUnits()
@@ -335,7 +335,7 @@ namespace DorveVio
                     this._tempDataOut = tempTable;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 DateTime now = DateTime.Now;
             }
@@ -353,7 +353,7 @@ namespace DorveVio
                 }
                 this.gvUnits2_FocusedRowChanged(this.gvUnits2, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(-1, this.gvUnits2.FocusedRowHandle));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 DateTime now = DateTime.Now;
             }
@@ -402,7 +402,7 @@ namespace DorveVio
                 }
                 this.gvUnits2_FocusedRowChanged(this.gvUnits2, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(-1, this.gvUnits2.FocusedRowHandle));
             }
-            catch (Exception ex) { DateTime now = DateTime.Now; }
+            catch (Exception) { DateTime now = DateTime.Now; }
         }
 
         private void applyParameters2(int rowId)
@@ -564,7 +564,7 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 DateTime now = DateTime.Now;
             }

@@ -381,9 +381,8 @@ namespace DorveVio
                             var tg = pririVan.Misc.NotNull(((Control)sender).Tag);
                             if (tg == "CLEAR_DATA_LOGGER_2_A") ident = tg;
                         }
-                        catch (Exception e3)
+                        catch (Exception)
                         {
-                            var errtxt = e3.Message;
                         }
 
                         _agent.ParentAgent.proposeChange(ident,

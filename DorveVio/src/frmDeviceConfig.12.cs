@@ -389,9 +389,8 @@ namespace DorveVio
                             // date unset instead of failing the save.
                             hfx.LastTransferredDataLogDate = Convert.ToDateTime(lastDataLogTransferParam.CurrentValue);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            String dummy = ex.Message;
                         }
                     }
                 }
@@ -465,11 +464,10 @@ namespace DorveVio
 
                 return hfx;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure returns null instead of throwing. Callers must handle null; in
                 // doSaveFile, Serialize on null throws and ends up in its catch and error log.
-                String dummy = ex.Message;
                 return null;
             }
         }

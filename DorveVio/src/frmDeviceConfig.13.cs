@@ -160,9 +160,8 @@ namespace DorveVio
                 // example when another process holds the clipboard, are swallowed.
                 Clipboard.SetText(pririVan.Misc.NotNull(_labelText));
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string _exm = ex.Message;
             }
         }
 

@@ -47,9 +47,8 @@ namespace DorveVio
                         Convert.ToInt32(hvmUseCustomFieldbusDataset.Value);
                     }
                 }
-                catch (Exception e1)
+                catch (Exception)
                 {
-                    string des = e1.Message;
                 }
 
                 try
@@ -1880,9 +1879,8 @@ namespace DorveVio
                                 }
                             }
                         }
-                        catch (Exception e2)
+                        catch (Exception)
                         {
-                            string strMessage = e2.Message;
                         }
                     }
 
@@ -1926,9 +1924,8 @@ namespace DorveVio
                                 }
                             }
                         }
-                        catch (Exception e2)
+                        catch (Exception)
                         {
-                            string strMessage = e2.Message;
                         }
                     }
 

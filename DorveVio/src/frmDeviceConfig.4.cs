@@ -1624,9 +1624,8 @@ namespace DorveVio
                                     systemtabstate.Warning = false;
                                 }
                             }
-                            catch (Exception exc)
+                            catch (Exception)
                             {
-                                string msg = exc.Message;
                             }
                         }
                     }
@@ -1696,9 +1695,8 @@ namespace DorveVio
                                     }
                                 }
                             }
-                            catch (Exception exc)
+                            catch (Exception)
                             {
-                                string err = exc.Message;
                             }
 
                             tabstate.Warning = true;
@@ -2197,14 +2195,14 @@ namespace DorveVio
                             // A table whose parent is not a PanelControl throws on the cast. That
                             // is caught here so the update goes on.
                             try { ((PanelControl)gc.Parent).Enabled = true; }
-                            catch (Exception exc) { string errmsg = exc.Message; }
+                            catch (Exception) { }
                         }
 
                         if ((this._controlsReference.ContainsKey("SD_LOGGER_TABLE_2")) && (this._controlsReference["SD_LOGGER_TABLE_2"].GetType() == typeof(GridControl)))
                         {
                             GridControl gc = (GridControl)(_controlsReference["SD_LOGGER_TABLE_2"]);
                             try { ((PanelControl)gc.Parent).Enabled = true; }
-                            catch (Exception exc) { string errmsg = exc.Message; }
+                            catch (Exception) { }
                         }
                     }
 

@@ -128,9 +128,8 @@ namespace DorveVio
           this._agent.ParentAgent.flushPendingChange("DATA_LOGGER_2_ENTRIES_A");
         }
       }
-      catch (Exception ex)
+      catch (Exception)
       {
-        string message = ex.Message;
       }
     }
 
@@ -203,9 +202,8 @@ namespace DorveVio
         // The refresh runs once after all selected rows are cleared, not once per row.
         this.FieldBusEntriesGrid_DataSourceChange((object)mainView, new EventArgs(), true);
       }
-      catch (Exception ex)
+      catch (Exception)
       {
-        string message = ex.Message;
       }
     }
 
@@ -464,9 +462,8 @@ namespace DorveVio
         if (Convert.ToDouble(e.Value) < 0.0)
           e.DisplayText = Utils.getLocalizedString("INVALID");
       }
-      catch (Exception ex)
+      catch (Exception)
       {
-        string message = ex.Message;
       }
     }
 
@@ -482,9 +479,8 @@ namespace DorveVio
         GridControl gridControl = ((GridView)sender).GridControl;
         key = gridControl.Tag.ToString();
       }
-      catch (Exception ex)
+      catch (Exception)
       {
-        string message = ex.Message;
       }
       try
       {
@@ -530,9 +526,8 @@ namespace DorveVio
         else
           e.Valid = true;
       }
-      catch (Exception ex)
+      catch (Exception)
       {
-        string message = ex.Message;
       }
     }
 
@@ -568,9 +563,8 @@ namespace DorveVio
         else if (num == 6)
           e.DisplayText = "UI32";
       }
-      catch (Exception ex)
+      catch (Exception)
       {
-        string message = ex.Message;
       }
     }
 
@@ -624,9 +618,8 @@ namespace DorveVio
           }
         }
       }
-      catch (Exception ex)
+      catch (Exception)
       {
-        string message = ex.Message;
       }
     }
 
@@ -672,9 +665,8 @@ namespace DorveVio
           else
             xtraTabPage.Text = Utils.getLocalizedString("LIMITATOR") + " #" + str;
         }
-        catch (Exception ex)
+        catch (Exception)
         {
-          string message = ex.Message;
         }
       }
     }

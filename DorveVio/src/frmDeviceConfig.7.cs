@@ -116,11 +116,10 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure while applying the pick ends here, and the editor keeps whatever
                 // value was already set before the failure.
-                string x = ex.Message; 
             }
         }
 
@@ -142,9 +141,8 @@ namespace DorveVio
                     HazelnutValueMonitor hvm = (HazelnutValueMonitor)sender;
                     lo.MalfunctionTorch = Convert.ToBoolean(hvm.Value);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string x = ex.Message; 
                 }
             }
         }
@@ -165,9 +163,8 @@ namespace DorveVio
                     // running.
                     lo.Running = !Convert.ToBoolean(hvm.Value);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string x = ex.Message; 
                 }
             }
         }
@@ -187,9 +184,8 @@ namespace DorveVio
                     HazelnutValueMonitor hvm = (HazelnutValueMonitor)sender;
                     lo.MalfunctionFan = Convert.ToBoolean(hvm.Value);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string x = ex.Message; 
                 }
             }
         }

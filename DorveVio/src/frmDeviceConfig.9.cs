@@ -425,9 +425,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                String error = ex.Message;
             }
         }
 
@@ -556,9 +555,8 @@ namespace DorveVio
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String error = ex.Message;
                 }
 
                 // Runs after banding so the toggle cell is still banded when drawn; setting
