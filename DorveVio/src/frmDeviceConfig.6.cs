@@ -41,7 +41,7 @@ namespace DorveVio
         channelData.DefaultValue = 4000;
         channelData.CurrentValue = -1;
         HazelnutLib2.HazelnutChannelData hazelnutChannelData;
-        if ((object)singleConfiguration != null)
+        if (singleConfiguration != null)
         {
           // The proposed value starts as a clone of the stored configuration, so fields not copied
           // below keep their stored values. Only current value, default, filter value, min and max
@@ -66,14 +66,14 @@ namespace DorveVio
           // helper is called before the change is proposed.
           if (Utils.changeRequiresReset(hazelnutChannelValueGroup.ID) && this.bciAutoSubmit.Checked)
             this.changeRequiringResetDisablesAutoMode();
-          this.AnyGroup_DataChanged((object)hazelnutChannelValueGroup, new EventArgs());
-          this._agent.ParentAgent.proposeChange(hazelnutChannelValueGroup.ID, (object)hazelnutChannelData);
+          this.AnyGroup_DataChanged(hazelnutChannelValueGroup, new EventArgs());
+          this._agent.ParentAgent.proposeChange(hazelnutChannelValueGroup.ID, hazelnutChannelData);
           hazelnutChannelValueGroup.setChannelData(hazelnutChannelData);
         }
         else
         {
-          this.AnyGroup_DataChanged((object)hazelnutChannelValueGroup, new EventArgs());
-          this._agent.ParentAgent.proposeChange(hazelnutChannelValueGroup.ID, (object)singleConfiguration);
+          this.AnyGroup_DataChanged(hazelnutChannelValueGroup, new EventArgs());
+          this._agent.ParentAgent.proposeChange(hazelnutChannelValueGroup.ID, singleConfiguration);
           hazelnutChannelValueGroup.setChannelData(singleConfiguration);
         }
       }
@@ -107,7 +107,7 @@ namespace DorveVio
           }
           // Propose first, then flush. Flushing before the propose would send nothing for this
           // key.
-          this._agent.ParentAgent.proposeChange("DATA_LOGGER_ENTRIES_A", (object)dataLoggerEntries);
+          this._agent.ParentAgent.proposeChange("DATA_LOGGER_ENTRIES_A", dataLoggerEntries);
           this._agent.ParentAgent.flushPendingChange("DATA_LOGGER_ENTRIES_A");
           // The second logger table goes through the same steps, one key after the other. If the
           // first block throws, the catch below ends the method and the second table is not
@@ -124,7 +124,7 @@ namespace DorveVio
               hazelnutDataLoggerEntry.EventBased = false;
             }
           }
-          this._agent.ParentAgent.proposeChange("DATA_LOGGER_2_ENTRIES_A", (object)slowdataLoggerEntries);
+          this._agent.ParentAgent.proposeChange("DATA_LOGGER_2_ENTRIES_A", slowdataLoggerEntries);
           this._agent.ParentAgent.flushPendingChange("DATA_LOGGER_2_ENTRIES_A");
         }
       }
@@ -148,13 +148,13 @@ namespace DorveVio
         DataRowView row = (DataRowView)gridView.GetRow(e.RowHandle);
         string text = Convert.ToString(row["DLE_KEY"]);
         if (text.Contains("MIG01"))
-          e.RepositoryItem = (RepositoryItem)this.rileInterval01;
+          e.RepositoryItem = this.rileInterval01;
         else if (text.Contains("MIG15"))
-          e.RepositoryItem = (RepositoryItem)this.rileInterval15;
+          e.RepositoryItem = this.rileInterval15;
         else if (text.Contains("MIG60"))
-          e.RepositoryItem = (RepositoryItem)this.rileInterval60;
+          e.RepositoryItem = this.rileInterval60;
         else
-          e.RepositoryItem = (RepositoryItem)this.rileInterval;
+          e.RepositoryItem = this.rileInterval;
       }
     }
 
@@ -182,25 +182,25 @@ namespace DorveVio
           return;
         DataTable dataSource = (DataTable)gridControl.DataSource;
         int[] selectedRows = mainView.GetSelectedRows();
-        foreach (int num1 in selectedRows)
+        foreach (int rowHandle in selectedRows)
         {
-          DataRow dataRow = mainView.GetDataRow(num1);
+          DataRow dataRow = mainView.GetDataRow(rowHandle);
           // Each row is looked up again in the source table by FBE_IDX. It is only written when
           // exactly one row matches, so duplicate or missing indices are skipped.
-          int num2 = Convert.ToInt32(dataRow["FBE_IDX"]);
-          DataRow[] dataRowArray = dataSource.Select("FBE_IDX=" + num2.ToString());
+          int fieldBusIndex = Convert.ToInt32(dataRow["FBE_IDX"]);
+          DataRow[] dataRowArray = dataSource.Select("FBE_IDX=" + fieldBusIndex.ToString());
           if (dataRowArray != null && dataRowArray.Length == 1)
           {
             // "X8" gives the eight-digit hex form, 0 becomes "00000000", which is the same text
             // the other handlers test for an empty slot.
-            dataRowArray[0]["FBE_SIGNAL"] = (object)0.ToString("X8");
-            dataRowArray[0]["FBE_FORMAT"] = (object)0;
-            dataRowArray[0]["FBE_GROUP"] = (object)DorlaLia.getSignalPoolValueGroup(0);
-            dataRowArray[0]["FBE_CAPTION"] = (object)DorlaLia.getSignalPoolValueCaption(0);
+            dataRowArray[0]["FBE_SIGNAL"] = 0.ToString("X8");
+            dataRowArray[0]["FBE_FORMAT"] = 0;
+            dataRowArray[0]["FBE_GROUP"] = DorlaLia.getSignalPoolValueGroup(0);
+            dataRowArray[0]["FBE_CAPTION"] = DorlaLia.getSignalPoolValueCaption(0);
           }
         }
         // The refresh runs once after all selected rows are cleared, not once per row.
-        this.FieldBusEntriesGrid_DataSourceChange((object)mainView, new EventArgs(), true);
+        this.FieldBusEntriesGrid_DataSourceChange(mainView, new EventArgs(), true);
       }
       catch (Exception)
       {
@@ -242,14 +242,14 @@ namespace DorveVio
             // entries already present.
             modifiedFieldBusEntries.FieldBusEntries = busConfigurationFileSaveData.FieldBusEntries;
             // The second argument to updateValue is true, as the grid reload below also passes.
-            singleValue.updateValue((object)modifiedFieldBusEntries, true);
+            singleValue.updateValue(modifiedFieldBusEntries, true);
             // The grid is only redrawn when the fieldbus table control is registered. Otherwise
             // the value is updated without a visible refresh.
             if (this._controlsReference.ContainsKey("FIELDBUS_ENTRIES_TABLE"))
             {
               GridControl gridControl = (GridControl)this._controlsReference["FIELDBUS_ENTRIES_TABLE"];
               GridView mainView = (GridView)gridControl.DefaultView;
-              this.FieldBusEntriesGrid_DataSourceChange((object)mainView, new EventArgs(), true);
+              this.FieldBusEntriesGrid_DataSourceChange(mainView, new EventArgs(), true);
             }
           }
         }
@@ -258,8 +258,8 @@ namespace DorveVio
       catch (Exception ex)
       {
         // Load errors are written to the shared config error list, not shown in a message box.
-        string str = "Error trying to load custom fieldbus configuration file >>> " + ex.Message;
-        SysaTiaErrors.addError(new SysaTiaError(nameof (frmDeviceConfig), nameof (sbtLoadFieldbusConfiguration_Click), str));
+        string errorText = "Error trying to load custom fieldbus configuration file >>> " + ex.Message;
+        SysaTiaErrors.addError(new SysaTiaError(nameof (frmDeviceConfig), nameof (sbtLoadFieldbusConfiguration_Click), errorText));
       }
     }
 
@@ -271,7 +271,6 @@ namespace DorveVio
         saveFileDialog.SupportMultiDottedExtensions = true;
         saveFileDialog.InitialDirectory = Global.LastPath + "\\";
         saveFileDialog.AddExtension = true;
-        SaveFileDialog saveFileDialog2 = saveFileDialog;
         // The suggested name is serial_yyyy_MM_dd_HH_mm.<title>_CustomBusConfiguration.xml. For
         // example, serial S1 at 2:05 pm on 3 July 2024 with title T gives
         // "S1_2024_07_03_14_05.T_CustomBusConfiguration.xml".
@@ -279,26 +278,24 @@ namespace DorveVio
         // DateTime.Now is read again for each part. A save started across a minute or hour
         // boundary can mix parts from two moments.
         DateTime dateTime = DateTime.Now;
-        string str2 = dateTime.Year.ToString("0000");
-        string str3 = "_" + str2 + "_";
+        string yearText = dateTime.Year.ToString("0000");
+        string upToYear = "_" + yearText + "_";
         dateTime = DateTime.Now;
-        string str4 = dateTime.Month.ToString("00");
-        string str5 = str3 + str4 + "_";
+        string monthText = dateTime.Month.ToString("00");
+        string upToMonth = upToYear + monthText + "_";
         dateTime = DateTime.Now;
-        string str6 = dateTime.Day.ToString("00");
-        string str7 = str5 + str6 + "_";
+        string dayText = dateTime.Day.ToString("00");
+        string upToDay = upToMonth + dayText + "_";
         dateTime = DateTime.Now;
-        string str8 = dateTime.Hour.ToString("00");
-        string str9 = str7 + str8 + "_";
+        string hourText = dateTime.Hour.ToString("00");
+        string upToHour = upToDay + hourText + "_";
         dateTime = DateTime.Now;
-        string str10 = dateTime.Minute.ToString("00");
-        string str11 = str9 + str10 + ".";
-        string str12 = Global.getApplicationTitle() + "_CustomBusConfiguration.xml";
-        string str13 = serial + str11 + str12;
-        saveFileDialog2.FileName = str13;
-        System.Windows.Forms.SaveFileDialog saveFileDialog1 = saveFileDialog;
-        string str14 = Global.getApplicationTitle() + " Custom Bus Configuration Files (*" + Global.getApplicationTitle() + "_CustomBusConfiguration.xml)|*." + Global.getApplicationTitle() + "_CustomBusConfiguration.xml";
-        saveFileDialog1.Filter = str14;
+        string minuteText = dateTime.Minute.ToString("00");
+        string dateStamp = upToHour + minuteText + ".";
+        string fileNameEnding = Global.getApplicationTitle() + "_CustomBusConfiguration.xml";
+        string fileName = serial + dateStamp + fileNameEnding;
+        saveFileDialog.FileName = fileName;
+        saveFileDialog.Filter = Global.getApplicationTitle() + " Custom Bus Configuration Files (*" + Global.getApplicationTitle() + "_CustomBusConfiguration.xml)|*." + Global.getApplicationTitle() + "_CustomBusConfiguration.xml";
         DialogResult dialogResult = saveFileDialog.ShowDialog();
         if (dialogResult == DialogResult.OK)
         {
@@ -322,8 +319,8 @@ namespace DorveVio
       }
       catch (Exception ex)
       {
-        string str15 = "Error trying to save custom fieldbus configuration file >>> " + ex.Message;
-        SysaTiaErrors.addError(new SysaTiaError(nameof (frmDeviceConfig), nameof (sbtSaveFieldbusConfiguration_Click), str15));
+        string errorText = "Error trying to save custom fieldbus configuration file >>> " + ex.Message;
+        SysaTiaErrors.addError(new SysaTiaError(nameof (frmDeviceConfig), nameof (sbtSaveFieldbusConfiguration_Click), errorText));
       }
     }
 
@@ -336,23 +333,23 @@ namespace DorveVio
       if (sender != null && sender.GetType() == typeof (SimpleButton))
       {
         SimpleButton simpleButton = (SimpleButton)sender;
-        string str = Convert.ToString(simpleButton.Tag).Replace("LIMITATOR", "").Replace("_ACTION_BUTTON", "");
+        string limitatorNumber = Convert.ToString(simpleButton.Tag).Replace("LIMITATOR", "").Replace("_ACTION_BUTTON", "");
         // int.Parse throws on a tag without a number, and this method has no catch.
-        int index = int.Parse(str) - 1;
+        int index = int.Parse(limitatorNumber) - 1;
         // A value of n equal to the array length passes this check, and the indexing below then
         // fails.
         if (this._multiplexerForms != null && this._multiplexerForms.Length >= index)
         {
-          bool flag = false;
+          bool autoMode = false;
           // An AutoSubmitInterval of -1 means manual mode. Any other value means auto mode.
           if (this._agent.ParentMonitor.AutoSubmitInterval == -1)
-            flag = false;
+            autoMode = false;
           else
-            flag = true;
+            autoMode = true;
           bool result = true;
           // In manual mode, pending changes must be flushed before the dialog opens. If the user
           // answers No, the dialog does not open.
-          if (!flag && this._agent.ParentMonitor.Agent.hasPendingChanges())
+          if (!autoMode && this._agent.ParentMonitor.Agent.hasPendingChanges())
           {
             if (XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSG_PLEASE_SUBMIT_PENDING_CHANGES"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.YesNo) == DialogResult.No)
               result = false;
@@ -363,10 +360,10 @@ namespace DorveVio
           {
             // The dummy write and cancel buttons are handed to the dialog together with the mode
             // flag.
-            this._multiplexerForms[index].CoordinateButtons((Button)this._dummyWriteButton, (Button)this._dummyCancelButton, flag);
-            if (flag)
+            this._multiplexerForms[index].CoordinateButtons(this._dummyWriteButton, this._dummyCancelButton, autoMode);
+            if (autoMode)
             {
-              int num = (int)this._multiplexerForms[index].ShowDialog((IWin32Window)this);
+              this._multiplexerForms[index].ShowDialog(this);
             }
             else
             {
@@ -377,7 +374,7 @@ namespace DorveVio
               EventHandler cancelHandler = new EventHandler(this.CancelButton_Click);
               this._multiplexerForms[index].OKButton.Click += okHandler;
               this._multiplexerForms[index].CancelButton.Click += cancelHandler;
-              int num = (int)this._multiplexerForms[index].ShowDialog((IWin32Window)this);
+              this._multiplexerForms[index].ShowDialog(this);
               this._multiplexerForms[index].OKButton.Click -= okHandler;
               this._multiplexerForms[index].CancelButton.Click -= cancelHandler;
             }
@@ -391,12 +388,12 @@ namespace DorveVio
     /// </summary>
     private void CancelButton_Click(object sender, EventArgs e)
     {
-      this.bbiCancelChanges_ItemClick((object) this.bbiCancelChanges, new ItemClickEventArgs((BarItem) this.bbiCancelChanges, (BarItemLink) null));
+      this.bbiCancelChanges_ItemClick(this.bbiCancelChanges, new ItemClickEventArgs(this.bbiCancelChanges, (BarItemLink) null));
     }
 
     private void OKButton_Click(object sender, EventArgs e)
     {
-      this.bbiWriteChanges_ItemClick((object) this.bbiWriteChanges, new ItemClickEventArgs((BarItem) this.bbiWriteChanges, (BarItemLink) null));
+      this.bbiWriteChanges_ItemClick(this.bbiWriteChanges, new ItemClickEventArgs(this.bbiWriteChanges, (BarItemLink) null));
     }
 
     /// <summary>
@@ -409,7 +406,7 @@ namespace DorveVio
       {
         bool flag = false;
         object singleValue = this._agent.getSingleValue("GAS_ANALYSER_TYPE_A");
-        HazelnutValueMonitor hazelnutValueMonitor = (HazelnutValueMonitor)null;
+        HazelnutValueMonitor hazelnutValueMonitor = null;
         if (singleValue != null)
           hazelnutValueMonitor = (HazelnutValueMonitor)singleValue;
         if (hazelnutValueMonitor != null && (hazelnutValueMonitor.Value == null || Convert.ToInt32(hazelnutValueMonitor.Value) != 5) && (hazelnutValueMonitor.Value != null && Convert.ToInt32(hazelnutValueMonitor.Value) == 9))
@@ -435,7 +432,7 @@ namespace DorveVio
           return;
         bool flag = false;
         object singleValue = this._agent.getSingleValue("GAS_ANALYSER_TYPE_A");
-        HazelnutValueMonitor hazelnutValueMonitor = (HazelnutValueMonitor)null;
+        HazelnutValueMonitor hazelnutValueMonitor = null;
         if (singleValue != null)
           hazelnutValueMonitor = (HazelnutValueMonitor)singleValue;
         if (hazelnutValueMonitor != null && (hazelnutValueMonitor.Value == null || Convert.ToInt32(hazelnutValueMonitor.Value) != 5) && (hazelnutValueMonitor.Value != null && Convert.ToInt32(hazelnutValueMonitor.Value) == 9))
@@ -495,11 +492,11 @@ namespace DorveVio
         {
           if (Convert.ToInt32(e.Value) != 0)
           {
-            int num = (int)XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSG_MAXIMUM_LOGGER_ENTRIES"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
+            XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSG_MAXIMUM_LOGGER_ENTRIES"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
             e.Valid = false;
           }
           else
-            e.Value = (object)0;
+            e.Value = 0;
         }
         else if (Utils.countActiveDataLoggerEntries(singleEntries) == 32)
         {
@@ -515,13 +512,13 @@ namespace DorveVio
               }
               else
               {
-                int num = (int)XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSG_MAXIMUM_LOGGER_ENTRIES"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
+                XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSG_MAXIMUM_LOGGER_ENTRIES"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
                 e.Valid = false;
               }
             }
           }
           else
-            e.Value = (object)0;
+            e.Value = 0;
         }
         else
           e.Valid = true;
@@ -551,7 +548,7 @@ namespace DorveVio
     {
       try
       {
-        if (!(e.Column.FieldName == "FBE_FORMAT") || !(e.Value != (object)null) || !(e.Value.GetType() == typeof (int)))
+        if (!(e.Column.FieldName == "FBE_FORMAT") || !(e.Value != null) || !(e.Value.GetType() == typeof (int)))
           return;
         int num = Convert.ToInt32(e.Value);
         if (num == 2)
@@ -583,11 +580,11 @@ namespace DorveVio
           DataRowView row = (DataRowView)gridView.GetRow(e.RowHandle);
           if (row.Row["FBE_SIGNAL"].ToString() != "00000000")
           {
-            e.RepositoryItem = (RepositoryItem)this.ribeFieldBusIndex;
+            e.RepositoryItem = this.ribeFieldBusIndex;
           }
           else
           {
-            e.RepositoryItem = (RepositoryItem)this.ribeFieldBusIndex2;
+            e.RepositoryItem = this.ribeFieldBusIndex2;
           }
         }
         else
@@ -598,7 +595,7 @@ namespace DorveVio
           DataRowView row = (DataRowView)gridView.GetRow(e.RowHandle);
           if (row.Row["FBE_SIGNAL"].ToString() != "00000000")
           {
-            e.RepositoryItem = (RepositoryItem)this.ribeSelectSignal;
+            e.RepositoryItem = this.ribeSelectSignal;
           }
           else
           {
@@ -607,14 +604,14 @@ namespace DorveVio
             if (dataRowArray != null && dataRowArray.Length == 1)
             {
               if (dataRowArray[0]["FBE_SIGNAL"].ToString() != "00000000")
-                e.RepositoryItem = (RepositoryItem)this.ribeSelectSignal;
+                e.RepositoryItem = this.ribeSelectSignal;
               else
-                e.RepositoryItem = (RepositoryItem)this.ribeSelectSignal2;
+                e.RepositoryItem = this.ribeSelectSignal2;
             }
             else if (e.RowHandle == 0)
-              e.RepositoryItem = (RepositoryItem)this.ribeSelectSignal;
+              e.RepositoryItem = this.ribeSelectSignal;
             else
-              e.RepositoryItem = (RepositoryItem)this.ribeSelectSignal2;
+              e.RepositoryItem = this.ribeSelectSignal2;
           }
         }
       }
@@ -639,9 +636,9 @@ namespace DorveVio
           buttonEdit.Name = "DummyButton";
           // A throwaway ButtonEdit with a relay tag sends the click into the shared button-edit
           // handler, as if that relay's glyph button had been pressed.
-          buttonEdit.Tag = (object) ("PROCESS_DATA_A_RELAY" + (object) relayLayout.ClickedRelay + "_A");
+          buttonEdit.Tag = "PROCESS_DATA_A_RELAY" + relayLayout.ClickedRelay + "_A";
           buttonEdit.Properties.Buttons[0].Kind = ButtonPredefines.Glyph;
-          this.AnyButtonEdit_ButtonPressed((object) buttonEdit, new ButtonPressedEventArgs(buttonEdit.Properties.Buttons[0]));
+          this.AnyButtonEdit_ButtonPressed(buttonEdit, new ButtonPressedEventArgs(buttonEdit.Properties.Buttons[0]));
         }
       }
     }
@@ -649,7 +646,7 @@ namespace DorveVio
     private void LimitatorSignal_SelectedIndexChanged(object sender, EventArgs e)
     {
       // For device code 1201, the tab captions are not renamed.
-      if (sender != null && sender.GetType() == typeof (ComboBoxEdit) && this._agent.ParentMonitor.Connection.DeviceCode != (short) 1201)
+      if (sender != null && sender.GetType() == typeof (ComboBoxEdit) && this._agent.ParentMonitor.Connection.DeviceCode != 1201)
       {
         try
         {
@@ -679,25 +676,25 @@ namespace DorveVio
     {
       if (sender == null || !(sender.GetType() == typeof (SimpleButton)) || !(((SimpleButton)sender).Tag.GetType() == typeof (string)))
         return;
-      string key = ((Control)(SimpleButton)sender).Tag.ToString();
+      string key = ((SimpleButton)sender).Tag.ToString();
       if (!this._controlsReference.ContainsKey(key.Replace("_BUTTON", "_COMBOBOX")))
         return;
       ImageComboBoxEdit imageComboBoxEdit = (ImageComboBoxEdit)this._controlsReference[key.Replace("_BUTTON", "_COMBOBOX")];
-      int num = Convert.ToInt32(((ComboBoxItem)(ImageComboBoxItem)imageComboBoxEdit.SelectedItem).Value);
-      this._frmTypePicker.ShowDialog(num);
+      int currentType = Convert.ToInt32(((ImageComboBoxItem)imageComboBoxEdit.SelectedItem).Value);
+      this._frmTypePicker.ShowDialog(currentType);
       if (!this._frmTypePicker.Saved || !this._agent.ParentMonitor.Connection.isOpen)
         return;
       int newType = this._frmTypePicker.NewType;
-      int num1 = 0;
+      int itemIndex = 0;
       // If no item has the new type, the selection stays as it was.
       foreach (ImageComboBoxItem imageComboBoxItem in (CollectionBase)imageComboBoxEdit.Properties.Items)
       {
-        if (Convert.ToInt32(((ComboBoxItem)imageComboBoxItem).Value) == newType)
+        if (Convert.ToInt32(imageComboBoxItem.Value) == newType)
         {
-          imageComboBoxEdit.SelectedIndex = num1;
+          imageComboBoxEdit.SelectedIndex = itemIndex;
           break;
         }
-        ++num1;
+        ++itemIndex;
       }
     }
 
@@ -705,26 +702,26 @@ namespace DorveVio
     {
       if (sender == null || !(sender.GetType() == typeof (SimpleButton)) || !(((SimpleButton)sender).Tag.GetType() == typeof (string)))
         return;
-      string key = ((Control)(SimpleButton)sender).Tag.ToString();
+      string key = ((SimpleButton)sender).Tag.ToString();
       if (!this._controlsReference.ContainsKey(key.Replace("_BUTTON", "_COMBOBOX")))
         return;
       ComboBoxEdit comboBoxEdit = (ComboBoxEdit)this._controlsReference[key.Replace("_BUTTON", "_COMBOBOX")];
       // An empty combo counts as signal 0.
-      int num1 = ((BaseEdit)comboBoxEdit).EditValue != null ? Convert.ToInt32(((ComboBoxPair)((BaseEdit)comboBoxEdit).EditValue).Value) : 0;
+      int currentSignal = comboBoxEdit.EditValue != null ? Convert.ToInt32(((ComboBoxPair)comboBoxEdit.EditValue).Value) : 0;
       this._frmSignalPicker.ProcessType = false;
-      this._frmSignalPicker.ShowDialog(num1);
+      this._frmSignalPicker.ShowDialog(currentSignal);
       if (!this._frmSignalPicker.Saved || !this._agent.ParentMonitor.Connection.isOpen)
         return;
       int newSignal = this._frmSignalPicker.NewSignal;
-      int num2 = 0;
+      int itemIndex = 0;
       foreach (ComboBoxPair comboBoxPair in (CollectionBase)comboBoxEdit.Properties.Items)
       {
         if (Convert.ToInt32(comboBoxPair.Value) == newSignal)
         {
-          comboBoxEdit.SelectedIndex = num2;
+          comboBoxEdit.SelectedIndex = itemIndex;
           break;
         }
-        ++num2;
+        ++itemIndex;
       }
     }
   }
