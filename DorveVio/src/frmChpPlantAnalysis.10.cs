@@ -377,7 +377,7 @@ namespace DorveVio
 						
 			db.open(36000);
 
-			db.insertApplicationData("UNIQUE_GROUP_MEMBERS2", (object)dbImportData1);
+			db.insertApplicationData("UNIQUE_GROUP_MEMBERS2", dbImportData1);
 
 			db.close();
 		}

@@ -194,7 +194,7 @@ namespace DorveVio
 			diagram.EnableAxisXScrolling = true;
 			diagram.AxisY.Visible = false;
 			diagram.AxisX.WholeRange.Auto = false;
-			diagram.AxisX.WholeRange.SetMinMaxValues((int)0, (int)(60));
+			diagram.AxisX.WholeRange.SetMinMaxValues(0, 60);
 			this.chartControl1.Series.Clear();
 			this.chartControl1.Legend.AlignmentHorizontal = LegendAlignmentHorizontal.Right;
 			this.chartControl1.Legend.AlignmentVertical = LegendAlignmentVertical.Top;

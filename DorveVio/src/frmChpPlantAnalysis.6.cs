@@ -535,7 +535,7 @@ namespace DorveVio
                             {
                                 if (tmpd.DayOfWeek == DayOfWeek.Monday)
                                 {
-                                    int wkd = (int)Misc.CalculateWeekDifference(startTimeStamp, tmpd);
+                                    int wkd = Misc.CalculateWeekDifference(startTimeStamp, tmpd);
                                     _xAxis.CustomLabels.Add(new DevExpress.XtraCharts.CustomAxisLabel((wkd + 1) + ". " + Utils.getLocalizedString("WEEK"), mnr));
                                 }
                                 mnr++;
@@ -676,7 +676,7 @@ namespace DorveVio
                             }
                             else if (IntegrationMode == 2)
                             {
-                                int noWeeks = (int)Misc.CalculateWeekDifference(initTimeStamp, endDate);
+                                int noWeeks = Misc.CalculateWeekDifference(initTimeStamp, endDate);
                                 int mn = 0;
                                 _xAxis.WholeRange.MinValue = -0.5;
                                 _xAxis.WholeRange.MaxValue = noWeeks + 0.5;
@@ -704,7 +704,7 @@ namespace DorveVio
                                 // Reaches to the end of the quarter found four months after the
                                 // start.
                                 endDate = Misc.getQuarterStart(startTimeStamp.AddMonths(4)).AddSeconds(-1);
-                                int noWeeks = (int)Misc.CalculateWeekDifference(initTimeStamp, endDate);
+                                int noWeeks = Misc.CalculateWeekDifference(initTimeStamp, endDate);
                                 int mn = 0;
                                 _xAxis.WholeRange.MinValue = -0.5;
                                 _xAxis.WholeRange.MaxValue = noWeeks + 0.5;
@@ -730,7 +730,7 @@ namespace DorveVio
                             else if (IntegrationMode == 4)
                             {
                                 endDate = Misc.getMonthStart(startTimeStamp).AddYears(1).AddSeconds(-1);
-                                int noWeeks = (int)Misc.CalculateWeekDifference(initTimeStamp, endDate);
+                                int noWeeks = Misc.CalculateWeekDifference(initTimeStamp, endDate);
                                 _xAxis.WholeRange.MinValue = -1;
                                 _xAxis.WholeRange.MaxValue = noWeeks + 1;
 
@@ -765,7 +765,7 @@ namespace DorveVio
                                 // maxIndex is read as a number of weeks counted from the calendar
                                 // week start of the starting date.
                                 endDate = Misc.getCalendarWeekStart(initTimeStamp.AddDays(maxIndex * 7)).AddSeconds(-1);
-                                int noWeeks = (int)Misc.CalculateWeekDifference(initTimeStamp, endDate);
+                                int noWeeks = Misc.CalculateWeekDifference(initTimeStamp, endDate);
                                 // An empty span counts as one week, so the division below never
                                 // divides by zero.
                                 if (noWeeks == 0) noWeeks = noWeeks + 1;

@@ -255,8 +255,8 @@ namespace DorveVio
         {
             if (_controlsReference.ContainsKey("AUTO_RETRIEVE_ELOG"))
             {
-                var obj1 = (DevExpress.XtraEditors.CheckEdit)_controlsReference["AUTO_RETRIEVE_ELOG"];
-                _agent.ParentMonitor.AutoRetrieveEventLog = obj1.Checked;
+                var autoRetrieveEventLogCheck = (DevExpress.XtraEditors.CheckEdit)_controlsReference["AUTO_RETRIEVE_ELOG"];
+                _agent.ParentMonitor.AutoRetrieveEventLog = autoRetrieveEventLogCheck.Checked;
             }
         }
 

@@ -713,7 +713,7 @@ namespace DorveVio
                                 // combination, including downgrades, goes ahead.
                                 if(_agent.ParentMonitor.Connection.Firmware < 500 && vNr >= 500)
                                 {
-                                    DialogResult res = XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSG_FIRMWARE_UPDATE_TO_VERSION_5_PROHIBITED").Replace("\\r\\n","\r\n"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
+                                    XtraMessageBox.Show(UserLookAndFeel.Default, Utils.getLocalizedString("MSG_FIRMWARE_UPDATE_TO_VERSION_5_PROHIBITED").Replace("\\r\\n","\r\n"), Utils.getLocalizedString("WARNING"), MessageBoxButtons.OK);
                                 }
                                 else
                                 {                                    
