@@ -275,9 +275,8 @@ namespace DorveVio
 							iFile = new FileStream(fileData.DataFile, FileMode.Open);
 							fileOpen = true;
 						}
-						catch (System.Exception e)
+						catch (System.Exception)
 						{
-							string message = e.Message;
 						}
 					}
 					if (fileOpen)
@@ -298,18 +297,16 @@ namespace DorveVio
 							{
 								File.Delete(tempFile);
 							}
-							catch (System.Exception e)
+							catch (System.Exception)
 							{
-								string message = e.Message;
 							}
 						}
 						try
 						{
 							File.Copy(fileData.DataFile, tempFile);
 						}
-						catch (System.Exception e)
+						catch (System.Exception)
 						{
-							string message = e.Message;
 						}
 						this.dtResultsTempFile = tempFile;
 

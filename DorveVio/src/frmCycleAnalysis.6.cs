@@ -662,11 +662,10 @@ namespace DorveVio
                                 }
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
                             // A failure on one axis is ignored so the remaining axes are still
                             // handled.
-                            string msg = ex.Message;
                         }
                     }
                 }

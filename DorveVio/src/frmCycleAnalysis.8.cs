@@ -183,9 +183,8 @@ namespace DorveVio
                     this.icbeCycleToggleMode.Enabled = false;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message; // debug
             }
         }
 

@@ -473,9 +473,8 @@ namespace DorveVio
                     e.Appearance.BackColor = Global.Skin.Colors[CommonColors.DisabledText];
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strMessage = ex.Message;
             }
         }
 
@@ -582,9 +581,8 @@ namespace DorveVio
                 g.DrawImage(img, new Point(0, 0));
             }
 
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err = ex.Message;
             }
         }
 

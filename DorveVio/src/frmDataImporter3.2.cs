@@ -496,9 +496,8 @@ namespace DorveVio
                 finishedTimeSpanScan = true;
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string m = ex.Message;
             }
         }
     }

@@ -348,9 +348,8 @@ namespace DorveVio
                     sbtStartAnalysis.Enabled = false;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string m = ex.Message;
                 cbeCycleValue.Enabled = false;
                 sbtStartAnalysis.Enabled = false;
             }
@@ -401,7 +400,7 @@ namespace DorveVio
                 cmbWeek.SelectedIndex = 0;
                 cmbDay.SelectedIndex = 0;
             }
-            catch (Exception ex) { string m = ex.Message; }
+            catch (Exception) { }
 
             // Nothing happens unless a connection, a measuring point and all four date/time
             // editors are set. Each check passes on silently otherwise.

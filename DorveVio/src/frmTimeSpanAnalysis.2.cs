@@ -460,10 +460,7 @@ namespace DorveVio {
 							fs = new FileStream(fileData.DataFile, FileMode.Open);
 							fsOpened = true;
 						}
-						catch (Exception fs1) {
-							Exception exception = fs1;
-
-							string message = exception.Message;
+						catch (Exception) {
 						}
 					}
 
@@ -489,16 +486,14 @@ namespace DorveVio {
 							try {
 								File.Delete(targetFile);
 							}
-							catch (Exception ignore) {
-								string message = ignore.Message;
+							catch (Exception) {
 							}
 						}
 
 						try {
 							File.Copy(fileData.DataFile, targetFile);
 						}
-						catch (Exception ignore) {
-							string message = ignore.Message;
+						catch (Exception) {
 						}
 
 						dtResultsTempFile = targetFile;

@@ -363,11 +363,10 @@ namespace DorveVio
                 tsafsd.EndDate = this.anlMaxDate;
                 ret = tsafsd;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure outside the per-item loops makes the method return null, and callers
-                // must handle that. The message is captured but not logged here.
-                string exStr = ex.Message;
+                // must handle that. The error is not logged here.
                 ret = null;
             }
             return ret;

@@ -554,8 +554,7 @@ namespace DorveVio {
                         }
                     }
                 }
-                catch (Exception ex) {
-                    string msg = ex.Message;
+                catch (Exception) {
                 }
 
                 // The flag is cleared only after the try block, so later calls are not locked out

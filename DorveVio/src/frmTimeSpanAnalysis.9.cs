@@ -359,10 +359,9 @@ namespace DorveVio
           }
         }
       }
-      catch(Exception ex)
+      catch(Exception)
       {
         // Every error here is swallowed and the user is not told.
-        string exm = ex.Message;
       }
     }
 		
