@@ -72,8 +72,7 @@ namespace DorveVio {
 				// then no file is written.
 				return true;
 			} catch (Exception ex) {
-				string msg = ex.Message;
-				SysaTiaErrors.addError(new SysaTiaError("frmCycleAnalysis", "doSaveProfile", msg));
+				SysaTiaErrors.addError(new SysaTiaError("frmCycleAnalysis", "doSaveProfile", ex.Message));
 				return false;
 			}
 		}

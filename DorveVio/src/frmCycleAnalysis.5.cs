@@ -139,8 +139,7 @@ namespace DorveVio
                             }
                             catch (Exception ex)
                             {
-                                string strError = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", strError));
+                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", ex.Message));
 
                                 // The replacement copies name, number format, title text,
                                 // antialiasing, visibility, alignment, custom labels and range
@@ -236,8 +235,7 @@ namespace DorveVio
                             }
                             catch (Exception ex)
                             {
-                                string strError = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", strError));
+                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", ex.Message));
 
                                 SecondaryAxisY newScaleY = null;
                                 newScaleY = new SecondaryAxisY(scaleY.Name);
@@ -328,8 +326,7 @@ namespace DorveVio
                             }
                             catch (Exception ex)
                             {
-                                string strError = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", strError));
+                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", ex.Message));
 
                                 SecondaryAxisY newScaleY = null;
                                 newScaleY = new SecondaryAxisY(scaleY.Name);
@@ -411,8 +408,7 @@ namespace DorveVio
                             }
                             catch (Exception ex)
                             {
-                                string strError = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", strError));
+                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", ex.Message));
 
                                 SecondaryAxisY newScaleY = null;
                                 newScaleY = new SecondaryAxisY(scaleY.Name);
@@ -494,8 +490,7 @@ namespace DorveVio
                             }
                             catch (Exception ex)
                             {
-                                string strError = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", strError));
+                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", ex.Message));
 
                                 SecondaryAxisY newScaleY = null;
                                 newScaleY = new SecondaryAxisY(scaleY.Name);
@@ -549,10 +544,9 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string strError = ex.Message;
                 // Any failure midway leaves the series already added in the chart. The signal is
                 // not recorded in _visibleSeries, so a retry sees it as new.
-                SysaTiaErrors.addError(new SysaTiaError("frmCycleAnalysis", "addSeriesToChart", strError));
+                SysaTiaErrors.addError(new SysaTiaError("frmCycleAnalysis", "addSeriesToChart", ex.Message));
                 result = false;
             }
             return result;

@@ -261,10 +261,9 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string s = ex.Message;
                 // Errors are logged, not rethrown, so a failed removal can leave the chart partly
                 // cleared.
-                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "removeSeriesFromChart", s));
+                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "removeSeriesFromChart", ex.Message));
             }
         }
 

@@ -380,8 +380,7 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string strMessage = ex.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmCycleAnalysis", "bbiPrintPreview_ItemClick", strMessage));
+                SysaTiaErrors.addError(new SysaTiaError("frmCycleAnalysis", "bbiPrintPreview_ItemClick", ex.Message));
             }
         }
 
@@ -692,8 +691,7 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string exMessage = ex.Message;
-                SysaTiaErrors.addError(new SysaTiaError("frmCycleAnalysis", "sbtSaveCycle_Click", exMessage));
+                SysaTiaErrors.addError(new SysaTiaError("frmCycleAnalysis", "sbtSaveCycle_Click", ex.Message));
             }
         }
 

@@ -473,8 +473,7 @@ namespace DorveVio
                     }
                     catch (Exception ex)
                     {
-                        string m = ex.Message;
-                        errorMessage = m;
+                        errorMessage = ex.Message;
                     }
                 }
                 else

@@ -284,8 +284,7 @@ namespace DorveVio
                     }
                     catch (Exception axisIteratingException)
                     {
-                        string axisIteratingExceptionErr = axisIteratingException.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmTimeSpanAnalysis", "getSerializedData", axisIteratingExceptionErr));
+                        SysaTiaErrors.addError(new SysaTiaError("frmTimeSpanAnalysis", "getSerializedData", axisIteratingException.Message));
                     }
                 }
 
@@ -301,8 +300,7 @@ namespace DorveVio
                     }
                     catch (Exception dataSetIteratingException)
                     {
-                        string dataSetIteratingExceptionErr = dataSetIteratingException.Message;
-                        SysaTiaErrors.addError(new SysaTiaError("frmTimeSpanAnalysis", "getSerializedData", dataSetIteratingExceptionErr));
+                        SysaTiaErrors.addError(new SysaTiaError("frmTimeSpanAnalysis", "getSerializedData", dataSetIteratingException.Message));
 
                     }
                 }

@@ -241,8 +241,7 @@ namespace DorveVio
                             {
                                 // The error is logged under "frmChart2". A replacement axis with
                                 // the same name is then built and used instead.
-                                string excMessage = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", excMessage));
+                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", ex.Message));
 
                                 //we must copy settings from our diagram Y axes which contains the default settings
                                 //we must create a new axis because the diagram axis is already found in that chart.
@@ -458,8 +457,7 @@ namespace DorveVio
                             }
                             catch (Exception ex)
                             {
-                                string excMessage = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", excMessage));
+                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", ex.Message));
 
                                 //we must copy settings from our diagram Y axes which contains the default settings
                                 //we must create a new axis because the diagram axis is already found in that chart.
@@ -663,8 +661,7 @@ namespace DorveVio
                             }
                             catch (Exception ex)
                             {
-                                string excMessage = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", excMessage));
+                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", ex.Message));
 
                                 //we must copy settings from our diagram Y axes which contains the default settings
                                 //we must create a new axis because the diagram axis is already found in that chart.
@@ -872,8 +869,7 @@ namespace DorveVio
                             }
                             catch (Exception ex)
                             {
-                                string excMessage = ex.Message;
-                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", excMessage));
+                                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "addSeriesToChart", ex.Message));
 
                                 //we must copy settings from our diagram Y axes which contains the default settings
                                 //we must create a new axis because the diagram axis is already found in that chart.
@@ -975,10 +971,9 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string mess = ex.Message;
                 // Any exception in this method is logged under this form's name and turns the
                 // result into false.
-                SysaTiaErrors.addError(new SysaTiaError("frmTimeSpanAnalysis", "addSeriesToChart", mess));
+                SysaTiaErrors.addError(new SysaTiaError("frmTimeSpanAnalysis", "addSeriesToChart", ex.Message));
                 b = false;
             }
 

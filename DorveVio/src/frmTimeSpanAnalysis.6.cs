@@ -350,10 +350,9 @@ namespace DorveVio
             }
             catch (Exception ex)
             {
-                string error = ex.Message;
                 // Errors are logged under "frmChart2" and swallowed. The caller is not told, and
                 // the chart may be left with only some of the signal's series removed.
-                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "removeSeriesFromChart", error));
+                SysaTiaErrors.addError(new SysaTiaError("frmChart2", "removeSeriesFromChart", ex.Message));
             }
         }
         #endregion
