@@ -195,7 +195,7 @@ namespace DorveVio
 					myaxis3.Title.Antialiasing = false;
 					myaxis3.Title.Visible = true;
 					myaxis3.Alignment = AxisAlignment.Near;
-					if (scaleMin == System.Convert.ToDouble(0) && scaleMax == System.Convert.ToDouble(1))
+					if (scaleMin == 0 && scaleMax == 1)
 					{
 						// Sonderbehandlung bei binären bzw. digitalen Skalen
 						myaxis3.WholeRange.SetMinMaxValues(-0.25, 1.25);

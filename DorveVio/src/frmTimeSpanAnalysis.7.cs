@@ -378,7 +378,7 @@ namespace DorveVio
 				// Half a slot of padding on each side keeps the first and last bars from being cut
 				// off at the edge. The branches below may override this default range.
 				_xAxis.WholeRange.MinValue = -0.5;
-				_xAxis.WholeRange.MaxValue = (double)chartMaxRange+0.50;
+				_xAxis.WholeRange.MaxValue = chartMaxRange+0.50;
 				_xAxis.CustomLabels.Clear();
 
 				// X-axis labels are only set when at least one data set was visited. Otherwise the

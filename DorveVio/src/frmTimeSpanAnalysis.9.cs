@@ -41,19 +41,19 @@ namespace DorveVio
           if(this.cmpMode == 0)
           {
             start = cmpStamp; 
-            stop = cmpStamp.AddDays(1).AddSeconds((double)-1);
+            stop = cmpStamp.AddDays(1).AddSeconds(-1);
           }        
 
           else if(this.cmpMode == 1)
           {
             start = cmpStamp; 
-            stop = cmpStamp.AddDays(7).AddSeconds((double)-1);
+            stop = cmpStamp.AddDays(7).AddSeconds(-1);
           } 
 
           else if(this.cmpMode == 2)
           {
             start = cmpStamp; 
-            stop = cmpStamp.AddMonths(1).AddSeconds((double)-1);
+            stop = cmpStamp.AddMonths(1).AddSeconds(-1);
           }          
 
           else if(this.cmpMode == 3)
@@ -61,13 +61,13 @@ namespace DorveVio
             start = cmpStamp; 
             // The end comes from the quarter start three months later, not from cmpStamp plus
             // three months. For a cmpStamp of 15 Feb this gives 31 Mar 23:59:59.
-            stop = Misc.getQuarterStart(cmpStamp.AddMonths(3)).AddSeconds((double)-1);
+            stop = Misc.getQuarterStart(cmpStamp.AddMonths(3)).AddSeconds(-1);
           }       
 
           else if(this.cmpMode == 4)
           {
             start = cmpStamp;
-            stop = cmpStamp.AddYears(1).AddSeconds((double)-1);
+            stop = cmpStamp.AddYears(1).AddSeconds(-1);
           }
 
           else
@@ -77,14 +77,14 @@ namespace DorveVio
             // throws on an empty table, and the catch below swallows it.
             start = Convert.ToDateTime(dtResults.Select("", "TSA_TIMESTAMP ASC")[0]["TSA_TIMESTAMP"]);
             DateTime newest = Convert.ToDateTime(dtResults.Select("", "TSA_TIMESTAMP DESC")[0]["TSA_TIMESTAMP"]);
-            stop = Misc.getYearStart(newest.AddYears(1)).AddSeconds((double)-1);
+            stop = Misc.getYearStart(newest.AddYears(1)).AddSeconds(-1);
           }         
 
           // The key joins the analysed signal, the span start ticks, the mode and the unit. The
           // same span for the same signal maps to one entry, so asking for it again is ignored.
           string key = this.anlGroup.ToString() + "_" + this.anlPosition.ToString() + "_" + this.anlSource.ToString() + "_" + this.anlValue.ToString() + "_" + start.Ticks.ToString() + "_" + cmpMode.ToString() + "_" + cmpUnit.ToString();
 
-          if(!_dataSets.ContainsKey((object)key))
+          if(!_dataSets.ContainsKey(key))
           {
             int cnt = 0;
             bool wait = false;
