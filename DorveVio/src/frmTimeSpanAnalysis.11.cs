@@ -544,7 +544,7 @@ namespace DorveVio
 
                 // Integer division happens before the multiplication. For example, a width of 1003
                 // gives 200 * 4 = 800.
-                splitContainerControl1.SplitterPosition = System.Convert.ToInt32((this.Width / 5) * 4);
+                splitContainerControl1.SplitterPosition = (this.Width / 5) * 4;
             }
         }
 

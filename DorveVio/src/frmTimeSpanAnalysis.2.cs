@@ -284,8 +284,8 @@ namespace DorveVio {
 
 
 					sec1.WholeRange.SetMinMaxValues(
-						Convert.ToDouble(min),
-						Convert.ToDouble(max));
+						min,
+						max);
 
 					SCALE_COUNT++;
 
@@ -325,8 +325,8 @@ namespace DorveVio {
 
 
 					sec2.WholeRange.SetMinMaxValues(
-						Convert.ToDouble(min),
-						Convert.ToDouble(max));
+						min,
+						max);
 
 					SCALE_COUNT++;
 
@@ -367,8 +367,8 @@ namespace DorveVio {
 
 
 					sec3.WholeRange.SetMinMaxValues(
-						Convert.ToDouble(min),
-						Convert.ToDouble(max));
+						min,
+						max);
 
 					SCALE_COUNT++;
 
@@ -396,8 +396,8 @@ namespace DorveVio {
 
 
 				sec4.WholeRange.SetMinMaxValues(
-					Convert.ToDouble(min),
-					Convert.ToDouble(max));
+					min,
+					max);
 
 				SCALE_COUNT++;
 
@@ -424,8 +424,8 @@ namespace DorveVio {
 
 
 				sec5.WholeRange.SetMinMaxValues(
-					Convert.ToDouble(min),
-					Convert.ToDouble(max));
+					min,
+					max);
 
 				SCALE_COUNT++;
 

@@ -350,7 +350,7 @@ namespace DorveVio {
 
                                     // Quarters are compared by their start so that any timestamp
                                     // inside the previously chosen quarter restores it.
-                                    if (dynSelQuarter.GetType() == typeof(DateTime) && pririVan.Misc.getQuarterStart(Convert.ToDateTime(dynSelQuarter)) == pririVan.Misc.getQuarterStart(Convert.ToDateTime(dtIters))) {
+                                    if (dynSelQuarter.GetType() == typeof(DateTime) && pririVan.Misc.getQuarterStart(Convert.ToDateTime(dynSelQuarter)) == pririVan.Misc.getQuarterStart(dtIters)) {
                                         cmbQuarter.SelectedIndex = iSel;
                                         cycleQuarter = dynSelQuarter;
                                     }
