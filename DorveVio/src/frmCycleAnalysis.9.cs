@@ -349,7 +349,7 @@ namespace DorveVio
             if (_splitterFirstShown)
             {
                 _splitterFirstShown = false;
-                splitContainerControl1.SplitterPosition = Convert.ToInt32((this.Width / 4) * 3);
+                splitContainerControl1.SplitterPosition = (this.Width / 4) * 3;
             }
         }
 
