@@ -106,19 +106,19 @@ namespace DorveVio
                         }
 
                         // Gestisco le assi Y del grafico per le serie tracciate
-                        AxisReference dymamicAxis;
+                        AxisReference dynamicAxis;
                         // VolumetricFlow
-                        dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW"]; // originale Hazelnut
+                        dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW"]; // originale Hazelnut
                         // Unit 1 and 2 switch to litre-based scales. Any other value keeps the
                         // default volumetric-flow scale.
                         if (bcContainer.Unit == 1)
-                            dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_LITRES"];
+                            dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_LITRES"];
                         else if (bcContainer.Unit == 2)
-                            dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_LITRESMIN"];
+                            dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_LITRESMIN"];
                         
                         // The same AxisReference object is shared by every signal with the same
                         // unit, so two signals on one unit draw on one Y axis.
-                        DevExpress.XtraCharts.SecondaryAxisY scaleY = dymamicAxis.Axis;
+                        DevExpress.XtraCharts.SecondaryAxisY scaleY = dynamicAxis.Axis;
                         // l'aggiungo al digramma solo se non è già presente
                         if (!diagram.SecondaryAxesY.Contains(scaleY))
                         {
@@ -164,9 +164,9 @@ namespace DorveVio
                                     }
                                 }
                                 // Imposto il range di dimensione dell'asse
-                                newScaleY.WholeRange.SetMinMaxValues(dymamicAxis.Min, dymamicAxis.Max);
+                                newScaleY.WholeRange.SetMinMaxValues(dynamicAxis.Min, dynamicAxis.Max);
                                 // Eseguo il mapping con il nuovo asse secondario
-                                dymamicAxis.Axis = newScaleY;
+                                dynamicAxis.Axis = newScaleY;
                                 // l'aggiungo al digramma
                                 diagram.SecondaryAxesY.Add(newScaleY);
                                 newScaleY.SetVisibilityInPane(true, diagram.DefaultPane);
@@ -210,15 +210,15 @@ namespace DorveVio
 
                         // Gestisco le assi Y del grafico per le serie tracciate
                         // Gate Value
-                        dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL"]; // originale Hazelnut
+                        dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL"]; // originale Hazelnut
                         // Gate value uses the total-volume scales, so it shares a Y axis with the
                         // total volume series added next. Both unit 1 and unit 2 select the litre
                         // total scale.
                         if (bcContainer.Unit == 1)
-                            dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL_LITRES"];
+                            dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL_LITRES"];
                         else if (bcContainer.Unit == 2)
-                            dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL_LITRES"];
-                        scaleY = dymamicAxis.Axis;
+                            dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL_LITRES"];
+                        scaleY = dynamicAxis.Axis;
                         // l'aggiungo al digramma solo se non è già presente
                         if (!diagram.SecondaryAxesY.Contains(scaleY))
                         {
@@ -256,9 +256,9 @@ namespace DorveVio
                                     }
                                 }
                                 // Imposto il range di dimensione dell'asse
-                                newScaleY.WholeRange.SetMinMaxValues(dymamicAxis.Min, dymamicAxis.Max);
+                                newScaleY.WholeRange.SetMinMaxValues(dynamicAxis.Min, dynamicAxis.Max);
                                 // Eseguo il mapping con il nuovo asse secondario
-                                dymamicAxis.Axis = newScaleY;
+                                dynamicAxis.Axis = newScaleY;
                                 // l'aggiungo al digramma
                                 diagram.SecondaryAxesY.Add(newScaleY);
                                 newScaleY.SetVisibilityInPane(true, diagram.DefaultPane);
@@ -300,15 +300,15 @@ namespace DorveVio
                         chartControl1.Series.Add(seriesVF);
                         
                         // Gestisco le assi Y del grafico per le serie tracciate
-                        dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL"]; // originale Hazelnut
+                        dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL"]; // originale Hazelnut
                         // Resolves to the same AxisReference as gate value, so for the same signal
                         // Contains is normally true and only the else branch runs, reusing the
                         // gate-value axis.
                         if (bcContainer.Unit == 1)
-                            dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL_LITRES"];
+                            dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL_LITRES"];
                         else if (bcContainer.Unit == 2)
-                            dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL_LITRES"];
-                        scaleY = dymamicAxis.Axis;
+                            dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL_LITRES"];
+                        scaleY = dynamicAxis.Axis;
                         // l'aggiungo al digramma solo se non è già presente
                         if (!diagram.SecondaryAxesY.Contains(scaleY))
                         {
@@ -347,9 +347,9 @@ namespace DorveVio
                                     }
                                 }
                                 // Imposto il range di dimensione dell'asse
-                                newScaleY.WholeRange.SetMinMaxValues(dymamicAxis.Min, dymamicAxis.Max);
+                                newScaleY.WholeRange.SetMinMaxValues(dynamicAxis.Min, dynamicAxis.Max);
                                 // Eseguo il mapping con il nuovo asse secondario
-                                dymamicAxis.Axis = newScaleY;
+                                dynamicAxis.Axis = newScaleY;
                                 // l'aggiungo al digramma
                                 diagram.SecondaryAxesY.Add(newScaleY);
                                 newScaleY.SetVisibilityInPane(true, diagram.DefaultPane);
@@ -390,8 +390,8 @@ namespace DorveVio
                         chartControl1.Series.Add(seriesVF);
                         
                         // Temperature has a single scale with no unit variant.
-                        dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_TEMPERATURE"];
-                        scaleY = dymamicAxis.Axis;
+                        dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_TEMPERATURE"];
+                        scaleY = dynamicAxis.Axis;
                         // l'aggiungo al digramma solo se non è già presente
                         if (!diagram.SecondaryAxesY.Contains(scaleY))
                         {
@@ -429,9 +429,9 @@ namespace DorveVio
                                     }
                                 }
                                 // Imposto il range di dimensione dell'asse
-                                newScaleY.WholeRange.SetMinMaxValues(dymamicAxis.Min, dymamicAxis.Max);
+                                newScaleY.WholeRange.SetMinMaxValues(dynamicAxis.Min, dynamicAxis.Max);
                                 // Eseguo il mapping con il nuovo asse secondario
-                                dymamicAxis.Axis = newScaleY;
+                                dynamicAxis.Axis = newScaleY;
                                 // l'aggiungo al digramma
                                 diagram.SecondaryAxesY.Add(newScaleY);
                                 newScaleY.SetVisibilityInPane(true, diagram.DefaultPane);
@@ -472,8 +472,8 @@ namespace DorveVio
                         chartControl1.Series.Add(seriesVF);
 
                         // Pressure has a single scale with no unit variant.
-                        dymamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_PRESSURE"];
-                        scaleY = dymamicAxis.Axis;
+                        dynamicAxis = (AxisReference)_definedScales["SCALE_DEFAULT_PRESSURE"];
+                        scaleY = dynamicAxis.Axis;
                         // l'aggiungo al digramma solo se non è già presente
                         if (!diagram.SecondaryAxesY.Contains(scaleY))
                         {
@@ -511,9 +511,9 @@ namespace DorveVio
                                     }
                                 }
                                 // Imposto il range di dimensione dell'asse
-                                newScaleY.WholeRange.SetMinMaxValues(dymamicAxis.Min, dymamicAxis.Max);
+                                newScaleY.WholeRange.SetMinMaxValues(dynamicAxis.Min, dynamicAxis.Max);
                                 // Eseguo il mapping con il nuovo asse secondario
-                                dymamicAxis.Axis = newScaleY;
+                                dynamicAxis.Axis = newScaleY;
                                 // l'aggiungo al digramma
                                 diagram.SecondaryAxesY.Add(newScaleY);
                                 newScaleY.SetVisibilityInPane(true, diagram.DefaultPane);

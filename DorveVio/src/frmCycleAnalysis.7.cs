@@ -66,7 +66,7 @@ namespace DorveVio
                         }
                     }
 
-                    bool sit1FoundMatch = false;
+                    bool foundMatch = false;
 
                     // The earlier choice is kept only if the same chart screen is still among the
                     // rebuilt entries; otherwise the first entry is used.
@@ -81,7 +81,7 @@ namespace DorveVio
                                     ddbShowInChart.Text = link1.Item.Caption;
                                     ddbShowInChart.Tag = link1.Item.Tag;
 
-                                    sit1FoundMatch = true;
+                                    foundMatch = true;
 
                                     break;
                                 }
@@ -89,7 +89,7 @@ namespace DorveVio
                         }
                     }
 
-                    if (sit1FoundMatch == false)
+                    if (foundMatch == false)
                     {
                         if (pumShowInChart.ItemLinks.Count > 0)
                         {
@@ -321,14 +321,14 @@ namespace DorveVio
             // Only the second button opens the database manager; other buttons are ignored.
             if (e.Button == cbeDatabaseConnection.Properties.Buttons[1])
             {
-                HazelnutDatabaseConnectionPlus cname1 = Global.MainForm.ShowDatabaseManager();
+                HazelnutDatabaseConnectionPlus selectedConnection = Global.MainForm.ShowDatabaseManager();
                 fillDatabaseConnectionList(null);
 
                 // The list is refilled first, then the connection returned by the manager is
                 // selected by reference, which in turn reloads the group list.
                 foreach (ComboBoxPair item in cbeDatabaseConnection.Properties.Items)
                 {
-                    if (item.Value == cname1)
+                    if (item.Value == selectedConnection)
                     {
                         cbeDatabaseConnection.SelectedItem = item;
                         break;
@@ -407,13 +407,13 @@ namespace DorveVio
 
                 if (dbTableExists > 0)
                 {
-                    bool processGUM1 = false;
+                    bool analyzeDatabase = false;
                     string fileName1, fileName2;
                     int index1;
 
                     if (forced == true)
                     {
-                        processGUM1 = true;
+                        analyzeDatabase = true;
                     }
                     else
                     {
@@ -507,11 +507,11 @@ namespace DorveVio
                         {
                             // With no cache available, a full database analysis runs even though
                             // forced was false.
-                            processGUM1 = true;
+                            analyzeDatabase = true;
                         }
                     }
 
-                    if (processGUM1 == true)
+                    if (analyzeDatabase == true)
                     {
                         frm = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("ANALYZING_DATABASE"), new System.Threading.Thread(getUniqueGroupMembers));
                         frm.toggleAbortButton();

@@ -155,7 +155,7 @@ namespace DorveVio
                         DataRow previousRow = null;
                         // The year 1700 is used as a sentinel meaning "not set yet", and the check
                         // below relies on that.
-                        DateTime whateverDate2 = new DateTime(1700, 1, 1);
+                        DateTime originDate = new DateTime(1700, 1, 1);
 
                         double sumSourceValue = 0;
                         double avgSourceValue = 0;
@@ -181,9 +181,9 @@ namespace DorveVio
                             // The year 1700 marks that no reference time has been taken yet. The
                             // first row's timestamp then becomes the origin for every
                             // TSA_TOTAL_OFFSET.
-                            if (whateverDate2.Year == 1700)
+                            if (originDate.Year == 1700)
                             {
-                                whateverDate2 = end;
+                                originDate = end;
                             }
                             if (previousRow != null)
                             {
@@ -252,7 +252,7 @@ namespace DorveVio
                                         newRow.ItemArray = new object[] { hourCount, minHourValue, maxHourValue, avgSourceValue, 0, Misc.getHourStart(i), (Misc.getHourStart(i).Subtract(Misc.getDayStart(i))).TotalHours,
                                                 (Misc.getHourStart(i).Subtract(Misc.getCalendarWeekStart(i))).TotalHours, (Misc.getHourStart(i).Subtract(Misc.getMonthStart(i))).TotalHours,
                                                 (Misc.getHourStart(i).Subtract(Misc.getQuarterStart(i))).TotalHours, (Misc.getHourStart(i).Subtract(Misc.getYearStart(i))).TotalHours,
-                                                ((Misc.getHourStart(i)).Subtract(whateverDate2)).TotalHours, timeSpanConnectionPlus };
+                                                ((Misc.getHourStart(i)).Subtract(originDate)).TotalHours, timeSpanConnectionPlus };
 
                                         result.Rows.Add(newRow);
                                         // The counter is reset after the row is written. The
@@ -280,7 +280,7 @@ namespace DorveVio
                                         DataRow newRow = result.NewRow();
                                         newRow.ItemArray = new object[] { dayCount, minDayValue, maxDayValue, avgSourceValue, 1, Misc.getDayStart(i), 0, (Misc.getDayStart(i).Subtract(Misc.getCalendarWeekStart(i))).TotalDays,
                                                 (Misc.getDayStart(i).Subtract(Misc.getMonthStart(i))).TotalDays, (Misc.getDayStart(i).Subtract(Misc.getQuarterStart(i))).TotalDays,
-                                                (Misc.getDayStart(i).Subtract(Misc.getYearStart(i))).TotalDays, (Misc.getDayStart(i).Subtract(whateverDate2)).TotalDays, timeSpanConnectionPlus };
+                                                (Misc.getDayStart(i).Subtract(Misc.getYearStart(i))).TotalDays, (Misc.getDayStart(i).Subtract(originDate)).TotalDays, timeSpanConnectionPlus };
                                         result.Rows.Add(newRow);
                                         dayCount = 0;
                                     }
@@ -309,7 +309,7 @@ namespace DorveVio
                                         newRow.ItemArray = new object[] { weekCount, minWeekValue, maxWeekValue, avgSourceValue, 2, Misc.getCalendarWeekStart(i), 0, 0,
                                                 ((Misc.getCalendarWeekStart(i).Subtract(Misc.getMonthStart(i))).TotalDays)/7,
                                                 ((Misc.getCalendarWeekStart(i).Subtract(Misc.getQuarterStart(i))).TotalDays)/7,
-                                                ((Misc.getCalendarWeekStart(i).Subtract(Misc.getYearStart(i))).TotalDays)/7, ((Misc.getCalendarWeekStart(i)).Subtract(Misc.getCalendarWeekStart(whateverDate2)).TotalDays)/7, timeSpanConnectionPlus };
+                                                ((Misc.getCalendarWeekStart(i).Subtract(Misc.getYearStart(i))).TotalDays)/7, ((Misc.getCalendarWeekStart(i)).Subtract(Misc.getCalendarWeekStart(originDate)).TotalDays)/7, timeSpanConnectionPlus };
                                         result.Rows.Add(newRow);
                                         weekCount = 0;
                                     }
@@ -340,7 +340,7 @@ namespace DorveVio
                                         // rather than elapsed time, because these periods vary in
                                         // length.
                                         newRow.ItemArray = new object[] { monthCount, minMonthValue, maxMonthValue, avgSourceValue, 3, Misc.getMonthStart(i), 0, 0, 0, Misc.CalculateMonthDifference(Misc.getQuarterStart(i), Misc.getMonthStart(i)),
-                                                Misc.CalculateMonthDifference(Misc.getYearStart(i), Misc.getMonthStart(i)), Misc.CalculateMonthDifference(Misc.getMonthStart(whateverDate2), Misc.getMonthStart(i)), timeSpanConnectionPlus };
+                                                Misc.CalculateMonthDifference(Misc.getYearStart(i), Misc.getMonthStart(i)), Misc.CalculateMonthDifference(Misc.getMonthStart(originDate), Misc.getMonthStart(i)), timeSpanConnectionPlus };
                                         result.Rows.Add(newRow);
                                         monthCount = 0;
                                     }
@@ -366,7 +366,7 @@ namespace DorveVio
 
                                         DataRow newRow = result.NewRow();
                                         newRow.ItemArray = new object[] { quarterCount, minQuarterValue, maxQuarterValue, avgSourceValue, 4, Misc.getQuarterStart(i), 0, 0, 0, 0,
-                                                Misc.CalculateQuarterDifference(Misc.getYearStart(i), Misc.getQuarterStart(i)), Misc.CalculateQuarterDifference(Misc.getQuarterStart(whateverDate2), Misc.getQuarterStart(i)),
+                                                Misc.CalculateQuarterDifference(Misc.getYearStart(i), Misc.getQuarterStart(i)), Misc.CalculateQuarterDifference(Misc.getQuarterStart(originDate), Misc.getQuarterStart(i)),
                                                 timeSpanConnectionPlus };
                                         result.Rows.Add(newRow);
                                         quarterCount = 0;
@@ -390,7 +390,7 @@ namespace DorveVio
                                         }
 
                                         DataRow newRow = result.NewRow();
-                                        newRow.ItemArray = new object[] { yearCount, minYearValue, maxYearValue, avgSourceValue, 5, Misc.getYearStart(i), 0, 0, 0, 0, 0, Misc.CalculateYearDifference(Misc.getYearStart(whateverDate2), Misc.getYearStart(i)), timeSpanConnectionPlus };
+                                        newRow.ItemArray = new object[] { yearCount, minYearValue, maxYearValue, avgSourceValue, 5, Misc.getYearStart(i), 0, 0, 0, 0, 0, Misc.CalculateYearDifference(Misc.getYearStart(originDate), Misc.getYearStart(i)), timeSpanConnectionPlus };
                                         result.Rows.Add(newRow);
                                         yearCount = 0;
                                     }

@@ -83,7 +83,7 @@ namespace DorveVio
                     fw.Dispose();
                     if (this.dbTableExists > 0)
                     {
-                        bool cde = false;
+                        bool analyzeDatabase = false;
                         if (!forced)
                         {
                             this.dbImportTimeStamp = new DateTime(1700, 1, 1);
@@ -138,14 +138,14 @@ namespace DorveVio
                             }
                             else
                             {
-                                cde = true;
+                                analyzeDatabase = true;
                             }
                         }
                         else
                         {
-                            cde = true;
+                            analyzeDatabase = true;
                         }
-                        if (cde)
+                        if (analyzeDatabase)
                         {
                             fw = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("ANALYZING_DATABASE"), new System.Threading.Thread(getUniqueGroupMembers2));
                             fw.toggleAbortButton();

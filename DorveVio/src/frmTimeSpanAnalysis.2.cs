@@ -534,13 +534,13 @@ namespace DorveVio {
 				}
 
 				if (!found && anlServer != "" && anlDatabase != "") {
-					string abc = anlDatabase + " " + Utils.getLocalizedString("AT") + " " + anlServer;
+					string dbCaption = anlDatabase + " " + Utils.getLocalizedString("AT") + " " + anlServer;
 
 					if (anlInstance != "") {
-						abc += "\\" + anlInstance;
+						dbCaption += "\\" + anlInstance;
 					}
 
-					ComboBoxPair newdbc = new ComboBoxPair(abc,
+					ComboBoxPair newdbc = new ComboBoxPair(dbCaption,
 																								 new HazelnutDatabaseConnectionPlus(anlServer,
 																																										anlInstance,
 																																										anlUser,

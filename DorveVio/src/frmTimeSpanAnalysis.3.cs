@@ -61,13 +61,13 @@ namespace DorveVio
                 if (cbeDatabaseConnection.SelectedItem != null && cbeDatabaseConnection.SelectedItem.GetType() == typeof(ComboBoxPair))
                 {
                     ComboBoxPair cbp = (ComboBoxPair)(cbeDatabaseConnection.SelectedItem);
-                    HazelnutDatabaseConnectionPlus _HCS = (HazelnutDatabaseConnectionPlus)(cbp.Value);
-                    oldDatabaseServer = _HCS.DatabaseServer;
-                    oldDatabaseInstance = _HCS.DatabaseInstance;
-                    oldDatabase = _HCS.Database;
-                    oldDatabaseUser = _HCS.DatabaseUser;
-                    oldDatabasePassword = _HCS.getPassword();
-                    oldWindowsAuthentication = _HCS.WindowsAuthentication;
+                    HazelnutDatabaseConnectionPlus oldConnection = (HazelnutDatabaseConnectionPlus)(cbp.Value);
+                    oldDatabaseServer = oldConnection.DatabaseServer;
+                    oldDatabaseInstance = oldConnection.DatabaseInstance;
+                    oldDatabase = oldConnection.Database;
+                    oldDatabaseUser = oldConnection.DatabaseUser;
+                    oldDatabasePassword = oldConnection.getPassword();
+                    oldWindowsAuthentication = oldConnection.WindowsAuthentication;
                 }
                 this.cbeDatabaseConnection.Properties.Items.Clear();
                 if (Global.DatabaseConnections != null)
@@ -270,7 +270,7 @@ namespace DorveVio
                             leftAlignment = false;
                         }
 
-                        FileAxisPlus __FileAxis = new FileAxisPlus(
+                        FileAxisPlus fileAxis = new FileAxisPlus(
                             axis.Name,
                             text,
                             axisRef.Min,
@@ -280,7 +280,7 @@ namespace DorveVio
                             axis.Title.TextColor.ToArgb(),
                             leftAlignment
                             );
-                        timespanData.addAxis(__FileAxis);
+                        timespanData.addAxis(fileAxis);
                     }
                     catch (Exception axisIteratingException)
                     {
@@ -449,38 +449,38 @@ namespace DorveVio
 
         private void bbiAnalyseCycles_ItemClick(object sender, ItemClickEventArgs e)
         {
-            frmDataImporter3 _olfi = new frmDataImporter3(1);
-            _olfi.StartPosition = FormStartPosition.CenterParent;
-            _olfi.ShowDialog();
-            if (_olfi.Finished)
+            frmDataImporter3 importer = new frmDataImporter3(1);
+            importer.StartPosition = FormStartPosition.CenterParent;
+            importer.ShowDialog();
+            if (importer.Finished)
             {
                 // The results table is copied because the dialog is disposed at the end of this
                 // method.
-                this.dtResults = _olfi.AnalyzationResults.Copy();
-                this.dtResultsTempFile = _olfi.TempFileLocation;
+                this.dtResults = importer.AnalyzationResults.Copy();
+                this.dtResultsTempFile = importer.TempFileLocation;
                 this.bbiReAnalyze.Enabled = true;
                 this.bbiReAnalyzeEdit.Enabled = true;
 
-                this.anlGroup = _olfi.ValueGroup;
-                this.anlPosition = _olfi.ValuePosition;
-                this.anlSource = _olfi.ValueSource;
-                this.anlValue = _olfi.ValueSignal;
+                this.anlGroup = importer.ValueGroup;
+                this.anlPosition = importer.ValuePosition;
+                this.anlSource = importer.ValueSource;
+                this.anlValue = importer.ValueSignal;
 
-                this.anlServer = _olfi.DBServer;
-                this.anlInstance = _olfi.DBInstance;
-                this.anlDatabase = _olfi.DBDatabase;
-                this.anlUser = _olfi.DBUser;
-                this.anlPassword = _olfi.DBPassword;
-                this.anlWinAuth = _olfi.DBWinAuth;
-                this.anlMinDate = _olfi.DBMinDate;
-                this.anlMaxDate = _olfi.DBMaxDate;
+                this.anlServer = importer.DBServer;
+                this.anlInstance = importer.DBInstance;
+                this.anlDatabase = importer.DBDatabase;
+                this.anlUser = importer.DBUser;
+                this.anlPassword = importer.DBPassword;
+                this.anlWinAuth = importer.DBWinAuth;
+                this.anlMinDate = importer.DBMinDate;
+                this.anlMaxDate = importer.DBMaxDate;
 
                 // The grid is detached before the combo boxes are rebuilt. Reattaching the data
                 // raises DataSourceChanged again, which reapplies the captions for the new signal.
                 this.gcData.DataSource = null;
                 this.reDrawComboBoxes(5);
             }
-            _olfi.Dispose();
+            importer.Dispose();
         }
 
         private void gcData_DataSourceChanged(object sender, EventArgs e)
@@ -650,14 +650,14 @@ namespace DorveVio
                 id = "SCALE_CUSTOM" + (this.SCALE_COUNT + counterMore).ToString();
             }
             // A new custom scale defaults to the range 0 to 100, black colour and left alignment.
-            frmAxisConfig _olfi = new frmAxisConfig(Utils.getLocalizedString("MY_SCALE"), id, 0, 100, false, true, 0, Color.Black.ToArgb(), true, this._definedScales);
-            _olfi.StartPosition = FormStartPosition.CenterParent;
-            _olfi.ShowDialog(this);
-            if (_olfi.Finished == true)
+            frmAxisConfig importer = new frmAxisConfig(Utils.getLocalizedString("MY_SCALE"), id, 0, 100, false, true, 0, Color.Black.ToArgb(), true, this._definedScales);
+            importer.StartPosition = FormStartPosition.CenterParent;
+            importer.ShowDialog(this);
+            if (importer.Finished == true)
             {
-                doAddAxis(_olfi);
+                doAddAxis(importer);
             }
-            _olfi.Dispose();
+            importer.Dispose();
         }
         /// <summary>
         /// This handles both add and edit: an ID not yet in _definedScales creates a new axis, and

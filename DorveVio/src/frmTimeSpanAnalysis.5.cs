@@ -199,42 +199,42 @@ namespace DorveVio
                         AxisReference axisRef1 = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW"];
                         // The axis object comes from the shared AxisReference. It may already sit
                         // in the diagram because another signal placed it there.
-                        DevExpress.XtraCharts.SecondaryAxisY axisrr1 = axisRef1.Axis;
+                        DevExpress.XtraCharts.SecondaryAxisY axis1 = axisRef1.Axis;
 
 
                         //check if the axis already has been added to the diagram (throws an exception if we don't do this) 
-                        if (diagram.SecondaryAxesY.Contains(axisrr1) == false)
+                        if (diagram.SecondaryAxesY.Contains(axis1) == false)
                         {
                             try
                             {
                                 // The axis is added before SetVisibilityInPane and before a view
                                 // is bound to it.
-                                diagram.SecondaryAxesY.Add(axisrr1);
-                                axisrr1.SetVisibilityInPane(true, diagram.DefaultPane);
+                                diagram.SecondaryAxesY.Add(axis1);
+                                axis1.SetVisibilityInPane(true, diagram.DefaultPane);
 
 
                                 if (cmpDiagramMode == 0)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr1;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis1;
                                 }
                                 else if (cmpDiagramMode == 1)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axisrr1;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axis1;
                                 }
                                 else if (cmpDiagramMode == 2)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr1;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis1;
                                 }
                                 else
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr1;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis1;
                                 }
 
                                 // Title, labels and axis line take the series colour, so each axis
                                 // can be matched to its series.
-                                axisrr1.Title.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlow);
-                                axisrr1.Label.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlow);
-                                axisrr1.Color = Color.FromArgb(mySet.ColorARGB_VolumetricFlow);
+                                axis1.Title.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlow);
+                                axis1.Label.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlow);
+                                axis1.Color = Color.FromArgb(mySet.ColorARGB_VolumetricFlow);
 
                             }
                             catch (Exception ex)
@@ -249,13 +249,13 @@ namespace DorveVio
                                 // The new axis copies the label format, title text, font,
                                 // antialiasing, visibility, alignment and custom labels of the
                                 // stored axis.
-                                ay1 = new DevExpress.XtraCharts.SecondaryAxisY(axisrr1.Name);
+                                ay1 = new DevExpress.XtraCharts.SecondaryAxisY(axis1.Name);
 
-                                ay1.Label.NumericOptions.Format = axisrr1.Label.NumericOptions.Format;
-                                ay1.Title.Text = axisrr1.Title.Text;
-                                if (axisrr1.Title.Font != null)
+                                ay1.Label.NumericOptions.Format = axis1.Label.NumericOptions.Format;
+                                ay1.Title.Text = axis1.Title.Text;
+                                if (axis1.Title.Font != null)
                                 {
-                                    ay1.Title.Font = axisrr1.Title.Font;
+                                    ay1.Title.Font = axis1.Title.Font;
                                 }
                                 else
                                 {
@@ -263,14 +263,14 @@ namespace DorveVio
                                     // used.
                                     ay1.Title.Font = new System.Drawing.Font("Tahoma", 12f);
                                 }
-                                ay1.Title.Antialiasing = axisrr1.Title.Antialiasing;
-                                ay1.Title.Visible = axisrr1.Title.Visible;
+                                ay1.Title.Antialiasing = axis1.Title.Antialiasing;
+                                ay1.Title.Visible = axis1.Title.Visible;
 
-                                ay1.Alignment = axisrr1.Alignment;
+                                ay1.Alignment = axis1.Alignment;
 
-                                 if (axisrr1.CustomLabels != null)
+                                 if (axis1.CustomLabels != null)
                                 {
-                                    foreach (DevExpress.XtraCharts.CustomAxisLabel cLabel in axisrr1.CustomLabels)
+                                    foreach (DevExpress.XtraCharts.CustomAxisLabel cLabel in axis1.CustomLabels)
                                     {
                                         // Each custom label is recreated from its name and its
                                         // axis value converted to double.
@@ -322,19 +322,19 @@ namespace DorveVio
                             // series, so only this view is bound to it.
                             if (cmpDiagramMode == 0)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr1;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis1;
                             }
                             else if (cmpDiagramMode == 1)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axisrr1;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axis1;
                             }
                             else if (cmpDiagramMode == 2)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr1;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis1;
                             }
                             else
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr1;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis1;
                             }
                         }
 
@@ -422,37 +422,37 @@ namespace DorveVio
 
                         //add the Y axis if we need to
                         AxisReference axisRef2 = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_MINMAX"];
-                        DevExpress.XtraCharts.SecondaryAxisY axisrr2 = axisRef2.Axis;
+                        DevExpress.XtraCharts.SecondaryAxisY axis2 = axisRef2.Axis;
 
 
                         //check if the axis already has been added to the diagram (throws an exception if we don't do this) 
-                        if (diagram.SecondaryAxesY.Contains(axisrr2) == false)
+                        if (diagram.SecondaryAxesY.Contains(axis2) == false)
                         {
                             try
                             {
-                                diagram.SecondaryAxesY.Add(axisrr2);
-                                axisrr2.SetVisibilityInPane(true, diagram.DefaultPane);
+                                diagram.SecondaryAxesY.Add(axis2);
+                                axis2.SetVisibilityInPane(true, diagram.DefaultPane);
 
                                 if (cmpDiagramMode == 0)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr2;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis2;
                                 }
                                 else if (cmpDiagramMode == 1)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axisrr2;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axis2;
                                 }
                                 else if (cmpDiagramMode == 2)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr2;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis2;
                                 }
                                 else
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr2;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis2;
                                 }
 
-                                axisrr2.Title.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMin);
-                                axisrr2.Label.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMin);
-                                axisrr2.Color = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMin);
+                                axis2.Title.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMin);
+                                axis2.Label.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMin);
+                                axis2.Color = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMin);
 
                             }
                             catch (Exception ex)
@@ -462,26 +462,26 @@ namespace DorveVio
                                 //we must copy settings from our diagram Y axes which contains the default settings
                                 //we must create a new axis because the diagram axis is already found in that chart.
                                 DevExpress.XtraCharts.SecondaryAxisY ay2 = null;
-                                ay2 = new DevExpress.XtraCharts.SecondaryAxisY(axisrr2.Name);
+                                ay2 = new DevExpress.XtraCharts.SecondaryAxisY(axis2.Name);
 
-                                ay2.Label.NumericOptions.Format = axisrr2.Label.NumericOptions.Format;
-                                ay2.Title.Text = axisrr2.Title.Text;
-                                if (axisrr2.Title.Font != null)
+                                ay2.Label.NumericOptions.Format = axis2.Label.NumericOptions.Format;
+                                ay2.Title.Text = axis2.Title.Text;
+                                if (axis2.Title.Font != null)
                                 {
-                                    ay2.Title.Font = axisrr2.Title.Font;
+                                    ay2.Title.Font = axis2.Title.Font;
                                 }
                                 else
                                 {
                                     ay2.Title.Font = new System.Drawing.Font("Tahoma", 12f);
                                 }
-                                ay2.Title.Antialiasing = axisrr2.Title.Antialiasing;
-                                ay2.Title.Visible = axisrr2.Title.Visible;
+                                ay2.Title.Antialiasing = axis2.Title.Antialiasing;
+                                ay2.Title.Visible = axis2.Title.Visible;
 
-                                ay2.Alignment = axisrr2.Alignment;
+                                ay2.Alignment = axis2.Alignment;
 
-                                if (axisrr2.CustomLabels != null)
+                                if (axis2.CustomLabels != null)
                                 {
-                                    foreach (DevExpress.XtraCharts.CustomAxisLabel cLabel in axisrr2.CustomLabels)
+                                    foreach (DevExpress.XtraCharts.CustomAxisLabel cLabel in axis2.CustomLabels)
                                     {
                                         ay2.CustomLabels.Add(new DevExpress.XtraCharts.CustomAxisLabel(cLabel.Name, Convert.ToDouble(cLabel.AxisValue)));
                                     }
@@ -524,19 +524,19 @@ namespace DorveVio
                         {
                             if (cmpDiagramMode == 0)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr2;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis2;
                             }
                             else if (cmpDiagramMode == 1)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axisrr2;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axis2;
                             }
                             else if (cmpDiagramMode == 2)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr2;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis2;
                             }
                             else
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr2;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis2;
                             }
                         }
 
@@ -627,36 +627,36 @@ namespace DorveVio
 
                         //add the Y axis if we need to
                         AxisReference axisRef3 = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_MINMAX"];
-                        DevExpress.XtraCharts.SecondaryAxisY axisrr3 = axisRef3.Axis;
+                        DevExpress.XtraCharts.SecondaryAxisY axis3 = axisRef3.Axis;
 
 
                         //check if the axis already has been added to the diagram (throws an exception if we don't do this) 
-                        if (diagram.SecondaryAxesY.Contains(axisrr3) == false)
+                        if (diagram.SecondaryAxesY.Contains(axis3) == false)
                         {
                             try
                             {
-                                diagram.SecondaryAxesY.Add(axisrr3);
-                                axisrr3.SetVisibilityInPane(true, diagram.DefaultPane);
+                                diagram.SecondaryAxesY.Add(axis3);
+                                axis3.SetVisibilityInPane(true, diagram.DefaultPane);
 
                                 if (cmpDiagramMode == 0)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr3;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis3;
                                 }
                                 else if (cmpDiagramMode == 1)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axisrr3;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axis3;
                                 }
                                 else if (cmpDiagramMode == 2)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr3;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis3;
                                 }
                                 else
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr3;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis3;
                                 }
-                                axisrr3.Title.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMax);
-                                axisrr3.Label.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMax);
-                                axisrr3.Color = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMax);
+                                axis3.Title.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMax);
+                                axis3.Label.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMax);
+                                axis3.Color = Color.FromArgb(mySet.ColorARGB_VolumetricFlowMax);
 
                             }
                             catch (Exception ex)
@@ -666,26 +666,26 @@ namespace DorveVio
                                 //we must copy settings from our diagram Y axes which contains the default settings
                                 //we must create a new axis because the diagram axis is already found in that chart.
                                 DevExpress.XtraCharts.SecondaryAxisY ay3 = null;
-                                ay3 = new DevExpress.XtraCharts.SecondaryAxisY(axisrr3.Name);
+                                ay3 = new DevExpress.XtraCharts.SecondaryAxisY(axis3.Name);
 
-                                ay3.Label.NumericOptions.Format = axisrr3.Label.NumericOptions.Format;
-                                ay3.Title.Text = axisrr3.Title.Text;
-                                if (axisrr3.Title.Font != null)
+                                ay3.Label.NumericOptions.Format = axis3.Label.NumericOptions.Format;
+                                ay3.Title.Text = axis3.Title.Text;
+                                if (axis3.Title.Font != null)
                                 {
-                                    ay3.Title.Font = axisrr3.Title.Font;
+                                    ay3.Title.Font = axis3.Title.Font;
                                 }
                                 else
                                 {
                                     ay3.Title.Font = new System.Drawing.Font("Tahoma", 12f);
                                 }
-                                ay3.Title.Antialiasing = axisrr3.Title.Antialiasing;
-                                ay3.Title.Visible = axisrr3.Title.Visible;
+                                ay3.Title.Antialiasing = axis3.Title.Antialiasing;
+                                ay3.Title.Visible = axis3.Title.Visible;
 
-                                ay3.Alignment = axisrr3.Alignment;
+                                ay3.Alignment = axis3.Alignment;
 
-                                if (axisrr3.CustomLabels != null)
+                                if (axis3.CustomLabels != null)
                                 {
-                                    foreach (DevExpress.XtraCharts.CustomAxisLabel cLabel in axisrr3.CustomLabels)
+                                    foreach (DevExpress.XtraCharts.CustomAxisLabel cLabel in axis3.CustomLabels)
                                     {
                                         ay3.CustomLabels.Add(new DevExpress.XtraCharts.CustomAxisLabel(cLabel.Name, Convert.ToDouble(cLabel.AxisValue)));
                                     }
@@ -727,19 +727,19 @@ namespace DorveVio
                         {
                             if (cmpDiagramMode == 0)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr3;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis3;
                             }
                             else if (cmpDiagramMode == 1)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axisrr3;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axis3;
                             }
                             else if (cmpDiagramMode == 2)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr3;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis3;
                             }
                             else
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr3;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis3;
                             }
 
                         }
@@ -834,37 +834,37 @@ namespace DorveVio
 
                         //add the Y axis if we need to
                         AxisReference axisRef4 = (AxisReference)_definedScales["SCALE_DEFAULT_VOLUMETRIC_FLOW_TOTAL"];
-                        DevExpress.XtraCharts.SecondaryAxisY axisrr4 = axisRef4.Axis;
+                        DevExpress.XtraCharts.SecondaryAxisY axis4 = axisRef4.Axis;
 
 
                         //check if the axis already has been added to the diagram (throws an exception if we don't do this) 
-                        if (diagram.SecondaryAxesY.Contains(axisrr4) == false)
+                        if (diagram.SecondaryAxesY.Contains(axis4) == false)
                         {
                             try
                             {
-                                diagram.SecondaryAxesY.Add(axisrr4);
-                                axisrr4.SetVisibilityInPane(true, diagram.DefaultPane);
+                                diagram.SecondaryAxesY.Add(axis4);
+                                axis4.SetVisibilityInPane(true, diagram.DefaultPane);
 
                                 if (cmpDiagramMode == 0)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr4;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis4;
                                 }
                                 else if (cmpDiagramMode == 1)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axisrr4;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axis4;
                                 }
                                 else if (cmpDiagramMode == 2)
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr4;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis4;
                                 }
                                 else
                                 {
-                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr4;
+                                    ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis4;
                                 }
 
-                                axisrr4.Title.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowCount);
-                                axisrr4.Label.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowCount);
-                                axisrr4.Color = Color.FromArgb(mySet.ColorARGB_VolumetricFlowCount);
+                                axis4.Title.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowCount);
+                                axis4.Label.TextColor = Color.FromArgb(mySet.ColorARGB_VolumetricFlowCount);
+                                axis4.Color = Color.FromArgb(mySet.ColorARGB_VolumetricFlowCount);
 
                             }
                             catch (Exception ex)
@@ -874,26 +874,26 @@ namespace DorveVio
                                 //we must copy settings from our diagram Y axes which contains the default settings
                                 //we must create a new axis because the diagram axis is already found in that chart.
                                 DevExpress.XtraCharts.SecondaryAxisY ay4 = null;
-                                ay4 = new DevExpress.XtraCharts.SecondaryAxisY(axisrr4.Name);
+                                ay4 = new DevExpress.XtraCharts.SecondaryAxisY(axis4.Name);
 
-                                ay4.Label.NumericOptions.Format = axisrr4.Label.NumericOptions.Format;
-                                ay4.Title.Text = axisrr4.Title.Text;
-                                if (axisrr4.Title.Font != null)
+                                ay4.Label.NumericOptions.Format = axis4.Label.NumericOptions.Format;
+                                ay4.Title.Text = axis4.Title.Text;
+                                if (axis4.Title.Font != null)
                                 {
-                                    ay4.Title.Font = axisrr4.Title.Font;
+                                    ay4.Title.Font = axis4.Title.Font;
                                 }
                                 else
                                 {
                                     ay4.Title.Font = new System.Drawing.Font("Tahoma", 12f);
                                 }
-                                ay4.Title.Antialiasing = axisrr4.Title.Antialiasing;
-                                ay4.Title.Visible = axisrr4.Title.Visible;
+                                ay4.Title.Antialiasing = axis4.Title.Antialiasing;
+                                ay4.Title.Visible = axis4.Title.Visible;
 
-                                ay4.Alignment = axisrr4.Alignment;
+                                ay4.Alignment = axis4.Alignment;
 
-                                if (axisrr4.CustomLabels != null)
+                                if (axis4.CustomLabels != null)
                                 {
-                                    foreach (DevExpress.XtraCharts.CustomAxisLabel cLabel in axisrr4.CustomLabels)
+                                    foreach (DevExpress.XtraCharts.CustomAxisLabel cLabel in axis4.CustomLabels)
                                     {
                                         ay4.CustomLabels.Add(new DevExpress.XtraCharts.CustomAxisLabel(cLabel.Name, Convert.ToDouble(cLabel.AxisValue)));
                                     }
@@ -935,19 +935,19 @@ namespace DorveVio
                         {
                             if (cmpDiagramMode == 0)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr4;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis4;
                             }
                             else if (cmpDiagramMode == 1)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axisrr4;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)barView).AxisY = axis4;
                             }
                             else if (cmpDiagramMode == 0)
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr4;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis4;
                             }
                             else
                             {
-                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axisrr4;
+                                ((DevExpress.XtraCharts.XYDiagramSeriesViewBase)lineView1).AxisY = axis4;
                             }
 
                         }

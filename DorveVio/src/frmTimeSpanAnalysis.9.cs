@@ -431,10 +431,10 @@ namespace DorveVio
       //STORE THE SELECTION
       if (cmbYear.SelectedItem != null)
       {
-        object fpV = ((ComboBoxPair)cmbYear.SelectedItem).Value;
-        if (fpV.ToString() != "-1")
+        object selectedValue = ((ComboBoxPair)cmbYear.SelectedItem).Value;
+        if (selectedValue.ToString() != "-1")
         {
-          selYear = Convert.ToDateTime(fpV);
+          selYear = Convert.ToDateTime(selectedValue);
         }
         else
         {
@@ -444,10 +444,10 @@ namespace DorveVio
 
       if (cmbQuarter.SelectedItem != null)
       {
-        object fpV = ((ComboBoxPair)cmbQuarter.SelectedItem).Value;
-        if (fpV.ToString() != "-1")
+        object selectedValue = ((ComboBoxPair)cmbQuarter.SelectedItem).Value;
+        if (selectedValue.ToString() != "-1")
         {
-          selQuarter = Convert.ToDateTime(fpV);
+          selQuarter = Convert.ToDateTime(selectedValue);
         }
         else
         {
@@ -457,10 +457,10 @@ namespace DorveVio
 
       if (cmbMonth.SelectedItem != null)
       {
-        object fpV = ((ComboBoxPair)cmbMonth.SelectedItem).Value;
-        if (fpV.ToString() != "-1")
+        object selectedValue = ((ComboBoxPair)cmbMonth.SelectedItem).Value;
+        if (selectedValue.ToString() != "-1")
         {
-          selMonth = Convert.ToDateTime(fpV);
+          selMonth = Convert.ToDateTime(selectedValue);
         }
         else
         {
@@ -470,10 +470,10 @@ namespace DorveVio
 
       if (cmbWeek.SelectedItem != null)
       {
-        object fpV = ((ComboBoxPair)cmbWeek.SelectedItem).Value;
-        if (fpV.ToString() != "-1")
+        object selectedValue = ((ComboBoxPair)cmbWeek.SelectedItem).Value;
+        if (selectedValue.ToString() != "-1")
         {
-          selWeek = Convert.ToDateTime(fpV);
+          selWeek = Convert.ToDateTime(selectedValue);
         }
         else
         {
@@ -483,10 +483,10 @@ namespace DorveVio
 
       if (cmbDay.SelectedItem != null)
       {
-        object fpV = ((ComboBoxPair)cmbDay.SelectedItem).Value;
-        if (fpV.ToString() != "-1")
+        object selectedValue = ((ComboBoxPair)cmbDay.SelectedItem).Value;
+        if (selectedValue.ToString() != "-1")
         {
-          selDay = Convert.ToDateTime(fpV);
+          selDay = Convert.ToDateTime(selectedValue);
         }
         else
         {
