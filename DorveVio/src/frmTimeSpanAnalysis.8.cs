@@ -30,25 +30,25 @@ namespace DorveVio {
                 // an upper bound of 2021-03-31 23:59:59. Timestamps are formatted with "G" in
                 // dtResults.Locale because DataTable.Select parses date literals using the table's
                 // locale, and the text has to round-trip there.
-                if (mode == 0) // day offset
+                if (mode == (int)InternalComparisonMode.ByDay) // day offset
                 {
                     filter = Strings.TSA_UNIT + "=" + unit.ToString();
                     filter += " AND " + Strings.TSA_TIMESTAMP + ">='" + startDate.ToString("G", dtResults.Locale) + "'";
                     filter += " AND " + Strings.TSA_TIMESTAMP + "<='" + startDate.AddDays(1).AddSeconds(-1).ToString("G", dtResults.Locale) + "'";
                 }
-                else if (mode == 1) // week offset
+                else if (mode == (int)InternalComparisonMode.ByWeek) // week offset
                 {
                     filter = Strings.TSA_UNIT + "=" + unit.ToString();
                     filter += " AND " + Strings.TSA_TIMESTAMP + ">='" + startDate.ToString("G", dtResults.Locale) + "'";
                     filter += " AND " + Strings.TSA_TIMESTAMP + "<='" + startDate.AddDays(7).AddSeconds(-1).ToString("G", dtResults.Locale) + "'";
                 }
-                else if (mode == 2) // month offset
+                else if (mode == (int)InternalComparisonMode.ByMonth) // month offset
                 {
                     filter = Strings.TSA_UNIT + "=" + unit.ToString();
                     filter += " AND " + Strings.TSA_TIMESTAMP + ">='" + startDate.ToString("G", dtResults.Locale) + "'";
                     filter += " AND " + Strings.TSA_TIMESTAMP + "<='" + startDate.AddMonths(1).AddSeconds(-1).ToString("G", dtResults.Locale) + "'";
                 }
-                else if (mode == 3) // quarter offset
+                else if (mode == (int)InternalComparisonMode.ByQuarter) // quarter offset
                 {
                     filter = Strings.TSA_UNIT + "=" + unit.ToString();
                     filter += " AND " + Strings.TSA_TIMESTAMP + ">='" + startDate.ToString("G", dtResults.Locale) + "'";
@@ -57,7 +57,7 @@ namespace DorveVio {
                     // therefore stops at the end of that quarter.
                     filter += " AND " + Strings.TSA_TIMESTAMP + "<='" + pririVan.Misc.getQuarterStart(startDate.AddMonths(3)).AddSeconds(-1).ToString("G", dtResults.Locale) + "'";
                 }
-                else if (mode == 4) // year offset
+                else if (mode == (int)InternalComparisonMode.ByYear) // year offset
                 {
                     filter = Strings.TSA_UNIT + "=" + unit.ToString();
                     filter += " AND " + Strings.TSA_TIMESTAMP + ">='" + startDate.ToString("G", dtResults.Locale) + "'";
@@ -92,22 +92,22 @@ namespace DorveVio {
                         // The index column shows the row's offset for the chosen mode. If the mode
                         // matches none of these branches, cnt keeps the value from the previous
                         // row, or 0 for the first row.
-                        if (mode == 0) {
+                        if (mode == (int)InternalComparisonMode.ByDay) {
                             cnt = Convert.ToInt32(dr[Strings.TSA_DAY_OFFSET]);
                         }
-                        else if (mode == 1) {
+                        else if (mode == (int)InternalComparisonMode.ByWeek) {
                             cnt = Convert.ToInt32(dr[Strings.TSA_WEEK_OFFSET]);
                         }
-                        else if (mode == 2) {
+                        else if (mode == (int)InternalComparisonMode.ByMonth) {
                             cnt = Convert.ToInt32(dr[Strings.TSA_MONTH_OFFSET]);
                         }
-                        else if (mode == 3) {
+                        else if (mode == (int)InternalComparisonMode.ByQuarter) {
                             cnt = Convert.ToInt32(dr[Strings.TSA_QUARTER_OFFSET]);
                         }
-                        else if (mode == 4) {
+                        else if (mode == (int)InternalComparisonMode.ByYear) {
                             cnt = Convert.ToInt32(dr[Strings.TSA_YEAR_OFFSET]);
                         }
-                        else if (mode == 5) {
+                        else if (mode == (int)InternalComparisonMode.NoComparison) {
                             cnt = Convert.ToInt32(dr[Strings.TSA_TOTAL_OFFSET]);
                         }
 

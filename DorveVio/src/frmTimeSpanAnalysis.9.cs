@@ -38,25 +38,25 @@ namespace DorveVio
           // cmpMode picks the span length: 0 day, 1 week, 2 month, 3 quarter, 4 year. Any other
           // value spans all loaded data. Each stop is one second before the next span begins. For
           // a day starting 2020-03-05 00:00, stop is 2020-03-05 23:59:59.
-          if(this.cmpMode == 0)
+          if(this.cmpMode == (int)InternalComparisonMode.ByDay)
           {
             start = cmpStamp; 
             stop = cmpStamp.AddDays(1).AddSeconds(-1);
           }        
 
-          else if(this.cmpMode == 1)
+          else if(this.cmpMode == (int)InternalComparisonMode.ByWeek)
           {
             start = cmpStamp; 
             stop = cmpStamp.AddDays(7).AddSeconds(-1);
           } 
 
-          else if(this.cmpMode == 2)
+          else if(this.cmpMode == (int)InternalComparisonMode.ByMonth)
           {
             start = cmpStamp; 
             stop = cmpStamp.AddMonths(1).AddSeconds(-1);
           }          
 
-          else if(this.cmpMode == 3)
+          else if(this.cmpMode == (int)InternalComparisonMode.ByQuarter)
           {
             start = cmpStamp; 
             // The end comes from the quarter start three months later, not from cmpStamp plus
@@ -64,7 +64,7 @@ namespace DorveVio
             stop = Misc.getQuarterStart(cmpStamp.AddMonths(3)).AddSeconds(-1);
           }       
 
-          else if(this.cmpMode == 4)
+          else if(this.cmpMode == (int)InternalComparisonMode.ByYear)
           {
             start = cmpStamp;
             stop = cmpStamp.AddYears(1).AddSeconds(-1);
