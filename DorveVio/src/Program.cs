@@ -177,9 +177,8 @@ namespace DorveVio
 
                                 }
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
-                                string str123 = ex.Message;
                             }
 
                         }
@@ -257,8 +256,8 @@ namespace DorveVio
                             }
 
                         }
-                        catch (Exception ex)
-                        { string str123 = ex.Message; }
+                        catch (Exception)
+                        { }
 
 
 
@@ -272,9 +271,8 @@ namespace DorveVio
                         {
                             pingreply = ping.Send(_fileServer, 50);
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string str123 = ex.Message;
                         }
                         if (pingreply != null)
                         {
@@ -302,8 +300,8 @@ namespace DorveVio
 
 
                                 }
-                                catch (Exception ex)
-                                { string str123 = ex.Message; }
+                                catch (Exception)
+                                { }
 
                                 try
                                 {
@@ -313,8 +311,8 @@ namespace DorveVio
                                         {
                                             File.Delete(Global.WorkspacePath + "\\Lib\\SpanishFleaLib.dll");
                                         }
-                                        catch (Exception ex)
-                                        { string str123 = ex.Message; }
+                                        catch (Exception)
+                                        { }
                                     }
                                     if (!File.Exists(Global.WorkspacePath + "\\Lib\\SpanishFleaLib.dll"))
                                     {
@@ -342,8 +340,8 @@ namespace DorveVio
                                     }
 
                                 }
-                                catch (Exception ex)
-                                { string str123 = ex.Message; }
+                                catch (Exception)
+                                { }
 
 
 
@@ -367,9 +365,9 @@ namespace DorveVio
                                         }
                                     }
                                 }
-                                catch (Exception ex)
+                                catch (Exception)
                                 { 
-                                    string str123 = ex.Message;}
+                                }
                                 #endregion
                             }
                         }
@@ -381,9 +379,8 @@ namespace DorveVio
                                 Global.TartarosDetected = false;
                             }
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         { 
-                            string str123 = ex.Message;
                         }
 
                         try
@@ -393,9 +390,8 @@ namespace DorveVio
                                 Global.NoFlea = true;
                             }
                         }
-                        catch(Exception ex)
+                        catch(Exception)
                         {
-                            string str123 = ex.Message;
                         }
 
                         #endregion
@@ -610,8 +606,8 @@ namespace DorveVio
                     sw.Dispose();
                 }
             }
-            catch(Exception ex)
-            { string str123 = ex.Message; }
+            catch(Exception)
+            { }
         }
         static void TimerTick(object obj)
         {
@@ -628,8 +624,8 @@ namespace DorveVio
                         sw.Dispose();
                     }
                 }
-                catch (Exception ex)
-                { string str123 = ex.Message; }
+                catch (Exception)
+                { }
             }
         }
         private class clsDummy

@@ -19,8 +19,8 @@ namespace DorveVio
                     File.AppendAllText(Global.WorkspacePath + "errlog.txt", error.ToString() + Environment.NewLine);
                 }
             }
-            catch (Exception ex)
-            { string str123 = ex.Message; }
+            catch (Exception)
+            { }
         }
     }
 }
