@@ -109,8 +109,7 @@ namespace DorveVio {
                 if(_type.Value != null) {
                     try {
                         initChartLimits();
-                    } catch(Exception ex) {
-                        string m = ex.Message;
+                    } catch(Exception) {
                     }
                 }
             }
@@ -251,8 +250,7 @@ namespace DorveVio {
                         }
                     }
                 }
-            } catch(Exception exc) {
-                string m = exc.Message;
+            } catch(Exception) {
             }
         }
 
@@ -454,8 +452,7 @@ namespace DorveVio {
                             }
                         }
                     }
-                } catch(Exception exc) {
-                    string m = exc.Message;
+                } catch(Exception) {
                 }
                 _internal = false;
             }

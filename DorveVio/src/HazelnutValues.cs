@@ -708,9 +708,8 @@ namespace DorveVio
                                                             false
                                                         );
                                 }
-                                catch (Exception except)
+                                catch (Exception)
                                 {
-                                    string msg = except.Message;
                                 }
                             }
                         }

@@ -202,9 +202,8 @@ namespace DorveVio
                             ((NamedPipeListener<string>)pipeListener).Error += new NamedPipeMessageErrorHandler(pipeListener_Error);
                             ((NamedPipeListener<string>)pipeListener).Start();
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string tmpStr567 = ex.Message;
                             pipeListener = null;
 
                         }

@@ -166,9 +166,8 @@ namespace DorveVio
                     cvtc.Tag = "BC30_MEASURESET" + ms.ToString() + "_TIMESTAMP_A";
 
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string exMsg = ex.Message;
                 }
             }
         }
@@ -305,9 +304,8 @@ namespace DorveVio
                     cell.Value = timeStamp.ToShortTimeString();
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string exMsg = ex.Message;
             }
         }
         #endregion
@@ -341,9 +339,8 @@ namespace DorveVio
                 zendedorValueTableCell = ((ZendedorValueTableCell)this.Controls.Find("cvtc" + controlNameScheme + "Date", true)[0]);
                 zendedorValueTableCell.Value = timeStamp.ToShortDateString();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string exMsg = ex.Message;
             }
         }
 

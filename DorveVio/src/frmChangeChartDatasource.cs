@@ -614,9 +614,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch(Exception ex)
+            catch(Exception)
             {
-                string message = ex.Message;
             }
         }
 

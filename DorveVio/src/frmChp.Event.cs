@@ -181,9 +181,8 @@ namespace DorveVio
                     rowArray[0]["CONSOLIDATION"] = -1;
                 }
             }
-            catch(Exception e)
+            catch(Exception)
             {
-                string m = e.Message;
             }
         }
 
@@ -453,9 +452,8 @@ namespace DorveVio
                     {
                         series.DataSource = getSeriesDataSource(Convert.ToDateTime(series.Name));
                     }
-                    catch(Exception e)
+                    catch(Exception)
                     {
-                        string m = e.Message;
                     }
                 }
             }
@@ -522,9 +520,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch(Exception m)
+            catch(Exception)
             {
-                string s = m.Message;
             }
         }
 
@@ -571,9 +568,8 @@ namespace DorveVio
                     refreshCommentTable();
                 }
             }
-            catch(Exception m)
+            catch(Exception)
             {
-                string s = m.Message;
             }
         }
 
@@ -602,9 +598,8 @@ namespace DorveVio
                     source.close();
                 }
             }
-            catch(Exception m)
+            catch(Exception)
             {
-                string s = m.Message;
             }
         }
 

@@ -1067,9 +1067,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
             }
             _valueProperties = new Hashtable();
             lbcAddedValues.Items.Clear();
@@ -1107,9 +1106,8 @@ namespace DorveVio
                         e.DisplayText = Utils.getLocalizedString("UNKNOWN");
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
             }
         }
 
@@ -2497,9 +2495,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string msg = ex.Message;
             }
         }
 

@@ -1348,19 +1348,17 @@ namespace DorveVio
                                     }
                                 }
                             }
-                            catch (Exception fe)
+                            catch (Exception)
                             {
-                                string s = fe.Message;
                                 continue;
                             }
                         }
                     }
                 }
-                catch (Exception de)
+                catch (Exception)
                 {
                     // Directory errors are swallowed. The list then holds what loaded before the
                     // error, or the placeholder.
-                    string s = de.Message;
                 }
 
             }
@@ -1409,9 +1407,8 @@ namespace DorveVio
                     // form.
                     fb.SelectedPath = Global.GlobalDatabaseConnectionPath;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string errMsg = ex.Message;
                 }
 
                 res = fb.ShowDialog(this);

@@ -206,11 +206,11 @@ namespace DorveVio
                             TreeListNode tn = trlDatabases.FindNodeByID(prevFocNodeId);
                             trlDatabases.SetFocusedNode(tn);
                         }
-                        catch (Exception ex) { string buggerMessage = ex.Message; }
+                        catch (Exception) { }
                     }
                 }
             }
-            catch (Exception ex) { string buggerMessage = ex.Message; }
+            catch (Exception) { }
         }
 
         #endregion
@@ -384,17 +384,15 @@ namespace DorveVio
                                                 }
                                             }
                                         }
-                                        catch (Exception ex)
+                                        catch (Exception)
                                         {
                                             // An unreadable or malformed file is skipped, so the
                                             // rest of the folder is still scanned.
-                                            string bugString = ex.Message;
                                         }
                                     }
                                 }
-                                catch (Exception ex)
+                                catch (Exception)
                                 {
-                                    string bugString = ex.Message;
                                 }
                             }
 
@@ -409,9 +407,8 @@ namespace DorveVio
                        
                         
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string bugString = ex.Message;
                         }
                     }
 
@@ -749,7 +746,7 @@ namespace DorveVio
                     e.Handled = true;
                 }
             }
-            catch (Exception exc) { string message = exc.Message; }
+            catch (Exception) { }
         }
 
         #region DatabaseStuff
@@ -1210,9 +1207,8 @@ namespace DorveVio
                                         sWriter.Write(dbc.Serialize());
                                         fileWritten = true;
                                     }
-                                    catch (Exception ex)
+                                    catch (Exception)
                                     {
-                                        string bugString = ex.Message;
                                     }
                                 }
 
@@ -1228,9 +1224,8 @@ namespace DorveVio
                         trlDatabases_FocusedNodeChanged(trlDatabases, new FocusedNodeChangedEventArgs(trlDatabases.FocusedNode, trlDatabases.FocusedNode));
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string bugString = ex.Message;
                 }
             }
         }
@@ -1270,9 +1265,8 @@ namespace DorveVio
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string bugString = ex.Message;
                 _databaseExportAllowed = false;
             }
 

@@ -300,9 +300,8 @@ namespace DorveVio
                     ds.close();
                     _rightsDBC = null;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string temp = ex.Message;
                 }
             }
         }

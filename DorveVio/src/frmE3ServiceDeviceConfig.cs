@@ -332,9 +332,8 @@ namespace DorveVio
                 {
                     old_track = Convert.ToInt32(_oldData["Datenspur."]);
                 }
-                catch (Exception ex1)
+                catch (Exception)
                 {
-                    string ss = ex1.Message;
                 }
 
                 //collecting new data
@@ -730,9 +729,8 @@ namespace DorveVio
                     // duration.
                     checkChangeState();
                 }
-                catch (Exception ex1)
+                catch (Exception)
                 {
-                    string ss = ex1.Message;
                     // On any failure the duration list is emptied and disabled, as for an
                     // unmatched cycle.
                     cmbQueryDuration.Properties.Items.Clear();
@@ -819,9 +817,8 @@ namespace DorveVio
                 }
                 ofd.Dispose();
             }
-            catch (Exception ex1)
+            catch (Exception)
             {
-                string ss = ex1.Message;
             }
         }
 
@@ -843,9 +840,8 @@ namespace DorveVio
                 }
                 ofd.Dispose();
             }
-            catch (Exception ex1)
+            catch (Exception)
             {
-                string ss = ex1.Message;
             }
         }
 

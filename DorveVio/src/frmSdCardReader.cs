@@ -224,9 +224,8 @@ namespace DorveVio
                     {
                         ia = (int[])hpd.CurrentValue;
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string test = ex.Message;
                         ia = new int[1];
                     }
                     if (ia.Length == 3)
@@ -281,9 +280,8 @@ namespace DorveVio
                             else
                                 lblTimeRemaining.Text = new DateTime(0).ToLongTimeString();
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string test = ex.Message;
                             lblTimeTotal.Text = "ERR";
                             lblTimeRemaining.Text = "ERR";                            
                         }

@@ -757,9 +757,8 @@ namespace DorveVio
                     _newGlobalDatabaseDirectory = tmp;
                     bteGlobalDatabaseDirectory.BackColor = _normalBackColor;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string Message = ex.Message;
                     // The pending value reverts to the stored path, and the red background stays
                     // until the text parses again.
                     _newGlobalDatabaseDirectory = Global.GlobalDatabaseConnectionPath;
@@ -805,9 +804,8 @@ namespace DorveVio
                     // A failure to preset the start folder is ignored so the dialog still opens.
                     dlg.SelectedPath = Global.GlobalDatabaseConnectionPath;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string Message = ex.Message;
                 }
 
                 result = dlg.ShowDialog(this);

@@ -639,9 +639,8 @@ namespace DorveVio
 
                         txtSignalCode.Text = rw["DLE_SD_VALUE"].ToString().Replace("0x","");
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string dbg = ex.Message;
                     }
                     _internal = false;
                     // With NumberStyles.HexNumber, int.Parse accepts up to eight hex digits, and
@@ -756,8 +755,7 @@ namespace DorveVio
                         // previous value.
                         _newSelection = int.Parse(txtSignalCode.Text.Replace("_",""), System.Globalization.NumberStyles.HexNumber);
                     }
-                    catch(Exception ex) {
-                        string dbg = ex.Message;
+                    catch(Exception) {
                     }
                     if (_newSelection != _oldSelection)
                         sbtSaveConfig.Enabled = true;
@@ -836,9 +834,8 @@ namespace DorveVio
                         txtSignalCode.Text = rw["SIG_CODE"].ToString();
 
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string dbg = ex.Message;
                     }
                     _internal = false;
                     // SIG_CODE is parsed without a "0x" prefix here, unlike DLE_SD_VALUE. It is

@@ -235,8 +235,7 @@ namespace DorveVio {
 
                 Close();
             }
-            catch (Exception ex) {
-                var err = ex.Message;
+            catch (Exception) {
                 Close();
             }
         }
@@ -264,8 +263,7 @@ namespace DorveVio {
 
                     setDescText(text + HazelnutLib2.Utils.getLocalizedString("WINDOW_CLOSES_AUTOMATICALLY_IN") + "  " + timeLeft.ToString() + "s");
                 }
-                catch (Exception ex) {
-                    var err = ex.Message;
+                catch (Exception) {
                     break;
                 }
             }
