@@ -476,7 +476,7 @@ namespace DorveVio {
 
             // Limits and hysteresis are sent as raw scaled integers, with absent monitors sent as
             // 0 and a missing caption as an empty string.
-            HazelnutLimitatorData data = new HazelnutLimitatorData((int)_idx, Convert.ToInt32(_type.Value), Convert.ToInt32(_signal.Value), Convert.ToInt32(_limitA.Value), _hysteresisA != null ? Convert.ToInt32(_hysteresisA.Value): 0, _limitB != null ? Convert.ToInt32(_limitB.Value) : 0, _hysteresisB != null ? Convert.ToInt32(_hysteresisB.Value) : 0, Convert.ToInt32(incRatio), Convert.ToInt32(decRatio), (incMax != 0 && decMax != 0) ? _max : 10,20000, _caption != null?Convert.ToString(_caption.Value):"");
+            HazelnutLimitatorData data = new HazelnutLimitatorData(_idx, Convert.ToInt32(_type.Value), Convert.ToInt32(_signal.Value), Convert.ToInt32(_limitA.Value), _hysteresisA != null ? Convert.ToInt32(_hysteresisA.Value): 0, _limitB != null ? Convert.ToInt32(_limitB.Value) : 0, _hysteresisB != null ? Convert.ToInt32(_hysteresisB.Value) : 0, Convert.ToInt32(incRatio), Convert.ToInt32(decRatio), (incMax != 0 && decMax != 0) ? _max : 10,20000, _caption != null?Convert.ToString(_caption.Value):"");
             return data;
         }
 

@@ -58,8 +58,8 @@ namespace DorveVio
                     {                        
                         // Switching to pulses per unit resets the stored value to -1, so the front
                         // field shows 1.
-                        _value.updateValue((int)-1, false);
-                        _valueFront.updateValue((int)1, true);
+                        _value.updateValue(-1, false);
+                        _valueFront.updateValue(1, true);
                         _valueFront.setUnitCaption("Pulsteile", false);
                         changes = true;
                     }

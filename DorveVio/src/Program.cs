@@ -235,7 +235,7 @@ namespace DorveVio
                                     fileStream.Close();
                                     fileStream.Dispose();
 
-                                    HazelnutSupportedVersions sUV = (HazelnutSupportedVersions)pririVan.Serialization.SerializationBase<HazelnutSupportedVersions>.Deserialize(xmlString);
+                                    HazelnutSupportedVersions sUV = pririVan.Serialization.SerializationBase<HazelnutSupportedVersions>.Deserialize(xmlString);
                                     int[] latestVersions = Global.getLatestFirmwareVersions();
 
                                     if (sUV.FirstGenerationVersionSupported != -1)

@@ -79,7 +79,7 @@ namespace DorveVio {
             // instead of thrown.
             if (lblText.InvokeRequired) {
                 try {
-                    Invoke(dlgSetDescText, new object[] { (string)text });
+                    Invoke(dlgSetDescText, new object[] { text });
                 }
                 catch (Exception ex) {
                     string err = ex.Message;
