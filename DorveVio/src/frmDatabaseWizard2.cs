@@ -298,11 +298,11 @@ namespace DorveVio
             else if (dbErrors != null)
             {
                 // Errors are shown only when the search returned no list at all.
-                string tmpTxt = "";
+                string errorText = "";
                 for (int i = 0; i < dbErrors.Count; i++)
-                    tmpTxt += dbErrors[i].ToString() + " \r\n";
+                    errorText += dbErrors[i].ToString() + " \r\n";
 
-                MessageBox.Show("ERROR: \r\n" + tmpTxt);
+                MessageBox.Show("ERROR: \r\n" + errorText);
             }
         }
 
@@ -348,46 +348,46 @@ namespace DorveVio
                 {
                     // Rebuilds the text the server page splits apart. Server "HOST" and instance
                     // "SQLEXPRESS" give "HOST\SQLEXPRESS"; an empty instance gives just "HOST".
-                    string tmpStr = dbServerEdit;
+                    string serverText = dbServerEdit;
                     if (dbInstanceEdit != "")
-                        tmpStr += "\\" + dbInstanceEdit;
+                        serverText += "\\" + dbInstanceEdit;
 
                     if (cbeDatabase.Properties.Items.Count > 0)
                     {
-                        int tmpInt = 0;
+                        int itemIndex = 0;
                         bool foundIt = false;
                         foreach (object o in cbeDatabase.Properties.Items)
                         {
-                            if (o.ToString() == tmpStr)
+                            if (o.ToString() == serverText)
                             {
                                 foundIt = true;
                                 break;
                             }
-                            // Without a match tmpInt ends equal to the item count, which is the
+                            // Without a match itemIndex ends equal to the item count, which is the
                             // index the appended entry receives. With three items the new entry is
                             // added and selected at 3.
-                            tmpInt++;
+                            itemIndex++;
                         }
 
                         if (foundIt)
-                            cbeDatabase.SelectedIndex = tmpInt;
+                            cbeDatabase.SelectedIndex = itemIndex;
                         else
                         {
                             // The edited server is added to the global list as well, so later
                             // lists offer it.
                             ArrayList tmpList = new ArrayList(Global.DetectedDatabaseServers);
-                            tmpList.Add(tmpStr);
+                            tmpList.Add(serverText);
                             Global.DetectedDatabaseServers = (string[])tmpList.ToArray(typeof(string));
-                            cbeDatabase.Properties.Items.Add(tmpStr);
-                            cbeDatabase.SelectedIndex = tmpInt;
+                            cbeDatabase.Properties.Items.Add(serverText);
+                            cbeDatabase.SelectedIndex = itemIndex;
                         }
                     }
                     else
                     {
-                        cbeDatabase.Properties.Items.Add(tmpStr);
+                        cbeDatabase.Properties.Items.Add(serverText);
                         // With nothing listed, the global list is replaced by the edited server
                         // alone.
-                        Global.DetectedDatabaseServers = new string[] { tmpStr };
+                        Global.DetectedDatabaseServers = new string[] { serverText };
                         cbeDatabase.SelectedIndex = 0;
                     }
                 }
@@ -591,24 +591,24 @@ namespace DorveVio
                 if (_editing)
                 {
                     bool foundIt = false;
-                    int tmpInt = 0;
+                    int itemIndex = 0;
                     // Selects the saved database, or appends it when the server did not list it.
-                    // tmpInt then equals the old item count, the index of the new entry.
+                    // itemIndex then equals the old item count, the index of the new entry.
                     foreach (object o in cbeDatabaseTables.Properties.Items)
                     {
                         if (o.ToString() == dbDatabaseEdit)
                         {
-                            cbeDatabaseTables.SelectedIndex = tmpInt;
+                            cbeDatabaseTables.SelectedIndex = itemIndex;
                             foundIt = true;
                             break;
                         }
-                        tmpInt++;
+                        itemIndex++;
                     }
 
                     if (!foundIt)
                     {
                         cbeDatabaseTables.Properties.Items.Add(dbDatabaseEdit);
-                        cbeDatabaseTables.SelectedIndex = tmpInt;
+                        cbeDatabaseTables.SelectedIndex = itemIndex;
                     }
                 }
                
@@ -1094,9 +1094,9 @@ namespace DorveVio
 
             HazelnutLib2.eeDataSource DB = new HazelnutLib2.eeDataSource(Config, Config);
             DB.open();
-            bool tmpBool = DB.createDataPoolTable("HAZELNUT_DATA_POOL");
+            bool created = DB.createDataPoolTable("HAZELNUT_DATA_POOL");
             DB.close();
-            if (tmpBool)
+            if (created)
                 dbTableCreated = 1;
             else
                 dbTableCreated = 0;
@@ -1109,12 +1109,12 @@ namespace DorveVio
 
             HazelnutLib2.eeDataSource DB = new HazelnutLib2.eeDataSource(Config, Config);
             DB.open();
-            bool tmpBool = DB.installE3ServiceCoreDatabase(dbDatabase);
+            bool installed = DB.installE3ServiceCoreDatabase(dbDatabase);
             // Permissions are granted only after the install succeeded.
-            if (tmpBool)
+            if (installed)
                 DB.grantPermissionsToServiceAccount();
             DB.close();
-            if (tmpBool)
+            if (installed)
                 dbTableCreated = 1;
             else
                 dbTableCreated = 0;
@@ -1130,9 +1130,9 @@ namespace DorveVio
 
             HazelnutLib2.eeDataSource DB = new HazelnutLib2.eeDataSource(Config, Config);
             DB.open(36000);
-            bool tmpBool = DB.createDatabase(dbDatabase);
+            bool created = DB.createDatabase(dbDatabase);
             DB.close();
-            if (tmpBool)
+            if (created)
                 dbDatabaseCreated = 1;
             else
                 dbDatabaseCreated = 0;
@@ -1145,19 +1145,19 @@ namespace DorveVio
             HazelnutLib2.eeDataSource DB = new HazelnutLib2.eeDataSource(Config, Config);
             DB.open(36000);
 
-            int tmpInt = -1;
+            int checkResult = -1;
 
             // Modes 2 and 3 reach the last branch and always get -1, the unknown error code.
             if (_mode == 0 || _mode == 4) //Open data pool table
-                tmpInt = DB.checkForDataPoolTable();
+                checkResult = DB.checkForDataPoolTable();
             else if (_mode == 1)   //Open E3Service table
-                tmpInt = DB.checkForE3ServiceTables();
+                checkResult = DB.checkForE3ServiceTables();
             else
-                tmpInt = -1;            
+                checkResult = -1;            
 
             DB.close();
 
-            dbTableExists = tmpInt;
+            dbTableExists = checkResult;
         }
 
         private void checkForE3ServiceStuff()
@@ -1168,12 +1168,12 @@ namespace DorveVio
             DB.open(36000);
 
             // Above 0 means an existing structure, which the install page then offers to remove.
-            int tmpInt = DB.checkForE3ServiceTables();
+            int checkResult = DB.checkForE3ServiceTables();
 
 
             DB.close();
 
-            dbTableExists = tmpInt;
+            dbTableExists = checkResult;
         }
 
         private void checkForDatabase()
@@ -1184,11 +1184,11 @@ namespace DorveVio
             HazelnutLib2.eeDataSource DB = new HazelnutLib2.eeDataSource(Config, Config);
             DB.open(36000);
 
-            int tmpInt = DB.checkForDatabase(dbDatabase);
+            int checkResult = DB.checkForDatabase(dbDatabase);
 
             DB.close();
 
-            dbDatabaseExists = tmpInt;
+            dbDatabaseExists = checkResult;
         }
         #endregion
 
