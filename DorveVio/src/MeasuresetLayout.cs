@@ -18,7 +18,7 @@ namespace DorveVio
         {
             InitializeComponent();
             _alert = false;
-            int foo;
+            int itemIndex;
             String s;
 
             // Set controls tab indexes to match onscreen form layout
@@ -28,26 +28,26 @@ namespace DorveVio
                 {
                     // The Tag must read "ITEM" plus a number. Any other Tag throws here, and the
                     // error is logged, so the loop goes on to the next panel.
-                    foo = int.Parse(p.Tag.ToString().Replace("ITEM", ""));
+                    itemIndex = int.Parse(p.Tag.ToString().Replace("ITEM", ""));
                     if (p.Name.EndsWith("Title"))
                     {
                         // Each slot gets four tab stops: Title, Enabled, Bore, TubeLength. For
                         // example, slot 2 Bore gets 2*4+102 = 110, and slot 12 Title (148) follows
                         // slot 11 TubeLength (147). Panels named "...Item" match no branch and
                         // keep their designer TabIndex.
-                        p.TabIndex = (foo * 4) + 100;
+                        p.TabIndex = (itemIndex * 4) + 100;
                     }
                     else if (p.Name.EndsWith("Enabled"))
                     {
-                        p.TabIndex = (foo * 4) + 101;
+                        p.TabIndex = (itemIndex * 4) + 101;
                     }
                     else if (p.Name.EndsWith("Bore"))
                     {
-                        p.TabIndex = (foo * 4) + 102;
+                        p.TabIndex = (itemIndex * 4) + 102;
                     }
                     else if (p.Name.EndsWith("TubeLength"))
                     {
-                        p.TabIndex = (foo * 4) + 103;
+                        p.TabIndex = (itemIndex * 4) + 103;
                     }
                 }
                 catch (Exception ex)

@@ -38,7 +38,7 @@ namespace DorveVio
         {
             try
             {
-                string tmpStr = "";
+                string e3dmMessage = "";
 
                 uint lastError = SetErrorMode(1);
 
@@ -57,7 +57,7 @@ namespace DorveVio
                     {
                         if (s.ToUpper().StartsWith("E3DM:"))
                         {
-                            tmpStr = s.Substring(5);
+                            e3dmMessage = s.Substring(5);
                         }
                     }
                 }
@@ -70,7 +70,7 @@ namespace DorveVio
                 {
                     bool newUserWaitForOldEnds = true;
                     int retryCount = 10;
-                    if (tmpStr != null && tmpStr != "")
+                    if (e3dmMessage != null && e3dmMessage != "")
                     {
                         retryCount = 1;
                     }
@@ -146,13 +146,13 @@ namespace DorveVio
 
                     if (newUserWaitForOldEnds)
                     {
-                        NamedPipeListener<string>.SendMessage(tmpStr);
+                        NamedPipeListener<string>.SendMessage(e3dmMessage);
                         
                         Application.Exit();
                     }
                     else
                     {
-                        Global.E3DM_Message = tmpStr;
+                        Global.E3DM_Message = e3dmMessage;
 
                         //check workspace for language
                         string workspacePath = Global.WorkspacePath + "workspace";
@@ -235,20 +235,20 @@ namespace DorveVio
                                     fileStream.Close();
                                     fileStream.Dispose();
 
-                                    HazelnutSupportedVersions sUV = pririVan.Serialization.SerializationBase<HazelnutSupportedVersions>.Deserialize(xmlString);
+                                    HazelnutSupportedVersions supportedVersions = pririVan.Serialization.SerializationBase<HazelnutSupportedVersions>.Deserialize(xmlString);
                                     int[] latestVersions = Global.getLatestFirmwareVersions();
 
-                                    if (sUV.FirstGenerationVersionSupported != -1)
+                                    if (supportedVersions.FirstGenerationVersionSupported != -1)
                                     {
-                                        latestVersions[0] = sUV.FirstGenerationVersionSupported;
+                                        latestVersions[0] = supportedVersions.FirstGenerationVersionSupported;
                                     }
-                                    if (sUV.SecondGenerationVersionSupported != -1)
+                                    if (supportedVersions.SecondGenerationVersionSupported != -1)
                                     {
-                                        latestVersions[1] = sUV.SecondGenerationVersionSupported;
+                                        latestVersions[1] = supportedVersions.SecondGenerationVersionSupported;
                                     }
-                                    if (sUV.ThirdGenerationVersionSupported != -1)
+                                    if (supportedVersions.ThirdGenerationVersionSupported != -1)
                                     {
-                                        latestVersions[2] = sUV.ThirdGenerationVersionSupported;
+                                        latestVersions[2] = supportedVersions.ThirdGenerationVersionSupported;
                                     }
                                     Global.setLatestFirmwareVersions(latestVersions[0], latestVersions[1], latestVersions[2]);
                                 }
