@@ -627,7 +627,6 @@ namespace DorveVio {
                             int limitsPlaces = 0;
                             string valueId = "";
                             string limitsUnit = "";
-                            double divider = -1.0;
                             if(rows != null && rows.Length > 0) {
                                 limitsPlaces = Convert.ToInt32(rows[0]["VALUE_DECIMAL_PLACES"]);
                                 valueId = rows[0]["VALUE_ID"].ToString();
@@ -635,7 +634,6 @@ namespace DorveVio {
                                 if(limitsUnit == "mA" && valueId.StartsWith("IOCARD") && valueId.EndsWith("PHYS_A")) {
                                     limitsUnit = "";
                                     limitsPlaces = 3;
-                                    divider = 1000.0;
                                 }
                                 int type = Convert.ToInt32(_type.Value);
                                 double _limitAvalue = Convert.ToDouble(_limitA.Value) / Math.Pow(10, limitsPlaces);
