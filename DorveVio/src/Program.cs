@@ -40,7 +40,7 @@ namespace DorveVio
             {
                 string e3dmMessage = "";
 
-                uint lastError = SetErrorMode(1);
+                SetErrorMode(1);
 
                 Global.IsTablet = (GetSystemMetrics(SM_TABLETPC) == 0) ? false : true;
 
@@ -164,7 +164,6 @@ namespace DorveVio
                                 FileInfo workspaceFI = new FileInfo(workspacePath);
                                 if (workspaceFI.Length > 0)
                                 {
-                                    FileInfo fi = new FileInfo(workspacePath);
                                     FileStream fileStream = File.OpenRead(workspacePath);
                                     StreamReader streamReader = new StreamReader(fileStream);
                                     string xmlString = streamReader.ReadToEnd();
