@@ -57,9 +57,8 @@ namespace HazelnutLib2
                     }
                     _finished = true;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    string err = e.Message;
                 }
             }
 

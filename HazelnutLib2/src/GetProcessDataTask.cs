@@ -113,9 +113,8 @@ namespace HazelnutLib2
                         _finished = true;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    String _message = ex.Message;
                 }
             }
         }

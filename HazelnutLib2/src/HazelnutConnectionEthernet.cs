@@ -71,9 +71,8 @@ namespace HazelnutLib2
             {
                 Close();
             }
-            catch (Exception writeEx)
+            catch (Exception)
             {
-                string T = writeEx.Message;
             }
 
             try
@@ -609,10 +608,8 @@ namespace HazelnutLib2
                             #endregion
                         }
                     }
-                    catch (Exception writeEx)
+                    catch (Exception)
                     {
-                        string T = writeEx.Message;
-
                         _opened = false;
                         return _opened;
                     }

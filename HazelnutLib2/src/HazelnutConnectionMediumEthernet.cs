@@ -363,9 +363,8 @@ namespace HazelnutLib2
                                     }
 
                                 }
-                                catch (Exception e)
+                                catch (Exception)
                                 {
-                                    string dummy = e.Message;
                                 }
 
                             }

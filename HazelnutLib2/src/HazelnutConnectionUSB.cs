@@ -537,9 +537,8 @@ namespace HazelnutLib2
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string er = e.Message;
                 this._invalid = true;
             }
             // Identification is finished here whether it succeeded or failed, so later Open calls

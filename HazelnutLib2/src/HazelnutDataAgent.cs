@@ -1049,9 +1049,8 @@ namespace HazelnutLib2
                     }
                     _isForceRefreshing = false;
                 }
-                catch ( Exception e )
+                catch ( Exception )
                 {
-                    string exc = e.Message;
                     _isForceRefreshing = false;
                 }
             }
@@ -1088,9 +1087,8 @@ namespace HazelnutLib2
                     }
                     _isForceRefreshing = false;
                 }
-                catch ( Exception e )
+                catch ( Exception )
                 {
-                    string exc = e.Message;
                     _isForceRefreshing = false;
                 }
             }

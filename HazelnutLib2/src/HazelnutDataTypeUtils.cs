@@ -48,9 +48,8 @@ namespace HazelnutLib2
                 string value = CydeTia.MibeVelUtils.getString("STR_" + datatype.ToString(), LANGUAGE);
                 return value;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 return "n/a";
             }
             
@@ -268,9 +267,8 @@ namespace HazelnutLib2
 
                 return s;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 return "n/a";
             }
         }
@@ -434,9 +432,8 @@ namespace HazelnutLib2
 
                 return s;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 return "n/a";
             }
             

@@ -73,10 +73,9 @@ namespace HazelnutLib2
 
                 return localizedString;
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 // Any failure, including a null strId, returns "n/a" instead of throwing.
-                string buggerMe = e.Message;
 
                 return "n/a";
             }
@@ -120,10 +119,8 @@ namespace HazelnutLib2
 
                 return localizedString;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string buggerMe = e.Message;
-
                 return "n/a";
             }
         }
@@ -148,9 +145,8 @@ namespace HazelnutLib2
                 // null gives an empty string, not null.
                 return "";
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string buggerMe = e.Message;
                 return unicodeText;
             }
         }

@@ -380,9 +380,8 @@ namespace HazelnutLib2
                     result = _description;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string exmsg = ex.Message;
                 result = "ERROR";
             }
             return result;

@@ -689,9 +689,8 @@ namespace HazelnutLib2
                         insertApplicationData("DATABASE_VERSION", dbVersion);
                     }
                 }
-                catch (Exception dbe)
+                catch (Exception)
                 {
-                    string s = dbe.Message;
                     // An exception partway through still records the highest version reached
                     // before it, as long as one was set.
                     if (dbVersion != (-1))

@@ -340,11 +340,10 @@ namespace e3service2
                                     }
                                 }
                             }
-                            catch (Exception ex)
+                            catch (Exception)
                             {
                                 // A failed alarm-server load leaves _asConfig as it was and writes
                                 // no log entry.
-                                string strExMsg = ex.Message;
                             }
                         }
                     }
@@ -520,9 +519,8 @@ namespace e3service2
 
 
                                                                     }
-                                                                    catch (Exception exObject)
+                                                                    catch (Exception)
                                                                     {
-                                                                        string Msg = exObject.Message;
                                                                     }
 
                                                                 }
@@ -580,9 +578,8 @@ namespace e3service2
 
 
                                                                             }
-                                                                            catch (Exception exObject)
+                                                                            catch (Exception)
                                                                             {
-                                                                                string Msg = exObject.Message;
                                                                             }
 
                                                                         }
@@ -633,9 +630,8 @@ namespace e3service2
 
 
                                                                         }
-                                                                        catch (Exception exObject)
+                                                                        catch (Exception)
                                                                         {
-                                                                            string Msg = exObject.Message;
                                                                         }
 
                                                                     }
@@ -1112,11 +1108,10 @@ namespace e3service2
                     Thread.Sleep(5000);
                     _configReloadCounter--;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
                     // An exception that reaches here skips the sleep and the countdown, so the
                     // next pass starts straight away.
-                    string strErr = ex.Message;
                 }
             }
         }
@@ -1176,15 +1171,13 @@ namespace e3service2
                                     adInfo.Monitor.Dispose();
                                 }
                             }
-                            catch (Exception exItem)
+                            catch (Exception)
                             {
-                                string strItemErr = exItem.Message;
                             }
                         }
                     }
-                    catch (Exception exList)
+                    catch (Exception)
                     {
-                        string strListErr = exList.Message;
                     }
                 }
             }
@@ -1217,9 +1210,8 @@ namespace e3service2
                         return cfg;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string strEx = ex.Message;
                 }
             }
             return null;

@@ -573,9 +573,8 @@ namespace pririVan
                 }
                 return t;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string tmp = e.Message;
                 return null;
             }
         }
@@ -788,9 +787,8 @@ namespace pririVan
                 }
                 return retVal.ToArray(typeof(object)) as object[];
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string e = ex.Message;
                 // Any failure, such as a failed login or an unreachable server, gives an empty
                 // array. Callers cannot tell this apart from a server with no databases.
                 return new object[] { };

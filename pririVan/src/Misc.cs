@@ -52,9 +52,8 @@ namespace pririVan
                     else
                         return 0;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string s = ex.Message;
                     return -1;
                 }
             }
@@ -79,9 +78,8 @@ namespace pririVan
                     else
                         return 0;
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string s = ex.Message;
                     return -1;
                 }
             }
@@ -105,9 +103,8 @@ namespace pririVan
                     else
                         return new DateTime(1, 1, 1);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string s = ex.Message;
                     return new DateTime(1, 1, 1);
                 }
             }
@@ -169,9 +166,8 @@ namespace pririVan
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
             }
 
 
@@ -222,9 +218,8 @@ namespace pririVan
                 myDouble = myInt / Math.Pow(10, Convert.ToDouble(decimalPlaces));
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 myDouble = -1;
             }
 
@@ -589,9 +584,8 @@ namespace pririVan
                     return dateTimeStamp;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 return new DateTime();
             }
         }
@@ -656,9 +650,8 @@ namespace pririVan
 
                 return bcdStamp;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 // An empty array, never null, marks failure.
                 return new byte[0];
             }
@@ -1734,9 +1727,8 @@ namespace pririVan
                     return null;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 return null;
             }
         }
@@ -1778,9 +1770,8 @@ namespace pririVan
                     return -2;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 return -3;
             }
         }
@@ -1893,9 +1884,8 @@ namespace pririVan
                         return false;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string s = ex.Message;
                     return false;
                 }
             }
@@ -1933,9 +1923,8 @@ namespace pririVan
                     return -1;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 return -2;
             }
         }

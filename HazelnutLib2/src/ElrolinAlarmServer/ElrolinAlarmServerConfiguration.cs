@@ -260,9 +260,8 @@ namespace HazelnutLib2.ElrolinAlarmServer
                 }
                 return retval;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string err = ex.Message;
                 return "ERROR";
             }
         }

@@ -35,9 +35,8 @@ namespace HazelnutLib2.ElrolinAlarmServer
                         return returnValue;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string exceptionMessage = ex.Message;
                 }
             }
             return null;

@@ -299,9 +299,8 @@ namespace HazelnutLib2.ElrolinProcessMonitor
                 }
 
             }
-            catch (Exception exc)
+            catch (Exception)
             {
-                string testResult = exc.Message;
                 retVal = "ERROR";
             }
 

@@ -45,7 +45,7 @@ namespace HazelnutLib2.ElrolinProcessMonitor
                         return epmConfig;
                     }
                 }
-                catch (Exception mexc) { string em = mexc.Message; }
+                catch (Exception) { }
             }
 
             return null;

@@ -241,9 +241,8 @@ namespace HazelnutLib2.EstersInfoServer
                                             // continues with the next value.
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     // On the first hit of a new calendar day, the day's minimum
@@ -353,9 +352,8 @@ namespace HazelnutLib2.EstersInfoServer
                                                 // counter value, not the second.
                                                 analysisValues[j].LastVal = Convert.ToDouble(firstCalcRow_0["HDP_SIGNAL_VALUE_AVG"]);
                                             }
-                                            catch (Exception e)
+                                            catch (Exception)
                                             {
-                                                string errorMessage = e.Message;
                                             }
                                         }
                                     }
@@ -452,9 +450,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                 }
@@ -601,9 +598,8 @@ namespace HazelnutLib2.EstersInfoServer
                                                     {
                                                         analysedData.Rows.Add(analysedDataRow);
                                                     }
-                                                    catch (Exception e)
+                                                    catch (Exception)
                                                     {
-                                                        string errorMessage = e.Message;
                                                     }
                                                 }
                                             }
@@ -696,13 +692,12 @@ namespace HazelnutLib2.EstersInfoServer
                                                 formula = formulaContext.CompileGeneric<double>(Misc.replaceLettersWithPaddedLetters(analysedValues[k].Formula, "_var"));
                                                 try
                                                 { analysisValues[k].CalculationValue = formula.Evaluate(); }
-                                                catch (Exception e)
+                                                catch (Exception)
                                                 {
                                                     // A failed quarter-hour evaluation keeps the
                                                     // previous CalculationValue. Hour and day
                                                     // evaluations below are not caught, and a failure
                                                     // there ends the whole analysis.
-                                                    String tempText = e.Message;
                                                 }
                                                 rowContent.Add(Math.Round(analysisValues[k].CalculationValue, 2));
                                                 if (analysisValues[k].QuarterHourMin != null)
@@ -790,9 +785,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     // An hour row closes when the hour number rises. Midnight,
@@ -887,9 +881,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((nextDate.DayOfYear != tempLoopDateTime.DayOfYear) || ((nextDate == fromDateTimeAdj) && (lastComputedDay != false)))
@@ -1052,7 +1045,7 @@ namespace HazelnutLib2.EstersInfoServer
                                                     { rowContent.Add(0); }
                                                     analysisValues[k].DayVal = 0;
                                                 }
-                                                catch (Exception e) { string errorMessage = e.Message; }
+                                                catch (Exception) { }
                                             }
                                         }
                                         // Day rows carry unit 1 and are stamped at midnight. Their
@@ -1073,9 +1066,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((Misc.getCalendarWeekStart(nextDate) > Misc.getCalendarWeekStart(tempLoopDateTime)) || ((nextDate == fromDateTimeAdj) && (lastComputedDay != false)))
@@ -1131,9 +1123,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     // A month row closes when the month number rises or the year
@@ -1185,9 +1176,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((Misc.getQuarterStart(nextDate) > Misc.getQuarterStart(tempLoopDateTime)) || ((nextDate == fromDateTimeAdj) && (lastComputedDay != false)))
@@ -1239,9 +1229,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((Misc.getYearStart(nextDate) > Misc.getYearStart(tempLoopDateTime)) || ((nextDate == fromDateTimeAdj) && (lastComputedDay != false)))
@@ -1292,9 +1281,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     // Each replayed second feeds every value's running sums.
@@ -1546,9 +1534,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if (lastComputedLoopPosition.DayOfYear != fromDateTimeAdj.DayOfYear)
@@ -1620,9 +1607,8 @@ namespace HazelnutLib2.EstersInfoServer
                                                 analysisValues[j].addToAllVals(analysisValues[j].DifferencePerSecond);
                                                 analysisValues[j].LastVal = Convert.ToDouble(firstCalcRow_0["HDP_SIGNAL_VALUE_AVG"]);
                                             }
-                                            catch (Exception e)
+                                            catch (Exception)
                                             {
-                                                string errorMessage = e.Message;
                                             }
                                         }
                                     }
@@ -1716,9 +1702,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                 }
@@ -1828,9 +1813,8 @@ namespace HazelnutLib2.EstersInfoServer
                                                     {
                                                         analysedData.Rows.Add(analysedDataRow);
                                                     }
-                                                    catch (Exception e)
+                                                    catch (Exception)
                                                     {
-                                                        string errorMessage = e.Message;
                                                     }
                                                 }
                                             }
@@ -1936,9 +1920,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((nextDate.Hour > tempLoopDateTime.Hour)
@@ -1997,9 +1980,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((nextDate.DayOfYear != tempLoopDateTime.DayOfYear) || ((nextDate == fromDateTimeAdj) && (lastComputedDay != false)))
@@ -2063,7 +2045,7 @@ namespace HazelnutLib2.EstersInfoServer
                                                 { rowContent.Add(0); }
                                                 analysisValues[k].DayVal = 0;
                                             }
-                                            catch (Exception e) { string errorMessage = e.Message; }
+                                            catch (Exception) { }
                                         }
                                         rowContent.Add(1);
                                         rowContent.Add(Misc.getDayStart(tempLoopDateTime));
@@ -2080,9 +2062,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((Misc.getCalendarWeekStart(nextDate) > Misc.getCalendarWeekStart(tempLoopDateTime)) || ((nextDate == fromDateTimeAdj) && (lastComputedDay != false)))
@@ -2131,9 +2112,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((nextDate.Month > tempLoopDateTime.Month) || (nextDate.Year > tempLoopDateTime.Year) || ((nextDate == fromDateTimeAdj) && (lastComputedDay != false)))
@@ -2181,9 +2161,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((Misc.getQuarterStart(nextDate) > Misc.getQuarterStart(tempLoopDateTime)) || ((nextDate == fromDateTimeAdj) && (lastComputedDay != false)))
@@ -2231,9 +2210,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     if ((Misc.getYearStart(nextDate) > Misc.getYearStart(tempLoopDateTime)) || ((nextDate == fromDateTimeAdj) && (lastComputedDay != false)))
@@ -2281,9 +2259,8 @@ namespace HazelnutLib2.EstersInfoServer
                                         {
                                             analysedData.Rows.Add(analysedDataRow);
                                         }
-                                        catch (Exception e)
+                                        catch (Exception)
                                         {
-                                            string errorMessage = e.Message;
                                         }
                                     }
                                     for (int calcCounterForArray = 0; calcCounterForArray < analysisValues.Length; calcCounterForArray++)
@@ -2644,9 +2621,8 @@ namespace HazelnutLib2.EstersInfoServer
 
                 return newData;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string message = e.Message;
                 return null;
             }
         }
@@ -2849,9 +2825,8 @@ namespace HazelnutLib2.EstersInfoServer
                             // merge only loses that day.
                             data.Merge(temposCSV);
                         }
-                        catch (Exception e)
+                        catch (Exception)
                         {
-                            string debugText = e.Message;
                         }
                         iteratorDateTime = iteratorDateTime.AddDays(1);
                     }

@@ -203,11 +203,10 @@ namespace HazelnutLib2.HazelnutDeviceMonitorTasks
                     }
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     // The exception is dropped, so a failed read publishes nothing, leaves
                     // Nickname unchanged and leaves Finished false.
-                    String s = e.Message;
                 }
             }
 
@@ -299,9 +298,8 @@ namespace HazelnutLib2.HazelnutDeviceMonitorTasks
                     }
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    String s = e.Message;
                 }
             }
         }
@@ -400,9 +398,8 @@ namespace HazelnutLib2.HazelnutDeviceMonitorTasks
                     }
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    String s = e.Message;
                 }
             }
 
@@ -491,9 +488,8 @@ namespace HazelnutLib2.HazelnutDeviceMonitorTasks
                     }
 
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
-                    String s = e.Message;
                 }
             }
         }

@@ -43,9 +43,8 @@ namespace HazelnutLib2.e3Service
                 // Logging failures are swallowed so that creating the task never throws.
                 e3serviceUtilities.writeToLogE3S("e3Service", "GetSdCardData thread created", _monitor.Connection, EventLogEntryType.Information, _monitor.LogToFile);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string _tmp = ex.Message;
             }
         }
 
@@ -269,9 +268,8 @@ namespace HazelnutLib2.e3Service
                                     }
                                     #endregion
                                 }
-                                catch (Exception ex)
+                                catch (Exception)
                                 {
-                                    string _dummy = ex.Message;
                                 }
 
                                 // A failed read keeps the previous _group/_position values, which
@@ -754,9 +752,8 @@ namespace HazelnutLib2.e3Service
                                                 retVal = null;
                                                 retVal = this._monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SD_CARD_INSTRUCTION, data, 1000);
                                             }
-                                            catch (Exception ex)
+                                            catch (Exception)
                                             {
-                                                string _tmp = ex.Message;
                                                 // If the send throws, the pointer goes back one
                                                 // block, and retVal stays null, so the null check
                                                 // below closes the connection and aborts this call.
@@ -1190,9 +1187,8 @@ namespace HazelnutLib2.e3Service
                                         e3serviceUtilities.writeToLogE3S("e3Service", "Searching for timestamp " + findDate.ToShortDateString() + " " + findDate.ToLongTimeString(),
                                             _monitor.Connection, EventLogEntryType.Information, _monitor.LogToFile);
                                     }
-                                    catch (Exception ex)
+                                    catch (Exception)
                                     {
-                                        string _dummy = ex.Message;
                                     }
 
                                     //Start looking for date stamps, finding and using target block number
@@ -1328,9 +1324,8 @@ namespace HazelnutLib2.e3Service
                                                 + " [" + dli.StartBlock + "]",
                                                     this._monitor.Connection, EventLogEntryType.Information, _monitor.LogToFile);
                                             }
-                                            catch (Exception ex) 
+                                            catch (Exception) 
                                             {
-                                                string _dummy = ex.Message;
                                             }
                                         }
                                         else
@@ -1349,9 +1344,8 @@ namespace HazelnutLib2.e3Service
                                                     e3serviceUtilities.writeToLogE3S("e3Service", "Target block NOT found (" + this._findRetries + ")",
                                                         this._monitor.Connection, EventLogEntryType.Information, _monitor.LogToFile);
                                                 }
-                                                catch (Exception ex)
+                                                catch (Exception)
                                                 {
-                                                    string _dummy = ex.Message;
                                                 }
 
                                             }
@@ -1364,9 +1358,8 @@ namespace HazelnutLib2.e3Service
                                                     e3serviceUtilities.writeToLogE3S("e3Service", "Target block could not be found, continuing with StartBlock",
                                                         _monitor.Connection, EventLogEntryType.Information, _monitor.LogToFile);
                                                 }
-                                                catch (Exception ex)
+                                                catch (Exception)
                                                 {
-                                                    string _dummy = ex.Message;
                                                 }
 
                                                 // After the retries run out, the start block is used
@@ -1402,11 +1395,10 @@ namespace HazelnutLib2.e3Service
                         }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 // Any failure ends only this call. _level has already moved on, so the next call
                 // runs the following step unless the code above reset it.
-                string _tmp = ex.Message;
             }
         }
     }

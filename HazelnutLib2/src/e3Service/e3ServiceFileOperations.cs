@@ -34,9 +34,8 @@ namespace HazelnutLib2.e3Service
                         return returnValue;
                     }
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string exceptionMessage = ex.Message;
                 }
             }
             return null;
@@ -58,9 +57,8 @@ namespace HazelnutLib2.e3Service
                     {
                         File.Delete(configFilePath);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string exceptionMessage = ex.Message;
                         return false;
                     }
                 }
@@ -73,9 +71,8 @@ namespace HazelnutLib2.e3Service
                     {
                         Directory.CreateDirectory(configFilePath.Replace("e3s.xml", ""));
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string exceptionMessage = ex.Message;
                         return false;
                     }
                 }
@@ -95,17 +92,15 @@ namespace HazelnutLib2.e3Service
                         s.Close();
                         return true;
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        string exceptionMessage = ex.Message;
                         return false;
                     }
                     
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string exceptionMessage = ex.Message;
                 return false;
             }
             return false;

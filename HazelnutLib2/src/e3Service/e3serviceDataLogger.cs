@@ -442,8 +442,7 @@ namespace HazelnutLib2.e3Service {
                                     _virtualDB.Rows.Add(insertRow);
 
                                 }
-                                catch (Exception e) {
-                                    String message = e.Message;
+                                catch (Exception) {
                                     dbWriteResult = -1002; //Error Inserting row in memory
                                 }
                             }
@@ -495,8 +494,7 @@ namespace HazelnutLib2.e3Service {
                                         _virtualDB.Rows.Add(insertRow);
 
                                     }
-                                    catch (Exception e) {
-                                        String message = e.Message;
+                                    catch (Exception) {
                                         dbWriteResult = -1002; //Error Inserting row in memory
                                     }
                                 }

@@ -137,9 +137,8 @@ namespace HazelnutLib2.e3Service
                                 // still completes.
                                 _logger.disposeDatabaseConnection();
                             }
-                            catch (Exception e)
+                            catch (Exception)
                             {
-                                string msg = e.Message;
                             }
                         }
                     }
@@ -777,9 +776,8 @@ namespace HazelnutLib2.e3Service
                 }
 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string errorMessage = ex.Message;
                 return false;
             }
         }
@@ -820,9 +818,8 @@ namespace HazelnutLib2.e3Service
                 }
                 
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string errorMessage = ex.Message;
                 return false;
             }
         }

@@ -59,10 +59,9 @@ namespace pririVan.Ethernet
                 _broadcastSocket.Client.Bind(new IPEndPoint(IPAddress.Any, port));
                 startReceiving(_broadcastSocket);
             }
-            catch (SocketException ex)
+            catch (SocketException)
             {
                 // the port is taken: answers to our own DISCOVER still arrive on the query socket
-                string T = ex.Message;
                 _broadcastSocket.Close();
                 _broadcastSocket = null;
             }
@@ -142,9 +141,9 @@ namespace pririVan.Ethernet
                 {
                     datagram = socket.Receive(ref from);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string T = ex.Message; // closed
+                    // closed
                     return;
                 }
 
@@ -166,9 +165,9 @@ namespace pririVan.Ethernet
                 {
                     handler(this, e);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string T = ex.Message; // keeps the listener alive
+                    // keeps the listener alive
                 }
             }
         }

@@ -74,9 +74,8 @@ namespace pririVan.Ethernet
                 _connectError = ex.ErrorCode;
                 return false;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string T = ex.Message;
                 return false;
             }
         }
@@ -120,14 +119,12 @@ namespace pririVan.Ethernet
                 }
                 return reply.ToArray();
             }
-            catch (SocketException ex)
+            catch (SocketException)
             {
-                string T = ex.Message;
                 return new byte[0];
             }
-            catch (ObjectDisposedException ex)
+            catch (ObjectDisposedException)
             {
-                string T = ex.Message;
                 return new byte[0];
             }
         }
@@ -147,9 +144,8 @@ namespace pririVan.Ethernet
                 _socket.Send(data);
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string T = ex.Message;
                 return false;
             }
         }
@@ -167,9 +163,8 @@ namespace pririVan.Ethernet
                 {
                     socket.Shutdown(SocketShutdown.Both);
                 }
-                catch (Exception ex)
+                catch (Exception)
                 {
-                    string T = ex.Message;
                 }
                 socket.Close();
             }
@@ -189,9 +184,8 @@ namespace pririVan.Ethernet
             {
                 return !(socket.Poll(0, SelectMode.SelectRead) && socket.Available == 0);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string T = ex.Message;
                 return false;
             }
         }

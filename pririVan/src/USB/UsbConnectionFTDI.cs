@@ -209,9 +209,8 @@ namespace pririVan.USB
                 _device.Write(data);
                 return true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string T = ex.Message;
                 _lost = true;
                 _ready = false;
                 return false;
