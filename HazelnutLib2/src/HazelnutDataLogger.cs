@@ -545,7 +545,7 @@ namespace HazelnutLib2
 			if(_dbCon != null)
 			{
 				
-				string convSigId = pririVan.Misc.NotNull((object)sigId);
+				string convSigId = pririVan.Misc.NotNull(sigId);
 				
 				bool isDual = false;
 				if(_parentMonitor.Connection.DeviceCode == 3010) //DUAL

@@ -604,7 +604,7 @@ namespace HazelnutLib2
                 HazelnutDataLoggerEntries tempHazelnutEntries = (HazelnutDataLoggerEntries)((HazelnutDisplayAgentValue)(agentValues["DATA_LOGGER_ENTRIES_A"])).LastValue;
                 if (tempHazelnutEntries != null)
                 {
-                    _loggerValues = ((HazelnutDataLoggerEntries)tempHazelnutEntries).DataLoggerEntries;
+                    _loggerValues = tempHazelnutEntries.DataLoggerEntries;
                 }
                 agentValues.Remove("DATA_LOGGER_ENTRIES_A");
             }
@@ -613,7 +613,7 @@ namespace HazelnutLib2
                 HazelnutDataLoggerEntries tempHazelnutEntries = (HazelnutDataLoggerEntries)((HazelnutDisplayAgentValue)(agentValues["DATA_LOGGER_2_ENTRIES_A"])).LastValue;
                 if (tempHazelnutEntries != null)
                 {
-                    _logger2Values = ((HazelnutDataLoggerEntries)tempHazelnutEntries).DataLoggerEntries;
+                    _logger2Values = tempHazelnutEntries.DataLoggerEntries;
                 }
                 agentValues.Remove("DATA_LOGGER_2_ENTRIES_A");
             }
@@ -622,7 +622,7 @@ namespace HazelnutLib2
                 HazelnutFieldBusEntries tempHazelnutEntries = (HazelnutFieldBusEntries)((HazelnutDisplayAgentValue)(agentValues["FIELDBUS_ENTRIES_A"])).LastValue;
                 if (tempHazelnutEntries != null)
                 {
-                    _fieldBusEntries = ((HazelnutFieldBusEntries)tempHazelnutEntries).FieldBusEntries;
+                    _fieldBusEntries = tempHazelnutEntries.FieldBusEntries;
                 }
                 agentValues.Remove("FIELDBUS_ENTRIES_A");
             }

@@ -167,8 +167,8 @@ namespace HazelnutLib2
         [XmlElement()]
         public Hashtable HazelnutProcessDataItems
         {
-            get { return (Hashtable)_hpdi; }
-            set { _hpdi = (Hashtable)value; }
+            get { return _hpdi; }
+            set { _hpdi = value; }
         }
 
         [XmlElement()]

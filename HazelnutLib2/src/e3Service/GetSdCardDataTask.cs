@@ -1127,7 +1127,7 @@ namespace HazelnutLib2.e3Service
 
                                     double downloadProgress = ((double)this._monitor.LastSdDlogBlock - (double)dli.StartBlock);
 
-                                    double processingPortionValue = downloadProgress / 2.0 / (double)ts.TotalSeconds;
+                                    double processingPortionValue = downloadProgress / 2.0 / ts.TotalSeconds;
 
                                     if (this._monitor != null && this._monitor.DataLogger != null)
                                     {
