@@ -146,22 +146,22 @@ namespace HazelnutLib2
                                 // Readings are stored only after both group parameters have been
                                 // retrieved. Until then this call reads nothing and the block
                                 // number is not advanced.
-                                HazelnutParameterData grnouppA = _monitor.Agent.getSingleParameter("GROUP_A", false);
-                                HazelnutParameterData grnoupPosA = _monitor.Agent.getSingleParameter("GROUP_POSITION_A", false);
+                                HazelnutParameterData groupA = _monitor.Agent.getSingleParameter("GROUP_A", false);
+                                HazelnutParameterData groupPosA = _monitor.Agent.getSingleParameter("GROUP_POSITION_A", false);
 
-                                int grnouppAVal = 0;
-                                int grnoupPosAVal = 0;
+                                int groupAVal = 0;
+                                int groupPosAVal = 0;
 
-                                if (grnouppA != null)
+                                if (groupA != null)
                                 {
-                                    grnouppAVal = Misc.NotNullInt(grnouppA.CurrentValue);
+                                    groupAVal = Misc.NotNullInt(groupA.CurrentValue);
                                 }
-                                if (grnoupPosA != null)
+                                if (groupPosA != null)
                                 {
-                                    grnoupPosAVal = Misc.NotNullInt(grnoupPosA.CurrentValue);
+                                    groupPosAVal = Misc.NotNullInt(groupPosA.CurrentValue);
                                 }
 
-                                if (grnouppA != null && grnoupPosA != null && grnouppA.HasBeenRetrieved && grnoupPosA.HasBeenRetrieved)
+                                if (groupA != null && groupPosA != null && groupA.HasBeenRetrieved && groupPosA.HasBeenRetrieved)
                                 {
                                     this.data = new byte[4];
                                     this.convNbr = new byte[2];
@@ -415,7 +415,7 @@ namespace HazelnutLib2
                                                 // time.
                                                 if (stamp.Year > 1 && !isDigiIntConn)
                                                 {
-                                                    _monitor.DataLogger.addLoggerValue(_monitor.Serial, stamp, sigid, val, grnouppAVal, grnoupPosAVal, 2);
+                                                    _monitor.DataLogger.addLoggerValue(_monitor.Serial, stamp, sigid, val, groupAVal, groupPosAVal, 2);
 
                                                     HazelnutParameterData sos = new HazelnutParameterData("DATA_LOGGER_2_LAST_TRANSFER_A", "DATA_LOGGER_2_LAST_TRANSFER_A", "", -1, "", true);
                                                     // The stamp is shifted by UtcDifference minutes
