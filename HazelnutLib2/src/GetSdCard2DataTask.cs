@@ -553,7 +553,6 @@ namespace HazelnutLib2
                 }
                 catch (Exception)
                 {
-                    string exError = "";
                 }
             }
         }

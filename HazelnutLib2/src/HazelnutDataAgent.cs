@@ -156,7 +156,7 @@ namespace HazelnutLib2
                                     oldChannelData.DataLoggerEntries[i].SignalCode = newChannelData.DataLoggerEntries[i].SignalCode;
                                     oldChannelData.DataLoggerEntries[i].Track = newChannelData.DataLoggerEntries[i].Track;
                                 }
-                                catch ( Exception xcp )  { string xcp2 = xcp.Message;}
+                                catch ( Exception )  { }
                                 i = (i + 1);
                             }
                         }
@@ -217,7 +217,7 @@ namespace HazelnutLib2
                                 oldChannelData.FieldBusEntries[i].SignalCode = newChannelData.FieldBusEntries[i].SignalCode;
                                 oldChannelData.FieldBusEntries[i].Format = newChannelData.FieldBusEntries[i].Format;
                             }
-                            catch ( Exception xcp )  { string xcp2 = xcp.Message;}
+                            catch ( Exception )  { }
                             i = (i + 1);
                         }
                         _proposed.Add(id, oldChannelData);

@@ -345,10 +345,8 @@ namespace HazelnutLib2
 									thisValue = thisValue * conversionFactor;
 								}
 							}
-							catch (Exception ex)
+							catch (Exception)
 							{
-								string msg = "Write failed";
-								msg = ex.Message;
 							}
 						}
 						else if(pdc.HazelnutProcessDataItems[stringSigId].GetType() ==
@@ -369,10 +367,8 @@ namespace HazelnutLib2
 										thisValue = thisValue * conversionFactor;
 									}
 								}
-								catch (Exception ex)
+								catch (Exception)
 								{
-									string msg = "Write failed";
-									msg = ex.Message;
 								}
 							}
 						}

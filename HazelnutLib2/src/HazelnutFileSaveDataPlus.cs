@@ -530,8 +530,6 @@ namespace HazelnutLib2
             ArrayList mD = new ArrayList();
             ArrayList mDID = new ArrayList();
 
-            ArrayList dD = new ArrayList();
-
             foreach (string key in SaveData.Keys)
             {
                 // An exact type comparison is used, so a subclass of HazelnutChannelData is not
