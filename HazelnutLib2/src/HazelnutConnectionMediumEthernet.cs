@@ -437,9 +437,9 @@ namespace HazelnutLib2
             }
         }
 
-        public string addDevice(string ulr, int port, HazelnutConnectionEthernet con)
+        public string addDevice(string url, int port, HazelnutConnectionEthernet con)
         {
-            // Only a connection that is already open is accepted. The ulr and port arguments are
+            // Only a connection that is already open is accepted. The url and port arguments are
             // not used.
             if (con.isOpen)
             {
