@@ -1181,7 +1181,7 @@ namespace e3service2
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             { }
         }
         /// <summary>
