@@ -356,7 +356,7 @@ namespace DorveVio{
         /// merge is logged and skipped, so the result may hold only part of the data; an empty
         /// array gives an empty table.
         /// </summary>
-        public static DataTable consolidataGlobalDataCache(DataTable[] dataCache)
+        public static DataTable consolidateGlobalDataCache(DataTable[] dataCache)
         {
             DataTable retTable = new DataTable("LOCAL_DATA_CACHE");
             // HDP_ID is an auto-incrementing unique key, so merged rows with the same HDP_ID

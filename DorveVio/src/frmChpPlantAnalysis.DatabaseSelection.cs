@@ -65,13 +65,13 @@ namespace DorveVio
 						// get uniqueGroupMembers2, use cache or refresh
 
 						dbImportTimeStamp = new DateTime(1700, 1, 1);
-						dbImportData1 = null;
+						uniqueGroupMembers = null;
 						frmw = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("VERIFYING_DATA_POOL"), new System.Threading.Thread(getUniqueGroupMembers2Cache));
 						frmw.toggleAbortButton();
 						frmw.StartPosition = FormStartPosition.CenterParent;
 						frmw.ShowDialog(Global.MainForm);
 
-						if (dbImportData1 != null)
+						if (uniqueGroupMembers != null)
 						{
 							if (conn.UniqueGroupMembers2Table == null || dbImportTimeStamp > conn.UniqueGroupMembers2TimeStamp)
 							{
@@ -85,13 +85,13 @@ namespace DorveVio
 								int index = 0; while (File.Exists(ft)) { if (index > 0) { ft = ft.Replace("_" + (index - 1).ToString() + ".tmp", "_" + index.ToString() + ".tmp"); } else { ft = ft.Replace(".tmp", "_" + index.ToString() + ".tmp"); } index++; }
 								using (FileStream tmpStream = new FileStream(ft, FileMode.Create))
 								{
-									dbImportData1.RemotingFormat = SerializationFormat.Binary;
+									uniqueGroupMembers.RemotingFormat = SerializationFormat.Binary;
 									BinaryFormatter bf = new BinaryFormatter();
-									bf.Serialize(tmpStream, dbImportData1);
+									bf.Serialize(tmpStream, uniqueGroupMembers);
 									tmpStream.Flush();
 								}
 								conn.UniqueGroupMembers2File = ft;
-								conn.UniqueGroupMembers2Table = dbImportData1.Copy();
+								conn.UniqueGroupMembers2Table = uniqueGroupMembers.Copy();
 								conn.UniqueGroupMembers2TimeStamp = dbImportTimeStamp;
 
 							}
@@ -101,7 +101,7 @@ namespace DorveVio
 
 						if (conn.UniqueGroupMembers2Table != null)
 						{
-							dbImportData1 = conn.UniqueGroupMembers2Table.Copy();
+							uniqueGroupMembers = conn.UniqueGroupMembers2Table.Copy();
 
 							lblErrorDatabase.Visible = true;
 							lblErrorDatabase.Text = Utils.getLocalizedString("CACHED_DATA_AS_OF") + " " + conn.UniqueGroupMembers2TimeStamp.ToShortDateString() + " " + conn.UniqueGroupMembers2TimeStamp.ToShortTimeString();
@@ -127,9 +127,9 @@ namespace DorveVio
 						frmw.Dispose();
 					}
 
-					if (dbImportData1 != null)
+					if (uniqueGroupMembers != null)
 					{
-						if (dbImportData1.Rows.Count > 0)
+						if (uniqueGroupMembers.Rows.Count > 0)
 						{
 							// populate group / position dropdown
 
@@ -145,13 +145,13 @@ namespace DorveVio
 
 							using (FileStream tmpStream = new FileStream(ft, FileMode.Create))
 							{
-								dbImportData1.RemotingFormat = SerializationFormat.Binary;
+								uniqueGroupMembers.RemotingFormat = SerializationFormat.Binary;
 								BinaryFormatter bf = new BinaryFormatter();
-								bf.Serialize(tmpStream, dbImportData1);
+								bf.Serialize(tmpStream, uniqueGroupMembers);
 								tmpStream.Flush();
 							}
 							conn.UniqueGroupMembers2File = ft;
-							conn.UniqueGroupMembers2Table = dbImportData1.Copy();
+							conn.UniqueGroupMembers2Table = uniqueGroupMembers.Copy();
 							conn.UniqueGroupMembers2TimeStamp = DateTime.Now;
 
 							// write to server
@@ -182,7 +182,7 @@ namespace DorveVio
 							int grp = 0, grpIdx = 0, sts;
 							DeviceRegistryItem d = null;
 							string nick = "", lab = Utils.getLocalizedString("UNKNOWN"), desc;
-							foreach (DataRow row in dbImportData1.Rows)
+							foreach (DataRow row in uniqueGroupMembers.Rows)
 							{
 								nick = "";
 								desc = "";
@@ -328,7 +328,7 @@ namespace DorveVio
 
 			db.close();
 
-			dbImportData1 = res;
+			uniqueGroupMembers = res;
 		}
 
 		private void getUniqueGroupMembers2Cache()
@@ -359,7 +359,7 @@ namespace DorveVio
 							blob.Close(); blob.Dispose(); blob = null;
 							if (t != null)
 							{
-								dbImportData1 = t.Copy();
+								uniqueGroupMembers = t.Copy();
 								dbImportTimeStamp = ead.TimeStamp;
 							}
 						}
@@ -377,7 +377,7 @@ namespace DorveVio
 						
 			db.open(36000);
 
-			db.insertApplicationData("UNIQUE_GROUP_MEMBERS2", dbImportData1);
+			db.insertApplicationData("UNIQUE_GROUP_MEMBERS2", uniqueGroupMembers);
 
 			db.close();
 		}

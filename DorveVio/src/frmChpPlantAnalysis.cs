@@ -160,7 +160,7 @@ namespace DorveVio
         /// Records whether the target table was found in the database during export.
         /// </summary>
         private int dbTableExists;
-        private DataTable dbImportData1;
+        private DataTable uniqueGroupMembers;
         private DataTable dbImportData2;
         private DateTime dbImportTimeStamp = new DateTime(1700, 1, 1);
         private String dbServer;

@@ -348,7 +348,7 @@ namespace DorveVio
 
                             if (cacheCopy != null)
                             {
-                                this.dbImportData1 = cacheCopy.Copy();
+                                this.uniqueGroupMembers = cacheCopy.Copy();
                                 this.dbImportTimeStamp = d.TimeStamp;
                             }
                         }
@@ -368,7 +368,7 @@ namespace DorveVio
             eeDataSource ds = new eeDataSource(dsCfg, dsCfg);
             ds.open();
 
-            ds.insertApplicationData("UNIQUE_GROUP_MEMBERS", this.dbImportData1);
+            ds.insertApplicationData("UNIQUE_GROUP_MEMBERS", this.uniqueGroupMembers);
 
             ds.close();
         }
@@ -387,7 +387,7 @@ namespace DorveVio
 
             ds.close();
 
-            this.dbImportData1 = importDataNew;
+            this.uniqueGroupMembers = importDataNew;
         }
 
         private void getDateMargins()

@@ -420,7 +420,7 @@ namespace DorveVio
                         // The timestamp is set to a date earlier than any real cache time, so the
                         // comparison below finds a newer import only if the cache read sets it.
                         dbImportTimeStamp = new DateTime(1700, 1, 1);
-                        dbImportData1 = null;
+                        uniqueGroupMembers = null;
 
                         frm = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("VERIFYING_DATA_POOL"), new System.Threading.Thread(getUniqueGroupMembersCache));
                         frm.toggleAbortButton();
@@ -428,7 +428,7 @@ namespace DorveVio
                         frm.ShowDialog(Global.MainForm);
                         frm.Dispose();
 
-                        if (dbImportData1 != null)
+                        if (uniqueGroupMembers != null)
                         {
                             // The cache file and the in-memory table are written only when there
                             // is no table yet or the imported cache is newer than the one held.
@@ -477,11 +477,11 @@ namespace DorveVio
                                 using (System.IO.FileStream fs1 = new System.IO.FileStream(fileName2, System.IO.FileMode.Create))
                                 {
                                     // The table is serialized in binary form to this file.
-                                    dbImportData1.RemotingFormat = SerializationFormat.Binary;
+                                    uniqueGroupMembers.RemotingFormat = SerializationFormat.Binary;
 
                                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf1 =
                                         new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                                    bf1.Serialize(fs1, dbImportData1);
+                                    bf1.Serialize(fs1, uniqueGroupMembers);
 
                                     fs1.Flush();
                                 }
@@ -489,16 +489,16 @@ namespace DorveVio
                                 // The connection keeps the file path, a copy of the table and the
                                 // time it was cached. Later calls compare against this time.
                                 hdcp1.UniqueGroupMembersFile = fileName2;
-                                hdcp1.UniqueGroupMembersTable = dbImportData1.Copy();
+                                hdcp1.UniqueGroupMembersTable = uniqueGroupMembers.Copy();
                                 hdcp1.UniqueGroupMembersTimeStamp = dbImportTimeStamp;
                             }
                         }
 
                         // The working table is taken from the connection's copy, so later edits to
-                        // dbImportData1 do not change the cache.
+                        // uniqueGroupMembers do not change the cache.
                         if (hdcp1.UniqueGroupMembersTable != null)
                         {
-                            dbImportData1 = hdcp1.UniqueGroupMembersTable.Copy();
+                            uniqueGroupMembers = hdcp1.UniqueGroupMembersTable.Copy();
 
                             lblErrorDatabase.Visible = true;
                             lblErrorDatabase.Text = Utils.getLocalizedString("CACHED_DATA_AS_OF") + " " + hdcp1.UniqueGroupMembersTimeStamp.ToShortDateString() + " " + hdcp1.UniqueGroupMembersTimeStamp.ToShortTimeString();
@@ -521,7 +521,7 @@ namespace DorveVio
 
                         // An empty result is neither cached nor written, so the next call queries
                         // again.
-                        if ((dbImportData1 != null) && (dbImportData1.Rows.Count > 0))
+                        if ((uniqueGroupMembers != null) && (uniqueGroupMembers.Rows.Count > 0))
                         {
                             fileName1 = Global.WorkspacePath + "\\Temp\\";
 
@@ -558,16 +558,16 @@ namespace DorveVio
 
                             using (System.IO.FileStream fs1 = new System.IO.FileStream(fileName2, System.IO.FileMode.Create))
                             {
-                                dbImportData1.RemotingFormat = SerializationFormat.Binary;
+                                uniqueGroupMembers.RemotingFormat = SerializationFormat.Binary;
 
                                 System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf1 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                                bf1.Serialize(fs1, dbImportData1);
+                                bf1.Serialize(fs1, uniqueGroupMembers);
 
                                 fs1.Flush();
                             }
 
                             hdcp1.UniqueGroupMembersFile = fileName2;
-                            hdcp1.UniqueGroupMembersTable = dbImportData1.Copy();
+                            hdcp1.UniqueGroupMembersTable = uniqueGroupMembers.Copy();
                             hdcp1.UniqueGroupMembersTimeStamp = DateTime.Now;
 
                             // This step has no abort button, so writing the cache cannot be
@@ -581,9 +581,9 @@ namespace DorveVio
 
                     // A null table and an empty table both leave the group list and the time
                     // controls disabled, but the empty case has its own branch.
-                    if (dbImportData1 != null)
+                    if (uniqueGroupMembers != null)
                     {
-                        if (dbImportData1.Rows.Count > 0)
+                        if (uniqueGroupMembers.Rows.Count > 0)
                         {
                             index1 = 0;
                             object[] selectedConfiguration1 = null;
@@ -611,7 +611,7 @@ namespace DorveVio
                             string fieldName1 = "";
                             string signalName1;
 
-                            foreach (DataRow dr1 in dbImportData1.Rows)
+                            foreach (DataRow dr1 in uniqueGroupMembers.Rows)
                             {
                                 signalName1 = "";
 

@@ -151,7 +151,7 @@ namespace DorveVio
         /// These are not created here and stay null until assigned. Check them for null before
         /// reading rows.
         /// </summary>
-        private DataTable dbImportData1;
+        private DataTable uniqueGroupMembers;
         private DataTable dbImportData2;
 
         /// <summary>

@@ -87,13 +87,13 @@ namespace DorveVio
                         if (!forced)
                         {
                             this.dbImportTimeStamp = new DateTime(1700, 1, 1);
-                            this.dbImportData1 = null;
+                            this.uniqueGroupMembers = null;
                             fw = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("VERIFYING_DATA_POOL"), new System.Threading.Thread(getUniqueGroupMembers2Cache));
                             fw.toggleAbortButton();
                             fw.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
                             fw.ShowDialog(Global.MainForm);
                             fw.Dispose();
-                            if (this.dbImportData1 != null)
+                            if (this.uniqueGroupMembers != null)
                             {
                                 if (dbc.UniqueGroupMembers2Table == null || this.dbImportTimeStamp > dbc.UniqueGroupMembers2TimeStamp)
                                 {
@@ -120,19 +120,19 @@ namespace DorveVio
                                     }
                                     using (FileStream fos = new FileStream(fn, FileMode.Create))
                                     {
-                                        this.dbImportData1.RemotingFormat = SerializationFormat.Binary;
+                                        this.uniqueGroupMembers.RemotingFormat = SerializationFormat.Binary;
                                         System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bformatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                                        bformatter.Serialize(fos, this.dbImportData1);
+                                        bformatter.Serialize(fos, this.uniqueGroupMembers);
                                         fos.Flush();
                                     }
                                     dbc.UniqueGroupMembers2File = fn;
-                                    dbc.UniqueGroupMembers2Table = this.dbImportData1.Copy();
+                                    dbc.UniqueGroupMembers2Table = this.uniqueGroupMembers.Copy();
                                     dbc.UniqueGroupMembers2TimeStamp = this.dbImportTimeStamp;
                                 }
                             }
                             if (dbc.UniqueGroupMembers2Table != null)
                             {
-                                this.dbImportData1 = dbc.UniqueGroupMembers2Table.Copy();
+                                this.uniqueGroupMembers = dbc.UniqueGroupMembers2Table.Copy();
                                 this.lblErrorDatabase.Visible = true;
                                 this.lblErrorDatabase.Text = Utils.getLocalizedString("CACHED_DATA_AS_OF") + " " + dbc.UniqueGroupMembers2TimeStamp.ToShortDateString() + " " + dbc.UniqueGroupMembers2TimeStamp.ToShortTimeString();
                             }
@@ -153,9 +153,9 @@ namespace DorveVio
                             fw.ShowDialog(Global.MainForm);
                             fw.Dispose();
                         }
-                        if (this.dbImportData1 != null)
+                        if (this.uniqueGroupMembers != null)
                         {
-                            if (this.dbImportData1.Rows.Count > 0)
+                            if (this.uniqueGroupMembers.Rows.Count > 0)
                             {
                                 string path = Global.WorkspacePath + "\\Temp\\";
                                 if (!Directory.Exists(path)) { Directory.CreateDirectory(path); }
@@ -180,13 +180,13 @@ namespace DorveVio
                                 }
                                 using (FileStream fos = new FileStream(fn, FileMode.Create))
                                 {
-                                    this.dbImportData1.RemotingFormat = SerializationFormat.Binary;
+                                    this.uniqueGroupMembers.RemotingFormat = SerializationFormat.Binary;
                                     System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bformatter = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-                                    bformatter.Serialize(fos, this.dbImportData1);
+                                    bformatter.Serialize(fos, this.uniqueGroupMembers);
                                     fos.Flush();
                                 }
                                 dbc.UniqueGroupMembers2File = fn;
-                                dbc.UniqueGroupMembers2Table = this.dbImportData1.Copy();
+                                dbc.UniqueGroupMembers2Table = this.uniqueGroupMembers.Copy();
                                 dbc.UniqueGroupMembers2TimeStamp = DateTime.Now;
                                 fw = new frmWaiting(Utils.getLocalizedString("PLEASE_WAIT"), Utils.getLocalizedString("VERIFYING_DATA_POOL"), new System.Threading.Thread(writeUniqueGroupMembers2Cache));
                                 fw.toggleAbortButton();
@@ -209,7 +209,7 @@ namespace DorveVio
                                 DeviceRegistryItem devReg = null;
                                 string devDescription = Utils.getLocalizedString("UNKNOWN");
                                 string devPosChannel = "";
-                                foreach (DataRow dr in this.dbImportData1.Rows)
+                                foreach (DataRow dr in this.uniqueGroupMembers.Rows)
                                 {
                                     string channelT = "";
                                     string dgrtVal = "";
@@ -391,7 +391,7 @@ namespace DorveVio
                 ds2.open(36000);
                 DataTable dbImportData = ds2.getUniqueGroupMembers2();
                 ds2.close();
-                this.dbImportData1 = dbImportData;
+                this.uniqueGroupMembers = dbImportData;
             }
 
             void getUniqueGroupMembers2Cache()
@@ -422,7 +422,7 @@ namespace DorveVio
                                 st = null;
                                 if (dbì != null)
                                 {
-                                    this.dbImportData1 = dbì.Copy();
+                                    this.uniqueGroupMembers = dbì.Copy();
                                     this.dbImportTimeStamp = cachedDataEA.TimeStamp;
                                 }
                             }
@@ -438,7 +438,7 @@ namespace DorveVio
                     this.dbUser, this.dbPassword, this.dbWinAuth));
                 eeDataSource ds2 = new eeDataSource(ds, ds);
                 ds2.open(36000);
-                ds2.insertApplicationData("UNIQUE_GROUP_MEMBERS2", this.dbImportData1);
+                ds2.insertApplicationData("UNIQUE_GROUP_MEMBERS2", this.uniqueGroupMembers);
                 ds2.close();
             }
 

@@ -105,7 +105,7 @@ namespace DorveVio {
       /// Unlike dtData and dtResults, these two tables start as null rather than empty, so they
       /// need a null check before use.
       /// </summary>
-      DataTable dbImportData1 = null;
+      DataTable uniqueGroupMembers = null;
       DataTable dbImportData2 = null;
       /// <summary>
       /// These start at -1 rather than 0, so 0 remains available as a real group or position.
