@@ -47,8 +47,11 @@ namespace Tests
                 enter(login, "txtOldPin", pin);
                 field<SimpleButton>(login, "sbtApply").PerformClick();
             };
+            // The ribbon's log-in is enabled once the screen shows the access level, as a user sees it.
+            DevExpress.XtraBars.BarItem loginItem = field<DevExpress.XtraBars.BarItem>(screen, "bbiLogin");
+            Assert.True(DeviceConfigTests.pump(() => loginItem.Enabled));
             dialog.Start();
-            field<DevExpress.XtraBars.BarItem>(screen, "bbiLogin").PerformClick();
+            loginItem.PerformClick();
             dialog.Stop();
         }
 
