@@ -43,13 +43,13 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => gateway.Parent.Enabled, 600));
                 Assert.True(DeviceConfigTests.findByTag(screen, "ETHERNET_NTP_IP_A").Parent.Enabled);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
 
                 screen = open(device, out monitor);
                 gateway = DeviceConfigTests.findByTag(screen, "ETHERNET_GATEWAY_A");
                 Assert.True(DeviceConfigTests.pump(() => gateway.Text == "127.0.0.9", 300));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -107,7 +107,7 @@ namespace Tests
                 Assert.Equal(events, lines.Length);
                 Assert.Contains(lines, l => l.EndsWith(DorlaLia.getEventCaption(-5)));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -138,7 +138,7 @@ namespace Tests
                 Assert.True(monitor.AutoRetrieveDataLog2);
                 Assert.True(monitor.AutoSynchronizeTimeZoneSettings);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -172,7 +172,7 @@ namespace Tests
                 Assert.Equal(Utils.getLocalizedString("ALREADY_SYNCHRONIZED"), state.Text);
                 Assert.True(state.Visible);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -192,7 +192,7 @@ namespace Tests
                 Assert.Equal("1010", DeviceConfigTests.findByTag(screen, "ERROR_CODE2").Text);
                 Assert.Equal(DorlaLia.getEventCaption(1010), DeviceConfigTests.findByTag(screen, "ERROR_DESCRIPTION2").Text);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -220,7 +220,7 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => DeviceConfigTests.findByTag(screen, "LIMITATOR4_GATE_VALUE_UNIT").Text == "m³", 100));
                 Assert.Null(DeviceConfigTests.findByTag(screen, "LIMITATOR8_GATE_VALUE"));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -244,7 +244,7 @@ namespace Tests
                 // Precision 1 on side A: the gate values of its limitators count in litres.
                 Assert.True(DeviceConfigTests.pump(() => DeviceConfigTests.findByTag(screen, "LIMITATOR0_GATE_VALUE_UNIT").Text == "l", 100));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -271,7 +271,7 @@ namespace Tests
                 Assert.Equal("250", DeviceConfigTests.findByTag(screen, "IOCARD0_INTEGRATOR_TYPE_A_KWPH").Text);
                 Assert.False(DeviceConfigTests.findByTag(screen, "IOCARD1_INTEGRATOR_TYPE_A_KF").Visible);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -294,7 +294,7 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => monitor.isTaskActive("CONVERSION_TYPE_A", false)));
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("CONVERSION_TYPE_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
 
                 screen = open(device, out monitor);
                 show(DeviceConfigTests.findByTag(screen, "CONVERSION_TYPE_A"));
@@ -306,7 +306,7 @@ namespace Tests
                 show(onLayout);
                 Assert.True(onLayout.Visible);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -339,7 +339,7 @@ namespace Tests
                 Assert.True(menu.Visible);
                 menu.Close();
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -372,7 +372,7 @@ namespace Tests
                 rows = (DataTable)((DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "LOCAL_LOGGER_TABLE")).DataSource;
                 Assert.Equal(60000, rows.Select("DLE_KEY='PRESSURE_A'")[0]["DLE_INTERVAL"]);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {

@@ -107,7 +107,7 @@ namespace Tests
 
                 Assert.Equal(-1, ((HazelnutChannelData)monitor.Agent.getPendingChanges()["CURRENT_OUTPUT_A"]).CurrentValue);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -172,7 +172,7 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false), 300));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
 
                 screen = DeviceConfigTests.channelScreen(device, out monitor);
                 grid = (DevExpress.XtraGrid.GridControl)DeviceConfigTests.findByTag(screen, "DATA_LOGGER_ENTRIES_A");
@@ -181,7 +181,7 @@ namespace Tests
                 int row = view.GetRowHandle(rows.Rows.IndexOf(rows.Rows.Find("0x000E0040")));
                 Assert.True(DeviceConfigTests.pump(() => view.GetRowCellDisplayText(row, "DLE_INTERVAL") == "1 " + Localization.getLocalizedString("MINUTE_ABR"), 300));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {

@@ -70,7 +70,7 @@ namespace Tests
                 logIn(screen, "1111");
                 Assert.Equal(1, monitor.AccessLevel);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -104,7 +104,7 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => device.Nickname == "Kessel 3"));
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("NICKNAME_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -139,7 +139,7 @@ namespace Tests
                 // The stand-in's popup keeps the PIN pad once shown: it goes with the screen.
                 field<PopupContainerControl>(pin, "popupContainerControl1").Dispose();
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
 
                 // The monitor takes the PINs the device holds when it reads them.
                 monitor = DeviceConfigTests.connect(device);
@@ -148,7 +148,7 @@ namespace Tests
                 logIn(screen, "4321");
                 Assert.Equal(1, monitor.AccessLevel);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -171,7 +171,7 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(3372) ?? new byte[4], 0) == 11500));
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("VOLUMETRIC_FLOW_SENSOR_DENSITY_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
 
                 screen = DeviceConfigTests.channelScreen(device, out monitor);
                 Assert.True(DeviceConfigTests.pump(() => DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_FRONT").Text == "11500"));
@@ -183,7 +183,7 @@ namespace Tests
                 Assert.False(DeviceConfigTests.findByTag(screen, "VOLUMETRIC_FLOW_SENSOR_DENSITY_A_FIXED_FRONT").Enabled);
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("VOLUMETRIC_FLOW_SENSOR_DENSITY_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {

@@ -64,7 +64,7 @@ namespace Tests
                 // The write task must end before the connection goes, or the monitor's tick keeps spinning on it.
                 Assert.True(pump(() => !monitor.isTaskActive("NICKNAME_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {
@@ -103,6 +103,18 @@ namespace Tests
             return monitor;
         }
 
+        /// <summary>
+        /// Disposes the monitor between two of its timer steps, once a step has taken the flushed changes.
+        /// A step that has taken changes goes round until their tasks end, which they never do once the
+        /// connection is gone: the step would keep a core busy for the rest of the run.
+        /// </summary>
+        internal static void release(HazelnutDeviceMonitor monitor)
+        {
+            Assert.True(pump(() => ConfigScreenLoginTests.field<System.Collections.Hashtable>(monitor.Agent, "_flushing").Count == 0
+                && !ConfigScreenLoginTests.field<timerWorking_State>(monitor, "_timerWorking").value, 300));
+            monitor.Dispose();
+        }
+
         [Fact]
         public void OverviewOfAStandInDeviceShowsItsChannels()
         {
@@ -122,7 +134,7 @@ namespace Tests
                 Assert.True(findReportControl(report, "drpVolumetricFlow").Visible);
                 Assert.Equal("4-20 mA", findReportControl(report, "xrVolumetricFlowOffset").Text);
                 Assert.Equal("0-20 mA", findReportControl(report, "xrTemperatureOffset").Text);
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {
@@ -140,7 +152,7 @@ namespace Tests
                 HazelnutDeviceMonitor monitor = addToCentral(device);
                 HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
                 Assert.True(pump(() => agent.CompleteDataAvailable, 400));
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {
@@ -169,7 +181,7 @@ namespace Tests
 
                 Assert.True(pump(() => errors.IntegratorA_Flow_Range, 400));
                 Assert.True(pump(() => !monitor.isTaskActive("VOLUMETRIC_FLOW_A", false)));
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {
@@ -232,7 +244,7 @@ namespace Tests
                 Assert.Equal("1404", findReportControl(report, "xrDeviceCode").Text);
                 Assert.Equal("127.0.0.1", findReportControl(report, "xrIp").Text);
                 Assert.Equal(device.Port.ToString(), findReportControl(report, "xrPort").Text);
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {
@@ -258,7 +270,7 @@ namespace Tests
                 Assert.Equal(device.Port.ToString(), findReportControl(report, "xrPort").Text);
                 Assert.Equal(device.DiscoveryPort.ToString(), findReportControl(report, "xrBroadcastPort").Text);
                 Assert.Equal("OK", findReportControl(report, "xrDeviceStatus").Text);
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {
@@ -307,7 +319,7 @@ namespace Tests
                 Assert.True(restarted.Open());
                 Assert.Equal(541, restarted.Firmware);
                 restarted.Close();
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {
@@ -462,7 +474,7 @@ namespace Tests
                 Assert.True(pump(() => monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));
                 Assert.True(pump(() => !monitor.isTaskActive("DATA_LOGGER_ENTRIES_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                release(monitor);
 
                 screen = channelScreen(device, out monitor);
                 Assert.True(pump(() =>
@@ -471,7 +483,7 @@ namespace Tests
                     return read != null && read.DataLoggerEntries.Any(e => e != null && e.SignalCode == code && e.Interval == 60000);
                 }, 300));
                 screen.Close();
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {
@@ -583,7 +595,7 @@ namespace Tests
                 Assert.True(pump(() => monitor.isTaskActive("TEMPERATURE_A", false)));
                 Assert.True(pump(() => !monitor.isTaskActive("TEMPERATURE_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                release(monitor);
 
                 screen = channelScreen(device, out monitor);
                 Assert.True(pump(() => findByTag(screen, "TEMPERATURE_A_TO").Text == "150.00"));
@@ -591,7 +603,7 @@ namespace Tests
                 Assert.Equal("4.0", findByTag(screen, "TEMPERATURE_A_FILTER").Text);
                 Assert.Equal("25.00", findByTag(screen, "TEMPERATURE_A_FIXED_FRONT").Text);
                 screen.Close();
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {
@@ -641,13 +653,13 @@ namespace Tests
                 Assert.True(pump(() => monitor.isTaskActive("LIMITATOR1_DATA_A", false)));
                 Assert.True(pump(() => !monitor.isTaskActive("LIMITATOR1_DATA_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                release(monitor);
 
                 screen = channelScreen(device, out monitor);
                 type = (ImageComboBoxEdit)findByTag(screen, "LIMITATOR1_DATA_A_TYPE");
                 Assert.True(pump(() => type.SelectedItem != null && Convert.ToInt32(((DevExpress.XtraEditors.Controls.ImageComboBoxItem)type.SelectedItem).Value) == 1));
                 screen.Close();
-                monitor.Dispose();
+                release(monitor);
             }
             finally
             {

@@ -76,7 +76,7 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => device.Measurements == 1));
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("BC30_MEASURESET2_CFG_TUBE_LENGTH_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
 
                 screen = open(device, out monitor);
                 Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_MEASURESET0_CFG_ENABLED_A")).Checked);
@@ -88,7 +88,7 @@ namespace Tests
                 Assert.True(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_O2_LIMIT_TOGGLE_A")).Checked);
                 Assert.False(((CheckEdit)DeviceConfigTests.findByTag(screen, "BC30_CH4_LIMIT_TOGGLE_A")).Checked);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -115,7 +115,7 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => tubeLength(6) != "0" && tubeLength(6) != "", 600), tubeLength(1) + " " + tubeLength(4) + " " + tubeLength(6));
                 Assert.Equal("100 400 600", tubeLength(1) + " " + tubeLength(4) + " " + tubeLength(6));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -141,12 +141,12 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(5210) ?? new byte[4], 0) == 3));
                 Assert.True(DeviceConfigTests.pump(() => !monitor.isTaskActive("GAS_ANALYSER_TYPE_A", false)));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
 
                 screen = open(device, out monitor);
                 Assert.True(DeviceConfigTests.pump(() => ((ComboBoxEdit)DeviceConfigTests.findByTag(screen, "GAS_ANALYSER_TYPE_A")).SelectedIndex == 3));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -177,7 +177,7 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => BitConverter.ToInt32(device.getParameter(4700) ?? new byte[4], 0) == 1 << 13));
                 Assert.True(DeviceConfigTests.pump(() => !diagram.MalfunctionTorch));
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {
@@ -198,7 +198,7 @@ namespace Tests
                 Assert.True(DeviceConfigTests.pump(() => runtime.Text != "" && Convert.ToDouble(runtime.Text) > 0));
                 Assert.Equal("1", DeviceConfigTests.findByTag(layout, "PROCESS_DATA_A_FMP_DEVICE_STATE_A").Text);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {

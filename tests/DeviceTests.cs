@@ -97,11 +97,11 @@ namespace Tests
             monitor.Agent.proposeChange("TEST_PARAMETER_A", changed);
             monitor.Agent.flushPendingChanges();
             Assert.True(waitFor(() => BitConverter.ToInt32(_device.getParameter(3370), 0) == 42 && !monitor.isTaskActive("TEST_PARAMETER_A", false)));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
 
             HazelnutDeviceMonitor_LANVORIA second = startMonitor("TEST_PARAMETER_A", 3370);
             Assert.Equal(42, Convert.ToInt32(second.Agent.getSingleParameter("TEST_PARAMETER_A").CurrentValue));
-            second.Dispose();
+            DeviceConfigTests.release(second);
         }
 
         [Fact]
@@ -117,7 +117,7 @@ namespace Tests
             monitor.Agent.proposeChange("NICKNAME_A", changed);
             monitor.Agent.flushPendingChanges();
             Assert.True(waitFor(() => _device.Nickname == "Überdruckstation Süd, Kesselha" && !monitor.isTaskActive("NICKNAME_A", false)));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
 
         [Fact]
@@ -145,7 +145,7 @@ namespace Tests
             monitor.Agent.flushPendingChanges();
             Func<int, int> parameter = number => _device.getParameter(number) == null ? -1 : BitConverter.ToInt32(_device.getParameter(number), 0);
             Assert.True(waitFor(() => parameter(3384) == 1 && parameter(Device.GROUP) == 7 && parameter(Device.POSITION) == 3));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
 
         [Fact]
@@ -160,7 +160,7 @@ namespace Tests
             Assert.Equal(0xFF, monitor.login(1111));
             Assert.Equal(1, monitor.login(1234));
             Assert.Equal(2, monitor.login(5678));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
 
         [Fact]
@@ -174,7 +174,7 @@ namespace Tests
 
             Assert.True(waitFor(() => value("OPERATING_HOURS") >= 1 && value("ACCESS_LEVEL") == 1));
             Assert.Equal(1, value("DEVICE_STATUS"));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
 
         [Fact]
@@ -192,7 +192,7 @@ namespace Tests
             monitor.Agent.proposeChange("SYNC_SYSTEM_CLOCK_TRIGGER_A", trigger);
             monitor.Agent.flushPendingChange("SYNC_SYSTEM_CLOCK_TRIGGER_A");
             Assert.True(waitFor(() => shows(DateTime.Now)));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
 
         [Fact]
@@ -207,7 +207,7 @@ namespace Tests
             HazelnutDataLoggerEntry[] entries = read().DataLoggerEntries;
             Assert.Equal("00030006 10000", entries[0].SignalCode + " " + entries[0].Interval);
             Assert.Equal("4003000A 10000", entries[1].SignalCode + " " + entries[1].Interval);
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
 
         [Fact]
@@ -233,7 +233,7 @@ namespace Tests
             Assert.Equal(0x190504, code(1));
             Assert.Equal(0x030002, code(2));
             Assert.Equal(0, code(18));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
 
         [Fact]
@@ -342,12 +342,12 @@ namespace Tests
             monitor.Agent.flushPendingChanges();
             Assert.True(waitFor(() => monitor.isTaskActive("TEMPERATURE_A", false)));
             Assert.True(waitFor(() => !monitor.isTaskActive("TEMPERATURE_A", false)));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
 
             monitor = DeviceConfigTests.connect(_device);
             Assert.True(waitFor(() => temperature() != null && temperature().Max == 150));
             Assert.Equal(-20, temperature().Min);
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
 
         [Fact]
@@ -360,7 +360,7 @@ namespace Tests
             HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
             Assert.True(waitFor(() => monitor.Watchlist.ContainsKey("HYDROSTATIC_PRESSURE_A") && BitConverter.ToInt32(_device.getParameter(5300), 0) == 0));
             Assert.True(waitFor(() => BitConverter.ToInt32(_device.getParameter(5310), 0) == 0));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
     }
 }

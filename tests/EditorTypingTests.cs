@@ -28,7 +28,7 @@ namespace Tests
                 frmDeviceConfig screen = DeviceConfigTests.channelScreen(device, out monitor);
                 use(screen, monitor);
                 screen.Close();
-                monitor.Dispose();
+                DeviceConfigTests.release(monitor);
             }
             finally
             {

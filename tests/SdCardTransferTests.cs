@@ -85,7 +85,7 @@ namespace Tests
 
             monitor.retrieveDataLogComplete();
             Assert.True(waitFor(() => !monitor.RetrievingDataLog));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
 
             DataRow[] rows = ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>().ToArray();
             ds.close();
@@ -107,7 +107,7 @@ namespace Tests
             monitor.AutoRetrieveDataLog = true;
             Func<DataTable> pool = () => ds.getPoolData(3, 4, "SN0815") ?? new DataTable();
             Assert.True(waitFor(() => pool().Rows.Cast<DataRow>().Count(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.TEMPERATURE_A) == 2));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
             ds.close();
         }
 
@@ -122,7 +122,7 @@ namespace Tests
             monitor.DataUpdated += (s, e) => finished |= e.ID == "SD_CARD_READ_FINISHED_A";
             monitor.retrieveEventLogComplete();
             Assert.True(waitFor(() => finished && !monitor.RetrieveEventLog));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
 
             // the events: turned on, the monitor's login
             int[] codes = ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == -5000).Select(r => Convert.ToInt32(r["HDP_SIGNAL_VALUE"])).ToArray();
@@ -147,7 +147,7 @@ namespace Tests
             monitor.Agent.proposeChange("DETERMINE_SD_CARD_ELOG_TIMESPAN_A", new HazelnutParameterData("DETERMINE_SD_CARD_ELOG_TIMESPAN_A", "DETERMINE_SD_CARD_ELOG_TIMESPAN_A", "", -1, "1", true));
             monitor.Agent.flushPendingChange("DETERMINE_SD_CARD_ELOG_TIMESPAN_A");
             Assert.True(waitFor(() => to != null));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
 
             // the first event: turned on; the last: the monitor's login
             DateTime first = DateTime.Parse(from).AddMinutes(-HazelnutDataTypeUtils.UtcDifference);
@@ -170,7 +170,7 @@ namespace Tests
 
             monitor.retrieveDataLog(from, DateTime.Now.AddMinutes(1));
             Assert.True(waitFor(() => !monitor.RetrievingDataLog));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
 
             DataRow[] rows = ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.TEMPERATURE_A).ToArray();
             ds.close();

@@ -54,7 +54,7 @@ namespace Tests
             Assert.True(waitFor(() => _device.getParameter(3816) != null && BitConverter.ToInt32(_device.getParameter(3816), 0) == 3));
             Assert.Equal(60, BitConverter.ToInt32(_device.getParameter(3815), 0));
             Assert.Equal(60, Convert.ToInt32(monitor.Agent.getSingleParameter("UTC_DIFFERENCE_A").CurrentValue));
-            monitor.Dispose();
+            DeviceConfigTests.release(monitor);
         }
     }
 }
