@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 namespace DorveVio
 {
     /// <summary>
-    /// Limits the types that a binary DataTable read from a file or a cache may bring to those of table data.
+    /// Limits the types that a binary DataTable or DataSet read from a file or a cache may bring to those of table data.
     /// </summary>
     internal sealed class DataTableBinder : SerializationBinder
     {
@@ -17,7 +17,7 @@ namespace DorveVio
             while (e != null && e.IsArray) { e = e.GetElementType(); }
             if (e == null || !(e.IsPrimitive || e.IsEnum || e == typeof(string) || e == typeof(decimal) || e == typeof(DateTime) ||
                 e == typeof(DateTimeOffset) || e == typeof(TimeSpan) || e == typeof(Guid) || e == typeof(DBNull) || e == typeof(object) ||
-                e == typeof(Version) || e == typeof(DataTable) || e == typeof(PropertyCollection) || e == typeof(ArrayList) ||
+                e == typeof(Version) || e == typeof(DataTable) || e == typeof(DataSet) || e == typeof(PropertyCollection) || e == typeof(ArrayList) ||
                 e == typeof(BitArray) || e == typeof(Hashtable) ||
                 (e.FullName == "System.UnitySerializationHolder" && e.Assembly == typeof(object).Assembly)))
             {

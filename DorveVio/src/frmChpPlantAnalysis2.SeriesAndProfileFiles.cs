@@ -461,6 +461,7 @@ namespace DorveVio {
 
                                 _rawData.RemotingFormat = SerializationFormat.Binary;
                                 var binaryFormatter = new BinaryFormatter();
+                                binaryFormatter.Binder = new DataTableBinder();
                                 _rawData = (DataSet)binaryFormatter.Deserialize(fs);
                                 fs.Close();
                             }
