@@ -452,6 +452,7 @@ namespace DorveVio
                     DataTable dt = new DataTable();
                     dt.RemotingFormat = SerializationFormat.Binary;
                     BinaryFormatter bf = new BinaryFormatter();
+                    bf.Binder = new DataTableBinder();
                     dt = (DataTable)bf.Deserialize(ms);
                     ms.Close();
                     ms.Dispose();

@@ -223,6 +223,7 @@ namespace DorveVio
                             DataTable dt = new DataTable();
                             dt.RemotingFormat = SerializationFormat.Binary;
                             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryFmt = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                            binaryFmt.Binder = new DataTableBinder();
                             dt = (DataTable)binaryFmt.Deserialize(ms);
                             ms.Close();
                             ms.Dispose();
@@ -298,6 +299,7 @@ namespace DorveVio
                             DataTable dt = new DataTable();
                             dt.RemotingFormat = SerializationFormat.Binary;
                             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter binaryFmt = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                            binaryFmt.Binder = new DataTableBinder();
                             dt = (DataTable)binaryFmt.Deserialize(ms);
                             ms.Close();
                             ms.Dispose();

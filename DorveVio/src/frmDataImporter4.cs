@@ -244,6 +244,7 @@ namespace DorveVio
 					dt.RemotingFormat = SerializationFormat.Binary;
 
 					BinaryFormatter bf = new BinaryFormatter();
+					bf.Binder = new DataTableBinder();
 					dt = (DataTable)bf.Deserialize(ms);
 
 					ms.Close();
