@@ -117,6 +117,7 @@ namespace DorveVio {
                                 Global.SignalPoolTable = new DataTable();
                                 Global.SignalPoolTable.RemotingFormat = SerializationFormat.Binary;
                                 BinaryFormatter b = new BinaryFormatter();
+                                b.Binder = new DataTableBinder();
                                 // This replaces the table created two lines above, so the
                                 // RemotingFormat set on that table does not carry over.
                                 Global.SignalPoolTable = (DataTable)b.Deserialize(s);
