@@ -126,6 +126,35 @@ namespace Tests
         }
 
         [Fact]
+        public void CycleScanKeepsTheToggleModeOfEachCycle()
+        {
+            Global.UtcDifference = 0;
+            DateTime t = Day.AddHours(8);
+            Pool(new object[] { t, 196621, 0 }, new object[] { t.AddMinutes(30), 196621, 0 }, new object[] { t.AddHours(1), 196621, 1 }).close();
+
+            frmDataImporter3 importer = Unopened<frmDataImporter3>();
+            Connect(importer);
+            DataTable cycles = new DataTable();
+            foreach (string c in "PC_CYCLESTART PC_CYCLEEND PC_VF_TOTAL_START PC_VF_TOTAL_END PC_GATE_TOTAL PC_DURATION PC_GROUP PC_POSITION PC_GATE_SIGNAL_ID PC_UNIT PC_TOGGLE_MODE PC_SERVER PC_INSTANCE PC_DATABASE PC_WINAUTH PC_USER PC_PASSWORD PC_SOURCE".Split(' '))
+            {
+                cycles.Columns.Add(c, typeof(object));
+            }
+            Set(importer, "dbCycles", cycles);
+            Set(importer, "dbValueId", 196621);
+            Set(importer, "dbUnitId", 0);
+            Set(importer, "dbToggleMode", 1);                                 // a cycle starts when the gate drops to 0
+            Set(importer, "dbMinDate", Day);
+            Set(importer, "dbMaxDate", Day.AddDays(1));
+            Call(importer, "analyzeProductionCycles");
+            File.Delete(importer.TempFileLocation);
+
+            DataRow cycle = cycles.Rows.Cast<DataRow>().Single();
+            Assert.Equal(t, Convert.ToDateTime(cycle["PC_CYCLESTART"]));
+            Assert.Equal(0, Convert.ToInt32(cycle["PC_UNIT"]));
+            Assert.Equal(1, Convert.ToInt32(cycle["PC_TOGGLE_MODE"]));
+        }
+
+        [Fact]
         public void TimeSpanComparisonKeepsOneWeekOfDaysIndexedByWeekday()
         {
             DataTable results = new DataTable();

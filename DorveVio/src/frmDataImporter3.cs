@@ -425,7 +425,7 @@ namespace DorveVio
                 dr["PC_POSITION"] = Convert.ToDecimal(cycleData[8]);
                 dr["PC_GATE_SIGNAL_ID"] = Convert.ToDecimal(cycleData[9]);
                 dr["PC_UNIT"] = Convert.ToDecimal(cycleData[10]);
-                dr["PC_TOGGLE_MODE"] = Convert.ToDecimal(cycleData[10]);
+                dr["PC_TOGGLE_MODE"] = Convert.ToDecimal(cycleData[11]);
 
                 dr["PC_SERVER"] = dbServer;
                 dr["PC_INSTANCE"] = dbInstance;
