@@ -339,8 +339,8 @@ namespace DorveVio
                         // newData has the same columns as dt and starts empty. It receives only
                         // rows that the pool does not already hold for that signal and timestamp.
                         DataTable newData = dt.Clone();
-                        HazelnutDatabaseConnectionPlus hdcp = new HazelnutDatabaseConnectionPlus("dbhost.example", "SQLEXPRESS", "dbuser", "", "E3data_1", false);
-                        hdcp.setPassword("<password>");
+                        // The pool is the database last chosen for importing data.
+                        HazelnutDatabaseConnectionPlus hdcp = Global.LastDatabaseConnection;
                         eeDataSource eds = new eeDataSource(new eeDataSourceConfig(Tools.ConnectionStringWizard(hdcp.DatabaseServer, hdcp.DatabaseInstance, hdcp.Database, hdcp.DatabaseUser, hdcp.getPassword(), hdcp.WindowsAuthentication)), new eeDataSourceConfig(Tools.ConnectionStringWizard(hdcp.DatabaseServer, hdcp.DatabaseInstance, hdcp.Database, hdcp.DatabaseUser, hdcp.getPassword(), hdcp.WindowsAuthentication)));
 
                         eds.open();
