@@ -235,6 +235,51 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportedDataLogIsStoredInTheDatabaseLastChosen()
+        {
+            string dir = newWorkspace();
+            string db, password;
+            HazelnutLib2.eeDataSource m = ChartTests.newDatabase(out db, out password);
+            HazelnutLib2.HazelnutDatabaseConnectionPlus last = Global.LastDatabaseConnection;
+            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+            frmMain main = new frmMain();
+            try
+            {
+                string cs = HazelnutLib2.Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", db, "sa", password);
+                HazelnutLib2.eeDataSource pool = new HazelnutLib2.eeDataSource(new HazelnutLib2.eeDataSourceConfig(cs), new HazelnutLib2.eeDataSourceConfig(cs));
+                Assert.True(pool.open());
+                Assert.True(pool.createDataPoolTable("HAZELNUT_DATA_POOL"));
+                Global.LastDatabaseConnection = new HazelnutLib2.HazelnutDatabaseConnectionPlus("127.0.0.1", "SQLEXPRESS", "sa", "", db, false);
+                Global.LastDatabaseConnection.setPassword(password);
+                // A data log with one signal (battery voltage) and one reading, as the file dialog hands it over.
+                typeof(frmMain).GetField("_sdCardDump", own).SetValue(main, "FileType=<HCT_LoggerData>\r\nSeparator=<2C>\r\nSection=<SIGNAL_SOURCES>\r\n" +
+                    "Index=<0> Code=<20002>\r\nSection=<SIGNAL_DATA>\r\n3/2/2026 8:00:00 AM,1,150\r\n----------------\r\n");
+                Thread import = new Thread(() => typeof(frmMain).GetMethod("importSdCardDump", own).Invoke(main, null));
+                import.Start();
+                Assert.True(import.Join(60000));
+
+                string id;
+                double value;
+                HazelnutLib2.Utils.processSignalValue(0x20002, 150, out id, out value);
+                DateTime at = new DateTime(2026, 3, 2, 8, 0, 0);
+                System.Data.DataTable rows = pool.getPoolData(1000, 0, 0, 1, at, at, Global.UtcDifference);
+                pool.close();
+                Assert.NotNull(rows);
+                Assert.Equal(value, Convert.ToDouble(rows.Rows[0]["HDP_SIGNAL_VALUE"]), 3);
+            }
+            finally
+            {
+                Global.LastDatabaseConnection = last;
+                showFor(main, 1000);
+                main.Close();
+                main.Dispose();
+                m.dropDatabase(db);
+                m.close();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void TranslationManagerListsEveryStringWithItsGaps()
         {
             frmTranslationManager manager = new frmTranslationManager();

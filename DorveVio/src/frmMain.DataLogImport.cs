@@ -390,6 +390,11 @@ namespace DorveVio
                             }
 
                         }
+                        // Rows are stored in UTC, as the pool query above shifts the row time to UTC.
+                        foreach (DataRow rw4 in newData.Rows)
+                        {
+                            eds.writeValue(Convert.ToString(rw4["HDP_SERIAL"]), Convert.ToDateTime(rw4["HDP_TIMESTAMP"]).AddMinutes(Global.UtcDifference * -1), Convert.ToInt32(rw4["HDP_SIGNAL_ID"]), Convert.ToDouble(rw4["HDP_SIGNAL_VALUE"]), Convert.ToInt32(rw4["HDP_GROUP"]), Convert.ToInt32(rw4["HDP_GROUP_IDX"]), Convert.ToInt32(rw4["HDP_SIGNAL_SOURCE"]), Convert.ToInt32(rw4["HDP_SIGNAL_TYPE"]));
+                        }
                         eds.close();
                     }
 
