@@ -280,6 +280,41 @@ namespace Tests
         }
 
         [Fact]
+        public void CloningAChartLeavesTheFilesOfItsCommentsDatabase()
+        {
+            string dir = newWorkspace();
+            frmMain main = new frmMain();
+            // The dialog for the clone's data source is closed unsaved as soon as it shows.
+            System.Windows.Forms.Timer close = new System.Windows.Forms.Timer { Interval = 200 };
+            close.Tick += (s, e) => { foreach (frmChangeChartDatasource f in Application.OpenForms.OfType<frmChangeChartDatasource>().ToArray()) f.Close(); };
+            try
+            {
+                showFor(main, 1000);
+                HazelnutLib2.HazelnutChartProfileFileSaveDataPlus p = new HazelnutLib2.HazelnutChartProfileFileSaveDataPlus();
+                p.WindowTitle = "Boiler";
+                p.Width = 900;
+                p.Height = 600;
+                p.TimerInterval = 5000;
+                using (frmChart3 empty = new frmChart3(null)) p.ChartData = empty.getFileChartData();
+                p.CommentsDatabase = new HazelnutLib2.HazelnutDatabaseConnectionPlus("127.0.0.1", "SQLEXPRESS", "sa", "", "PLANT", false);
+                p.CommentsDatabase.PoolValuesFile = dir + "pool.xml";
+                frmChart3 chart = main.OpenChartScreen(p);
+                showFor(main, 500);
+                close.Start();
+                typeof(frmMain).GetMethod("bbiCloneChartItem_ItemClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main,
+                    new object[] { null, new DevExpress.XtraBars.ItemClickEventArgs(new DevExpress.XtraBars.BarButtonItem { Tag = chart }, null) });
+                Assert.Equal(dir + "pool.xml", chart.CommentsDatabase.PoolValuesFile);
+            }
+            finally
+            {
+                close.Dispose();
+                main.Close();
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void TranslationManagerListsEveryStringWithItsGaps()
         {
             frmTranslationManager manager = new frmTranslationManager();

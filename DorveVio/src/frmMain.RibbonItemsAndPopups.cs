@@ -63,7 +63,8 @@ namespace DorveVio {
             baseChart.NavigationModeLocked = chart.getNavigationModeLockState();
 
             baseChart.Comments = chart.Comments;
-            baseChart.CommentsDatabase = chart.CommentsDatabase;
+            // A copy, so the paths blanked below stay set in the source chart's connection.
+            baseChart.CommentsDatabase = chart.CommentsDatabase == null ? null : chart.CommentsDatabase.Clone();
 
             // The clone always gets a comments connection object, even when the source chart has
             // none, because the file paths below are written into it.
