@@ -315,6 +315,41 @@ namespace Tests
         }
 
         [Fact]
+        public void EditingAGeneratedValueKeepsItsOutlierRange()
+        {
+            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+            int shown = 0;
+            // The user adds a row with outliers between 250 and 400, then opens it again and saves it unchanged.
+            System.Windows.Forms.Timer user = new System.Windows.Forms.Timer { Interval = 200 };
+            user.Tick += (s, e) =>
+            {
+                foreach (frmEditGenValue f in Application.OpenForms.OfType<frmEditGenValue>().ToArray())
+                {
+                    if (shown++ == 0)
+                    {
+                        ((DevExpress.XtraEditors.ComboBoxEdit)f.Controls.Find("cbeValueFunction", true)[0]).SelectedIndex = 2;
+                        ((DevExpress.CustomEditors.ModifiedCalcEdit)f.Controls.Find("mceDiscordantMinValue", true)[0]).Value = 250;
+                        ((DevExpress.CustomEditors.ModifiedCalcEdit)f.Controls.Find("mceDiscordantMaxValue", true)[0]).Value = 400;
+                    }
+                    ((Button)f.Controls.Find("sbtOk", true)[0]).PerformClick();
+                }
+            };
+            using (frmDataGenerator generator = new frmDataGenerator())
+            {
+                showFor(generator, 300);
+                user.Start();
+                typeof(frmDataGenerator).GetMethod("bbiAddGenValue_ItemClick", own).Invoke(generator, new object[] { null, null });
+                DevExpress.XtraTreeList.TreeList list = (DevExpress.XtraTreeList.TreeList)generator.Controls.Find("trlGenValues", true)[0];
+                list.FocusedNode = list.Nodes[0];
+                typeof(frmDataGenerator).GetMethod("bbiEditGenValue_ItemClick", own).Invoke(generator, new object[] { null, null });
+                user.Dispose();
+                Assert.Equal(2, shown);
+                Assert.Equal(250m, Convert.ToDecimal(list.Nodes[0]["tlcDiscordantFrom"]));
+                Assert.Equal(400m, Convert.ToDecimal(list.Nodes[0]["tlcDiscordantTo"]));
+            }
+        }
+
+        [Fact]
         public void TranslationManagerListsEveryStringWithItsGaps()
         {
             frmTranslationManager manager = new frmTranslationManager();

@@ -622,6 +622,8 @@ namespace DorveVio
                 Convert.ToString(node["tlcSignalId"]), Convert.ToDateTime(node["tlcStartTime"]), Convert.ToDateTime(node["tlcEndTime"]),
                 Convert.ToInt32(node["tlcInterval"]), Convert.ToDecimal(node["tlcValueFrom"]), Convert.ToDecimal(node["tlcValueTo"]), 
                 Convert.ToInt32(node["tlcValueType"]));
+            f.MinDiscordantValue = Convert.ToDecimal(node["tlcDiscordantFrom"]);
+            f.MaxDiscordantValue = Convert.ToDecimal(node["tlcDiscordantTo"]);
 
             f.ShowDialog(this);
 

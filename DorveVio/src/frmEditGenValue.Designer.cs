@@ -963,6 +963,7 @@ namespace DorveVio
         public decimal MinDiscordantValue
         {
             get { return mceDiscordantMinValue.Value; }
+            set { mceDiscordantMinValue.Value = value; }
         }
 
         /// <summary>
@@ -971,6 +972,7 @@ namespace DorveVio
         public decimal MaxDiscordantValue
         {
             get { return mceDiscordantMaxValue.Value; }
+            set { mceDiscordantMaxValue.Value = value; }
         }
 
         /// <summary>
