@@ -125,5 +125,31 @@ namespace Tests
             Assert.Equal(1.0, Convert.ToDouble(values.Tables["MOTORSTARTS"].Rows[0]["HDP_SIGNAL_VALUE"]));
             Assert.Equal(80.0, Convert.ToDouble(values.Tables["PERCENTAGE"].Rows[0]["HDP_SIGNAL_VALUE"]));
         }
+
+        [Fact]
+        public void UnitRowFocusesTheCommentNearestItsTime()
+        {
+            // A unit row at 22:00, a comment that morning and one half an hour after the row.
+            DateTime row = new DateTime(2026, 3, 2, 22, 0, 0);
+            DataTable comments = new DataTable("COMMENTS");
+            comments.Columns.Add("CMT_ID", typeof(long));
+            comments.Columns.Add("CMT_TIMESTAMP", typeof(DateTime));
+            comments.Rows.Add(1L, row.Date.AddHours(8));
+            comments.Rows.Add(2L, row.AddMinutes(30));
+            System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (DorveVio.frmChpPlantAnalysis2 analysis = new DorveVio.frmChpPlantAnalysis2())
+            {
+                analysis.Show();
+                typeof(DorveVio.frmChpPlantAnalysis2).GetField("_commentsTable", own).SetValue(analysis, comments);
+                ((DevExpress.XtraGrid.GridControl)analysis.Controls.Find("gcComments", true)[0]).DataSource = comments;
+                DevExpress.XtraGrid.GridControl units = (DevExpress.XtraGrid.GridControl)analysis.Controls.Find("gcUnits", true)[0];
+                ((DataTable)units.DataSource).Rows[0]["TIMESTAMP"] = row;
+                System.Windows.Forms.Application.DoEvents();
+                typeof(DorveVio.frmChpPlantAnalysis2).GetMethod("gvUnits_FocusedRowChanged", own).Invoke(analysis,
+                    new object[] { null, new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs(-1, 0) });
+                DevExpress.XtraGrid.Views.Base.ColumnView view = (DevExpress.XtraGrid.Views.Base.ColumnView)((DevExpress.XtraGrid.GridControl)analysis.Controls.Find("gcComments", true)[0]).MainView;
+                Assert.Equal(2L, view.GetDataRow(view.FocusedRowHandle)["CMT_ID"]);
+            }
+        }
     }
 }

@@ -349,11 +349,11 @@ namespace DorveVio
                                 //
                                 // locate comments nearest the data row's timestamp
                                 //
-                                DataRow[] drAfter = comments.Select("CMT_TIMESTAMP>='" + dataRowTimestamp.ToShortDateString() + "'", "CMT_TIMESTAMP ASC");
-                                DataRow[] drBefore = comments.Select("CMT_TIMESTAMP<='" + dataRowTimestamp.ToShortDateString() + "'", "CMT_TIMESTAMP DESC");
+                                DataRow[] drAfter = comments.Select("CMT_TIMESTAMP>='" + dataRowTimestamp.ToString(comments.Locale) + "'", "CMT_TIMESTAMP ASC");
+                                DataRow[] drBefore = comments.Select("CMT_TIMESTAMP<='" + dataRowTimestamp.ToString(comments.Locale) + "'", "CMT_TIMESTAMP DESC");
 
-                                // Comments exist only on or after the date, so the earliest of
-                                // them is focused.
+                                // Comments exist only on or after the row's time, so the earliest
+                                // of them is focused.
                                 if ((drAfter.Length > 0) && (drBefore.Length == 0))
                                 {
                                     // IndexOf gives the position in the data table, and
