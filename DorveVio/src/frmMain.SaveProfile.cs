@@ -622,7 +622,8 @@ namespace DorveVio
                         chartdata.NavigationMode = chart.getSelectedNavigationMode();
                         chartdata.NavigationModeLocked = chart.getNavigationModeLockState();
                         chartdata.Comments = chart.Comments;
-                        chartdata.CommentsDatabase = chart.CommentsDatabase;
+                        // A copy, so the paths blanked below stay set in the chart's own connection.
+                        chartdata.CommentsDatabase = chart.CommentsDatabase == null ? null : chart.CommentsDatabase.Clone();
                         // The comments connection is saved without data-set file paths. Those
                         // point at temp files that the chart profile does not copy.
                         if (chartdata.CommentsDatabase == null) { chartdata.CommentsDatabase = new HazelnutDatabaseConnectionPlus(); }
