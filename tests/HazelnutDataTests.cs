@@ -93,6 +93,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SettingsLoadedAndPromotedKeepTheCurrentOnesTheyDoNotChange()
+        {
+            HazelnutEquipmentOptionBits bits = new HazelnutEquipmentOptionBits();
+            HazelnutDeviceMonitor monitor = new HazelnutDeviceCentral(false, true).addDormantDevice("VIRT0053", 1404, 1, bits, 540, false);
+            monitor.Agent.setAllData(Utils.initDeviceWatchlist(1404, 1, bits, true), true, true);
+            Hashtable saved = new Hashtable(monitor.Agent.getAllData(true));
+            saved["NICKNAME_A"] = new HazelnutParameterData("NICK", "NICKNAME", "", 300000, "Boiler 3", true);
+
+            // only the nickname differs, and SRVPIN is not loaded from saved settings
+            monitor.Agent.setAllData(saved, true);
+
+            Assert.Equal("Boiler 3", monitor.Agent.getSingleParameter("NICKNAME_A", false).CurrentValue);
+            Assert.Equal("0", monitor.Agent.getSingleParameter("GROUP_A", false).CurrentValue);
+            Assert.NotNull(monitor.Agent.getSingleParameter("SRVPIN", false));
+            monitor.Dispose();
+        }
+
+        [Fact]
         public void ChartProfileSavesAndLoadsBackEqual()
         {
             HazelnutChartProfileFileSaveDataPlus chart = chartProfile();

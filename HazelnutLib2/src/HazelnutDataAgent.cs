@@ -433,9 +433,12 @@ namespace HazelnutLib2
         
         public void promotePendingChanges()
         {
-            // The current configuration is replaced by the proposal table as a whole, not merged.
-            // Ids with no pending proposal disappear from _current.
-            _current = _proposed;
+            // The proposals are merged into the current configuration. Ids with no pending
+            // proposal keep their current values.
+            foreach (string id in _proposed.Keys)
+            {
+                _current[id] = _proposed[id];
+            }
             _proposed = new System.Collections.Hashtable();
             System.EventArgs e = new System.EventArgs();
             OnSavingData(e);
