@@ -129,6 +129,35 @@ namespace Tests
         }
 
         [Fact]
+        public void DeletedEmailRecipientLeavesTheLinksOfTheRssFeedWithItsId()
+        {
+            eeDataSource ds = NewDatabase();
+            ds.installEISTables(_db, false);
+            // the two tables whose column list the stand-in can't read, as installEISTables lays them out
+            using (System.Data.Odbc.OdbcConnection c = new System.Data.Odbc.OdbcConnection(Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", _db, "sa", Password)))
+            {
+                c.Open();
+                new System.Data.Odbc.OdbcCommand("CREATE TABLE [EMAIL_RECIPENTS]([EMR_ID] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [EMR_NAME] [nvarchar](100) NOT NULL, [EMR_EMAIL] [nvarchar](100) NOT NULL, [EMR_FTP] [nvarchar](100) NOT NULL DEFAULT '', [EMR_FTP_USER] [nvarchar](100) NOT NULL DEFAULT '', [EMR_FTP_PASSWORD] [nvarchar](100) NOT NULL DEFAULT '', [EMR_MODE] [bigint] NOT NULL DEFAULT 0, [EMR_ACTIVE] [bit] NOT NULL)", c).ExecuteNonQuery();
+                new System.Data.Odbc.OdbcCommand("CREATE TABLE [RSS_FEEDS]([RSF_ID] [bigint] IDENTITY(10,1) NOT NULL PRIMARY KEY, [RSF_NAME] [nvarchar](100) NOT NULL, [RSF_URL] [nvarchar](100) NOT NULL, [RSF_ACTIVE] [bit] NOT NULL, [RSF_RETENTION] [bigint] NOT NULL)", c).ExecuteNonQuery();
+            }
+            int analysis = ds.addEISAnalysis("Boiler", T0, 0, 1, 1, "", ds.addEISAnalysisType("Daily", new HazelnutLib2.ElrolinInfoServer.AnalysisTypeProperties()), true, "", "");
+            int feed = ds.addEISRSSFeed("Boiler feed", "http://127.0.0.1/feed", true, 7);
+            int email = 0;
+            while (email < feed)
+            {
+                email = ds.addEISeMailRecipent("Operator", "op@example.com", "", "", "", 0, true);
+            }
+            Assert.Equal(feed, email);
+            Assert.True(ds.addEISRecipent(feed, "", analysis) > 0);
+
+            Assert.True(ds.deleteEISeMailRecipent(email));
+
+            // the feed's link stays: only an email recipient was deleted
+            Assert.Single(ds.getEISRecipents(analysis).Rows.Cast<DataRow>());
+            ds.close();
+        }
+
+        [Fact]
         public void WriteValueWithoutDataPoolReportsMissingTable()
         {
             eeDataSource ds = NewDatabase();

@@ -419,7 +419,8 @@ namespace HazelnutLib2
                     bool retval = false;
                     try
                     {
-                        sqlQry = "DELETE FROM RECIPENTS WHERE REC_EMR_ID=" + id.ToString();
+                        // REC_EMR_ID also holds RSS feed ids: links whose id is an RSS feed's are the feed's and stay.
+                        sqlQry = "DELETE FROM RECIPENTS WHERE REC_EMR_ID=" + id.ToString() + " AND REC_EMR_ID NOT IN (SELECT RSF_ID FROM RSS_FEEDS)";
                         retval = this._dbtExt.sqlInsert(sqlQry);
                         if (retval == false)
                             throw new Exception();
