@@ -1561,7 +1561,10 @@ namespace DorveVio
                         }
                         else
                         {
-                            throw new System.Exception(_ethConErr);
+                            lblConnectionErrorEthernet.Text = _ethConErr;
+                            _ethConSucc = false;
+                            _ethCon.Close();
+                            _ethCon.Dispose();
                         }
                     }
                 }
