@@ -39,6 +39,21 @@ namespace Tests
         }
 
         [Fact]
+        public void MultiplexerWithoutSomeOfItsFieldsBuildsItsEntry()
+        {
+            // Every monitor but the type may be missing from a multiplexer's group.
+            DorveVio.HazelnutValueMonitor type = new DorveVio.HazelnutValueMonitor("MULTIPLEXER1_DATA_A_TYPE") { Value = 1 };
+            DorveVio.HazelnutValueMonitor onTime = new DorveVio.HazelnutValueMonitor("MULTIPLEXER1_DATA_A_ONTIME") { Value = 30 };
+            HazelnutMultiplexerData entry = new DorveVio.HazelnutMultiplexerValueGroup("MULTIPLEXER1_DATA_A", 0, type, null, null, onTime, null, null, null).getMultiplexerData();
+
+            Assert.Equal(1, entry.Type);
+            Assert.Equal(30, entry.OnTime);
+            Assert.Equal(-1, entry.Relay);
+            Assert.Equal(0, entry.Loops);
+            Assert.Equal("", entry.Caption);
+        }
+
+        [Fact]
         public void TimeZoneSyncWritesTheDevicesUtcDifference()
         {
             // The sync sends the parameter frames of firmware 3.19 and later.

@@ -6,7 +6,7 @@ namespace DorveVio
     /// <summary>
     /// Groups the monitors of one output switching entry and enables or disables its setting fields
     /// according to the selected type. Any monitor except the type may be null; getMultiplexerData
-    /// still reads all of them.
+    /// then sends the record's default for it (relay -1, the others 0, an empty caption).
     /// </summary>
     public class HazelnutMultiplexerValueGroup : HazelnutValueBase
     {
@@ -195,38 +195,38 @@ namespace DorveVio
         public HazelnutMultiplexerData getMultiplexerData()
         {
             int type = Convert.ToInt32(this._type.Value);             
+            // A missing monitor sends the record's own default: no relay (-1), the others 0.
+            int priority = 0, relay = -1, ontime = 0, offTime = 0, loops = 0;
             if(_priority!=null)
             {
-                double priority = Convert.ToDouble(this._priority.Value);                
+                priority = Convert.ToInt32(this._priority.Value);                
             }
             if(_relay!=null)
             { 
-                double relay = Convert.ToDouble(this._relay.Value);
+                relay = Convert.ToInt32(this._relay.Value);
             }
             if (_onTime != null)
             {
-                double ontime = Convert.ToDouble(this._onTime.Value);
+                ontime = Convert.ToInt32(this._onTime.Value);
             }
             if (_offTime != null)
             {
-                double offTime = Convert.ToDouble(this._offTime.Value);
+                offTime = Convert.ToInt32(this._offTime.Value);
             }
             if (_loops != null)
             {
-                double loops = Convert.ToDouble(this._loops.Value);
+                loops = Convert.ToInt32(this._loops.Value);
             }
             // A missing caption monitor yields an empty caption instead of failing.
             String _captionStr = (_caption != null) ? Convert.ToString(this._caption.Value) : "";            
-            // The other monitors are read without a null check, so every one except the caption
-            // must be present here.
             HazelnutMultiplexerData res = new HazelnutMultiplexerData(
                 _idx, 
-                Convert.ToInt32(this._type.Value),  
-                Convert.ToInt32(this._priority.Value), 
-                Convert.ToInt32(this._relay.Value), 
-                Convert.ToInt32(this._onTime.Value), 
-                Convert.ToInt32(this._offTime.Value), 
-                Convert.ToInt32(this._loops.Value), 
+                type,  
+                priority, 
+                relay, 
+                ontime, 
+                offTime, 
+                loops, 
                 _captionStr, -1);
             return res;
         }
