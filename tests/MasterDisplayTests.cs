@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using DevExpress.XtraGauges.Win;
 using DevExpress.XtraGauges.Win.Base;
+using DevExpress.XtraGauges.Win.Gauges.Circular;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
 using DorveVio;
 using HazelnutLib2;
@@ -108,6 +109,27 @@ namespace Tests
             container.Value = "n/a";
             Assert.Equal("n/a", container.Value);
             Assert.Equal("n/a", digital.Text);
+        }
+
+        [Fact]
+        public void BlankValueLeavesTheNeedleAndTheLabelAndReachesTheGaugesAfterThem()
+        {
+            WatchlistItemContainer container = new WatchlistItemContainer("SN4711", "TEMPERATURE_A", "TEMPERATURE_A", "0", 1, "TEMPERATURE_A", 2);
+            GaugeControl gc = new GaugeControl();
+            CircularGauge circular = new CircularGauge();
+            circular.Scales.Add(new ArcScaleComponent());
+            gc.Gauges.Add(circular);
+            container.addGaugeControl(new WatchlistItem("CircularGauge", "", "", 0, 100, 0, 1, 1, false, 0, 0, 0) { Control = gc });
+            MasterDisplayLabel label = new MasterDisplayLabel();
+            container.addGaugeControl(new WatchlistItem("MasterDisplayLabel", "", "", 0, 100, 0, 1, 1, false, 0, 0, 0) { Control = label });
+            DigitalGauge digital = digitalGaugeOf(container, new WatchlistItem("DigitalGauge", "", "", 0, 100, 0, 1, 1, false, 0, 0, 0));
+
+            container.Value = "42";
+            container.Value = "";
+
+            Assert.Equal(42f, circular.Scales[0].Value);
+            Assert.Equal(42m, label.EditValue);
+            Assert.Equal("", digital.Text);
         }
 
         [Fact]

@@ -293,7 +293,15 @@ namespace DorveVio
 							DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge cg = (DevExpress.XtraGauges.Win.Gauges.Circular.CircularGauge)g.Gauges[0];
 							if(cg.Scales.Count > 0)
 							{
-								cg.Scales[0].Value = (float)Convert.ToDecimal(Value);
+								// Text that is no number leaves the needle where it was.
+								try
+								{
+									cg.Scales[0].Value = (float)Convert.ToDecimal(Value);
+								}
+								catch(FormatException error)
+								{
+									System.Diagnostics.Debug.WriteLine(error.Message);
+								}
 							}
 							// The timestamp goes to Labels[2] only for the DATABASE serial, so
 							// those gauges need at least three labels.
@@ -314,10 +322,17 @@ namespace DorveVio
 						else if(g.Gauges[0].GetType() == typeof(DevExpress.XtraGauges.Win.Gauges.Linear.LinearGauge))
 						{
 							DevExpress.XtraGauges.Win.Gauges.Linear.LinearGauge lg = (DevExpress.XtraGauges.Win.Gauges.Linear.LinearGauge)g.Gauges[0];
-							// The linear gauge keeps its previous value when the value is blank.
+							// The linear gauge keeps its previous value when the value is blank or no number.
 							if(Misc.NotNull(Value).Trim() != "")
 							{
-								lg.Scales[0].Value = (float)Convert.ToDecimal(Value);
+								try
+								{
+									lg.Scales[0].Value = (float)Convert.ToDecimal(Value);
+								}
+								catch(FormatException error)
+								{
+									System.Diagnostics.Debug.WriteLine(error.Message);
+								}
 							}
 							if(_serial == "DATABASE")
 							{
@@ -382,7 +397,15 @@ namespace DorveVio
 					}
 					else if (wli.Control.GetType() == typeof(ZendedorStateIndicator2))
 					{
-						((ZendedorStateIndicator2)wli.Control).EditValue = Convert.ToDecimal(Value);
+						// Text that is no number leaves the shown value as it was.
+						try
+						{
+							((ZendedorStateIndicator2)wli.Control).EditValue = Convert.ToDecimal(Value);
+						}
+						catch(FormatException error)
+						{
+							System.Diagnostics.Debug.WriteLine(error.Message);
+						}
 					}
 					else if (wli.Control.GetType() == typeof(LabelControl))
 					{
@@ -405,7 +428,15 @@ namespace DorveVio
 					}
 					else if (wli.Control.GetType() == typeof(MasterDisplayLabel))
 					{
-						((MasterDisplayLabel)wli.Control).EditValue = Convert.ToDecimal(Value);
+						// Text that is no number leaves the shown value as it was.
+						try
+						{
+							((MasterDisplayLabel)wli.Control).EditValue = Convert.ToDecimal(Value);
+						}
+						catch(FormatException error)
+						{
+							System.Diagnostics.Debug.WriteLine(error.Message);
+						}
 					}
 					else if (wli.Control.GetType() == typeof(TrendChart))
 					{
