@@ -1,10 +1,13 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
 using DevExpress.XtraGauges.Win;
 using DevExpress.XtraGauges.Win.Base;
 using DevExpress.XtraGauges.Win.Gauges.Circular;
 using DevExpress.XtraGauges.Win.Gauges.Digital;
+using DeviceStandIn;
 using DorveVio;
 using HazelnutLib2;
 using Xunit;
@@ -130,6 +133,42 @@ namespace Tests
             Assert.Equal(42f, circular.Scales[0].Value);
             Assert.Equal(42m, label.EditValue);
             Assert.Equal("", digital.Text);
+        }
+
+        [Fact]
+        public void ClickOnALockedDisplaysButtonOfACode50DeviceTriggersIt()
+        {
+            Device device = DeviceConfigTests.start(new Device { DeviceCode = 50 });
+            HazelnutDeviceCentral central = Global.DeviceCentral;
+            frmMain main = null;
+            frmMasterDisplay md = null;
+            try
+            {
+                Global.Skin = DevExpress.Skins.CommonSkins.GetSkin(DevExpress.LookAndFeel.UserLookAndFeel.Default);
+                main = new frmMain();
+                md = new frmMasterDisplay();
+                HazelnutConnectionEthernet con = new HazelnutConnectionEthernet("127.0.0.1", device.Port);
+                Assert.True(con.Open());
+                Global.DeviceCentral = new HazelnutDeviceCentral(false, true);
+                HazelnutDeviceMonitor monitor = (HazelnutDeviceMonitor)Global.DeviceCentral.addEthernetDevice("127.0.0.1", device.Port, con)[1];
+                WatchlistItemContainer wic = md.addWatchListItem(monitor.Serial, "ZENDEDOR_TRIGGER_A_START_MEASUREMENT", 1, "ZENDEDOR_TRIGGER_A_START_MEASUREMENT", -1, null, 0, 0, 0);
+                WatchlistItem button = new WatchlistItem("CommandButton", "Start", "", 0, 1, 0, 10, 10, false, 0, 0, 0);
+                wic.addGaugeControl(button);
+                md.createControls(wic);
+
+                // The display opens locked; a left click on the button, as a user's.
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button.Control, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0) });
+
+                Assert.True(DeviceConfigTests.pump(() => device.Measurements == 1));
+                DeviceConfigTests.release(monitor);
+            }
+            finally
+            {
+                if (md != null) md.Dispose();
+                if (main != null) main.Dispose();
+                Global.DeviceCentral = central;
+                device.Stop();
+            }
         }
 
         [Fact]

@@ -136,29 +136,34 @@ namespace DorveVio
         }
         private void AnyGaugeControl_MouseDown(object sender, MouseEventArgs e)
         {
-            if (!_locked)
+            // A locked display takes a click on a bound control only as a device trigger; selecting
+            // and the context menu are for an unlocked one, and a locked control is never moved.
+            if (!_locked || ((Control)sender).Tag != null)
             {
                 Control gc = (Control)sender;
 
                 if (gc.Tag != null)
                 {
                     WatchlistItemReference reference = (WatchlistItemReference)gc.Tag;
-                    doSelect(reference);
+                    if (!_locked)
+                    {
+                        doSelect(reference);
+                    }
 
-                    if (reference.Container.ValueId == "UNBOUND")
+                    if (!_locked && reference.Container.ValueId == "UNBOUND")
                     {
                         trlHotWatchItems_ChangeFocusedNode(reference);
                     }
 
-                    // Here _locked was already found false by the enclosing check, so this branch
-                    // is not reached from this handler and right clicks fall through to the
+                    // On a locked display any click on a gauge of a code-50 device proposes and
+                    // sends its value id as the device trigger; unlocked, right clicks open the
                     // context menu.
                     if (_locked == true)
                     {
                         string serialNumber = reference.Container.Serial;
                         HazelnutDeviceMonitor serialMonitor = Global.DeviceCentral.getDeviceMonitor(serialNumber);
 
-                        if (serialMonitor != null && serialMonitor.Connection.DeviceCode == 50 && serialMonitor.Agent != null)
+                        if (serialMonitor != null && serialMonitor.Connection != null && serialMonitor.Connection.DeviceCode == 50 && serialMonitor.Agent != null)
                         {
                             HazelnutParameterData triggerParameter = new HazelnutParameterData();
                             triggerParameter.SystemParameter = true;
