@@ -1348,7 +1348,7 @@ namespace HazelnutLib2
                                                                     VALUE[7] = dic.HiValue[3];
 
                                                                     HazelnutParameterData cardCfgData = _monitor.Agent.getSingleParameter("IOCARD_CONFIGURATION_DATA_A");
-                                                                    Utils.processSignalValue(BitConverter.ToInt32(tmpByteVal, 0), Hazelnut8BitMode, (cardCfgData != null) ? pririVan.Misc.NotNull(cardCfgData.CurrentValue) : null, (long)BitConverter.ToInt32(VALUE, 0), out signalDesc, out signalValue);
+                                                                    Utils.processSignalValue(BitConverter.ToInt32(tmpByteVal, 0), Hazelnut8BitMode, (cardCfgData != null) ? pririVan.Misc.NotNull(cardCfgData.CurrentValue) : null, (long)BitConverter.ToInt64(VALUE, 0), out signalDesc, out signalValue);
 
                                                                 }
 
