@@ -311,9 +311,8 @@ namespace HazelnutLib2
 												convNbr = BitConverter.GetBytes(int.Parse(h, System.Globalization.NumberStyles.AllowHexSpecifier));
 
 												// The block is only read when the reported size is
-												// at least BlockSize. Otherwise lastBlock stays the
-												// same, so the same block is requested again on the
-												// next call.
+												// at least BlockSize. Otherwise it is passed over, as
+												// lastBlock moves on either way.
 												if (BitConverter.ToInt32(convNbr, 0) >= dli.BlockSize)
 												{
 													ArrayList sdCardData = new ArrayList();
@@ -433,9 +432,9 @@ namespace HazelnutLib2
 
 													}
 
-													lastBlock += dli.BlockSize;
 													blocksDone += dli.BlockSize;
 												}
+												lastBlock += dli.BlockSize;
 											}
 											else if (_monitor.Connection.Firmware < 500)
 											{

@@ -1215,12 +1215,12 @@ namespace HazelnutLib2
                                                         sizeRead -= needOffset;
                                                         offSet += needOffset;
                                                     }
-                                                    // The read position advances only when the block's
-                                                    // reported length reached dli.BlockSize. Otherwise
-                                                    // lastBlock is unchanged and the same block is
-                                                    // requested again on the next call.
-                                                    lastBlock += dli.BlockSize;
                                                 }
+                                                // The read position advances whether or not the block's
+                                                // reported length reached dli.BlockSize, so a block
+                                                // that is not full is passed over instead of being
+                                                // requested again on every call.
+                                                lastBlock += dli.BlockSize;
                                             }
                                             else if (_monitor.Connection.Firmware < 500)
                                             {

@@ -1277,14 +1277,13 @@ namespace HazelnutLib2
                                                         rem -= 32;
                                                         sb += 32;
                                                     }
-
-                                                    // lastBlock moves forward by BlockSize, so blocks
-                                                    // are read in steps of BlockSize from startBlock.
-                                                    // The loop stops once lastBlock is no longer below
-                                                    // endBlock.
-                                                    lastBlock = lastBlock + eli.BlockSize;
-
                                                 }
+
+                                                // lastBlock moves forward by BlockSize, read or not, so
+                                                // blocks are taken in steps of BlockSize from startBlock.
+                                                // The loop stops once lastBlock is no longer below
+                                                // endBlock.
+                                                lastBlock = lastBlock + eli.BlockSize;
                                             }
                                             else if (_monitor.Connection.Firmware < 500)
                                             {
