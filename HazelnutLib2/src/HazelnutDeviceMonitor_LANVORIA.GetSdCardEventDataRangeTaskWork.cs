@@ -1440,7 +1440,7 @@ namespace HazelnutLib2
                                                     sb += 32;
                                                 }
 
-                                                lastBlock += eli.BlockSize;
+                                                lastBlock++;
 
                                             }
                                             // Progress is reported after each block as the array {
@@ -1454,7 +1454,7 @@ namespace HazelnutLib2
                                             // A failed block is still passed over and reported as
                                             // progress, so one bad block cannot hold the task at
                                             // level 4 for ever.
-                                            lastBlock += eli.BlockSize;
+                                            lastBlock += _monitor.Connection.Firmware < 500 ? eli.BlockSize : 1;
                                             HazelnutParameterData prog = new HazelnutParameterData("SD_CARD_ELOG_READ_PROGRESS_A", "SD_CARD_ELOG_READ_PROGRESS_A", "", -1, "", true);
                                             prog.CurrentValue = new int[] { startBlock, endBlock, lastBlock };
                                             this._monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_READ_PROGRESS_A", prog, true));
