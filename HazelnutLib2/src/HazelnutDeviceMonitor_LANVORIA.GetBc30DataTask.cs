@@ -85,7 +85,7 @@ namespace HazelnutLib2
 
                             dt.Rows.Add(new object[] { "BC30_RAW_SUMCNT", BitConverter.ToInt32(new Byte[4] { retVal[19], 0, 0, 0 }, 0) });
 
-                            dt.Rows.Add(new object[] { "BC30_RAW_SUMSENSOR", BitConverter.ToInt32(new Byte[4] { retVal[20], retVal[21], retVal[22], retVal[23] }, 0) });
+                            dt.Rows.Add(new object[] { "BC30_RAW_SUMAD", BitConverter.ToInt32(new Byte[4] { retVal[20], retVal[21], retVal[22], retVal[23] }, 0) });
 
                             dt.Rows.Add(new object[] { "BC30_RAW_O2_SENSOR_ADVAL", BitConverter.ToInt32(new Byte[4] { retVal[24], retVal[25], retVal[26], retVal[27] }, 0) });
 
