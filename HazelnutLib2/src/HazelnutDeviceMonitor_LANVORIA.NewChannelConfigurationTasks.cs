@@ -196,8 +196,8 @@ namespace HazelnutLib2
                 if (_monitor.Connection.Firmware <= 306)
                 {
                     // On firmware 306 or lower, only channels 0..15 get ids. Any other index
-                    // leaves every id at 0 and convNbr empty, so doSomeWork would throw on
-                    // convNbr[0] and the catch would swallow it.
+                    // leaves every id at 0 and convNbr empty, so doSomeWork throws on
+                    // convNbr[0] and the catch ends the task before anything is sent.
                     if (channelId >= 0 && channelId <= 7)
                     {
                         charId = 4800 + channelId;
@@ -251,9 +251,8 @@ namespace HazelnutLib2
             }
             /// <summary>
             /// Does one step per call: step 1 writes min/max, step 2 the offset, step 3 the current
-            /// value and step 4 the filter, then the task is finished. Any exception ends only the
-            /// current step and is swallowed, so later calls still advance _level and the remaining
-            /// steps are still sent.
+            /// value and step 4 the filter, then the task is finished. Any exception ends the task,
+            /// so the remaining steps are not sent.
             /// </summary>
             public override void doSomeWork()
             {
@@ -504,9 +503,8 @@ namespace HazelnutLib2
                             data[1] = 0;
                             data[2] = convNbr[0];
                             data[3] = convNbr[1];
-                            // Filter must be non-null here; otherwise the exception is swallowed
-                            // and no filter write is sent, but _finished is then set only by the
-                            // next call's else branch.
+                            // Filter must be non-null here; otherwise no filter write is sent and
+                            // the catch ends the task.
                             convNbr = BitConverter.GetBytes(pririVan.Misc.NotNullInt(this.channelConfig.Filter.CurrentValue));
                             data[4] = convNbr[0];
                             data[5] = convNbr[1];
@@ -538,8 +536,8 @@ namespace HazelnutLib2
                             _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.PARAMETER_INTERFACE, data);
 
                         }
-                        // _finished is set after the filter write has been attempted, so a failure
-                        // in this step leaves the task unfinished until one more call.
+                        // _finished is set after the filter write has been attempted; a failure
+                        // in this step ends the task through the catch.
                         _finished = true;
                     }
                     else
@@ -549,6 +547,7 @@ namespace HazelnutLib2
                 }
                 catch (Exception)
                 {
+                    _finished = true;
                 }
             }
         }
