@@ -933,6 +933,7 @@ namespace HazelnutLib2
 				} // try
 				catch (System.Exception)
 				{
+					_finished = true;
 				}
 			} // doSomeWork
 		} //SetLimitatorDataTask

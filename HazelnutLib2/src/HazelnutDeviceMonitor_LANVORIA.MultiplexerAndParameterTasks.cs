@@ -225,7 +225,7 @@ namespace HazelnutLib2
                         data[0] = 1;
                         data[1] = 0;
                         // Convert.ToByte throws for an Index above 255. The command is then never
-                        // sent, and level 2 still runs on the next call.
+                        // sent, and the catch ends the task without level 2.
                         data[2] = Convert.ToByte(newData.Index);
                         data[3] = 0;
 
@@ -279,6 +279,7 @@ namespace HazelnutLib2
                 }
                 catch(Exception)
                 {
+                    _finished = true;
                 }
             }
         }
