@@ -2846,8 +2846,9 @@ namespace HazelnutLib2
 						}
 					}
 				}
-				catch (Exception)
+				catch (Exception e)
 				{
+					System.Diagnostics.Trace.TraceError("TimerTick did not complete: {0}", e);
 				}
 				// Clears the busy flag so the next tick can do work. If this line were skipped,
 				// every later tick would return at once.
