@@ -192,6 +192,40 @@ namespace Tests
         }
 
         [Fact]
+        public void LoadedProfileLeavesItsFilesClosed()
+        {
+            string dir = newWorkspace();
+            string profile = dir + "p.E3DM_SessionProfile.xml";
+            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+            frmMain main = new frmMain();
+            try
+            {
+                showFor(main, 1000);
+                // A profile with a virtual device, a database and a service database.
+                ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiAddDevice", own).GetValue(main)).PerformClick();
+                frmConnectDevice connect = main.MdiChildren.OfType<frmConnectDevice>().Single();
+                ((DevExpress.XtraTab.XtraTabControl)connect.Controls.Find("xtcConnectionType", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)connect.Controls.Find("xtpVirtual", true)[0];
+                ((CheckBox)connect.Controls.Find("chkOpenConfigWindowVirtual", true)[0]).Checked = false;
+                ((Button)connect.Controls.Find("sbtConnectToDeviceVirtual", true)[0]).PerformClick();
+                Global.DatabaseConnections = Global.E3ServiceDatabaseConnections = new[] { new HazelnutLib2.HazelnutDatabaseConnectionPlus("127.0.0.1", "SQLEXPRESS", "sa", "", "PLANT", false) };
+                typeof(frmMain).GetMethod("doSaveProfile", own).Invoke(main, new object[] { profile, false, true, false });
+                typeof(frmMain).GetMethod("doLoadProfile", own).Invoke(main, new object[] { profile, false, false });
+                // Each file the load read can be opened for writing at once.
+                foreach (string file in Directory.GetFiles(dir, "*.xml", SearchOption.AllDirectories))
+                {
+                    File.Open(file, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
+                }
+            }
+            finally
+            {
+                Global.DatabaseConnections = Global.E3ServiceDatabaseConnections = null;
+                main.Close();
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void WorkspaceWithADatabaseChartReopensItAtTheNextStart()
         {
             string dir = newWorkspace();

@@ -47,6 +47,7 @@ namespace DorveVio
                 StreamReader srdr = new StreamReader(fs);
 
                 string output = srdr.ReadToEnd();
+                srdr.Close();
 
                 HazelnutFileSaveDataSetPlus fsdata = (HazelnutFileSaveDataSetPlus)pririVan.Serialization.SerializationBase<HazelnutFileSaveDataSetPlus>.Deserialize(output);
 
@@ -75,6 +76,7 @@ namespace DorveVio
                                         srdr = new StreamReader(fs);
 
                                         output = srdr.ReadToEnd();
+                                        srdr.Close();
                                         HazelnutFileSaveDataPlus fdata = (HazelnutFileSaveDataPlus)pririVan.Serialization.SerializationBase<HazelnutFileSaveDataPlus>.Deserialize(output);
                                         fsdata.addDevice(fdata);
                                     }
@@ -163,6 +165,7 @@ namespace DorveVio
                                         srdr = new StreamReader(fs);
 
                                         output = srdr.ReadToEnd();
+                                        srdr.Close();
                                         HazelnutDatabaseConnectionPlus dbplus = (HazelnutDatabaseConnectionPlus)pririVan.Serialization.SerializationBase<HazelnutDatabaseConnectionPlus>.Deserialize(output);
 
                                         dbs.Add(dbplus);
@@ -436,6 +439,7 @@ namespace DorveVio
                                     srdr = new StreamReader(fs);
 
                                     output = srdr.ReadToEnd();
+                                    srdr.Close();
                                     HazelnutDatabaseConnectionPlus dbplus = (HazelnutDatabaseConnectionPlus)pririVan.Serialization.SerializationBase<HazelnutDatabaseConnectionPlus>.Deserialize(output);
 
                                     dbs.Add(dbplus);
@@ -479,6 +483,7 @@ namespace DorveVio
                                     srdr = new StreamReader(fs);
 
                                     output = srdr.ReadToEnd();
+                                    srdr.Close();
                                     HazelnutMasterDisplayFileSaveDataPlus md = (HazelnutMasterDisplayFileSaveDataPlus)pririVan.Serialization.SerializationBase<HazelnutMasterDisplayFileSaveDataPlus>.Deserialize(output);
 
                                     screens.Add(md);
