@@ -151,5 +151,19 @@ namespace Tests
                 Assert.Equal(2L, view.GetDataRow(view.FocusedRowHandle)["CMT_ID"]);
             }
         }
+
+        [Fact]
+        public void ShowPointsShowsTheMarkersOfTheDaySeries()
+        {
+            System.Reflection.BindingFlags own = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            using (DorveVio.frmChpPlantAnalysis2 analysis = new DorveVio.frmChpPlantAnalysis2())
+            {
+                // A day drawn while the item is off, then the user ticks it.
+                DevExpress.XtraCharts.Series day = (DevExpress.XtraCharts.Series)typeof(DorveVio.frmChpPlantAnalysis2).GetMethod("addSeries", own).Invoke(analysis,
+                    new object[] { T0, System.Drawing.Color.Red, 1, true, true });
+                ((DevExpress.XtraBars.BarCheckItem)typeof(DorveVio.frmChpPlantAnalysis2).GetField("bciShowPoints", own).GetValue(analysis)).Checked = true;
+                Assert.Equal(DevExpress.Utils.DefaultBoolean.True, ((DevExpress.XtraCharts.LineSeriesView)day.View).MarkerVisibility);
+            }
+        }
     }
 }

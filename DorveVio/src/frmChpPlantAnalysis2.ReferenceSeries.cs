@@ -481,15 +481,15 @@ namespace DorveVio
                     {
                         LineSeriesView line = (LineSeriesView)s.View;
 
-                        // When the item is checked, the markers of all line series are hidden;
-                        // when unchecked, they are shown.
+                        // When the item is checked, the markers of all line series are shown;
+                        // when unchecked, they are hidden.
                         if (bciShowPoints.Checked)
                         {
-                            line.MarkerVisibility = DevExpress.Utils.DefaultBoolean.False;
+                            line.MarkerVisibility = DevExpress.Utils.DefaultBoolean.True;
                         }
                         else
                         {
-                            line.MarkerVisibility = DevExpress.Utils.DefaultBoolean.True;
+                            line.MarkerVisibility = DevExpress.Utils.DefaultBoolean.False;
                         }
                     }
                 }
