@@ -147,6 +147,38 @@ namespace Tests
         }
 
         [Fact]
+        public void RegisterTabLeavesTheConfigScreenClosedWhenItsBoxIsUnticked()
+        {
+            string dir = newWorkspace();
+            int udpPort;
+            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            Device device = new Device { Port = 0, DiscoveryPort = udpPort, Serial = "SN0003", Firmware = "F02.05" };
+            device.Start();
+            Global.BloatwareEthernetURLs = new[] { new HazelnutLib2.HazelnutRecentEthernetAddress("127.0.0.1", device.Port, "pump", "", DateTime.Now) };
+            frmMain main = new frmMain();
+            try
+            {
+                showFor(main, 1000);
+                ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiAddDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+                frmConnectDevice connect = main.MdiChildren.OfType<frmConnectDevice>().Single();
+                ((DevExpress.XtraTab.XtraTabControl)connect.Controls.Find("xtcConnectionType", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)connect.Controls.Find("xtpEthernetBloatware", true)[0];
+                ((CheckBox)connect.Controls.Find("chkOpenConfigWindowBloatware", true)[0]).Checked = false;
+                ((Button)connect.Controls.Find("sbtConnectToDeviceBloatware", true)[0]).PerformClick();
+                System.Collections.Hashtable monitored = (System.Collections.Hashtable)typeof(frmMain).GetField("_monitoredDevices", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+                Assert.True(pump(() => monitored.ContainsKey(device.Serial)));
+                showFor(main, 1000);
+                Assert.False(main.isConfigScreenOpen(device.Serial));
+            }
+            finally
+            {
+                Global.BloatwareEthernetURLs = null;
+                main.Close();
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void LoadedProfileOpensItsOwnChartsAfterAStartThatRestoredOthers()
         {
             string dir = newWorkspace();

@@ -2049,6 +2049,7 @@ namespace DorveVio
 
                 cmbUrl.Text = addr.Url;
                 mcePort.EditValue = addr.Port;
+                chkOpenConfigWindowEthernet.Checked = chkOpenConfigWindowBloatware.Checked;
 
                 this.connectToEthernetDeviceButton(false);
                 if ((_ethConErr != null) && (_ethConErr != ""))
@@ -2098,6 +2099,7 @@ namespace DorveVio
 
                 cmbUrl.Text = addr.Url;
                 mcePort.EditValue = addr.Port;
+                chkOpenConfigWindowEthernet.Checked = chkOpenConfigWindowBloatware.Checked;
 
                 this.connectToEthernetDeviceButton(true);
             }
