@@ -101,6 +101,18 @@ namespace Tests
                     .Select(m => Convert.ToInt32(m.Groups[4].Value + m.Groups[3].Value + m.Groups[2].Value + m.Groups[1].Value, 16) / (instruction == "22" ? 512 : 1)).ToArray();
         }
 
+        /// <summary>A device stand-in started on free ports, its commands logged to log.</summary>
+        private static Device StartDevice(string firmware, int loggerInterval, StringWriter log)
+        {
+            Device device = new Device { Port = 0, Firmware = firmware, LoggerInterval = loggerInterval, Log = TextWriter.Synchronized(log) };
+            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+            {
+                device.DiscoveryPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+            }
+            device.Start();
+            return device;
+        }
+
         [Theory]
         [InlineData("F02.05", "22")]
         [InlineData("F05.40", "60")]
@@ -112,12 +124,7 @@ namespace Tests
             string control = "e3cfg_" + id, storage = "e3data_" + id;
             StringWriter log = new StringWriter();
             // a record a second or so (the data pool keeps one row of a signal a second)
-            Device device = new Device { Port = 0, Firmware = firmware, LoggerInterval = 1100, Log = TextWriter.Synchronized(log) };
-            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            {
-                device.DiscoveryPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-            }
-            device.Start();
+            Device device = StartDevice(firmware, 1100, log);
             eeDataSource master = Open("");
             e3sCore service = new e3sCore();
             try
@@ -159,6 +166,51 @@ namespace Tests
                 device.Stop();
                 master.dropDatabase(control);
                 master.dropDatabase(storage);
+                master.close();
+            }
+        }
+
+        [Fact]
+        public void AnalysisJobOfAnotherRuleTypeLeavesTheDevicePolledOnceItIsDeleted()
+        {
+            string control = "e3eas_" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            StringWriter log = new StringWriter();
+            Device device = StartDevice("F05.40", 10000, log);
+            eeDataSource master = Open("");
+            e3sCore service = new e3sCore();
+            try
+            {
+                Assert.True(master.createDatabase(control));
+                HazelnutDatabaseConnectionPlus login = new HazelnutDatabaseConnectionPlus("127.0.0.1", "SQLEXPRESS", "sa", "", control, false);
+                login.setPassword(StandInPassword);
+                eeDataSource config = Open(control);
+                Assert.True(config.installE3ServiceCoreDatabase(control) && config.createE3ServiceDatabase(new object[] { "127.0.0.1", "SQLEXPRESS", control, "tcp", 15000, "sa", login.DatabasePassword }));
+                Assert.True(config.createE3ServiceDevice(new object[] { "127.0.0.1", (double)device.Port, config.getE3ServiceDatabases().Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToInt32(r["DBen.E3-Storage-DB-Id."])).Max(), DateTime.Today, 1800000.0, 0.0, DateTime.Now, DBNull.Value, true, 1, "stand-in", (double)device.DiscoveryPort, "", "" }));
+                config.installEASTables(control, false);
+                Assert.True(config.addRule(true, "", 0, 0, "", false, "", "", "", 1, 0, false, 0, false, "", "", "", false, new CustomAnalysisDetailProperties(1).Serialize()));
+                Assert.True(e3ServiceFileOperations.doSaveE3ServiceConfigurationFile(ConfigFile, login));
+                HazelnutLib2.ElrolinAlarmServer.ElrolinAlarmServerConfiguration eas = new HazelnutLib2.ElrolinAlarmServer.ElrolinAlarmServerConfiguration();
+                eas.ConfigurationDatabase = new HazelnutLib2.ElrolinAlarmServer.ElrolinAlarmServerConfigurationDatabaseProperties("127.0.0.1", "SQLEXPRESS", "sa", "", control, false);
+                eas.ConfigurationDatabase.setPassword(StandInPassword);
+                Field("_asConfig").SetValue(service, eas);
+
+                Call(service, "OnStart", new object[] { new string[0] });
+                Func<bool> polled = () => { lock (device.Log) return log.ToString().Contains("command"); };
+                Assert.True(WaitFor(polled, 300));
+                // an open analysis job for the device whose rule holds a custom analysis: two
+                // passes pass it by, then it is deleted and the device is polled again
+                int job = config.insertJob(Convert.ToInt32(config.getRules().Rows[0]["AR_ID"]), "127.0.0.1", device.Serial, DateTime.Now);
+                Thread.Sleep(12000);
+                lock (device.Log) log.GetStringBuilder().Clear();
+                Assert.True(config.deleteJob(job));
+                Assert.True(WaitFor(polled, 300));
+                config.close();
+            }
+            finally
+            {
+                Call(service, "OnStop");
+                device.Stop();
+                master.dropDatabase(control);
                 master.close();
             }
         }

@@ -726,14 +726,23 @@ namespace e3service2
 
                                                             /* is this an unfinished job? Job has been canceled or keeps postponed, then use the analysis properties
                                                              * to assemble a time period for the missing data retrieval */
-                                                            if (objRuleProperties != null && objRuleProperties.ToString().Length >= 100 && objRuleProperties.ToString().Substring(0, 100).Contains("CycleAnalysisDetailProperties"))
+                                                            CycleAnalysisDetailProperties prp = null;
+                                                            try
+                                                            {
+                                                                if (objRuleProperties != null && objRuleProperties.ToString().Length >= 100 && objRuleProperties.ToString().Substring(0, 100).Contains("CycleAnalysisDetailProperties"))
+                                                                    prp = SerializationBase<CycleAnalysisDetailProperties>.Deserialize(objRuleProperties.ToString());
+                                                            }
+                                                            catch (Exception)
+                                                            {
+                                                                // Properties that can't be read are handled as another type below.
+                                                            }
+                                                            if (prp != null)
                                                             {   
                                                                     // This point is reached only when the first 100
                                                                     // characters of the rule text contain
-                                                                    // "CycleAnalysisDetailProperties". Text shorter than
-                                                                    // 100 characters is rejected even if it names that
-                                                                    // type.
-                                                                    CycleAnalysisDetailProperties prp = SerializationBase<CycleAnalysisDetailProperties>.Deserialize(objRuleProperties.ToString());
+                                                                    // "CycleAnalysisDetailProperties" and the text reads
+                                                                    // as that type. Text shorter than 100 characters is
+                                                                    // rejected even if it names that type.
                                                                         DateTime dtmAJ = Convert.ToDateTime(tblUnfinishedJobs.Rows[0]["AJ_TIMESTAMP"]);
                                                                         // Window example: AJ_TIMESTAMP 10:00:00 with
                                                                         // MaximumCycleLength 600 gives a start of 10:00:00 −
@@ -763,12 +772,16 @@ namespace e3service2
                                                             else
                                                             {
                                                                 // Any other properties type abandons the job for
-                                                                // this pass. The connection and monitor are disposed
-                                                                // and nothing is started.
+                                                                // this pass. The connection and monitor are disposed,
+                                                                // the _EAS key and the key of the device's worker
+                                                                // disposed above are given up and nothing is started,
+                                                                // so a pass after the job starts a new worker.
                                                                 writeToEventLog("e3Service", "Application", "WARNING: Unexcpected analysis properties type encountered", mn.Connection, EventLogEntryType.Information);
                                                                 conn.Close();
                                                                 conn.Dispose();
                                                                 mn.Dispose();
+                                                                _deviceThreads.Remove(strKey + "_EAS");
+                                                                _deviceThreads.Remove(strKey);
                                                                 blProceed = false;
                                                             }
 
