@@ -128,8 +128,8 @@ namespace Tests
             Assert.Equal("Kessel 3", row["DRG_NICKNAME"]);
         }
 
-        [Fact]
-        public void DeletedEmailRecipientLeavesTheLinksOfTheRssFeedWithItsId()
+        /// <summary>The EIS tables with an analysis linked to an RSS feed whose id an email recipient has too.</summary>
+        private eeDataSource FeedLinkWithAnEmailRecipientsId(out int analysis, out int email)
         {
             eeDataSource ds = NewDatabase();
             ds.installEISTables(_db, false);
@@ -140,20 +140,39 @@ namespace Tests
                 new System.Data.Odbc.OdbcCommand("CREATE TABLE [EMAIL_RECIPENTS]([EMR_ID] [bigint] IDENTITY(1,1) NOT NULL PRIMARY KEY, [EMR_NAME] [nvarchar](100) NOT NULL, [EMR_EMAIL] [nvarchar](100) NOT NULL, [EMR_FTP] [nvarchar](100) NOT NULL DEFAULT '', [EMR_FTP_USER] [nvarchar](100) NOT NULL DEFAULT '', [EMR_FTP_PASSWORD] [nvarchar](100) NOT NULL DEFAULT '', [EMR_MODE] [bigint] NOT NULL DEFAULT 0, [EMR_ACTIVE] [bit] NOT NULL)", c).ExecuteNonQuery();
                 new System.Data.Odbc.OdbcCommand("CREATE TABLE [RSS_FEEDS]([RSF_ID] [bigint] IDENTITY(10,1) NOT NULL PRIMARY KEY, [RSF_NAME] [nvarchar](100) NOT NULL, [RSF_URL] [nvarchar](100) NOT NULL, [RSF_ACTIVE] [bit] NOT NULL, [RSF_RETENTION] [bigint] NOT NULL)", c).ExecuteNonQuery();
             }
-            int analysis = ds.addEISAnalysis("Boiler", T0, 0, 1, 1, "", ds.addEISAnalysisType("Daily", new HazelnutLib2.ElrolinInfoServer.AnalysisTypeProperties()), true, "", "");
+            analysis = ds.addEISAnalysis("Boiler", T0, 0, 1, 1, "", ds.addEISAnalysisType("Daily", new HazelnutLib2.ElrolinInfoServer.AnalysisTypeProperties()), true, "", "");
             int feed = ds.addEISRSSFeed("Boiler feed", "http://127.0.0.1/feed", true, 7);
-            int email = 0;
+            email = 0;
             while (email < feed)
             {
                 email = ds.addEISeMailRecipent("Operator", "op@example.com", "", "", "", 0, true);
             }
             Assert.Equal(feed, email);
             Assert.True(ds.addEISRecipent(feed, "", analysis) > 0);
+            return ds;
+        }
+
+        [Fact]
+        public void DeletedEmailRecipientLeavesTheLinksOfTheRssFeedWithItsId()
+        {
+            int analysis, email;
+            eeDataSource ds = FeedLinkWithAnEmailRecipientsId(out analysis, out email);
 
             Assert.True(ds.deleteEISeMailRecipent(email));
 
             // the feed's link stays: only an email recipient was deleted
             Assert.Single(ds.getEISRecipents(analysis).Rows.Cast<DataRow>());
+            ds.close();
+        }
+
+        [Fact]
+        public void FeedLinkWithAnEmailRecipientsIdIsListedOnceAsTheFeeds()
+        {
+            int analysis, email;
+            eeDataSource ds = FeedLinkWithAnEmailRecipientsId(out analysis, out email);
+
+            DataRow link = Assert.Single(ds.getEISRecipentsWithEmailData(analysis).Rows.Cast<DataRow>());
+            Assert.Equal(email, Convert.ToInt32(link["RSF_ID"]));
             ds.close();
         }
 

@@ -184,7 +184,8 @@ namespace HazelnutLib2
         {
             if (this._conn && this._dbtExt.isConnected() == true)
             {
-                string sqlQry = "SELECT * FROM [RECIPENTS] INNER JOIN [EMAIL_RECIPENTS] ON [REC_EMR_ID]=[EMR_ID]";
+                // REC_EMR_ID also holds RSS feed ids: links whose id is an RSS feed's are the feed's.
+                string sqlQry = "SELECT * FROM [RECIPENTS] INNER JOIN [EMAIL_RECIPENTS] ON [REC_EMR_ID]=[EMR_ID] WHERE [REC_EMR_ID] NOT IN (SELECT [RSF_ID] FROM [RSS_FEEDS])";
 
                 try
                 {
@@ -210,7 +211,8 @@ namespace HazelnutLib2
         {
             if (this._conn && this._dbtExt.isConnected() == true)
             {
-                string sqlQry = "SELECT * FROM [RECIPENTS] INNER JOIN [EMAIL_RECIPENTS] ON [REC_EMR_ID]=[EMR_ID]";
+                // REC_EMR_ID also holds RSS feed ids: links whose id is an RSS feed's are the feed's and come with the feeds below.
+                string sqlQry = "SELECT * FROM [RECIPENTS] INNER JOIN [EMAIL_RECIPENTS] ON [REC_EMR_ID]=[EMR_ID] WHERE [REC_EMR_ID] NOT IN (SELECT [RSF_ID] FROM [RSS_FEEDS])";
 
                 try
                 {
@@ -284,7 +286,8 @@ namespace HazelnutLib2
         {
             if (this._conn && this._dbtExt.isConnected() == true)
             {
-                string sqlQry = "SELECT * FROM [RECIPENTS] INNER JOIN [EMAIL_RECIPENTS] ON [REC_EMR_ID]=[EMR_ID] WHERE REC_ANL_ID=" + analysisId.ToString();
+                // REC_EMR_ID also holds RSS feed ids: links whose id is an RSS feed's are the feed's and come with the feeds below.
+                string sqlQry = "SELECT * FROM [RECIPENTS] INNER JOIN [EMAIL_RECIPENTS] ON [REC_EMR_ID]=[EMR_ID] WHERE REC_ANL_ID=" + analysisId.ToString() + " AND [REC_EMR_ID] NOT IN (SELECT [RSF_ID] FROM [RSS_FEEDS])";
 
                 try
                 {
