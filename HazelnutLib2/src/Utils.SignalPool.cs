@@ -126,13 +126,16 @@ namespace HazelnutLib2
 
                                 try
                                 {
+                                    // A code that is not hex keeps these, not the values of the
+                                    // signal before it.
+                                    signalIntCode = 0;
+                                    tmpSignalE3DMStr = "UNKNOWN";
+                                    tmpSignalE3DMDecimalPlaces = 0;
                                     // The code is read as bare hex without "0x". Values above
                                     // 7FFFFFFF wrap to negative ints, e.g. "FFFFEC78" parses to
                                     // -5000.
                                     signalIntCode = int.Parse(foundString, System.Globalization.NumberStyles.AllowHexSpecifier);
 
-                                    tmpSignalE3DMStr = "UNKNOWN";
-                                    tmpSignalE3DMDecimalPlaces = 0;
                                     getKnownSignalProperties(signalIntCode, out tmpSignalE3DMStr, out tmpSignalE3DMDecimalPlaces);
                                     
                                 }
