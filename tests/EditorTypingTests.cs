@@ -148,6 +148,20 @@ namespace Tests
         }
 
         [Fact]
+        public void EditorLeftByItsMonitorNoLongerReachesIt()
+        {
+            SpinEdit spin = new SpinEdit();
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(spin, 1, true);
+            int changes = 0;
+            watcher.ValueChanged += (s, e) => changes++;
+            watcher.Control = null;
+
+            spin.Value = 5;
+
+            Assert.Equal(0, changes);
+        }
+
+        [Fact]
         public void MenuButtonOfAReadOnlyProcessValueOpensItsValueMenu()
         {
             onScreen(new Device { Serial = "SN4711" }, (screen, monitor) =>

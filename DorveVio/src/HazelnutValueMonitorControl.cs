@@ -114,6 +114,10 @@ namespace DorveVio
         {
             _mp = multiplier;
             _edit = editable;
+            // Cleared before Control is set, which stores the handlers it subscribes here.
+            hvmcEventHandler = null;
+            cvEventHandler = null;
+            cv2EventHandler = null;
             this.Control = control;
             _label = label;
             _unit = unit;
@@ -123,9 +127,6 @@ namespace DorveVio
             _internalValue = null;
             _bitMode = -1;
             _customToggleStrings = customToggleStrings;
-            hvmcEventHandler = null;
-            cvEventHandler = null;
-            cv2EventHandler = null;
 
             // Kept so setProcessedValue can pass it to Invoke when called off the editor's thread.
             SetProcessedValue = new DelegateSetProcessedValue(setProcessedValueInternal);
