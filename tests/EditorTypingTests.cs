@@ -162,6 +162,18 @@ namespace Tests
         }
 
         [Fact]
+        public void ValueShownWithAMultiplierReadsBackAsGiven()
+        {
+            SpinEdit spin = new SpinEdit();
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(spin, 100, true);
+
+            watcher.setProcessedValue(250, true);
+
+            Assert.Equal(2.5m, spin.Value);
+            Assert.Equal(250.0, watcher.ProcessedValue);
+        }
+
+        [Fact]
         public void MenuButtonOfAReadOnlyProcessValueOpensItsValueMenu()
         {
             onScreen(new Device { Serial = "SN4711" }, (screen, monitor) =>

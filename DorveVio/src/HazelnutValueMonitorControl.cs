@@ -289,7 +289,9 @@ namespace DorveVio
                     // The editor shows the value in its own units. With a multiplier of 100, a
                     // post-multiplier value of 250 is shown as 2.5. A value that cannot be
                     // converted to double is logged, and the editor keeps its previous value.
-                    try { DorlaLia.setControlValue(_ctrl, Convert.ToDouble(newValue) / _mp, _toggleMode, _decPl, _bitMode, _monitorLevel, _customToggleStrings); }
+                    // The editor's own value is kept, as ControlValue keeps it, for ProcessedValue
+                    // to multiply back.
+                    try { _internalValue = Convert.ToDouble(newValue) / _mp; DorlaLia.setControlValue(_ctrl, _internalValue, _toggleMode, _decPl, _bitMode, _monitorLevel, _customToggleStrings); }
                     catch (Exception e2)
                     {
                         String msg2 = e2.Message;
