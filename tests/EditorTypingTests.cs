@@ -174,6 +174,17 @@ namespace Tests
         }
 
         [Fact]
+        public void ZeroDecimalPlacesTakeTheMultiplierOne()
+        {
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(new ModifiedCalcEdit(), 1, true);
+            watcher.setDecimalPlaces(3, -1);
+
+            watcher.setDecimalPlaces(0, -1);
+
+            Assert.Equal(1.0, watcher.Multiplier);
+        }
+
+        [Fact]
         public void MenuButtonOfAReadOnlyProcessValueOpensItsValueMenu()
         {
             onScreen(new Device { Serial = "SN4711" }, (screen, monitor) =>

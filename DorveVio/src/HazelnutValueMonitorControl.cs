@@ -715,10 +715,8 @@ namespace DorveVio
                 String mpString = "0";
                 if (decimal_places == 0)
                 {
+                    // Zero decimal places derive a multiplier of 1.
                     mpString = "1";
-                    // Zero decimal places returns here, so the multiplier keeps its current value
-                    // even when -1 is passed.
-                    return;
                 }
                 else
                 {
