@@ -228,6 +228,20 @@ namespace Tests
             }
         }
         [Fact]
+        public void LimitatorTypeOutOfItsRangeLeavesLaterTypesHandled()
+        {
+            HazelnutValueMonitor type = new HazelnutValueMonitor("LIMITATOR1_TYPE"), limit = new HazelnutValueMonitor("LIMITATOR1_LIMIT_A");
+            SpinEdit spin = new SpinEdit();
+            limit.addWatcher(new HazelnutValueMonitorControl(spin, 1, true));
+            limit.updateValue(10, true);
+            new HazelnutLimitatorValueGroup("LIMITATOR1", 0, new HazelnutValueMonitor("LIMITATOR1_SIGNAL"), type, limit, null, null, null, null, null, null, 30000, new DataTable(), new LimitValueChartControl());
+            Assert.ThrowsAny<Exception>(() => type.updateValue(7, true));
+
+            type.updateValue(0, true);
+
+            Assert.False(spin.Enabled);
+        }
+        [Fact]
         public void FlowDisplayUnitIsChosenOnlyWithItsSidesPrecisionOn()
         {
             Device device = new Device { Serial = "SN4711", DeviceCode = 1201, Equipment = 15 };

@@ -261,7 +261,7 @@ namespace DorveVio {
         /// Sets which fields are active for the current type. Type -1 or 0 disables everything but
         /// the caption, clears units and empties the chart. Types 1 and 2 enable limit A, the rates
         /// and the signal, and blank the B pair. Types 3 and 4 enable all fields. Any other value
-        /// throws, and that leaves _internal set.
+        /// throws, with _internal cleared.
         /// </summary>
         private void Type_DataRefresh(object sender, HazelnutDataAgentRefreshEventArgs e) {
             if(!_internal) {
@@ -360,6 +360,8 @@ namespace DorveVio {
                     }
                     initChartLimits();
                 } else {
+                    // The guard is cleared first, so later changes and refreshes are still handled.
+                    _internal = false;
                     throw new Exception();
                 }
                 _internal = false;
