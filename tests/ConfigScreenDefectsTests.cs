@@ -154,6 +154,34 @@ namespace Tests
         }
 
         [Fact]
+        public void OverviewsSliderRelayShowsTheRelaysStateNotItsHysteresis()
+        {
+            DeviceStandIn.Device device = DeviceConfigTests.start(new DeviceStandIn.Device { Serial = "SN4711" });
+            try
+            {
+                HazelnutDeviceMonitor monitor = DeviceConfigTests.addToCentral(device);
+                HazelnutDisplayAgent agent = new HazelnutDisplayAgent(monitor);
+                Assert.True(DeviceConfigTests.pump(() => ((HazelnutValueMonitor)agent.getSingleValue("ETHERNET_BROADCAST_PORT_A")).Value != null
+                    && ((HazelnutValueMonitor)agent.getSingleValue("VOLUMETRIC_FLOW_A_INDEX")).Value != null, 400));
+                // A device with the process slider: its settings and process values, a hysteresis of 1 and the relay off.
+                string[] slider = { "MINIMUM_PRESSURE_VALUE_A", "MINIMUM_PRESSURE_HYSTERESIS_A", "DIFFERENCE_PRESSURE_VALUE_A", "DIFFERENCE_PRESSURE_HYSTERESIS_A", "DIGESTER_PRESSURE_A", "RELATIVE_UPPER_TRESHOLD_A", "RELATIVE_LOWER_TRESHOLD_A", "GAS_STORAGE_PRESSURE_A", "ABSOLUTE_UPPER_TRESHOLD_A", "ABSOLUTE_LOWER_TRESHOLD_A", "SLIDER_RELAY_STATUS_A" };
+                for (int i = 0; i < slider.Length; i++)
+                    agent.getValueList()[(i < 4 ? "" : "PROCESS_DATA_A_") + slider[i]] = new HazelnutValueMonitor(slider[i]) { Value = i == 3 ? 1 : 0 };
+                monitor.Watchlist["MINIMUM_PRESSURE_VALUE_A"] = new HazelnutParameterData(0);
+
+                repConfigurationOverview report = new frmConfigurationOverview(agent, new Hashtable()).Report;
+
+                monitor.Watchlist.Remove("MINIMUM_PRESSURE_VALUE_A");
+                Assert.Equal(Utils.getLocalizedString("OFF"), ConfigScreenLoginTests.field<DevExpress.XtraReports.UI.XRLabel>(report, "xrRelayStatusSlider").Text);
+                DeviceConfigTests.release(monitor);
+            }
+            finally
+            {
+                device.Stop();
+            }
+        }
+
+        [Fact]
         public void MinuteValueSwitchedOnFromItsMenuIsLoggedAtItsOwnIntervalUnderWordedHeaders()
         {
             DeviceStandIn.Device device = DeviceConfigTests.start(new DeviceStandIn.Device { DeviceCode = 1403 });

@@ -997,9 +997,9 @@ namespace DorveVio
                 xrAbsoluteLowerThresholdSlider.Text = (Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_ABSOLUTE_LOWER_TRESHOLD_A")).Value) / 1).ToString("0.00") + " " + HazelnutDataTypeUtils.getDataTypeUnit("PRESSURE");
                 xrVolumetricFlowSlider.Text = Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_VOLUMETRIC_FLOW_NORMALIZED_A")).Value).ToString("0.00") + " " + HazelnutDataTypeUtils.getDataTypeUnit("VOLUMETRIC_FLOW_NORMALIZED");
                 xrHydrostaticPressureSlider.Text = Convert.ToDecimal(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_HYDROSTATIC_PRESSURE_A")).Value).ToString("0.00") + " " + HazelnutDataTypeUtils.getDataTypeUnit("HYDROSTATIC_PRESSURE");
-                // offsetSelector is reused as a scratch value here. The relay shows "on" only for
-                // exactly 1.
-                offsetSelector = Convert.ToInt32(((HazelnutValueMonitor)hda.getSingleValue("DIFFERENCE_PRESSURE_HYSTERESIS_A")).Value);
+                // offsetSelector is reused as a scratch value here: the slider relay's state from
+                // the process data. The relay shows "on" only for exactly 1.
+                offsetSelector = Convert.ToInt32(((HazelnutValueMonitor)hda.getSingleValue("PROCESS_DATA_A_SLIDER_RELAY_STATUS_A")).Value);
                 if (offsetSelector == 1)
                     xrRelayStatusSlider.Text = HazelnutLib2.Utils.getLocalizedString("ON");
                 else
