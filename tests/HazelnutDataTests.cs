@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
+using System.Threading;
 using HazelnutLib2;
 using HazelnutLib2.e3Service;
 using HazelnutLib2.ElrolinAlarmServer;
@@ -218,6 +219,32 @@ namespace Tests
             finally
             {
                 Utils.Language = before;
+            }
+        }
+
+        [Fact]
+        public void EthernetDeviceListIsReadWhileDevicesComeAndGo()
+        {
+            HazelnutConnectionMediumEthernet medium = new HazelnutConnectionMediumEthernet();
+            medium.addDormantDevice(new HazelnutConnectionDormant("SN000001", 1404, 1, new HazelnutEquipmentOptionBits(), false));
+            bool done = false;
+            Thread other = new Thread(() =>
+            {
+                for (int i = 0; !done; i++)
+                {
+                    medium.addDormantDevice(new HazelnutConnectionDormant("SN" + i, 1404, 1, new HazelnutEquipmentOptionBits(), false));
+                    medium.removeDevice("SN" + i);
+                }
+            });
+            other.Start();
+            try
+            {
+                for (int i = 0; i < 100000; i++) Assert.NotNull(medium.getDeviceList());
+            }
+            finally
+            {
+                done = true;
+                other.Join();
             }
         }
 

@@ -212,13 +212,21 @@ namespace HazelnutLib2
         {
             ArrayList devices = ArrayList.Synchronized(new ArrayList());
 
-            foreach (string serial in this._openConnections.Keys)
+            // The timer and the callers change the tables from other threads, so each is enumerated
+            // under its lock.
+            lock (this._openConnections.SyncRoot)
             {
-                devices.Add(this._openConnections[serial]);
+                foreach (string serial in this._openConnections.Keys)
+                {
+                    devices.Add(this._openConnections[serial]);
+                }
             }
-            foreach (string serial in this._inactiveConnections.Keys)
+            lock (this._inactiveConnections.SyncRoot)
             {
-                devices.Add(this._inactiveConnections[serial]);
+                foreach (string serial in this._inactiveConnections.Keys)
+                {
+                    devices.Add(this._inactiveConnections[serial]);
+                }
             }
             // Callers get null, not an empty list, when there are no open or inactive devices.
             if (devices.Count > 0)
@@ -285,9 +293,12 @@ namespace HazelnutLib2
 
                                         // If the serial is already open, the existing entry is
                                         // kept and this connection is not stored.
-                                        if (!this._openConnections.ContainsKey(openConnection.Serial))
+                                        lock (this._openConnections.SyncRoot)
                                         {
-                                            this._openConnections.Add(openConnection.Serial, openConnection);
+                                            if (!this._openConnections.ContainsKey(openConnection.Serial))
+                                            {
+                                                this._openConnections.Add(openConnection.Serial, openConnection);
+                                            }
                                         }
 
                                         this.OnDeviceReconnected(new HazelnutConnectionEstablishedEventArgs(openConnection.Serial,
@@ -344,9 +355,12 @@ namespace HazelnutLib2
                                             }
                                             openConnection.ConnectionLost += new HazelnutConnectionEventHandler(this.openConnection_ConnectionLost);
 
-                                            if (!this._openConnections.ContainsKey(openConnection.Serial))
+                                            lock (this._openConnections.SyncRoot)
                                             {
-                                                this._openConnections.Add(openConnection.Serial, openConnection);
+                                                if (!this._openConnections.ContainsKey(openConnection.Serial))
+                                                {
+                                                    this._openConnections.Add(openConnection.Serial, openConnection);
+                                                }
                                             }
 
                                             this.OnDeviceReconnected(new HazelnutConnectionEstablishedEventArgs(openConnection.Serial,
@@ -396,12 +410,15 @@ namespace HazelnutLib2
         /// </summary>
         public HazelnutConnectionEthernet GetConnection(string url, int port)
         {
-            foreach (string serial in _openConnections.Keys)
+            lock (this._openConnections.SyncRoot)
             {
-                HazelnutConnectionEthernet hc = (HazelnutConnectionEthernet)_openConnections[serial];
-                if (hc.Url == url && hc.Port == port)
+                foreach (string serial in _openConnections.Keys)
                 {
-                    return hc;
+                    HazelnutConnectionEthernet hc = (HazelnutConnectionEthernet)_openConnections[serial];
+                    if (hc.Url == url && hc.Port == port)
+                    {
+                        return hc;
+                    }
                 }
             }
             return null;
@@ -417,9 +434,12 @@ namespace HazelnutLib2
             // is already open, the earlier connection stays in the list.
             if (hc.Open())
             {
-                if (!this._openConnections.ContainsKey(hc.Serial))
+                lock (this._openConnections.SyncRoot)
                 {
-                    this._openConnections.Add(hc.Serial, hc);
+                    if (!this._openConnections.ContainsKey(hc.Serial))
+                    {
+                        this._openConnections.Add(hc.Serial, hc);
+                    }
                 }
                 if (this._inactiveConnections.ContainsKey(hc.Serial))
                 {
@@ -443,9 +463,12 @@ namespace HazelnutLib2
             // not used.
             if (con.isOpen)
             {
-                if (!this._openConnections.ContainsKey(con.Serial))
+                lock (this._openConnections.SyncRoot)
                 {
-                    this._openConnections.Add(con.Serial, con);
+                    if (!this._openConnections.ContainsKey(con.Serial))
+                    {
+                        this._openConnections.Add(con.Serial, con);
+                    }
                 }
 
                 if (this._inactiveConnections.ContainsKey(con.Serial))
