@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using HazelnutLib2;
 using HazelnutLib2.e3Service;
@@ -245,6 +246,32 @@ namespace Tests
             {
                 done = true;
                 other.Join();
+            }
+        }
+
+        [Fact]
+        public void ReconnectOfAMonitorWithoutConnectionWhileAnOpenDeviceHasNone()
+        {
+            DeviceStandIn.Device device = DeviceConfigTests.start(new DeviceStandIn.Device { Serial = "SN4712" });
+            try
+            {
+                HazelnutDeviceCentral central = new HazelnutDeviceCentral(false, true);
+                HazelnutDeviceMonitor first = (HazelnutDeviceMonitor)central.addEthernetDevice("127.0.0.1", device.Port)[1];
+                // The device's connection stays open without a monitor.
+                central.removeVirtualDevice("SN4712");
+                HazelnutDeviceMonitor_LANVORIA lost = central.addDormantDevice("SN0815", 1404, 1, new HazelnutEquipmentOptionBits(), -1, false);
+                HazelnutConnection con = lost.Connection;
+                lost.Connection = null;
+                typeof(HazelnutDeviceCentral).GetMethod("ConnectionMedium_DeviceReconnected", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(central, new object[] { this, new HazelnutConnectionEstablishedEventArgs("SN0815", "", "ETH", con) });
+                Assert.Same(con, lost.Connection);
+                HazelnutDeviceMonitor second = central.getDeviceMonitor("SN4712");
+                first.Dispose();
+                second.Dispose();
+            }
+            finally
+            {
+                device.Stop();
             }
         }
 

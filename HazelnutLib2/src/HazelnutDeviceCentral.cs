@@ -311,7 +311,8 @@ namespace HazelnutLib2
         /// </summary>
         private void ConnectionMedium_DeviceReconnected(object sender, HazelnutConnectionEstablishedEventArgs e)
         {
-            foreach (HazelnutDeviceMonitor_LANVORIA dmg in _deviceMonitors)
+            // Works on a copy of the list, since the refresh may add monitors to it.
+            foreach (HazelnutDeviceMonitor_LANVORIA dmg in (ArrayList)_deviceMonitors.Clone())
             {
                 if (dmg.Serial == e.Serial)
                 {
