@@ -329,5 +329,13 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void SignalWithACodeThatIsNotHexKeepsNoneOfThePreviousSignalsValues()
+        {
+            DataTable pool = Utils.parseSignalPoolFile("FileType=<HCT_SignalSourceDefinition>\r\nCode=<00030000> Label=<F> Description=<F> Unit=<m3> Type=<S32>\r\nCode=<00O3000B> Label=<T> Description=<T> Unit=<> Type=<S32>\r\n");
+            Assert.Equal(0, pool.Rows[1]["SIG_INTCODE"]);
+            Assert.Equal("UNKNOWN", pool.Rows[1]["SIG_E3DM"]);
+        }
     }
 }
