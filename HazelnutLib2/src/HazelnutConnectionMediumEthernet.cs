@@ -293,13 +293,7 @@ namespace HazelnutLib2
 
                                         // If the serial is already open, the existing entry is
                                         // kept and this connection is not stored.
-                                        lock (this._openConnections.SyncRoot)
-                                        {
-                                            if (!this._openConnections.ContainsKey(openConnection.Serial))
-                                            {
-                                                this._openConnections.Add(openConnection.Serial, openConnection);
-                                            }
-                                        }
+                                        this.addOpenConnection(openConnection);
 
                                         this.OnDeviceReconnected(new HazelnutConnectionEstablishedEventArgs(openConnection.Serial,
                                                                              openConnection.Nickname,
@@ -355,13 +349,7 @@ namespace HazelnutLib2
                                             }
                                             openConnection.ConnectionLost += new HazelnutConnectionEventHandler(this.openConnection_ConnectionLost);
 
-                                            lock (this._openConnections.SyncRoot)
-                                            {
-                                                if (!this._openConnections.ContainsKey(openConnection.Serial))
-                                                {
-                                                    this._openConnections.Add(openConnection.Serial, openConnection);
-                                                }
-                                            }
+                                            this.addOpenConnection(openConnection);
 
                                             this.OnDeviceReconnected(new HazelnutConnectionEstablishedEventArgs(openConnection.Serial,
                                                                                  openConnection.Nickname,
@@ -427,6 +415,22 @@ namespace HazelnutLib2
         #endregion
 
         #region Device Add and Remove methods
+        /// <summary>
+        /// Stores an open connection under its serial. The check and the add run under the table's
+        /// lock, since the timer and the callers add from other threads; if the serial is already
+        /// open, the earlier connection stays in the list.
+        /// </summary>
+        private void addOpenConnection(HazelnutConnectionEthernet con)
+        {
+            lock (this._openConnections.SyncRoot)
+            {
+                if (!this._openConnections.ContainsKey(con.Serial))
+                {
+                    this._openConnections.Add(con.Serial, con);
+                }
+            }
+        }
+
         public string addDevice(string url, int port)
         {
             HazelnutConnectionEthernet hc = new HazelnutConnectionEthernet(url, port);
@@ -434,13 +438,7 @@ namespace HazelnutLib2
             // is already open, the earlier connection stays in the list.
             if (hc.Open())
             {
-                lock (this._openConnections.SyncRoot)
-                {
-                    if (!this._openConnections.ContainsKey(hc.Serial))
-                    {
-                        this._openConnections.Add(hc.Serial, hc);
-                    }
-                }
+                this.addOpenConnection(hc);
                 if (this._inactiveConnections.ContainsKey(hc.Serial))
                 {
                     this._inactiveConnections.Remove(hc.Serial);
@@ -463,13 +461,7 @@ namespace HazelnutLib2
             // not used.
             if (con.isOpen)
             {
-                lock (this._openConnections.SyncRoot)
-                {
-                    if (!this._openConnections.ContainsKey(con.Serial))
-                    {
-                        this._openConnections.Add(con.Serial, con);
-                    }
-                }
+                this.addOpenConnection(con);
 
                 if (this._inactiveConnections.ContainsKey(con.Serial))
                 {
