@@ -150,10 +150,7 @@ namespace Tests
         public void RegisterTabLeavesTheConfigScreenClosedWhenItsBoxIsUnticked()
         {
             string dir = newWorkspace();
-            int udpPort;
-            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0))) udpPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-            Device device = new Device { Port = 0, DiscoveryPort = udpPort, Serial = "SN0003", Firmware = "F02.05" };
-            device.Start();
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN0003", Firmware = "F02.05" });
             Global.BloatwareEthernetURLs = new[] { new HazelnutLib2.HazelnutRecentEthernetAddress("127.0.0.1", device.Port, "pump", "", DateTime.Now) };
             frmMain main = new frmMain();
             try

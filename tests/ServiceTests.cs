@@ -1,8 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.ServiceProcess;
 using System.Text.RegularExpressions;
@@ -101,18 +99,6 @@ namespace Tests
                     .Select(m => Convert.ToInt32(m.Groups[4].Value + m.Groups[3].Value + m.Groups[2].Value + m.Groups[1].Value, 16) / (instruction == "22" ? 512 : 1)).ToArray();
         }
 
-        /// <summary>A device stand-in started on free ports, its commands logged to log.</summary>
-        private static Device StartDevice(string firmware, int loggerInterval, StringWriter log)
-        {
-            Device device = new Device { Port = 0, Firmware = firmware, LoggerInterval = loggerInterval, Log = TextWriter.Synchronized(log) };
-            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
-            {
-                device.DiscoveryPort = ((IPEndPoint)probe.Client.LocalEndPoint).Port;
-            }
-            device.Start();
-            return device;
-        }
-
         [Theory]
         [InlineData("F02.05", "22")]
         [InlineData("F05.40", "60")]
@@ -124,7 +110,7 @@ namespace Tests
             string control = "e3cfg_" + id, storage = "e3data_" + id;
             StringWriter log = new StringWriter();
             // a record a second or so (the data pool keeps one row of a signal a second)
-            Device device = StartDevice(firmware, 1100, log);
+            Device device = DeviceConfigTests.start(new Device { Firmware = firmware, LoggerInterval = 1100, Log = TextWriter.Synchronized(log) });
             eeDataSource master = Open("");
             e3sCore service = new e3sCore();
             try
@@ -175,7 +161,7 @@ namespace Tests
         {
             string control = "e3eas_" + Guid.NewGuid().ToString("N").Substring(0, 8);
             StringWriter log = new StringWriter();
-            Device device = StartDevice("F05.40", 10000, log);
+            Device device = DeviceConfigTests.start(new Device { Firmware = "F05.40", LoggerInterval = 10000, Log = TextWriter.Synchronized(log) });
             eeDataSource master = Open("");
             e3sCore service = new e3sCore();
             try
