@@ -250,6 +250,15 @@ namespace Tests
         }
 
         [Fact]
+        public void LookUpBySerialOfADormantDeviceFindsNoConnection()
+        {
+            HazelnutConnectionMediumEthernet medium = new HazelnutConnectionMediumEthernet();
+            medium.addDormantDevice(new HazelnutConnectionDormant("SN0815", 1404, 1, new HazelnutEquipmentOptionBits(), false));
+
+            Assert.Null(medium.GetConnection("SN0815"));
+        }
+
+        [Fact]
         public void ReconnectOfAMonitorWithoutConnectionWhileAnOpenDeviceHasNone()
         {
             DeviceStandIn.Device device = DeviceConfigTests.start(new DeviceStandIn.Device { Serial = "SN4712" });

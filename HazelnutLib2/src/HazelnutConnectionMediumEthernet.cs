@@ -386,8 +386,8 @@ namespace HazelnutLib2
             else if (this._inactiveConnections.ContainsKey(serial))
             {
                 // The inactive list can also hold HazelnutConnectionDormant entries. For those,
-                // this cast throws InvalidCastException.
-                return (HazelnutConnectionEthernet)this._inactiveConnections[serial];
+                // no Ethernet connection is returned (null).
+                return this._inactiveConnections[serial] as HazelnutConnectionEthernet;
             }
             return null;
         }
