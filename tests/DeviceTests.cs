@@ -211,6 +211,21 @@ namespace Tests
         }
 
         [Fact]
+        public void PlainLoggerEntryOfFirmware505ReadsWithoutItsIntervalCode()
+        {
+            _device.Firmware = "F05.05";
+            _device.Start();
+            // entry 0: the flow signal, its top byte the interval code 3 (10 s), then 10000 ms and track 1
+            _device.execute(7, new byte[] { 0x10, 0, 0, 0, 0x06, 0, 0x03, 0x03, 0x10, 0x27, 0, 0, 1, 0 });
+            HazelnutDeviceMonitor_LANVORIA monitor = DeviceConfigTests.connect(_device);
+            Func<HazelnutDataLoggerEntries> read = () => monitor.Agent.getSingleDataLoggerEntries("DATA_LOGGER_ENTRIES_A");
+            Assert.True(waitFor(() => read() != null && read().DataLoggerEntries != null));
+
+            Assert.Equal("00030006 10000", read().DataLoggerEntries[0].SignalCode + " " + read().DataLoggerEntries[0].Interval);
+            DeviceConfigTests.release(monitor);
+        }
+
+        [Fact]
         public void LoggerEntriesWrittenPastTheFirstSixteenAreWrittenOnce()
         {
             _device.Start();

@@ -1095,12 +1095,10 @@ namespace HazelnutLib2
 
 												if (_3ByteTest1Code != 0)
 												{
-													// This subtracts 32 although bit 5 is clear in this
-													// branch, so the result can fall below zero. "X2"
-													// then prints a negative number as eight hex digits,
-													// and the signal code grows longer than eight
-													// characters.
-													loggerEntry.SignalCode = String.Format("{0:X2}", (_testSignalCode - 32) - _3ByteTest1Code) + loggerEntry.SignalCode.Substring(2, 6);
+													// Bit 5 is clear in this branch, so only the interval
+													// code is taken out of the top byte. Example: 0x03
+													// with code 3 gives 0x00.
+													loggerEntry.SignalCode = String.Format("{0:X2}", _testSignalCode - _3ByteTest1Code) + loggerEntry.SignalCode.Substring(2, 6);
 												}
 											}
 											else
