@@ -259,6 +259,26 @@ namespace Tests
         }
 
         [Fact]
+        public void LoggerEntriesReadWithoutAnSdCardReplyPublishNoEntries()
+        {
+            HazelnutDeviceMonitor monitor = new HazelnutDeviceCentral(false, true).addDormantDevice("VIRT0073", 1404, 1, new HazelnutEquipmentOptionBits(), 540, false);
+            int published = 0;
+            monitor.DataUpdated += (sender, e) => published++;
+            Type type = typeof(HazelnutDeviceMonitor_LANVORIA).GetNestedType("GetDataLoggerEntriesTask", BindingFlags.NonPublic);
+            object task = Activator.CreateInstance(type, "DATA_LOGGER_ENTRIES_A", new HazelnutDataLoggerEntries(-1), monitor);
+
+            // the dormant connection answers no command, as a device that drops the SD card read
+            for (int i = 0; i < 3 && !(bool)type.GetProperty("Finished").GetValue(task); i++)
+            {
+                type.GetMethod("doSomeWork").Invoke(task, null);
+            }
+
+            Assert.True((bool)type.GetProperty("Finished").GetValue(task));
+            Assert.Equal(0, published);
+            monitor.Dispose();
+        }
+
+        [Fact]
         public void ReconnectOfAMonitorWithoutConnectionWhileAnOpenDeviceHasNone()
         {
             DeviceStandIn.Device device = DeviceConfigTests.start(new DeviceStandIn.Device { Serial = "SN4712" });

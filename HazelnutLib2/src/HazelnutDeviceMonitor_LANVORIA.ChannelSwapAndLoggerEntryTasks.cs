@@ -763,8 +763,8 @@ namespace HazelnutLib2
 
                         if (retVal == null)
                         {
-                            // A null reply aborts the task here. The catch below swallows the
-                            // exception, so _finished stays false.
+                            // A null reply aborts the task here. The catch below ends the
+                            // task, so no entries are published.
                             throw new Exception();
                         }
 
@@ -1262,6 +1262,7 @@ namespace HazelnutLib2
 				}
 				catch (System.Exception)
 				{
+					_finished = true;
 				}
 			}
 		}
