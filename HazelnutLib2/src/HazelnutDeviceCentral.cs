@@ -353,8 +353,8 @@ namespace HazelnutLib2
                         dmg.Connection = con;
                         found = true;
 
-                        // The refresh event fires before the caller gets the result, and in the
-                        // new-device branch before the monitor is added to the list.
+                        // The refresh event fires before the caller gets the result; in the
+                        // new-device branch the monitor is in the list by then.
                         OnDeviceCentralRefresh(new HazelnutDeviceCentralEventArgs(con.Serial));
                         hmg_dm = dmg;
                     }
@@ -364,10 +364,9 @@ namespace HazelnutLib2
                 {
                     hmg_dm = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits, false);
                     hmg_dm.Connection = con;
+                    _deviceMonitors.Add(hmg_dm);
 
                     OnDeviceCentralRefresh(new HazelnutDeviceCentralEventArgs(con.Serial));
-
-                    _deviceMonitors.Add(hmg_dm);
                 }
 
                 return new object[] { "SUCCESS", hmg_dm };
@@ -401,10 +400,9 @@ namespace HazelnutLib2
                 {
                     hmg_dm = new HazelnutDeviceMonitor_LANVORIA(con.DeviceCode, con.EquipmentCode, con.OptionBits, false);
                     hmg_dm.Connection = con;
+                    _deviceMonitors.Add(hmg_dm);
 
                     OnDeviceCentralRefresh(new HazelnutDeviceCentralEventArgs(con.Serial));
-
-                    _deviceMonitors.Add(hmg_dm);
                 }
 
                 return new object[] { "SUCCESS", hmg_dm };
