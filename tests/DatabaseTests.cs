@@ -177,6 +177,20 @@ namespace Tests
         }
 
         [Fact]
+        public void DataPoolOfAnotherNameIsUpgraded()
+        {
+            // a data pool as version 100 left it, under a name of its own
+            eeDataSource ds = NewDatabase();
+            using (System.Data.Odbc.OdbcConnection c = new System.Data.Odbc.OdbcConnection(Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", _db, "sa", Password)))
+            {
+                c.Open();
+                new System.Data.Odbc.OdbcCommand("CREATE TABLE [OLD_POOL] ([HDP_ID] [bigint] IDENTITY (1, 1) NOT NULL, [HDP_SERIAL] [varchar] (16) NULL, [HDP_TIMESTAMP] [datetime] NULL, [HDP_SIGNAL_ID] [bigint] NULL, [HDP_SIGNAL_VALUE] [float] NULL, [HDP_SIGNAL_TYPE] [tinyint] NULL, [HDP_GROUP] [int] NULL, [HDP_GROUP_IDX] [int] NULL, [HDP_SIGNAL_SOURCE] [tinyint] NULL)", c).ExecuteNonQuery();
+            }
+            Assert.True(ds.addAdditionalColumns("OLD_POOL"));
+            ds.close();
+        }
+
+        [Fact]
         public void WriteValueWithoutDataPoolReportsMissingTable()
         {
             eeDataSource ds = NewDatabase();

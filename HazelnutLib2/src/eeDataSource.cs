@@ -489,11 +489,11 @@ namespace HazelnutLib2
                     bool success = _dbtExt.createTable(query);
 
                     //delete duplicates
-                    query = "CREATE UNIQUE CLUSTERED INDEX [UQ_TEMP1_INDEX] ON [HAZELNUT_DATA_POOL] (HDP_ID" +
+                    query = "CREATE UNIQUE CLUSTERED INDEX [UQ_TEMP1_INDEX] ON [" + escapeIdentifier(tableName) + "] (HDP_ID" +
                    "\tasc,[HDP_SIGNAL_ID]asc,[HDP_GROUP]asc,[HDP_GROUP_IDX]asc,[HDP_SIGNAL_SOURCE]asc,[HDP_TIMESTAMP]asc,[HDP_SERIAL]asc) WITH (FILLFACTOR = 90)";
                     tempTable = _dbtExt.SelectTable(query);
 
-                    query = "CREATE UNIQUE nonCLUSTERED INDEX [UQ_TEMP2_INDEX] ON [HAZELNUT_DATA_POOL] ([HDP_SIGNAL_ID]asc,[HDP_GROUP]asc,[HDP_GROUP_IDX]asc,[HDP_SIGNAL_SOURCE]asc,[HDP_TIMESTAMP]asc,[HDP_SERIAL]asc,HDP_ID" +
+                    query = "CREATE UNIQUE nonCLUSTERED INDEX [UQ_TEMP2_INDEX] ON [" + escapeIdentifier(tableName) + "] ([HDP_SIGNAL_ID]asc,[HDP_GROUP]asc,[HDP_GROUP_IDX]asc,[HDP_SIGNAL_SOURCE]asc,[HDP_TIMESTAMP]asc,[HDP_SERIAL]asc,HDP_ID" +
                       "\tasc) WITH (FILLFACTOR = 90)";
                     tempTable = _dbtExt.SelectTable(query);
 
@@ -501,7 +501,7 @@ namespace HazelnutLib2
                     // this returns at least one row, so a table with no duplicates is left
                     // untouched.
                     query = "SELECT max(HDP_ID)as[max(HDP_ID)],count(HDP_ID)as[Anzahl.],[HDP_SIGNAL_ID],[HDP_GROUP],[HDP_GROUP_IDX],[HDP_SIGNAL_SOURCE],[HDP_TIMESTAMP],[HDP_SERIAL]" +
-                    "from[HAZELNUT_DATA_POOL] group by [HDP_SIGNAL_ID],[HDP_GROUP],[HDP_GROUP_IDX],[HDP_SIGNAL_SOURCE],[HDP_TIMESTAMP],[HDP_SERIAL] having count(HDP_ID)>=2 ORDER BY count(HDP_ID)DESC";
+                    "from[" + escapeIdentifier(tableName) + "] group by [HDP_SIGNAL_ID],[HDP_GROUP],[HDP_GROUP_IDX],[HDP_SIGNAL_SOURCE],[HDP_TIMESTAMP],[HDP_SERIAL] having count(HDP_ID)>=2 ORDER BY count(HDP_ID)DESC";
                     tempTable = _dbtExt.SelectTable(query);
                     if ((tempTable != null) && (tempTable.Results != null) && (tempTable.Results.Rows.Count > 0))
                     {
@@ -509,9 +509,9 @@ namespace HazelnutLib2
                         // deletes the rest. isnull maps NULL to 0, so rows whose key columns are
                         // NULL count as equal. For example, three rows with IDs 4, 9 and 12 on the
                         // same key leave only 12.
-                        query = "DELETE FROM [Target] FROM [HAZELNUT_DATA_POOL] AS [Target] INNER JOIN [HAZELNUT_DATA_POOL] AS [Source]\r\n" +
+                        query = "DELETE FROM [Target] FROM [" + escapeIdentifier(tableName) + "] AS [Target] INNER JOIN [" + escapeIdentifier(tableName) + "] AS [Source]\r\n" +
                         " ON([Target].[HDP_ID]=[Source].[HDP_ID])\r\n" +
-                        " WHERE([Target].HDP_ID<(select max(HDP_ID)as[max(HDP_ID)]from[HAZELNUT_DATA_POOL]as[Source]\r\n" +
+                        " WHERE([Target].HDP_ID<(select max(HDP_ID)as[max(HDP_ID)]from[" + escapeIdentifier(tableName) + "]as[Source]\r\n" +
                         " WHERE((isnull([Target].[HDP_SIGNAL_ID],0)=isnull([Source].[HDP_SIGNAL_ID],0))and(isnull([Target].[HDP_GROUP],0)=isnull([Source].[HDP_GROUP],0))\r\n"+
                         " AND(isnull([Target].[HDP_GROUP_IDX],0)=isnull([Source].[HDP_GROUP_IDX],0))and(isnull([Target].[HDP_SIGNAL_SOURCE],0)=isnull([Source].[HDP_SIGNAL_SOURCE],0))\r\n"+
                         " AND(isnull([Target].[HDP_TIMESTAMP],0)=isnull([Source].[HDP_TIMESTAMP],0))and(isnull([Target].[HDP_SERIAL],0)=isnull([Source].[HDP_SERIAL],0))\r\n"+
@@ -520,9 +520,9 @@ namespace HazelnutLib2
                     }
                     // The temporary indexes are dropped before the new columns are added, so the
                     // final index set contains only UQ__PAYLOAD_INDEX.
-                    query = "DROP INDEX [UQ_TEMP1_INDEX] ON [dbo].[HAZELNUT_DATA_POOL] WITH ( ONLINE = OFF )";
+                    query = "DROP INDEX [UQ_TEMP1_INDEX] ON [dbo].[" + escapeIdentifier(tableName) + "] WITH ( ONLINE = OFF )";
                     tempTable = _dbtExt.SelectTable(query);
-                    query = "DROP INDEX [UQ_TEMP2_INDEX] ON [dbo].[HAZELNUT_DATA_POOL] WITH ( ONLINE = OFF )";
+                    query = "DROP INDEX [UQ_TEMP2_INDEX] ON [dbo].[" + escapeIdentifier(tableName) + "] WITH ( ONLINE = OFF )";
                     tempTable = _dbtExt.SelectTable(query);
 
                     //add new columns
@@ -544,7 +544,7 @@ namespace HazelnutLib2
                     // the only one that decides success, because each earlier success value is
                     // overwritten.
                     query = "CREATE UNIQUE CLUSTERED INDEX" +
-                     "[UQ__PAYLOAD_INDEX] ON [HAZELNUT_DATA_POOL]([HDP_SIGNAL_ID]asc,[HDP_GROUP]asc,[HDP_GROUP_IDX]asc,[HDP_SIGNAL_SOURCE]asc,[HDP_TIMESTAMP]asc,[HDP_SERIAL]asc,[HDP_SD_RAM_BLOCKNUMBER]asc,[HDP_TIMESTAMP_VALIDITY_FLAGS]asc)";
+                     "[UQ__PAYLOAD_INDEX] ON [" + escapeIdentifier(tableName) + "]([HDP_SIGNAL_ID]asc,[HDP_GROUP]asc,[HDP_GROUP_IDX]asc,[HDP_SIGNAL_SOURCE]asc,[HDP_TIMESTAMP]asc,[HDP_SERIAL]asc,[HDP_SD_RAM_BLOCKNUMBER]asc,[HDP_TIMESTAMP_VALIDITY_FLAGS]asc)";
                     success = _dbtExt.createTable(query);
 
                     // Version 110 is recorded only when the final index exists. On failure, the
