@@ -477,6 +477,7 @@ namespace HazelnutLib2
                      ".[name] IS NOT NULL\r\n" +
                      " AND [sysobjects].[type] = 'U'\r\n" +
                         " AND\t[sysindexes].[FirstIAM] IS NOT NULL\r\n" +
+                        " AND [sysobjects].[name] = ?\r\n" +
                                             " OPEN [indexes]\r\n" +
                                             " FETCH NEXT FROM [indexes] INTO @indexName, @tableName\r\n" +
                                             " WHILE @@FETCH_STATUS = 0\r\n" +
@@ -486,7 +487,16 @@ namespace HazelnutLib2
                                             " END\r\n" +
                                             " CLOSE [indexes]\r\n" +
                                             " DEALLOCATE [indexes]";
-                    bool success = _dbtExt.createTable(query);
+                    // only the given table's indexes: its name goes in as the parameter
+                    DbCommand dropIndexes = ((DbConnection)_dbtExt.getConnection()).CreateCommand();
+                    dropIndexes.CommandText = query;
+                    dropIndexes.CommandTimeout = _timeout;
+                    DbParameter tableNameParam = dropIndexes.CreateParameter();
+                    tableNameParam.Value = tableName;
+                    dropIndexes.Parameters.Add(tableNameParam);
+                    bool success = false;
+                    try { dropIndexes.ExecuteNonQuery(); success = true; }
+                    catch (Exception) { }
 
                     //delete duplicates
                     query = "CREATE UNIQUE CLUSTERED INDEX [UQ_TEMP1_INDEX] ON [" + escapeIdentifier(tableName) + "] (HDP_ID" +
