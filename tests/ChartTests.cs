@@ -199,6 +199,42 @@ namespace Tests
         }
 
         [Fact]
+        public void ClickOnACommentStripFindsItsCommentUnderAnEstonianCulture()
+        {
+            System.Globalization.CultureInfo before = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("et-EE");
+            try
+            {
+                HazelnutChartProfileFileSaveDataPlus p = profile();
+                p.TimerMode = 5; // a strip spans the clicked minute
+                using (frmChart3 chart = new frmChart3(null, p))
+                {
+                    chart.Show();
+                    DevExpress.XtraCharts.ChartControl cc = ConfigScreenLoginTests.field<DevExpress.XtraCharts.ChartControl>(chart, "chartControl1");
+                    DevExpress.XtraCharts.SwiftPlotDiagram diagram = (DevExpress.XtraCharts.SwiftPlotDiagram)cc.Diagram;
+                    diagram.AxisX.VisualRange.SetMinMaxValues(new DateTime(2026, 3, 1, 12, 0, 0), new DateTime(2026, 3, 2, 12, 0, 0)); // the profile's values
+                    System.Drawing.Point click = new System.Drawing.Point(cc.Width / 2, cc.Height / 2);
+                    DateTime[] borders = chart.getDateTimeBorders(diagram.PointToDiagram(click).DateTimeArgument);
+                    // a comment in the clicked minute with its line and strip, as the chart draws them
+                    chart.Comments.Rows.Add(1, borders[0].AddSeconds(20), "Burner restarted");
+                    DevExpress.XtraCharts.ConstantLine line = new DevExpress.XtraCharts.ConstantLine("Burner restarted", borders[0].AddSeconds(20));
+                    diagram.AxisX.ConstantLines.Add(line);
+                    DevExpress.XtraCharts.Strip strip = new DevExpress.XtraCharts.Strip();
+                    strip.MinLimit.AxisValue = borders[0];
+                    strip.MaxLimit.AxisValue = borders[1];
+                    diagram.AxisX.Strips.Add(strip);
+
+                    typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cc, new object[] { new MouseEventArgs(MouseButtons.Left, 1, click.X, click.Y, 0) });
+                    Assert.Same(line, ConfigScreenLoginTests.field<DevExpress.XtraCharts.ConstantLine>(chart, "targetComment"));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = before;
+            }
+        }
+
+        [Fact]
         public void OlderCommentTableKeepsItsLongCommentsAndGetsTheDefaultTimerMode()
         {
             // a comment table of an older layout: no title and no timer mode column yet

@@ -127,7 +127,7 @@ namespace DorveVio
                 FocusedCommentInfo tmi_tag = (FocusedCommentInfo)((ToolStripMenuItem)sender).Tag;
                 // Timestamps are not unique, so this lookup can return several rows. The ID stored
                 // in the tag picks the right one below.
-                DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP='" + tmi_tag.Timestamp.ToString() + "'");
+                DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP=#" + tmi_tag.Timestamp.ToString(CultureInfo.InvariantCulture) + "#");
                 if (drs.Length > 0)
                 {
                     DataRow dr = null;
@@ -207,7 +207,7 @@ namespace DorveVio
                 && ((ToolStripMenuItem)sender).Tag.GetType() == typeof(FocusedCommentInfo))
             {
                 FocusedCommentInfo tmi_tag = (FocusedCommentInfo)((ToolStripMenuItem)sender).Tag;
-                DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP='" + tmi_tag.Timestamp.ToString() + "'");
+                DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP=#" + tmi_tag.Timestamp.ToString(CultureInfo.InvariantCulture) + "#");
                 if (drs.Length > 0)
                 {
                     DataRow dr = null;
@@ -395,10 +395,10 @@ namespace DorveVio
                         DataRow[] drs = null;
                         // An exact timestamp hit is tried first. The window search only runs when
                         // there is no exact hit.
-                        drs = _commentTable.Select("CMT_TIMESTAMP='" + (diaCoord.DateTimeArgument) + "'");
+                        drs = _commentTable.Select("CMT_TIMESTAMP=#" + diaCoord.DateTimeArgument.ToString(CultureInfo.InvariantCulture) + "#");
                         if(drs.Length == 0) {
-                            drs = _commentTable.Select("CMT_TIMESTAMP>='" + (diaCoord.DateTimeArgument.AddSeconds(delta * -1)) +
-                                "' AND CMT_TIMESTAMP<='" + (diaCoord.DateTimeArgument.AddSeconds(delta)) + "'");
+                            drs = _commentTable.Select("CMT_TIMESTAMP>=#" + diaCoord.DateTimeArgument.AddSeconds(delta * -1).ToString(CultureInfo.InvariantCulture) +
+                                "# AND CMT_TIMESTAMP<=#" + diaCoord.DateTimeArgument.AddSeconds(delta).ToString(CultureInfo.InvariantCulture) + "#");
                             if (drs.Length > 0)
                             {
                                 // The number of hits is kept to at most a third of the visible
@@ -410,8 +410,8 @@ namespace DorveVio
                                 {//reduce the amount to display
                                     maxiter--;
                                     delta = delta / 2;
-                                    drs = _commentTable.Select("CMT_TIMESTAMP>='" + (diaCoord.DateTimeArgument.AddSeconds(delta * -1)) +
-                                        "' AND CMT_TIMESTAMP<='" + (diaCoord.DateTimeArgument.AddSeconds(delta)) + "'");
+                                    drs = _commentTable.Select("CMT_TIMESTAMP>=#" + diaCoord.DateTimeArgument.AddSeconds(delta * -1).ToString(CultureInfo.InvariantCulture) +
+                                        "# AND CMT_TIMESTAMP<=#" + diaCoord.DateTimeArgument.AddSeconds(delta).ToString(CultureInfo.InvariantCulture) + "#");
                                 }
                             }
                         }
@@ -587,7 +587,7 @@ namespace DorveVio
                     DateTime timestamp = Convert.ToDateTime(selectedLine.AxisValue);
                     // The chart line only gives a timestamp. More than one comment at that time
                     // cannot be resolved here and throws below.
-                    DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP='" + timestamp.ToString() + "'");
+                    DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP=#" + timestamp.ToString(CultureInfo.InvariantCulture) + "#");
                     bool edited = false;
                     if (drs.Length > 0)
                     {
@@ -651,7 +651,7 @@ namespace DorveVio
                         // The grid row is located again in _commentTable by timestamp and ID. This
                         // gets the underlying row that holds CMT_DATABASE_OBJECT and
                         // CMT_TIMER_MODE.
-                        DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP='" + timestamp.ToString() + "'");
+                        DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP=#" + timestamp.ToString(CultureInfo.InvariantCulture) + "#");
                         bool edited = false;
                         if (drs.Length > 0)
                         {
@@ -724,7 +724,7 @@ namespace DorveVio
                 {
                     DateTime timestamp = Convert.ToDateTime(selectedLine.AxisValue);
                     bool deleted = false;
-                    DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP='" + timestamp.ToString() + "'");
+                    DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP=#" + timestamp.ToString(CultureInfo.InvariantCulture) + "#");
                     if (drs.Length > 0)
                     {
                         // Always true inside this block, so when several comments share the
@@ -766,7 +766,7 @@ namespace DorveVio
                         DataRowView dr = (DataRowView)grvComments.GetRow(grvComments.FocusedRowHandle);
                         bool deleted = false;
                         DateTime timestamp = Convert.ToDateTime(dr["CMT_TIMESTAMP"]);
-                        DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP='" + timestamp.ToString() + "'");
+                        DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP=#" + timestamp.ToString(CultureInfo.InvariantCulture) + "#");
                         if (drs.Length > 0)
                         {
                             DataRow d = null;

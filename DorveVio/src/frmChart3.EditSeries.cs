@@ -496,11 +496,10 @@ namespace DorveVio {
 
                                                 if (tmpStrip != null) {
                                                     DataTable tmpTable = _commentTable;
-                                                    // The borders are put into the filter using the
-                                                    // current culture's date format, so the filter
-                                                    // depends on DataTable date parsing accepting that
-                                                    // format.
-                                                    DataRow[] tmpRows = tmpTable.Select("CMT_TIMESTAMP>='" + tmpBorders[0] + "' AND CMT_TIMESTAMP<='" + tmpBorders[1] + "'");
+                                                    // The borders are put into the filter as date
+                                                    // literals in the invariant culture, which
+                                                    // DataTable reads the same under any culture.
+                                                    DataRow[] tmpRows = tmpTable.Select("CMT_TIMESTAMP>=#" + tmpBorders[0].ToString(System.Globalization.CultureInfo.InvariantCulture) + "# AND CMT_TIMESTAMP<=#" + tmpBorders[1].ToString(System.Globalization.CultureInfo.InvariantCulture) + "#");
                                                     if (tmpRows.Length > 0) {
                                                         foreach (ConstantLine item in tmpDiagram.AxisX.ConstantLines) {
                                                             if (Convert.ToDateTime(item.AxisValue) == Convert.ToDateTime(tmpRows[0]["CMT_TIMESTAMP"])) {
