@@ -235,6 +235,46 @@ namespace Tests
         }
 
         [Fact]
+        public void EditingFromTheChartOpensTheFirstOfTwoCommentsAtTheSelectedTime()
+        {
+            string db, password, key;
+            eeDataSource m = newDatabase(out db, out password);
+            try
+            {
+                using (frmChart3 chart = new frmChart3(null, databaseChart(db, password, out key)))
+                {
+                    DateTime at = DateTime.Today.AddDays(-1).AddHours(2).AddMinutes(30);
+                    HazelnutDatabaseConnectionPlus commentDb = new HazelnutDatabaseConnectionPlus("127.0.0.1", "SQLEXPRESS", "sa", "", db, false);
+                    commentDb.setPassword(password);
+                    chart.Comments.Rows.Add(1, at, "Burner restarted", "", -65536)["CMT_DATABASE_OBJECT"] = commentDb;
+                    chart.Comments.Rows.Add(2, at, "Flame guard tripped", "", -65536)["CMT_DATABASE_OBJECT"] = commentDb;
+                    // the comment line the chart's cursor marks, which enables the edit button
+                    typeof(frmChart3).GetField("selectedLine", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(chart, new DevExpress.XtraCharts.ConstantLine("Burner restarted", at));
+                    DevExpress.XtraBars.BarItem edit = ConfigScreenLoginTests.field<DevExpress.XtraBars.BarItem>(chart, "bbiEditComment");
+                    edit.Enabled = true;
+                    long shown = 0;
+                    Timer close = new Timer { Interval = 200 };
+                    close.Tick += (s, e) => { foreach (frmAddEditComment f in Application.OpenForms.OfType<frmAddEditComment>().ToArray()) { shown = f.ID; f.Close(); } };
+                    close.Start();
+                    try
+                    {
+                        edit.PerformClick();
+                    }
+                    finally
+                    {
+                        close.Stop();
+                    }
+                    Assert.Equal(1L, shown);
+                }
+            }
+            finally
+            {
+                m.dropDatabase(db);
+                m.close();
+            }
+        }
+
+        [Fact]
         public void OlderCommentTableKeepsItsLongCommentsAndGetsTheDefaultTimerMode()
         {
             // a comment table of an older layout: no title and no timer mode column yet

@@ -585,13 +585,13 @@ namespace DorveVio
             if(xtraTabControl1.SelectedTabPage == xtpChart){
                 if(selectedLine != null){
                     DateTime timestamp = Convert.ToDateTime(selectedLine.AxisValue);
-                    // The chart line only gives a timestamp. More than one comment at that time
-                    // cannot be resolved here and throws below.
+                    // The chart line only gives a timestamp. When several comments share it, the
+                    // first one Select returns is edited, as removing from the chart does.
                     DataRow[] drs = _commentTable.Select("CMT_TIMESTAMP=#" + timestamp.ToString(CultureInfo.InvariantCulture) + "#");
                     bool edited = false;
                     if (drs.Length > 0)
                     {
-                        if (drs.Length == 1)
+                        if (drs.Length >= 1)
                         {
                             DataRow dr = drs[0];
                             HazelnutDatabaseConnectionPlus matchingCommentDatabase = (HazelnutDatabaseConnectionPlus)dr["CMT_DATABASE_OBJECT"];
@@ -627,7 +627,7 @@ namespace DorveVio
                         }
                         else
                         {
-                            throw new Exception(); //Multiple comments with same timestamp
+                            throw new Exception();
                         }
                     }
                     if (edited)
