@@ -275,6 +275,32 @@ namespace Tests
         }
 
         [Fact]
+        public void RemovingTheSeriesOfTheCommentDatabaseMovesItToTheRemainingSeries()
+        {
+            HazelnutChartProfileFileSaveDataPlus p = profile();
+            FileDataChartSetPlus boiler = new FileDataChartSetPlus(1, "TEMPERATURE_A", 0x4003000A, "Boiler temperature", "SCALE_CUSTOM7",
+                new BasicDataChartValue[] { new BasicDataChartValue(new DateTime(2026, 3, 1, 12, 0, 0), 70.0) });
+            boiler.Group = 3;
+            boiler.Position = 7;
+            boiler.Source = 1;
+            boiler.Server = "127.0.0.1";
+            boiler.Instance = "SQLEXPRESS";
+            boiler.Database = "BOILER";
+            boiler.User = "sa";
+            p.ChartData.addValueSet(boiler);
+            p.CommentsDatabase = new HazelnutDatabaseConnectionPlus("127.0.0.1", "SQLEXPRESS", "sa", "", "PLANT", false);
+            using (frmChart3 chart = new frmChart3(null, p))
+            {
+                DevExpress.XtraTreeList.TreeList sets = ConfigScreenLoginTests.field<DevExpress.XtraTreeList.TreeList>(chart, "trlAvailableData");
+                sets.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => Convert.ToString(n["tlcDatabaseIdString"]).Contains("PLANT")).Selected = true;
+                DevExpress.XtraBars.BarItem remove = ConfigScreenLoginTests.field<DevExpress.XtraBars.BarItem>(chart, "bbiRemoveSeries");
+                remove.Enabled = true; // as selecting the row does
+                remove.PerformClick();
+                Assert.Equal("BOILER", chart.CommentsDatabase.Database);
+            }
+        }
+
+        [Fact]
         public void OlderCommentTableKeepsItsLongCommentsAndGetsTheDefaultTimerMode()
         {
             // a comment table of an older layout: no title and no timer mode column yet

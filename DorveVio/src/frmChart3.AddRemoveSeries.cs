@@ -166,6 +166,10 @@ namespace DorveVio
 									}
 
 								}
+								else {
+									// A set on another database leaves the comment database as it is.
+									tmpCommentDbProcessed = true;
+								}
 
 							}
 
@@ -173,11 +177,13 @@ namespace DorveVio
 							if (!tmpCommentDbProcessed) {
 								// If another set still exists, the comment database moves to the
 								// first key that Hashtable enumeration yields, which is not
-								// necessarily the oldest set. This enumeration can still include
-								// sets that this same click is about to remove, because removal
-								// happens in the later pass.
+								// necessarily the oldest set. The sets this click removes, which
+								// stay in _dataSets until the later pass, are skipped; with none
+								// other left there is no database to hold comments.
 								if (this._dataSets.Count > 0) {
+									this._commentDatabase = null;
 									foreach (string s in this._dataSets.Keys) {
+										if (tmpRemovedDataSets.ContainsKey(s)) continue;
 										HazelnutLib2.BasicDataChartSet tmpSet = (HazelnutLib2.BasicDataChartSet)this._dataSets[s];
 										// The connection is built with an empty password and then
 										// given one through setPassword, the same as when the
