@@ -228,6 +228,11 @@ namespace DorveVio
                                         }
                                     }
                                 }
+                                else
+                                {
+                                    // A set on another database leaves the comment database as it is.
+                                    commentDatabaseInUse = true;
+                                }
                             }
 
                             if (!commentDatabaseInUse)
