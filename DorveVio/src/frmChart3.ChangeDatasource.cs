@@ -28,11 +28,9 @@ namespace DorveVio
                 if (selectedLine != null)
                 {
                     DateTime axisValue = Convert.ToDateTime(selectedLine.AxisValue);
-                    // Comments are matched by timestamp text, so the filter relies on
-                    // DateTime.ToString producing the same culture-formatted string the table
-                    // comparison uses; an apostrophe in that text would break the filter
-                    // expression.
-                    DataRow[] rows = _commentTable.Select("CMT_TIMESTAMP='" + axisValue.ToString() + "'");
+                    // Comments are matched by timestamp, given as an invariant-culture date
+                    // literal that the table reads the same under any culture.
+                    DataRow[] rows = _commentTable.Select("CMT_TIMESTAMP=#" + axisValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + "#");
                     if (rows.Length > 0)
                     {
                         // Comments sharing the hovered timestamp give the same link, so the first
@@ -70,7 +68,7 @@ namespace DorveVio
                             // Several comments can share a timestamp, so the timestamp only
                             // narrows the candidates and the CMT_ID comparison below picks the
                             // focused one.
-                            DataRow[] rows = _commentTable.Select("CMT_TIMESTAMP='" + axisValue.ToString() + "'");
+                            DataRow[] rows = _commentTable.Select("CMT_TIMESTAMP=#" + axisValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + "#");
                             if (rows.Length > 0)
                             {
                                 DataRow selectedRow = null;

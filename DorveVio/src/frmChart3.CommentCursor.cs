@@ -159,7 +159,7 @@ namespace DorveVio {
 
                       // Comments use the same ±half time mode window as the curves; the latest
                       // comment in it is the candidate.
-                      drs = _commentTable.Select("CMT_TIMESTAMP>='" + td.AddSeconds(halfTimeMode * -1) + "' AND CMT_TIMESTAMP<='" + td.AddSeconds(halfTimeMode) + "'", "CMT_TIMESTAMP DESC");
+                      drs = _commentTable.Select("CMT_TIMESTAMP>=#" + td.AddSeconds(halfTimeMode * -1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "# AND CMT_TIMESTAMP<=#" + td.AddSeconds(halfTimeMode).ToString(System.Globalization.CultureInfo.InvariantCulture) + "#", "CMT_TIMESTAMP DESC");
 
                       DateTime cmtTimestamp;
                       cmtTimestamp = new DateTime(1700, 1, 1);

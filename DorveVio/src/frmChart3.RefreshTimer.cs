@@ -266,7 +266,7 @@ namespace DorveVio
                                                     // marker. Any user filter on the comment grid is
                                                     // added with AND, so the chart shows the same
                                                     // comments as the grid.
-                                                    string filter = "CMT_TIMESTAMP>='" + start.ToString() + "' AND CMT_TIMESTAMP<='" + end.ToString() + "'";
+                                                    string filter = "CMT_TIMESTAMP>=#" + start.ToString(System.Globalization.CultureInfo.InvariantCulture) + "# AND CMT_TIMESTAMP<=#" + end.ToString(System.Globalization.CultureInfo.InvariantCulture) + "#";
                                                     if (grvComments.RowFilter != "")
                                                     {
                                                         filter = filter + " AND " + grvComments.RowFilter;
@@ -312,7 +312,7 @@ namespace DorveVio
                                                                 // Filters by the axis whole range, which was just
                                                                 // set to the visible window, and not by the comment
                                                                 // grid filter.
-                                                                DataRow[] commentValueRows = _commentTable.Select("CMT_TIMESTAMP>='" + diagram.AxisX.WholeRange.MinValue + "' AND CMT_TIMESTAMP<='" + diagram.AxisX.WholeRange.MaxValue + "'");
+                                                                DataRow[] commentValueRows = _commentTable.Select(String.Format(System.Globalization.CultureInfo.InvariantCulture, "CMT_TIMESTAMP>=#{0}# AND CMT_TIMESTAMP<=#{1}#", diagram.AxisX.WholeRange.MinValue, diagram.AxisX.WholeRange.MaxValue));
 
                                                                 ConstantLine cLine;
                                                                 TextAnnotation annotation;
@@ -1021,7 +1021,7 @@ namespace DorveVio
                                                 SwiftPlotDiagram diagram = (SwiftPlotDiagram)chartControl1.Diagram;
                                                 if (_commentTable != null && _commentTable.Rows.Count > 0)
                                                 {
-                                                    DataRow[] maxInfoRows = _commentTable.Select("CMT_TIMESTAMP>='" + diagram.AxisX.WholeRange.MinValue + "' AND CMT_TIMESTAMP<='" + diagram.AxisX.WholeRange.MaxValue + "'");
+                                                    DataRow[] maxInfoRows = _commentTable.Select(String.Format(System.Globalization.CultureInfo.InvariantCulture, "CMT_TIMESTAMP>=#{0}# AND CMT_TIMESTAMP<=#{1}#", diagram.AxisX.WholeRange.MinValue, diagram.AxisX.WholeRange.MaxValue));
 
                                                     // If no constant line matches a comment timestamp,
                                                     // the strip uses the line found for the previous
@@ -1158,7 +1158,7 @@ namespace DorveVio
                                             if (_showCommentValues && _commentTable != null
                                                 && _commentTable.Rows.Count > 0)
                                             {
-                                                DataRow[] commentValueRows = _commentTable.Select("CMT_TIMESTAMP>='" + diagram.AxisX.WholeRange.MinValue + "' AND CMT_TIMESTAMP<='" + diagram.AxisX.WholeRange.MaxValue + "'");
+                                                DataRow[] commentValueRows = _commentTable.Select(String.Format(System.Globalization.CultureInfo.InvariantCulture, "CMT_TIMESTAMP>=#{0}# AND CMT_TIMESTAMP<=#{1}#", diagram.AxisX.WholeRange.MinValue, diagram.AxisX.WholeRange.MaxValue));
 
                                                 ConstantLine cLine;
                                                 TextAnnotation annotation;

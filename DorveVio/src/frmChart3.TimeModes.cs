@@ -36,10 +36,9 @@ namespace DorveVio
                     {
                         DateTime commentTimeStamp = Convert.ToDateTime(selectedLine.AxisValue);
 
-                        // Comments are matched on the timestamp text produced by
-                        // DateTime.ToString(), so the match depends on CMT_TIMESTAMP being stored
-                        // in the same culture format as the line's axis value.
-                        DataRow[] rows = _commentTable.Select("CMT_TIMESTAMP='" + commentTimeStamp.ToString() + "'");
+                        // Comments are matched on the timestamp, given as an invariant-culture
+                        // date literal.
+                        DataRow[] rows = _commentTable.Select("CMT_TIMESTAMP=#" + commentTimeStamp.ToString(System.Globalization.CultureInfo.InvariantCulture) + "#");
                         // A line with no matching comment row is handled like a click on empty
                         // chart space, so the double-click zooms instead.
                         if (rows.Length > 0)
