@@ -132,6 +132,22 @@ namespace Tests
         }
 
         [Fact]
+        public void EventLogTransferAfterAPickupDateResetReadsTheEvents()
+        {
+            _device.Start();
+            eeDataSource ds;
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+            monitor.retrieveEventLogComplete();
+            monitor.LastSdElogTime = DateTime.Now.AddMinutes(-10); // as a reset of the pickup date sets it
+            Assert.True(waitFor(() => !monitor.RetrieveEventLog));
+            DeviceConfigTests.release(monitor);
+
+            int[] codes = ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == -5000).Select(r => Convert.ToInt32(r["HDP_SIGNAL_VALUE"])).ToArray();
+            ds.close();
+            Assert.Contains(-5, codes);
+        }
+
+        [Fact]
         public void EventLogRangeRunsFromTheFirstToTheLastEvent()
         {
             DateTime now = DateTime.Now;

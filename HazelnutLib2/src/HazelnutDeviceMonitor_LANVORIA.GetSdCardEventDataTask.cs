@@ -790,7 +790,8 @@ namespace HazelnutLib2
                             else
                             {
                                 // With no position yet, the task asks the device for the block
-                                // matching the last known time, and then runs step 2 again.
+                                // matching the last known time, reads from it, and then runs step
+                                // 2 again.
                                 _level -= 1;
                                 if (_monitor.Connection.Firmware < 500)
                                 {
@@ -936,6 +937,7 @@ namespace HazelnutLib2
                                         }
                                     }
                                 }
+                                lastBlock = _monitor.LastSdElogBlock;
                             }
                             // In monitoring mode, the lookup step or a read step ends the task
                             // here.
