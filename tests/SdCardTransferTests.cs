@@ -147,6 +147,29 @@ namespace Tests
             Assert.Contains(-5, codes);
         }
 
+        [Theory]
+        [InlineData("F03.50")]
+        [InlineData("F05.40")]
+        public void AutomaticEventLogRetrievalReadsEveryEvent(string firmware)
+        {
+            _device.Firmware = firmware;
+            _device.Start();
+            // a login of its own second, in the block after the one of turning on
+            Thread.Sleep(2000 - DateTime.Now.Millisecond);
+            DateTime login = DateTime.Now;
+            new TcpClient("127.0.0.1", _device.Port).Close();
+            login = login.AddTicks(-(login.Ticks % TimeSpan.TicksPerSecond));
+            Thread.Sleep(1100);
+            eeDataSource ds;
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+
+            monitor.AutoRetrieveEventLog = true;
+            Func<bool> read = () => (ds.getPoolData(0, 0, "SN0815") ?? new DataTable()).Rows.Cast<DataRow>().Any(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == -5000 && Convert.ToDateTime(r["HDP_TIMESTAMP"]) == login);
+            Assert.True(waitFor(read), "the login's event was not read");
+            DeviceConfigTests.release(monitor);
+            ds.close();
+        }
+
         [Fact]
         public void EventLogRangeRunsFromTheFirstToTheLastEvent()
         {

@@ -586,9 +586,9 @@ namespace HazelnutLib2
                                             if (!_monitor.RetrieveEventLog)
                                             {
                                                 _finished = true;
-                                                // The stored position is the advanced block plus the
-                                                // bytes just read.
-                                                _monitor.LastSdElogBlock = lastBlock + length;
+                                                // The stored position is the block after the one
+                                                // just read.
+                                                _monitor.LastSdElogBlock = lastBlock;
                                             }
                                             else
                                             {
@@ -746,7 +746,7 @@ namespace HazelnutLib2
                                                 // block.
                                                 if (lastBlock < eli.CurrentBlock)
                                                 {
-                                                    _monitor.LastSdElogBlock = lastBlock + 1;
+                                                    _monitor.LastSdElogBlock = lastBlock;
                                                 }
                                                 else
                                                 {
