@@ -616,9 +616,9 @@ namespace HazelnutLib2
 
                                 data[0] = 0x60;
                                 data[1] = 0x00;
-                                // This request sends eli.StartBlock, the log's start block, not
-                                // the startBlock found by the date search in step 2.
-                                convNbr = BitConverter.GetBytes(eli.StartBlock);
+                                // This request sends the startBlock found by the date search in
+                                // step 2.
+                                convNbr = BitConverter.GetBytes(startBlock);
                                 data[2] = convNbr[0];
                                 data[3] = convNbr[1];
                                 data[4] = convNbr[2];
