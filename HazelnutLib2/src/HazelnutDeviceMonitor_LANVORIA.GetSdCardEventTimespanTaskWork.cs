@@ -711,8 +711,8 @@ namespace HazelnutLib2
                                     endBlock = endBlock - eli.BlockSize;
                                 }
 
-                                // A full block is needed before its records are read. Otherwise
-                                // the code falls through to the single 512-byte block read below.
+                                // A full block is read in parts through the buffer. Otherwise
+                                // the end block is read as a single 512-byte block below.
                                 if (entryCount >= eli.BlockSize)
                                 {
                                     ArrayList buffer = new ArrayList();
@@ -803,7 +803,9 @@ namespace HazelnutLib2
 
                                     data[0] = 0x60;
                                     data[1] = 0x00;
-                                    convNbr = BitConverter.GetBytes(eli.StartBlock);
+                                    // The end block the search above stopped at, one block
+                                    // before where it left endBlock.
+                                    convNbr = BitConverter.GetBytes(endBlock + eli.BlockSize);
                                     data[2] = convNbr[0];
                                     data[3] = convNbr[1];
                                     data[4] = convNbr[2];
@@ -831,7 +833,7 @@ namespace HazelnutLib2
                                     int remaining = blockData.Length;
                                     int offset = 0;
 
-                                    fromStamp = new DateTime(2000, 1, 1);
+                                    toStamp = new DateTime(2000, 1, 1);
 
                                     while (remaining >= 32)
                                     {
@@ -842,9 +844,19 @@ namespace HazelnutLib2
                                         int value = BitConverter.ToInt32(valueBytes, 0);
                                         DateTime stamp = pririVan.Misc.bcdStampToDateTime(stampBytes, 0, 0);
                                         if (stamp.Year > 1 && value != 0)
-                                            fromStamp = stamp;
+                                            toStamp = stamp;
                                         remaining = remaining - 32;
                                         offset += 32;
+                                    }
+                                    if (toStamp > fromStamp)
+                                    {
+                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_FROM_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_FROM_A", "SD_CARD_ELOG_RANGE_FROM_A", "", -1, fromStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
+                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_TO_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_TO_A", "SD_CARD_ELOG_RANGE_TO_A", "", -1, toStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
+                                    }
+                                    else
+                                    {
+                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_FROM_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_FROM_A", "SD_CARD_ELOG_RANGE_FROM_A", "", -1, toStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
+                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_TO_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_TO_A", "SD_CARD_ELOG_RANGE_TO_A", "", -1, fromStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
                                     }
                                 }
                             }
