@@ -645,10 +645,9 @@ namespace HazelnutLib2
                             data = new byte[6];
                             data[0] = 0x2D;
                             data[1] = 0;
-                            // Here the 300–499 and 500+ schemes address the endBlock field. At
-                            // this point that field still holds whatever value it had before level
-                            // 3 sets it.
-                            convNbr = BitConverter.GetBytes(endBlock);
+                            // As below firmware 300, the last full block is taken as
+                            // CurrentBlock - BlockSize.
+                            convNbr = BitConverter.GetBytes(eli.CurrentBlock - eli.BlockSize);
                             data[2] = convNbr[0];
                             data[3] = convNbr[1];
                             data[4] = convNbr[2];
@@ -745,7 +744,9 @@ namespace HazelnutLib2
                             data = new byte[6];
                             data[0] = 0x60;
                             data[1] = 0;
-                            convNbr = BitConverter.GetBytes(endBlock);
+                            // From firmware 500 blocks are counted one by one, so the last full
+                            // block is CurrentBlock - 1.
+                            convNbr = BitConverter.GetBytes(eli.CurrentBlock - 1);
                             data[2] = convNbr[0];
                             data[3] = convNbr[1];
                             data[4] = convNbr[2];
