@@ -255,6 +255,45 @@ namespace Tests
         }
 
         [Fact]
+        public void LoadedProfileWithAnEthernetDeviceWithoutSdCardOpensItsCharts()
+        {
+            string dir = newWorkspace();
+            string profile = dir + "p.E3DM_SessionProfile.xml";
+            BindingFlags own = BindingFlags.NonPublic | BindingFlags.Instance;
+            // Options 7: no SD card, so the device's watch list has no data logger entries.
+            Device device = DeviceConfigTests.start(new Device { Serial = "SN0007", Firmware = "F02.05", Options = 7 });
+            Global.BloatwareEthernetURLs = new[] { new HazelnutLib2.HazelnutRecentEthernetAddress("127.0.0.1", device.Port, "pump", "", DateTime.Now) };
+            frmMain main = new frmMain();
+            try
+            {
+                showFor(main, 1000);
+                ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiAddDevice", own).GetValue(main)).PerformClick();
+                frmConnectDevice connect = main.MdiChildren.OfType<frmConnectDevice>().Single();
+                ((DevExpress.XtraTab.XtraTabControl)connect.Controls.Find("xtcConnectionType", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)connect.Controls.Find("xtpEthernetBloatware", true)[0];
+                // With its configuration screen open, the profile keeps the device's address.
+                ((CheckBox)connect.Controls.Find("chkOpenConfigWindowBloatware", true)[0]).Checked = true;
+                ((Button)connect.Controls.Find("sbtConnectToDeviceBloatware", true)[0]).PerformClick();
+                Assert.True(pump(() => main.isConfigScreenOpen(device.Serial)));
+                ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiDeviceChart2", own).GetValue(main)).PerformClick();
+                frmChart3 chart = main.MdiChildren.OfType<frmChart3>().Single();
+                chart.setTitle("Profile Chart");
+                typeof(frmMain).GetMethod("doSaveProfile", own).Invoke(main, new object[] { profile, false, true, false });
+                chart.setTitle("Later Chart");
+                typeof(frmMain).GetMethod("doLoadProfile", own).Invoke(main, new object[] { profile, false, false });
+                typeof(frmMain).GetMethod("doOpenScreens", own).Invoke(main, null);
+                showFor(main, 500);
+                Assert.Equal(new[] { "Profile Chart" }, main.MdiChildren.OfType<frmChart3>().Select(c => c.Title));
+            }
+            finally
+            {
+                Global.BloatwareEthernetURLs = null;
+                main.Close();
+                main.Dispose();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
         public void WorkspaceWithADatabaseChartReopensItAtTheNextStart()
         {
             string dir = newWorkspace();

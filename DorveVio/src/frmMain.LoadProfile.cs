@@ -1087,8 +1087,11 @@ namespace DorveVio
                                 }
 
                                 HazelnutDataLoggerEntries dataLoggerEntries = (HazelnutDataLoggerEntries)dm.Watchlist["DATA_LOGGER_ENTRIES_A"];
-                                dataLoggerEntries.DataLoggerEntries = dev.DataLoggerValues;
-                                dm.Agent.proposeChange("DATA_LOGGER_ENTRIES_A", dataLoggerEntries);
+                                if (dataLoggerEntries != null)
+                                {
+                                    dataLoggerEntries.DataLoggerEntries = dev.DataLoggerValues;
+                                    dm.Agent.proposeChange("DATA_LOGGER_ENTRIES_A", dataLoggerEntries);
+                                }
 
                                 HazelnutFieldBusEntries fieldBusEntries = (HazelnutFieldBusEntries)dm.Watchlist["FIELDBUS_ENTRIES_A"];
                                 if (fieldBusEntries != null)
