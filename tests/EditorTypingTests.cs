@@ -162,6 +162,21 @@ namespace Tests
         }
 
         [Fact]
+        public void EditorReplacedByAnotherNoLongerReachesTheMonitor()
+        {
+            SpinEdit first = new SpinEdit(), second = new SpinEdit();
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(first, 1, true);
+            int changes = 0;
+            watcher.ValueChanged += (s, e) => changes++;
+            watcher.Control = second;
+
+            first.Value = 5;
+            second.Value = 6;
+
+            Assert.Equal(1, changes);
+        }
+
+        [Fact]
         public void ValueShownWithAMultiplierReadsBackAsGiven()
         {
             SpinEdit spin = new SpinEdit();

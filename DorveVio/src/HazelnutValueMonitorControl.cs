@@ -339,7 +339,7 @@ namespace DorveVio
 
         /// <summary>
         /// The handler instances are kept so that the same delegates can be removed when Control is
-        /// set to null.
+        /// set to null or to another control.
         /// </summary>
         private EventHandler hvmcEventHandler;
         private DevExpress.XtraTreeList.CellValueChangedEventHandler cvEventHandler;
@@ -355,6 +355,11 @@ namespace DorveVio
             {
                 if (value != null)
                 {
+                    // The editor paired so far lets go of its handlers first.
+                    if (_ctrl != null)
+                    {
+                        this.Control = null;
+                    }
                     _ctrl = value;
                     _backColor = value.BackColor;
                     // Types are matched exactly with GetType(), so a subclass of a listed editor
