@@ -177,6 +177,18 @@ namespace Tests
         }
 
         [Fact]
+        public void DissolvedWatcherOfAMonitorLeavesItsEditor()
+        {
+            HazelnutValueMonitorControl watcher = new HazelnutValueMonitorControl(new SpinEdit(), 1, true);
+            HazelnutValueMonitor monitor = new HazelnutValueMonitor("TEMPERATURE_A");
+            monitor.addWatcher(watcher);
+
+            new HazelnutValueMonitorAllocation(monitor, watcher).Dissolve();
+
+            Assert.Null(watcher.Control);
+        }
+
+        [Fact]
         public void ValueShownWithAMultiplierReadsBackAsGiven()
         {
             SpinEdit spin = new SpinEdit();

@@ -490,8 +490,8 @@ namespace DorveVio
                 {
                     // Setting null removes the stored handler from the current editor before
                     // clearing the reference. The editor's type decides which event it is removed
-                    // from.
-                    if (hvmcEventHandler != null || cvEventHandler != null || cv2EventHandler != null)
+                    // from; with no editor left (set to null before) there is nothing to remove.
+                    if (_ctrl != null && (hvmcEventHandler != null || cvEventHandler != null || cv2EventHandler != null))
                     {
                         if (_ctrl.GetType() == typeof(System.Windows.Forms.ComboBox))
                         {
