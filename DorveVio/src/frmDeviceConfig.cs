@@ -84,7 +84,7 @@ namespace DorveVio
 		{
 			_formInitializing = true;
 			// Everything in this block runs with _formInitializing set; any failure lands in the
-			// catch below, which closes the form instead of letting the constructor throw.
+			// catch below, which closes the form and passes the failure on to the caller.
 			try
 			{
 				InitializeComponent();
@@ -194,9 +194,10 @@ namespace DorveVio
 			catch (Exception ex)
 			{
 				string currMsg = ex.Message;
-				// Close is called while the constructor is still running; the statements after the
-				// catch still run, so they must cope with a half-built form.
+				// Close is called while the constructor is still running, so the form, which has
+				// no handle yet, is disposed; the caller gets the failure instead of a dead form.
 				Close();
+				throw;
 			}
 			// Serial numbers starting with "VIRT" get an update of PROCESS_DATA_A right away; the
 			// 1000 is passed as shown.
