@@ -108,11 +108,11 @@ namespace DorveVio {
                               DataRow[] drs;
 
                               //Select exact row
-                              drs = dt.Select("HDP_TIMESTAMP='" + td + "'");
+                              drs = dt.Select("HDP_TIMESTAMP=#" + td.ToString(System.Globalization.CultureInfo.InvariantCulture) + "#");
 
                               if (drs.Length == 0) {
                                 //Select time range
-                                drs = dt.Select("HDP_TIMESTAMP>='" + td.AddSeconds(halfTimeMode * -1) + "' AND HDP_TIMESTAMP<='" + td.AddSeconds(halfTimeMode) + "'", "HDP_TIMESTAMP DESC");
+                                drs = dt.Select("HDP_TIMESTAMP>=#" + td.AddSeconds(halfTimeMode * -1).ToString(System.Globalization.CultureInfo.InvariantCulture) + "# AND HDP_TIMESTAMP<=#" + td.AddSeconds(halfTimeMode).ToString(System.Globalization.CultureInfo.InvariantCulture) + "#", "HDP_TIMESTAMP DESC");
                               }
 
                               if (drs.Length > 0) {

@@ -42,9 +42,9 @@ namespace DorveVio
                 }
                 gvw.Columns["HDP_TIMESTAMP"].SortOrder = DevExpress.Data.ColumnSortOrder.Ascending;
 
-                // The filter compares against the culture-formatted text of the mouse-over
-                // argument. The first returned row is taken as the jump target.
-                DataRow[] drs = dt.Select("HDP_TIMESTAMP>='" + _mouseOverTooltipArgument.ToString() + "'");
+                // The filter compares against the mouse-over argument as an invariant-culture
+                // date literal. The first returned row is taken as the jump target.
+                DataRow[] drs = dt.Select("HDP_TIMESTAMP>=#" + _mouseOverTooltipArgument.ToString(System.Globalization.CultureInfo.InvariantCulture) + "#");
                 if (drs.Length > 0)
                 {
                     // GetRowHandle maps the row's position in the DataTable to the handle in the

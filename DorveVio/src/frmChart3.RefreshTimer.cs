@@ -355,7 +355,7 @@ namespace DorveVio
                                                                                 // A label is placed only when a data row has exactly
                                                                                 // the comment's timestamp. The nearest sample is not
                                                                                 // used.
-                                                                                string rowFilter = "HDP_TIMESTAMP='" + Convert.ToDateTime(row["CMT_TIMESTAMP"]).ToString() + "'";
+                                                                                string rowFilter = "HDP_TIMESTAMP=#" + Convert.ToDateTime(row["CMT_TIMESTAMP"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "#";
 
                                                                                 DataRow[] seriesValueRows = dt.Select(rowFilter);
 
@@ -1196,7 +1196,7 @@ namespace DorveVio
                                                                 // skipped, so the Select below cannot fail on them.
                                                                 if (dt.Columns.Contains("HDP_TIMESTAMP"))
                                                                 {
-                                                                    string rowFilter = "HDP_TIMESTAMP='" + Convert.ToDateTime(row["CMT_TIMESTAMP"]).ToString() + "'";
+                                                                    string rowFilter = "HDP_TIMESTAMP=#" + Convert.ToDateTime(row["CMT_TIMESTAMP"]).ToString(System.Globalization.CultureInfo.InvariantCulture) + "#";
 
                                                                     DataRow[] seriesValueRows = dt.Select(rowFilter);
 
