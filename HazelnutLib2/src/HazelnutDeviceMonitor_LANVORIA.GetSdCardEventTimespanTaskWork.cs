@@ -778,23 +778,6 @@ namespace HazelnutLib2
                                         remaining -= 32;
                                         offset += 32;
                                     }
-                                    // The two stamps are ordered before reporting, so FROM is
-                                    // never later than TO, whichever block held which.
-                                    if (toStamp > fromStamp)
-                                    {
-                                        // Both stamps are shifted by
-                                        // HazelnutDataTypeUtils.UtcDifference minutes before being
-                                        // turned into text. This is the same offset used for the
-                                        // fallback span, so all reported values share one time
-                                        // base.
-                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_FROM_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_FROM_A", "SD_CARD_ELOG_RANGE_FROM_A", "", -1, fromStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
-                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_TO_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_TO_A", "SD_CARD_ELOG_RANGE_TO_A", "", -1, toStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
-                                    }
-                                    else
-                                    {
-                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_FROM_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_FROM_A", "SD_CARD_ELOG_RANGE_FROM_A", "", -1, toStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
-                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_TO_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_TO_A", "SD_CARD_ELOG_RANGE_TO_A", "", -1, fromStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
-                                    }
                                 }
                                 else
                                 {
@@ -848,16 +831,23 @@ namespace HazelnutLib2
                                         remaining = remaining - 32;
                                         offset += 32;
                                     }
-                                    if (toStamp > fromStamp)
-                                    {
-                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_FROM_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_FROM_A", "SD_CARD_ELOG_RANGE_FROM_A", "", -1, fromStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
-                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_TO_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_TO_A", "SD_CARD_ELOG_RANGE_TO_A", "", -1, toStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
-                                    }
-                                    else
-                                    {
-                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_FROM_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_FROM_A", "SD_CARD_ELOG_RANGE_FROM_A", "", -1, toStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
-                                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_TO_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_TO_A", "SD_CARD_ELOG_RANGE_TO_A", "", -1, fromStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
-                                    }
+                                }
+                                // The two stamps are ordered before reporting, so FROM is
+                                // never later than TO, whichever block held which.
+                                if (toStamp > fromStamp)
+                                {
+                                    // Both stamps are shifted by
+                                    // HazelnutDataTypeUtils.UtcDifference minutes before being
+                                    // turned into text. This is the same offset used for the
+                                    // fallback span, so all reported values share one time
+                                    // base.
+                                    _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_FROM_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_FROM_A", "SD_CARD_ELOG_RANGE_FROM_A", "", -1, fromStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
+                                    _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_TO_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_TO_A", "SD_CARD_ELOG_RANGE_TO_A", "", -1, toStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
+                                }
+                                else
+                                {
+                                    _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_FROM_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_FROM_A", "SD_CARD_ELOG_RANGE_FROM_A", "", -1, toStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
+                                    _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_RANGE_TO_A", new HazelnutParameterData("SD_CARD_ELOG_RANGE_TO_A", "SD_CARD_ELOG_RANGE_TO_A", "", -1, fromStamp.AddMinutes(HazelnutDataTypeUtils.UtcDifference).ToString(), true), true));
                                 }
                             }
 
