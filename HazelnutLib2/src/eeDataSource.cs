@@ -494,8 +494,8 @@ namespace HazelnutLib2
                     DbParameter tableNameParam = dropIndexes.CreateParameter();
                     tableNameParam.Value = tableName;
                     dropIndexes.Parameters.Add(tableNameParam);
-                    bool success = false;
-                    try { dropIndexes.ExecuteNonQuery(); success = true; }
+                    bool success;
+                    try { dropIndexes.ExecuteNonQuery(); }
                     catch (Exception) { }
 
                     //delete duplicates
