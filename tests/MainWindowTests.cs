@@ -110,6 +110,16 @@ namespace Tests
             return condition();
         }
 
+        // Add device: picks the tab, sets its "open the configuration screen" box and presses its connect button.
+        private static void addDevice(frmMain main, string tabPage, string suffix, bool openConfigScreen)
+        {
+            ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiAddDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
+            frmConnectDevice connect = main.MdiChildren.OfType<frmConnectDevice>().Single();
+            ((DevExpress.XtraTab.XtraTabControl)connect.Controls.Find("xtcConnectionType", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)connect.Controls.Find(tabPage, true)[0];
+            ((CheckBox)connect.Controls.Find("chkOpenConfigWindow" + suffix, true)[0]).Checked = openConfigScreen;
+            ((Button)connect.Controls.Find("sbtConnectToDevice" + suffix, true)[0]).PerformClick();
+        }
+
         [Fact]
         public void EthernetTabOpensTheConfigScreenOnlyWhenItsBoxIsTicked()
         {
@@ -156,11 +166,7 @@ namespace Tests
             try
             {
                 showFor(main, 1000);
-                ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiAddDevice", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main)).PerformClick();
-                frmConnectDevice connect = main.MdiChildren.OfType<frmConnectDevice>().Single();
-                ((DevExpress.XtraTab.XtraTabControl)connect.Controls.Find("xtcConnectionType", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)connect.Controls.Find("xtpEthernetBloatware", true)[0];
-                ((CheckBox)connect.Controls.Find("chkOpenConfigWindowBloatware", true)[0]).Checked = false;
-                ((Button)connect.Controls.Find("sbtConnectToDeviceBloatware", true)[0]).PerformClick();
+                addDevice(main, "xtpEthernetBloatware", "Bloatware", false);
                 System.Collections.Hashtable monitored = (System.Collections.Hashtable)typeof(frmMain).GetField("_monitoredDevices", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
                 Assert.True(pump(() => monitored.ContainsKey(device.Serial)));
                 showFor(main, 1000);
@@ -231,11 +237,7 @@ namespace Tests
             {
                 showFor(main, 1000);
                 // A profile with a virtual device, a database and a service database.
-                ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiAddDevice", own).GetValue(main)).PerformClick();
-                frmConnectDevice connect = main.MdiChildren.OfType<frmConnectDevice>().Single();
-                ((DevExpress.XtraTab.XtraTabControl)connect.Controls.Find("xtcConnectionType", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)connect.Controls.Find("xtpVirtual", true)[0];
-                ((CheckBox)connect.Controls.Find("chkOpenConfigWindowVirtual", true)[0]).Checked = false;
-                ((Button)connect.Controls.Find("sbtConnectToDeviceVirtual", true)[0]).PerformClick();
+                addDevice(main, "xtpVirtual", "Virtual", false);
                 Global.DatabaseConnections = Global.E3ServiceDatabaseConnections = new[] { new HazelnutLib2.HazelnutDatabaseConnectionPlus("127.0.0.1", "SQLEXPRESS", "sa", "", "PLANT", false) };
                 typeof(frmMain).GetMethod("doSaveProfile", own).Invoke(main, new object[] { profile, false, true, false });
                 typeof(frmMain).GetMethod("doLoadProfile", own).Invoke(main, new object[] { profile, false, false });
@@ -267,12 +269,8 @@ namespace Tests
             try
             {
                 showFor(main, 1000);
-                ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiAddDevice", own).GetValue(main)).PerformClick();
-                frmConnectDevice connect = main.MdiChildren.OfType<frmConnectDevice>().Single();
-                ((DevExpress.XtraTab.XtraTabControl)connect.Controls.Find("xtcConnectionType", true)[0]).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)connect.Controls.Find("xtpEthernetBloatware", true)[0];
                 // With its configuration screen open, the profile keeps the device's address.
-                ((CheckBox)connect.Controls.Find("chkOpenConfigWindowBloatware", true)[0]).Checked = true;
-                ((Button)connect.Controls.Find("sbtConnectToDeviceBloatware", true)[0]).PerformClick();
+                addDevice(main, "xtpEthernetBloatware", "Bloatware", true);
                 Assert.True(pump(() => main.isConfigScreenOpen(device.Serial)));
                 ((DevExpress.XtraBars.BarItem)typeof(frmMain).GetField("bbiDeviceChart2", own).GetValue(main)).PerformClick();
                 frmChart3 chart = main.MdiChildren.OfType<frmChart3>().Single();
