@@ -195,6 +195,8 @@ namespace Tests
             DataRow[] quarter = result.Select("CHP_UNIT=10");
             Assert.NotEmpty(quarter);
             Assert.Equal(6.0, Convert.ToDouble(quarter[0]["CHP_VALUE_2_1"]));
+            // the quarter ending 10:15 lies 10.25 hours into its day
+            Assert.Equal(10.25, Convert.ToDouble(quarter[0]["CHP_DAY_OFFSET"]));
         }
 
         [Fact]

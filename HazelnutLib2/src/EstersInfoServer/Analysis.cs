@@ -92,12 +92,12 @@ namespace HazelnutLib2.EstersInfoServer
                         }
                         analysedData.Columns.Add("CHP_UNIT", typeof(int));
                         analysedData.Columns.Add("CHP_TIMESTAMP", typeof(DateTime));
-                        analysedData.Columns.Add("CHP_DAY_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_WEEK_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_MONTH_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_QUARTER_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_YEAR_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_TOTAL_OFFSET", typeof(int));
+                        analysedData.Columns.Add("CHP_DAY_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_WEEK_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_MONTH_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_QUARTER_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_YEAR_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_TOTAL_OFFSET", typeof(double));
                         analysedData.Columns.Add("CHP_RUNSECONDS", typeof(int));
 
                         DataRow row = null;
@@ -1434,12 +1434,12 @@ namespace HazelnutLib2.EstersInfoServer
                         }
                         analysedData.Columns.Add("CHP_UNIT", typeof(int));
                         analysedData.Columns.Add("CHP_TIMESTAMP", typeof(DateTime));
-                        analysedData.Columns.Add("CHP_DAY_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_WEEK_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_MONTH_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_QUARTER_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_YEAR_OFFSET", typeof(int));
-                        analysedData.Columns.Add("CHP_TOTAL_OFFSET", typeof(int));
+                        analysedData.Columns.Add("CHP_DAY_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_WEEK_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_MONTH_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_QUARTER_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_YEAR_OFFSET", typeof(double));
+                        analysedData.Columns.Add("CHP_TOTAL_OFFSET", typeof(double));
                         analysedData.Columns.Add("CHP_RUNSECONDS", typeof(int));
 
                         DataRow row = null;
