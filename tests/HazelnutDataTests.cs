@@ -261,6 +261,18 @@ namespace Tests
         }
 
         [Fact]
+        public void RemovedDormantEthernetDeviceLeavesTheEthernetMedium()
+        {
+            HazelnutDeviceCentral central = new HazelnutDeviceCentral(false, true);
+            central.addDormantDevice("SN0815", 1404, 1, new HazelnutEquipmentOptionBits(), 10, new object[] { "127.0.0.1", 1 }, -1, false);
+
+            central.removeDevice("SN0815");
+
+            HazelnutConnectionMediumEthernet medium = (HazelnutConnectionMediumEthernet)typeof(HazelnutDeviceCentral).GetField("_medEth", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(central);
+            Assert.Null(medium.getDeviceList());
+        }
+
+        [Fact]
         public void LoggerEntriesReadWithoutAnSdCardReplyPublishNoEntries()
         {
             HazelnutDeviceMonitor monitor = new HazelnutDeviceCentral(false, true).addDormantDevice("VIRT0073", 1404, 1, new HazelnutEquipmentOptionBits(), 540, false);

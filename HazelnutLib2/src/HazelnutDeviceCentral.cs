@@ -549,8 +549,9 @@ namespace HazelnutLib2
                 }
 
                 // The exact type is compared, so subclasses of these connection types are not
-                // removed from their medium.
-                if (rem.Connection.GetType() == typeof(HazelnutConnectionEthernet))
+                // removed from their medium. A dormant connection may stand on the Ethernet
+                // medium's inactive list, so it is removed there too.
+                if (rem.Connection.GetType() == typeof(HazelnutConnectionEthernet) || rem.Connection is HazelnutConnectionDormant)
                 {
                     _medEth.removeDevice(serial);
                 }
