@@ -242,6 +242,27 @@ namespace Tests
             Assert.False(spin.Enabled);
         }
         [Fact]
+        public void LimitatorSignalChosenInBc30ModeGivesItsLimitsInBar()
+        {
+            DataTable signals = new DataTable();
+            signals.Columns.Add("VALUE_SD_ID");
+            signals.Columns.Add("VALUE_ID");
+            signals.Columns.Add("VALUE_DECIMAL_PLACES", typeof(int));
+            signals.Rows.Add("0x4003000A", "TEMPERATURE_A", 1);
+            HazelnutValueMonitor signal = new HazelnutValueMonitor("LIMITATOR1_SIGNAL"), limit = new HazelnutValueMonitor("LIMITATOR1_LIMIT_A");
+            SpinEdit signalSpin = new SpinEdit();
+            LabelControl unit = new LabelControl();
+            signal.addWatcher(new HazelnutValueMonitorControl(signalSpin, 1, true));
+            limit.addWatcher(new HazelnutValueMonitorControl(new SpinEdit(), null, unit, 1, true, 0, 0));
+            signal.updateValue(0, true);
+            HazelnutLimitatorValueGroup group = new HazelnutLimitatorValueGroup("LIMITATOR1", 0, signal, new HazelnutValueMonitor("LIMITATOR1_TYPE"), limit, null, null, null, null, null, null, 30000, signals, new LimitValueChartControl());
+            group.Bc30Mode = true;
+
+            signalSpin.Value = 0x4003000A;
+
+            Assert.Equal("bar", unit.Text);
+        }
+        [Fact]
         public void FlowDisplayUnitIsChosenOnlyWithItsSidesPrecisionOn()
         {
             Device device = new Device { Serial = "SN4711", DeviceCode = 1201, Equipment = 15 };

@@ -582,13 +582,19 @@ namespace DorveVio {
                                 string unit = HazelnutDataTypeUtils.getDataTypeUnit(valueId);
                                 double d = -1;
                                 int limitsPlaces = Convert.ToInt32(rows[0]["VALUE_DECIMAL_PLACES"]);
-                                // This path applies only the IO card current rule; the PAC and
-                                // BC30 unit rules used in the refresh handlers are not applied
-                                // here. The B pair is also given the unit whatever the type.
+                                // The unit rules are those of the refresh handlers. The B pair
+                                // is given the unit whatever the type.
                                 if(unit == "mA" && valueId.StartsWith("IOCARD") && valueId.EndsWith("PHYS_A")) {
                                     unit = "";
                                     limitsPlaces = 3;
                                     d = 1000.0;
+                                }
+                                if(_pacMode == 2 && unit == "Nm³") {
+                                    unit = "Nl";
+                                }
+                                if(_bc30Mode && rows.Length == 1) {
+                                    unit = "bar";
+                                    d = 1000000.0;
                                 }
                                 if(!unit.StartsWith("n/a") && !unit.StartsWith("(?)n/a")) {
                                     _limitA.setUnitCaption(unit, false);
