@@ -87,6 +87,25 @@ namespace Tests
         }
 
         [Fact]
+        public void BulkRowsLostWithTheirConnectionAreReportedAndBulkModeEnds()
+        {
+            eeDataSource ds = NewDataPool();
+            ds.startBulkInsert();
+            ds.writeBulkValue("SER1", T0, 7, 4.25, 2, 3, 0, 1);
+            // another session ends this one before the final commit
+            using (System.Data.Odbc.OdbcConnection c = new System.Data.Odbc.OdbcConnection(Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", "", "sa", Password)))
+            {
+                c.Open();
+                new System.Data.Odbc.OdbcCommand("ALTER DATABASE [" + _db + "] SET SINGLE_USER WITH ROLLBACK IMMEDIATE", c).ExecuteNonQuery();
+            }
+            int errors = ds.getErrors().Count;
+            ds.endBulkInsert();
+
+            Assert.False(ds.BulkMode);
+            Assert.True(ds.getErrors().Count > errors);
+        }
+
+        [Fact]
         public void CommentIsWrittenReadAndDeleted()
         {
             eeDataSource ds = NewDatabase();

@@ -492,16 +492,19 @@ execute (@Command) ";
         /// </summary>
         public void endBulkInsert()
         {
-            // Any commit failure, including being called without a prior startBulkInsert, is
-            // ignored, and _bulk then stays true.
+            // A failed commit, for example on a dropped connection or without a prior
+            // startBulkInsert, is recorded with addError, and bulk mode ends all the same, since
+            // the transaction is gone.
             try
             {
                 bulkTrans.Commit();
                 _bulk = false;
             }
 
-            catch (Exception)
+            catch (Exception e)
             {
+                addError("Could not end bulk insert: " + e);
+                _bulk = false;
             }
         }
 
