@@ -106,6 +106,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ImportTimeReportedInADayFirstSessionIsStoredAsGiven()
+        {
+            eeDataSource ds = NewDatabase();
+            Assert.True(ds.installE3ServiceCoreDatabase(_db));
+            // the session reads dates day first, as a German login's does
+            ((pririVan.DBTools)typeof(eeDataSource).GetField("_dbtExt", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ds)).sqlInsert("SET LANGUAGE German");
+            DateTime stamp = new DateTime(2026, 3, 5, 14, 7, 9);
+            Assert.True(ds.reportE3ServiceDeviceTimestamp(0, stamp));
+            ds.close();
+
+            using (System.Data.Odbc.OdbcConnection c = new System.Data.Odbc.OdbcConnection(Tools.ConnectionStringWizard("127.0.0.1", "SQLEXPRESS", _db, "sa", Password)))
+            {
+                c.Open();
+                Assert.Equal(stamp, Convert.ToDateTime(new System.Data.Odbc.OdbcCommand("SELECT [letzte Importzeit.] FROM [Geraete.Importsdaten.] WHERE [Unit.] = 0", c).ExecuteScalar()));
+            }
+        }
+
+        [Fact]
         public void CommentIsWrittenReadAndDeleted()
         {
             eeDataSource ds = NewDatabase();

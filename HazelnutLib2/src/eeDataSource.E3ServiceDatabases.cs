@@ -484,10 +484,10 @@ namespace HazelnutLib2
 
                     if (go)
                     {
-                        // The timestamp is written in en-US "G" format, e.g. 3/5/2024 2:07:09 PM,
-                        // so it parses the same regardless of the thread culture; seconds are kept
-                        // but fractions of a second are lost.
-                        sqlCmd = "UPDATE [Geraete.Importsdaten.] SET [letzte Importzeit.] = '" + timeStamp.ToString("G", ci) + "', " +
+                        // The timestamp is written in the ISO "s" format, e.g. 2024-03-05T14:07:09,
+                        // so it reads the same under any thread culture and any session language;
+                        // seconds are kept but fractions of a second are lost.
+                        sqlCmd = "UPDATE [Geraete.Importsdaten.] SET [letzte Importzeit.] = '" + timeStamp.ToString("s", ci) + "', " +
                         " [importzeit geaendert.] = 0  WHERE [Unit.] = " + deviceId;
                         _dbtExt.sqlInsert(sqlCmd);
                     }
