@@ -80,7 +80,7 @@ namespace Tests
             ds.writeBulkValue("SER1", T0, 7, 4.25, 2, 3, 0, 1);
             ds.endBulkInsert();
             DataTable rows = ds.getPoolData(2, 3, "SER1");
-            ds.close();
+            Assert.True(ds.close());
 
             Assert.NotNull(rows);
             Assert.Single(rows.Rows.Cast<DataRow>());

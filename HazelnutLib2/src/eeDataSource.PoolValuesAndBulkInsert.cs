@@ -494,7 +494,9 @@ execute (@Command) ";
         {
             // A failed commit, for example on a dropped connection or without a prior
             // startBulkInsert, is recorded with addError, and bulk mode ends all the same, since
-            // the transaction is gone.
+            // the transaction is gone. Either way no rows are pending afterwards, so the count is
+            // reset and close() does not commit the finished transaction again.
+            _bulkCount = 0;
             try
             {
                 bulkTrans.Commit();
