@@ -87,6 +87,23 @@ namespace Tests
         }
 
         [Fact]
+        public void BulkInsertOfMoreRowsThanOneBatchEndsWithoutError()
+        {
+            eeDataSource ds = NewDataPool();
+            ds.startBulkInsert();
+            // 5000 values make a batch: the 5000th commits it and begins the next
+            for (int i = 0; i < 5001; i++)
+            {
+                ds.writeBulkValue("SER1", T0.AddSeconds(i), 7, i, 2, 3, 0, 1);
+            }
+            ds.endBulkInsert();
+
+            Assert.Empty(ds.getErrors());
+            Assert.Equal(5001, ds.getPoolData(2, 3, "SER1").Rows.Count);
+            ds.close();
+        }
+
+        [Fact]
         public void BulkRowsLostWithTheirConnectionAreReportedAndBulkModeEnds()
         {
             eeDataSource ds = NewDataPool();

@@ -535,19 +535,20 @@ execute (@Command) ";
                     _bulkCount++;
                     // The open transaction is committed once 5000 calls have been counted or 90
                     // seconds have passed since the last commit, whichever comes first. A fresh
-                    // connection and transaction then take its place, so a failure only loses rows
-                    // since that commit. The counter is increased before the check, so a retried
-                    // value is counted again.
+                    // transaction then takes its place, so a failure only loses rows since that
+                    // commit. The counter is increased before the check, so a retried value is
+                    // counted again.
                     if (_bulkCount >= 5000 || (DateTime.Now.Subtract(_lastBulkWrite).TotalSeconds >= 90))
                     {
                         _bulkCount = 0;
-                        // The commit has to come before the connection is replaced, because the
-                        // transaction belongs to the old connection and would be unreachable
-                        // afterwards.
+                        // The commit has to come first, because the transaction belongs to the
+                        // connection and would be unreachable once it is reopened.
                         bulkTrans.Commit();
                         _lastBulkWrite = DateTime.Now;
                         bulkConn = (DbConnection)_dbtExt.getConnection();
-                        bulkConn.Open();
+                        // The helper's connection is still open from startBulkInsert, and opening
+                        // it again would fail before the new transaction is begun.
+                        if (bulkConn.State != ConnectionState.Open) { bulkConn.Open(); }
 
 
                         bulkTrans = bulkConn.BeginTransaction();
@@ -557,7 +558,8 @@ execute (@Command) ";
                         // =====
                         bulkCmd = bulkConn.CreateCommand();
                         // The new command has no SET LANGUAGE step, unlike the one made in
-                        // startBulkInsert, so only the first batch runs with that session setting.
+                        // startBulkInsert; the session is the same, so that setting still holds
+                        // unless the connection had to be opened again.
                         bulkCmd.Transaction = bulkTrans;
                     }
                     CultureInfo cia = new CultureInfo("en-US");
