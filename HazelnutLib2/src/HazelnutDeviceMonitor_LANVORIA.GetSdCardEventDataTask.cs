@@ -450,9 +450,11 @@ namespace HazelnutLib2
                                             {
                                                 // A block whose reported position is below the block
                                                 // size is skipped, and the stored position moves
-                                                // past it.
+                                                // past it. Step 2 runs again, so retrieve mode goes
+                                                // on with the next block.
                                                 lastBlock += eli.BlockSize;
                                                 _monitor.LastSdElogBlock = lastBlock;
+                                                _level -= 1;
                                             }
                                         }
                                         else if (_monitor.Connection.Firmware < 500)
