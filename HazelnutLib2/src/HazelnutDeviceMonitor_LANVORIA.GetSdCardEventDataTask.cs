@@ -788,6 +788,13 @@ namespace HazelnutLib2
                                         }
                                     }
                                 }
+                                // With nothing left to read, or no data logger, retrieve mode
+                                // ends here and reports the read as finished.
+                                else if (_monitor.RetrieveEventLog)
+                                {
+                                    _finished = true;
+                                    _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_READ_FINISHED_A", new HazelnutParameterData("SD_CARD_READ_FINISHED_A", "SD_CARD_READ_FINISHED_A", "", -1, "1", true), true));
+                                }
                             }
                             else
                             {
