@@ -303,11 +303,11 @@ namespace HazelnutLib2
 
 												convNbr = new byte[4];
 												string h = "";
-												// Each byte is formatted as a two-digit decimal
+												// Each byte is formatted as a two-digit hex
 												// string, and the joined string is then parsed as
 												// hex. For example, bytes 1 and 2 give "0102", which
 												// parses to 0x0102 = 258.
-												h = retVal[0].ToString("00") + retVal[1].ToString("00");
+												h = retVal[0].ToString("X2") + retVal[1].ToString("X2");
 												convNbr = BitConverter.GetBytes(int.Parse(h, System.Globalization.NumberStyles.AllowHexSpecifier));
 
 												// The block is only read when the reported size is

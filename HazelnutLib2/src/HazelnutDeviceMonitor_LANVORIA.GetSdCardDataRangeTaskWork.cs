@@ -184,11 +184,10 @@ namespace HazelnutLib2
 
                             convNbr = new byte[4];
                             string tempCrc = "";
-                            // The two bytes are written with the "00" decimal format and then
-                            // parsed as hex. For example, bytes 1 and 36 give "0136", which parses
-                            // as 0x136 = 310. A byte above 99 adds a third digit to its part of
-                            // the string.
-                            tempCrc = retVal[0].ToString("00") + retVal[1].ToString("00");
+                            // The two bytes are the fill, high byte first, each written as two
+                            // hex digits and parsed as hex. For example, bytes 1 and 36 give
+                            // "0124", which parses as 0x124 = 292.
+                            tempCrc = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                             convNbr = BitConverter.GetBytes(Int32.Parse(tempCrc, System.Globalization.NumberStyles.AllowHexSpecifier));
                             // The block's contents are fetched only when the reported length is at
                             // least dli.BlockSize. Otherwise firstDate stays unchanged.
@@ -504,7 +503,7 @@ namespace HazelnutLib2
 
                             convNbr = new byte[4];
                             string tempCrc = "";
-                            tempCrc = retVal[0].ToString("00") + retVal[1].ToString("00");
+                            tempCrc = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                             convNbr = BitConverter.GetBytes(Int32.Parse(tempCrc, System.Globalization.NumberStyles.AllowHexSpecifier));
                             if (BitConverter.ToInt32(convNbr, 0) >= dli.BlockSize)
                             {
@@ -1127,7 +1126,7 @@ namespace HazelnutLib2
 
                                                 convNbr = new byte[4];
                                                 string tempCrc = "";
-                                                tempCrc = retVal[0].ToString("00") + retVal[1].ToString("00");
+                                                tempCrc = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                                                 convNbr = BitConverter.GetBytes(Int32.Parse(tempCrc, System.Globalization.NumberStyles.AllowHexSpecifier));
                                                 if (BitConverter.ToInt32(convNbr, 0) >= dli.BlockSize)
                                                 {

@@ -218,11 +218,11 @@ namespace HazelnutLib2 {
 										convNbr = new byte[4];
 
 										string tmpNbr = "";
-										// Each header byte is formatted as two decimal digits and
+										// Each header byte is formatted as two hex digits and
 										// the text is parsed as hex. For example, bytes 1 and 32
-										// give "0132", which reads as 0x132 = 306. The block is
+										// give "0120", which reads as 0x120 = 288. The block is
 										// read only when that number is at least BlockSize.
-										tmpNbr = retVal[0].ToString("00") + retVal[1].ToString("00");
+										tmpNbr = retVal[0].ToString("X2") + retVal[1].ToString("X2");
 										convNbr = BitConverter.GetBytes(Int32.Parse(tmpNbr, NumberStyles.AllowHexSpecifier));
 										if (BitConverter.ToInt32(convNbr, 0) >= dli.BlockSize) {
 											//Read the block data

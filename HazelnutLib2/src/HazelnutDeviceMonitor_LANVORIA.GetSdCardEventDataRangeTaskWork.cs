@@ -200,12 +200,10 @@ namespace HazelnutLib2
 
                             convNbr = new byte[4];
                             string swp = "";
-                            // Each byte is formatted as decimal digits and the text is then parsed
+                            // Each byte is formatted as two hex digits and the text is then parsed
                             // as hex. For example, bytes 1 and 2 give "0102", which is 0x0102 =
-                            // 258. A byte above 99 gives three digits, so the string gets longer
-                            // and the value changes scale. Only the comparison against
-                            // eli.BlockSize uses the result.
-                            swp = retVal[0].ToString("00") + retVal[1].ToString("00");
+                            // 258. Only the comparison against eli.BlockSize uses the result.
+                            swp = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                             convNbr = BitConverter.GetBytes(Int32.Parse(swp, System.Globalization.NumberStyles.AllowHexSpecifier));
 
                             //Else Dont read any Blocks because the Block is empty!!
@@ -559,7 +557,7 @@ namespace HazelnutLib2
 
                             convNbr = new byte[4];
                             string swp = "";
-                            swp = retVal[0].ToString("00") + retVal[1].ToString("00");
+                            swp = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                             convNbr = BitConverter.GetBytes(Int32.Parse(swp, System.Globalization.NumberStyles.AllowHexSpecifier));
 
                             //Else Dont read any Blocks because the Block is empty!!
@@ -1201,7 +1199,7 @@ namespace HazelnutLib2
 
                                                 convNbr = new byte[4];
                                                 string swp = "";
-                                                swp = retVal[0].ToString("00") + retVal[1].ToString("00");
+                                                swp = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                                                 convNbr = BitConverter.GetBytes(Int32.Parse(swp, System.Globalization.NumberStyles.AllowHexSpecifier));
 
                                                 //Else Dont read any Blocks because the Block is empty!!

@@ -261,10 +261,10 @@ namespace HazelnutLib2
 
 
                                             string blockPosition = "";
-                                            // The two reply bytes are turned into decimal text and
-                                            // then parsed as hex. For example, 0x01 and 0x20
-                                            // become "0132", which parses as 0x132 = 306.
-                                            blockPosition = retVal[0].ToString("00") + retVal[1].ToString("00");
+                                            // The two reply bytes are the fill, high byte first, each
+                                            // turned into two hex digits and parsed as hex. For
+                                            // example, 0x01 and 0x20 become "0120" = 0x120 = 288.
+                                            blockPosition = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                                             int blockPositionNbr = int.Parse(blockPosition, System.Globalization.NumberStyles.AllowHexSpecifier);
 
                                             convNbr = BitConverter.GetBytes(blockPositionNbr);

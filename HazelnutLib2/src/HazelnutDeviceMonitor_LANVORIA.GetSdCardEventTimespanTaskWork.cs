@@ -457,7 +457,7 @@ namespace HazelnutLib2
 
                                 convNbr = new byte[4];
                                 string hexText = "";
-                                hexText = retVal[0].ToString("00") + retVal[1].ToString("00");
+                                hexText = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                                 convNbr = BitConverter.GetBytes(Int32.Parse(hexText, System.Globalization.NumberStyles.AllowHexSpecifier));
 
                                 // The first block's records are parsed only when its entry count
@@ -703,7 +703,7 @@ namespace HazelnutLib2
                                     }
                                     convNbr = new byte[4];
                                     string hexText = "";
-                                    hexText = retVal[0].ToString("00") + retVal[1].ToString("00");
+                                    hexText = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                                     convNbr = BitConverter.GetBytes(Int32.Parse(hexText, System.Globalization.NumberStyles.AllowHexSpecifier));
                                     // A zero count means the block is empty, and the loop moves
                                     // one block further back.

@@ -512,10 +512,10 @@ namespace HazelnutLib2
 
 									convNbr = new byte[4];
 
-									// Firmware < 3.0.0 has a bug that returns the block size in first 2 hex bytes
-									// as hexadecimal value ..the [0x01][0x08] hex should be 308 not 264
+									// Firmware < 3.0.0 returns the block fill in the first 2 bytes, high byte first:
+									// each is written as two hex digits, so [0x01][0x34] reads 0x134 = 308
 									string hexStr = "";
-									hexStr = retVal[0].ToString("00") + retVal[1].ToString("00");
+									hexStr = retVal[0].ToString("X2") + retVal[1].ToString("X2");
 									convNbr = BitConverter.GetBytes(int.Parse(hexStr, System.Globalization.NumberStyles.AllowHexSpecifier));
 
 									// Read the block only when the reported byte count reaches the block size
@@ -875,10 +875,10 @@ namespace HazelnutLib2
 
 									convNbr = new byte[4];
 
-									// Firmware < 3.0.0 has a bug that returns the block size in first 2 hex bytes
-									// as hexadecimal value ..the [0x01][0x08] hex should be 308 not 264
+									// Firmware < 3.0.0 returns the block fill in the first 2 bytes, high byte first:
+									// each is written as two hex digits, so [0x01][0x34] reads 0x134 = 308
 									string hexStr = "";
-									hexStr = retVal[0].ToString("00") + retVal[1].ToString("00");
+									hexStr = retVal[0].ToString("X2") + retVal[1].ToString("X2");
 									convNbr = BitConverter.GetBytes(int.Parse(hexStr, System.Globalization.NumberStyles.AllowHexSpecifier));
 
 									// Read the block only when the reported byte count reaches the block size

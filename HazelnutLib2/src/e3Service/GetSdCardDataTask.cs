@@ -436,11 +436,11 @@ namespace HazelnutLib2.e3Service
 
                                             string para = "";
                                             // The two status bytes are turned into a length by
-                                            // printing each as decimal, two digits, and parsing
+                                            // printing each as hex, two digits, and parsing
                                             // the joined text as hex. Bytes 2 and 0 give "0200",
                                             // which is 512. The block is only read when this
                                             // length is at least BlockSize.
-                                            para = retVal[0].ToString("00") + retVal[1].ToString("00");
+                                            para = retVal[0].ToString("X2") + retVal[1].ToString("X2");
                                             convNbr = BitConverter.GetBytes(Int32.Parse(para, NumberStyles.AllowHexSpecifier));
                                             if (BitConverter.ToInt32(convNbr, 0) >= dli.BlockSize)
                                             {
