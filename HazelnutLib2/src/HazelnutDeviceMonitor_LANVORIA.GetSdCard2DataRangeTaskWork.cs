@@ -406,9 +406,10 @@ namespace HazelnutLib2
 
                             convNbr = new byte[4];
                             convNbr[0] = retVal[0]; convNbr[1] = retVal[1]; convNbr[2] = retVal[2]; convNbr[3] = retVal[3];
-                            // A reply that repeats command bytes 2 to 5 of the request is treated
-                            // as "not found" and becomes 0. The first search uses no such check.
-                            if (retVal[0] == data[0x02] && retVal[1] == data[0x03] && retVal[2] == data[0x04] && retVal[3] == data[0x05])
+                            // A reply that repeats the search start block, bytes 4 to 7 of the
+                            // request, is treated as "not found" and becomes 0. The first search
+                            // uses no such check.
+                            if (retVal[0] == data[0x04] && retVal[1] == data[0x05] && retVal[2] == data[0x06] && retVal[3] == data[0x07])
                             {
                                 convNbr = new byte[4];
                             }

@@ -998,7 +998,7 @@ namespace HazelnutLib2
                             convNbr[2] = retVal[2];
                             convNbr[3] = retVal[3];
                             // is it the default?
-                            if (retVal[0] == data[2] && retVal[1] == data[3] && retVal[2] == data[4] && retVal[3] == data[5])
+                            if (retVal[0] == data[4] && retVal[1] == data[5] && retVal[2] == data[6] && retVal[3] == data[7])
                             {
                                 convNbr = new byte[4];
                             }
