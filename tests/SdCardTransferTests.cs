@@ -94,6 +94,30 @@ namespace Tests
         }
 
         [Fact]
+        public void CompleteTransferOfTheSecondLogStopsAtTheEndOfDataOfABlock()
+        {
+            _device.Start();
+            logBlock();
+            // the second data log's first block: its last 32 bytes erased, with a count of 0xFFFF that ends its data
+            byte[] block = ((System.Collections.Generic.Dictionary<int, byte[]>)typeof(Device).GetField("_blocks", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(_device))[2000];
+            for (int i = 480; i < 512; i++) block[i] = 0xFF;
+            BitConverter.GetBytes(0xFFFF).CopyTo(block, 480 + 12);
+            eeDataSource ds;
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+            System.Collections.Concurrent.ConcurrentQueue<int[]> progress = new System.Collections.Concurrent.ConcurrentQueue<int[]>();
+            monitor.DataUpdated += (s, e) => { if (e.ID == "SD_CARD_READ_PROGRESS_A") progress.Enqueue((int[])((HazelnutParameterData)e.Data).CurrentValue); };
+
+            monitor.retrieveDataLog2Complete();
+            Assert.True(waitFor(() => !monitor.RetrievingDataLog2));
+            DeviceConfigTests.release(monitor);
+            ds.close();
+
+            // a block read is reported with five values, a failed one with four
+            Assert.NotEmpty(progress);
+            Assert.All(progress, p => Assert.Equal(5, p.Length));
+        }
+
+        [Fact]
         public void AutomaticRetrievalStoresTheRecordsUnderTheDevicesGroupAndPosition()
         {
             _device.setParameter(Device.GROUP, BitConverter.GetBytes(3));

@@ -263,11 +263,10 @@ namespace HazelnutLib2
 
                                                     int count = BitConverter.ToInt32(countArray, 0);
                                                     // A count of zero or above 32767 marks the end of
-                                                    // useful data in the block. The values of that
-                                                    // record are still processed, and then the loop
-                                                    // stops.
+                                                    // useful data in the block: that record has no
+                                                    // values, and the loop stops after it.
                                                     if (count == 0) length = 0;
-                                                    if (count > 32767) length = 0;
+                                                    if (count > 32767) { length = 0; count = 0; }
 
                                                     // No bounds check is made against the block end. A
                                                     // count that runs past 512 bytes throws in

@@ -147,7 +147,7 @@ namespace HazelnutLib2
                                     int count = BitConverter.ToInt32(countBa, 0);
                                     // A count of 0 or above 0x7FFF marks the block as empty or
                                     // invalid. Setting n to 0 only matters in the loop of stage 4.
-                                    // Here, a count of 0 skips the loop and leaves firstDate
+                                    // Here, either count skips the loop and leaves firstDate
                                     // unchanged.
                                     if (count == 0)
                                     {
@@ -156,6 +156,7 @@ namespace HazelnutLib2
                                     if (count > 0x7FFF)
                                     {
                                         n = 0;
+                                        count = 0;
                                     }
 
                                     for (int i = 0; i < count; i++)
@@ -250,6 +251,7 @@ namespace HazelnutLib2
                                     if (count > 0x7FFF)
                                     {
                                         n = 0;
+                                        count = 0;
                                     }
 
                                     for (int i = 0; i < count; i++)

@@ -252,13 +252,13 @@ namespace HazelnutLib2
 
                                     needOffset += 16;
                                     Int32 cSignals = BitConverter.ToInt32(tmpByteVal4, 0);
-                                    // A count of 0, or one above Int16.MaxValue, sets sizeRead to
-                                    // 0, which ends record scanning in the loop forms of this
-                                    // parse.
+                                    // A count of 0, or one above Int16.MaxValue, marks the end of
+                                    // data: the record has no values, and sizeRead set to 0 ends
+                                    // record scanning in the loop forms of this parse.
                                     if (cSignals == 0)
                                     { sizeRead = 0; }
                                     if (cSignals > Int16.MaxValue)
-                                    { sizeRead = 0; }
+                                    { sizeRead = 0; cSignals = 0; }
 
                                     for (int i = 0; i < cSignals; i++)
                                     {
@@ -354,7 +354,7 @@ namespace HazelnutLib2
                                     if (cSignals == 0)
                                     { sizeRead = 0; }
                                     if (cSignals > Int16.MaxValue)
-                                    { sizeRead = 0; }
+                                    { sizeRead = 0; cSignals = 0; }
 
                                     for (int i = 0; i < cSignals; i++)
                                     {
@@ -444,7 +444,7 @@ namespace HazelnutLib2
                                     if (cSignals == 0)
                                     { sizeRead = 0; }
                                     if (cSignals > Int16.MaxValue)
-                                    { sizeRead = 0; }
+                                    { sizeRead = 0; cSignals = 0; }
 
                                     for (int i = 0; i < cSignals; i++)
                                     {
@@ -559,7 +559,7 @@ namespace HazelnutLib2
                                     if (cSignals == 0)
                                     { sizeRead = 0; }
                                     if (cSignals > Int16.MaxValue)
-                                    { sizeRead = 0; }
+                                    { sizeRead = 0; cSignals = 0; }
 
                                     for (int i = 0; i < cSignals; i++)
                                     {
@@ -640,7 +640,7 @@ namespace HazelnutLib2
                                     if (cSignals == 0)
                                     { sizeRead = 0; }
                                     if (cSignals > Int16.MaxValue)
-                                    { sizeRead = 0; }
+                                    { sizeRead = 0; cSignals = 0; }
 
                                     for (int i = 0; i < cSignals; i++)
                                     {
@@ -719,7 +719,7 @@ namespace HazelnutLib2
                                     if (cSignals == 0)
                                     { sizeRead = 0; }
                                     if (cSignals > Int16.MaxValue)
-                                    { sizeRead = 0; }
+                                    { sizeRead = 0; cSignals = 0; }
 
                                     for (int i = 0; i < cSignals; i++)
                                     {
@@ -1185,7 +1185,7 @@ namespace HazelnutLib2
                                                         if (cSignals == 0)
                                                         { sizeRead = 0; }
                                                         if (cSignals > Int16.MaxValue)
-                                                        { sizeRead = 0; }
+                                                        { sizeRead = 0; cSignals = 0; }
 
                                                         for (int i = 0; i < cSignals; i++)
                                                         {
@@ -1266,7 +1266,7 @@ namespace HazelnutLib2
                                                     if (cSignals == 0)
                                                     { sizeRead = 0; }
                                                     if (cSignals > Int16.MaxValue)
-                                                    { sizeRead = 0; }
+                                                    { sizeRead = 0; cSignals = 0; }
 
                                                     for (int i = 0; i < cSignals; i++)
                                                     {
