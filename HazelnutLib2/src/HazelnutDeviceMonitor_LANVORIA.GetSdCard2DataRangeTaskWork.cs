@@ -21,8 +21,8 @@ namespace HazelnutLib2
                 // again for the same stage to run on the next call.
                 _level++;
                 // Every failure, including the empty exceptions thrown when a command returns
-                // null, ends up in the outer catch below. The task is then not marked finished,
-                // and the next call moves on to the next stage.
+                // null, ends up in the outer catch below. A failure in stages 1 to 3 ends the
+                // task there.
                 try
                 {
                     if (_level == 1)
@@ -326,7 +326,7 @@ namespace HazelnutLib2
                             data[0x0D] = Misc.byteToBcdByte(Convert.ToByte(fromDate.Month));
                             // Only years 2000 to 2099 fit. For example, 2023 is sent as 23, which
                             // is 0x23 in BCD. Years before 2000 make Convert.ToByte throw, which
-                            // ends the stage through the outer catch.
+                            // ends the task through the outer catch.
                             data[0x0E] = Misc.byteToBcdByte(Convert.ToByte(fromDate.Year - 2000));
                             data[0x0F] = 0x00;
                             data[0x10] = Misc.byteToBcdByte(Convert.ToByte(fromDate.Hour));
@@ -845,8 +845,18 @@ namespace HazelnutLib2
                 }
                 catch (Exception)
                 {
-                    // Exceptions are swallowed, so the task keeps running and a failed stage is
-                    // not repeated.
+                    // A failed stage before the block reads (lastBlock is set only in stage 4)
+                    // ends the task with nothing read, as an unresolved range does, instead of
+                    // later stages working out a range from info or dates that were never read.
+                    if (lastBlock == -1)
+                    {
+                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_READ_FINISHED_A", new HazelnutParameterData("SD_CARD_READ_FINISHED_A", "SD_CARD_READ_FINISHED_A", "", -1, "1", true), true));
+                        _finished = true;
+                        if (_monitor.DataLogger != null)
+                        {
+                            _monitor.DataLogger.finishBulkInsert();
+                        }
+                    }
                 }
             }
         }

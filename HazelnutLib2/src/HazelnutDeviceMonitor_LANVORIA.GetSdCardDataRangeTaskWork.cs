@@ -19,8 +19,8 @@ namespace HazelnutLib2
             /// Each call runs one step of a small state machine chosen by _level. Level 1 reads the
             /// logger layout, level 2 finds the oldest and newest time stamps, level 3 turns
             /// fromDate and toDate into start and end blocks, and level 4 reads one block per call.
-            /// _level is incremented first, so any exception caught below still moves the next call
-            /// on to the following level.
+            /// _level is incremented first. An exception caught below ends the task when it comes
+            /// before the block reads of level 4.
             /// </summary>
             public override void doSomeWork()
             {
@@ -319,7 +319,7 @@ namespace HazelnutLib2
                             retVal = null;
                             // The response begins with 2 bytes read into nextAddr, followed by the
                             // 512-byte block. If the response is shorter than 514 bytes,
-                            // Array.Copy throws, and that exception is dropped by the outer catch.
+                            // Array.Copy throws, and the outer catch ends the task.
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SD_CARD_INSTRUCTION, data, -1);
                             if (retVal == null)
                             {
@@ -786,8 +786,8 @@ namespace HazelnutLib2
                             data[10] = pririVan.Misc.byteToBcdByte(Convert.ToByte(fromDate.Day));
                             data[11] = pririVan.Misc.byteToBcdByte(Convert.ToByte(fromDate.Month));
                             // The year is sent as BCD of Year - 2000. A year before 2000 makes
-                            // Convert.ToByte throw OverflowException, which ends this level with
-                            // startBlock unchanged.
+                            // Convert.ToByte throw OverflowException, which ends the task with
+                            // nothing read.
                             data[12] = pririVan.Misc.byteToBcdByte(Convert.ToByte(fromDate.Year - 2000));
                             data[13] = 0x0;
                             data[14] = pririVan.Misc.byteToBcdByte(Convert.ToByte(fromDate.Hour));
@@ -1753,9 +1753,16 @@ namespace HazelnutLib2
                 }
                 catch (Exception)
                 {
-                    // Every exception from any level ends up here and is dropped. Since _level was
-                    // already incremented, the next call goes on to the next level with whatever
-                    // dli, firstDate, lastDate, startBlock and endBlock hold at that point.
+                    // A failure before the block reads (lastBlock is set only at level 4) ends the
+                    // task with nothing read, as an unresolved range does, instead of the next
+                    // levels working out a range from info or dates that were never read.
+                    if (lastBlock == -1)
+                    {
+                        _monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_READ_FINISHED_A", new HazelnutParameterData("SD_CARD_READ_FINISHED_A", "SD_CARD_READ_FINISHED_A", "", -1, "1", true), true));
+                        _finished = true;
+                        if (_monitor.DataLogger != null)
+                        { _monitor.DataLogger.finishBulkInsert(); }
+                    }
                 }
             }
         } // end class
