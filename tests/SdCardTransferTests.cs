@@ -118,6 +118,30 @@ namespace Tests
         }
 
         [Fact]
+        public void RangeTransferAcrossTheWrapOfARolledOverLogReadsItsLastBlock()
+        {
+            // the second data log shortened to three blocks, 2000 to 2002, so four blocks roll it over
+            object log = ((Array)typeof(Device).GetField("_logs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(_device)).GetValue(1);
+            log.GetType().GetField("End").SetValue(log, 2002);
+            _device.Temperature = 21.5;
+            _device.Start();
+            logBlock();
+            logBlock();
+            DateTime last = logBlock();
+            logBlock();
+            eeDataSource ds;
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+
+            monitor.retrieveDataLog2(last.AddMinutes(HazelnutDataTypeUtils.UtcDifference), DateTime.Now.AddMinutes(1));
+            Assert.True(waitFor(() => !monitor.RetrievingDataLog2));
+            DeviceConfigTests.release(monitor);
+
+            DataRow[] rows = ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>().Where(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == Device.TEMPERATURE_A).ToArray();
+            ds.close();
+            Assert.Contains(rows, r => Convert.ToDateTime(r["HDP_TIMESTAMP"]) == last);
+        }
+
+        [Fact]
         public void AutomaticRetrievalStoresTheRecordsUnderTheDevicesGroupAndPosition()
         {
             _device.setParameter(Device.GROUP, BitConverter.GetBytes(3));

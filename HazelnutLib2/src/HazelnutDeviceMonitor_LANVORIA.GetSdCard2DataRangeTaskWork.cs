@@ -461,10 +461,10 @@ namespace HazelnutLib2
                         bool doLoop = false;
                         // If the start is after the end, the range wraps around the card's end
                         // block. Reading jumps back to the card's start block once lastBlock
-                        // reaches dli.EndBlock, and rolledOver records that jump.
+                        // has passed dli.EndBlock, and rolledOver records that jump.
                         if (startBlock > endBlock)
                         {
-                            if (lastBlock >= dli.EndBlock)
+                            if (lastBlock > dli.EndBlock)
                             {
                                 lastBlock = dli.StartBlock;
                                 rolledOver = true;

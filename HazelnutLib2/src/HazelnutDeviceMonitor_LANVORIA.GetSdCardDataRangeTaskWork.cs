@@ -1036,10 +1036,10 @@ namespace HazelnutLib2
                             // and then 0 to 200.
                             if (startBlock > endBlock)
                             {
-                                // Once the read position reaches the end of the card, it jumps
-                                // back to the card's first block. rolledOver records this so the
-                                // wrapped range is not treated as finished early.
-                                if (lastBlock >= dli.EndBlock)
+                                // Once the read position has passed the card's last block, it
+                                // jumps back to the card's first block. rolledOver records this so
+                                // the wrapped range is not treated as finished early.
+                                if (lastBlock > dli.EndBlock)
                                 {
                                     lastBlock = dli.StartBlock;
                                     rolledOver = true;
