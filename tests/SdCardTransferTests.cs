@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using DeviceStandIn;
 using HazelnutLib2;
@@ -241,6 +242,39 @@ namespace Tests
             DateTime last = DateTime.Parse(to).AddMinutes(-HazelnutDataTypeUtils.UtcDifference);
             Assert.InRange(first, started, DateTime.Now);
             Assert.InRange(last, first, DateTime.Now);
+        }
+
+        /// <summary>Runs the monitor's event log range transfer from..to step by step to its end.</summary>
+        private static void runEventLogRange(HazelnutDeviceMonitor monitor, DateTime from, DateTime to)
+        {
+            // the monitor's own ticks stop, so that only the transfer talks to the device
+            ConfigScreenLoginTests.field<Timer>(monitor, "_timer").Change(Timeout.Infinite, Timeout.Infinite);
+            Assert.True(waitFor(() => !ConfigScreenLoginTests.field<timerWorking_State>(monitor, "_timerWorking").value));
+            Type type = typeof(HazelnutDeviceMonitor_LANVORIA).GetNestedType("GetSdCardEventDataRangeTask", BindingFlags.NonPublic);
+            object task = Activator.CreateInstance(type, "SD_CARD_ELOG_RANGE_A", monitor, from, to);
+            for (int i = 0; i < 20 && !(bool)type.GetProperty("Finished").GetValue(task); i++)
+            {
+                type.GetMethod("doSomeWork").Invoke(task, null);
+            }
+            Assert.True((bool)type.GetProperty("Finished").GetValue(task));
+        }
+
+        [Fact]
+        public void EventLogRangeTransferMovesTheEventsOfTheRange()
+        {
+            _device.Firmware = "F05.40";
+            _device.Start();
+            eeDataSource ds;
+            // the events, a block each: turned on, the monitor's login
+            HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+
+            runEventLogRange(monitor, DateTime.Now.AddMinutes(-10), DateTime.Now.AddMinutes(1));
+
+            // the event of turning on, in the first block of the range
+            Func<bool> read = () => (ds.getPoolData(0, 0, "SN0815") ?? new DataTable()).Rows.Cast<DataRow>().Any(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == -5000 && Convert.ToInt32(r["HDP_SIGNAL_VALUE"]) == -5);
+            Assert.True(waitFor(read), "the event of turning on was not read");
+            DeviceConfigTests.release(monitor);
+            ds.close();
         }
 
         [Fact]

@@ -1050,10 +1050,11 @@ namespace HazelnutLib2
                             }
 
 
-                            // The end-date request uses the 18-byte layout, with the block bounds
-                            // at bytes 2 and 6 and the date from byte 10. The echo check below
-                            // compares against data[2..5], which hold StartBlock in this layout.
-                            data = new byte[18];
+                            // The end-date request uses the same 20-byte layout as the start-date
+                            // request, with the block bounds at bytes 4 and 8 and the date from
+                            // byte 12. The echo check below compares against data[4..7], which hold
+                            // StartBlock in this layout.
+                            data = new byte[20];
                             convNbr = new byte[2];
 
                             retVal = null;
@@ -1063,23 +1064,23 @@ namespace HazelnutLib2
                             data[2] = 0x00;
                             data[3] = 0x00;
                             convNbr = BitConverter.GetBytes(eli.StartBlock);
-                            data[2] = convNbr[0];
-                            data[3] = convNbr[1];
-                            data[4] = convNbr[2];
-                            data[5] = convNbr[3];
+                            data[4] = convNbr[0];
+                            data[5] = convNbr[1];
+                            data[6] = convNbr[2];
+                            data[7] = convNbr[3];
                             convNbr = BitConverter.GetBytes(eli.CurrentBlock - 1);
-                            data[6] = convNbr[0];
-                            data[7] = convNbr[1];
-                            data[8] = convNbr[2];
-                            data[9] = convNbr[3];
-                            data[10] = Misc.byteToBcdByte(Convert.ToByte(toDate.Day));
-                            data[11] = Misc.byteToBcdByte(Convert.ToByte(toDate.Month));
-                            data[12] = Misc.byteToBcdByte(Convert.ToByte(toDate.Year - 2000));
-                            data[13] = 0x00;
-                            data[16] = Misc.byteToBcdByte(Convert.ToByte(toDate.Second));
-                            data[15] = Misc.byteToBcdByte(Convert.ToByte(toDate.Minute));
-                            data[14] = Misc.byteToBcdByte(Convert.ToByte(toDate.Hour));
-                            data[17] = 0x00;
+                            data[8] = convNbr[0];
+                            data[9] = convNbr[1];
+                            data[10] = convNbr[2];
+                            data[11] = convNbr[3];
+                            data[12] = Misc.byteToBcdByte(Convert.ToByte(toDate.Day));
+                            data[13] = Misc.byteToBcdByte(Convert.ToByte(toDate.Month));
+                            data[14] = Misc.byteToBcdByte(Convert.ToByte(toDate.Year - 2000));
+                            data[15] = 0x00;
+                            data[18] = Misc.byteToBcdByte(Convert.ToByte(toDate.Second));
+                            data[17] = Misc.byteToBcdByte(Convert.ToByte(toDate.Minute));
+                            data[16] = Misc.byteToBcdByte(Convert.ToByte(toDate.Hour));
+                            data[19] = 0x00;
 
                             retVal = _monitor.Connection.executeCommand(HAZELNUT_COMMANDS.SD_CARD_INSTRUCTION, data, 1000);
                             if (retVal == null)
@@ -1092,10 +1093,10 @@ namespace HazelnutLib2
                             convNbr[2] = retVal[2];
                             convNbr[3] = retVal[3];
 
-                            if ((retVal[0] == data[2]) &&
-                                (retVal[1] == data[3]) &&
-                                (retVal[2] == data[4]) &&
-                                (retVal[3] == data[5]))
+                            if ((retVal[0] == data[4]) &&
+                                (retVal[1] == data[5]) &&
+                                (retVal[2] == data[6]) &&
+                                (retVal[3] == data[7]))
                             {
                                 convNbr = new byte[4];
                             }
