@@ -278,6 +278,20 @@ namespace Tests
         }
 
         [Fact]
+        public void EventLogRangeTransferWithoutAnAnswerReportsItsEnd()
+        {
+            HazelnutDeviceMonitor monitor = new HazelnutDeviceCentral(false, true).addDormantDevice("VIRT0073", 1404, 1, new HazelnutEquipmentOptionBits(), 540, false);
+            bool finished = false;
+            monitor.DataUpdated += (s, e) => finished |= e.ID == "SD_CARD_ELOG_READ_FINISHED_A";
+
+            // the dormant connection answers no command: no block range is found
+            runEventLogRange(monitor, DateTime.Now.AddMinutes(-10), DateTime.Now);
+
+            Assert.True(finished);
+            monitor.Dispose();
+        }
+
+        [Fact]
         public void RangeTransferOfAnOlderDeviceMovesTheRecordsOfTheRange()
         {
             _device.Firmware = "F02.05";

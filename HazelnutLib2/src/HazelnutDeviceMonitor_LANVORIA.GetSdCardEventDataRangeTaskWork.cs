@@ -1492,10 +1492,9 @@ namespace HazelnutLib2
                         else
                         {
                             // This path reports the finish under the event name
-                            // "SD_CARD_READ_FINISHED_A". The other finish paths use
-                            // "SD_CARD_ELOG_READ_FINISHED_A".
-                            this._monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_READ_FINISHED_A",
-                                new HazelnutParameterData("SD_CARD_ELOG_READ_FINISHED_A", "SD_CARD_ELOG_READ_FINISHED_A", "", -1, "1", true), true));
+                            // "SD_CARD_ELOG_READ_FINISHED_A", as the other finish paths do.
+                            this._monitor.triggerDataUpdate(new HazelnutDeviceMonitorDataUpdatedEventArgs("SD_CARD_ELOG_READ_FINISHED_A",
+                                new HazelnutParameterData("SD_CARD_READ_FINISHED_A", "SD_CARD_ELOG_READ_FINISHED_A", "", -1, "1", true), true));
                             this._finished = true;
                             if (_monitor.DataLogger != null)
                             {
