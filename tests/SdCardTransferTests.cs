@@ -265,14 +265,19 @@ namespace Tests
             _device.Firmware = "F05.40";
             _device.Start();
             eeDataSource ds;
-            // the events, a block each: turned on, the monitor's login
+            // the events, a block each: turned on, the monitor's login, then a login of its own second
             HazelnutDeviceMonitor_LANVORIA monitor = startMonitor(out ds);
+            Thread.Sleep(2000 - DateTime.Now.Millisecond);
+            DateTime login = DateTime.Now;
+            new TcpClient("127.0.0.1", _device.Port).Close();
+            login = login.AddTicks(-(login.Ticks % TimeSpan.TicksPerSecond));
 
             runEventLogRange(monitor, DateTime.Now.AddMinutes(-10), DateTime.Now.AddMinutes(1));
 
-            // the event of turning on, in the first block of the range
+            // the event of turning on, in the first block of the range, and the last login, in its last
             Func<bool> read = () => (ds.getPoolData(0, 0, "SN0815") ?? new DataTable()).Rows.Cast<DataRow>().Any(r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == -5000 && Convert.ToInt32(r["HDP_SIGNAL_VALUE"]) == -5);
             Assert.True(waitFor(read), "the event of turning on was not read");
+            Assert.Contains(ds.getPoolData(0, 0, "SN0815").Rows.Cast<DataRow>(), r => Convert.ToInt32(r["HDP_SIGNAL_ID"]) == -5000 && Convert.ToDateTime(r["HDP_TIMESTAMP"]) == login);
             DeviceConfigTests.release(monitor);
             ds.close();
         }

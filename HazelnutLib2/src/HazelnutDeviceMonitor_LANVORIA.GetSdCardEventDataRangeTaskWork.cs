@@ -1138,12 +1138,13 @@ namespace HazelnutLib2
                                 lastBlock = startBlock;
                             }
 
-                            if (lastBlock < endBlock)
+                            if (lastBlock <= endBlock)
                             {
                                 // This undoes the increment at the top of the method, so the next
                                 // call runs level 4 again. It has to happen before any read that
                                 // might throw, so a failed block still leaves the task at level 4.
-                                // The loop ends only when lastBlock reaches endBlock.
+                                // The loop ends only when lastBlock has passed endBlock, so the
+                                // end block, which holds the events up to toDate, is read too.
                                 this._level--;
 
                                 // If there is no data logger, or the group parameters were not
@@ -1281,8 +1282,7 @@ namespace HazelnutLib2
 
                                                 // lastBlock moves forward by BlockSize, read or not, so
                                                 // blocks are taken in steps of BlockSize from startBlock.
-                                                // The loop stops once lastBlock is no longer below
-                                                // endBlock.
+                                                // The loop stops once lastBlock is past endBlock.
                                                 lastBlock = lastBlock + eli.BlockSize;
                                             }
                                             else if (_monitor.Connection.Firmware < 500)
