@@ -500,14 +500,13 @@ execute (@Command) ";
             try
             {
                 bulkTrans.Commit();
-                _bulk = false;
             }
 
             catch (Exception e)
             {
                 addError("Could not end bulk insert: " + e);
-                _bulk = false;
             }
+            _bulk = false;
         }
 
 
